@@ -1,0 +1,181 @@
+using System;
+using System.Windows.Forms;
+using System.Drawing;
+using System.ComponentModel;
+
+namespace Gateway
+{
+
+    
+    /// <summary>
+    /// Draggable thumb whose vertical position maps to a Value from 0 to 100; ScrollValueChanged
+    /// carries the value as a string.
+    /// </summary>
+    public class RENRITRO_VScroll_New : UserControl
+    {
+        Int32 Max = 100;
+        Int32 Min = 0;
+        #region property
+        private Int32 _Value = 0;
+        [Browsable(true)]
+        [Description("Value"), Category("RENRITRO_Custom")]
+        public Int32 Value
+        {
+            get
+            {
+                return _Value;
+            }
+            set
+            {
+                _Value = value;
+                if (_Value>100)
+                {
+                    _Value = 100;
+                }
+                if (_Value < 0)
+                {
+                    _Value = 0;
+                }
+                // Thumb top is proportional to the free track: with height 300 and thumb 90, Value
+                // 50 puts it at 50*210/100 = 105.
+                ScrollBar.Location = new Point(0, (_Value) * (this.Size.Height - ScrollBar.Height) / (Max - Min));
+                
+                // Fires on every assignment, even when the clamped value equals the old one.
+                if (ScrollValueChanged != null)
+                    ScrollValueChanged(this, new ScrollValueChangedEventArgs(_Value.ToString()));
+                this.Invalidate();
+            }
+        }
+
+        private Int32 _ScrollBar_Length_Percent = 30;
+        [Browsable(true)]
+        [Description("ScrollBar_Length_Percent"), Category("RENRITRO_Custom")]
+        public Int32 ScrollBar_Length_Percent
+        {
+            get
+            {
+                return _ScrollBar_Length_Percent;
+            }
+            set
+            {
+                _ScrollBar_Length_Percent = value;
+                if (_ScrollBar_Length_Percent > 100)
+                {
+                    _ScrollBar_Length_Percent = 100;
+                }
+                if (_ScrollBar_Length_Percent < 1)
+                {
+                    _ScrollBar_Length_Percent = 1;
+                }
+                // The thumb length is a percentage of the control height, so 30 on a 300 tall
+                // control gives 90; resizing the control afterwards does not resize the thumb.
+                ScrollBar.Size = new Size(ScrollBar.Size.Width, this.Size.Height * _ScrollBar_Length_Percent / (Max - Min));
+                this.Invalidate();
+            }
+        }
+        #endregion
+
+
+
+        public RENRITRO_VScroll_New()
+        {
+            InitializeComponent();
+        }
+        public event ScrollValueChangedHandle ScrollValueChanged;
+
+        #region control event
+        bool isMouseDown = false;
+        int MouseYToScreen;
+        private void ScrollBar_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left)
+            {
+                // Screen coordinates are used so the offset stays correct while the thumb itself
+                // moves under the cursor.
+                MouseYToScreen = MousePosition.Y;
+                isMouseDown = true;
+            }
+        }
+
+        private void ScrollBar_MouseUp(object sender, MouseEventArgs e)
+        {
+            isMouseDown = false;
+        }
+        #endregion
+
+        private void ScrollBar_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (isMouseDown)
+            {
+                // Offset since the last move event, not since the press; the reference is reset
+                // after each step.
+                Int32 MouseOffset = MousePosition.Y - MouseYToScreen;
+                // Clamp so the thumb never leaves the track at either end.
+                if ((ScrollBar.Location.Y+MouseOffset) < 0)
+                {
+                    ScrollBar.Location = new Point(0, 0);
+                }
+                else if ((ScrollBar.Location.Y + MouseOffset + ScrollBar.Size.Height) > this.Size.Height)
+                {
+                    ScrollBar.Location = new Point(0, this.Size.Height - ScrollBar.Size.Height);
+                }
+                else
+                {
+                    ScrollBar.Location = new Point(0, (ScrollBar.Location.Y + MouseOffset));
+                }
+                MouseYToScreen = MousePosition.Y;
+                // Inverse of the Value setter; integer division truncates, so the reverse mapping
+                // can land one below the value that placed the thumb.
+                _Value = Min + (ScrollBar.Location.Y) * (Max - Min) / (this.Size.Height - ScrollBar.Height);
+                // Writes the field directly, so the setter's repositioning and Invalidate are
+                // skipped while dragging.
+                if (ScrollValueChanged != null)
+                    ScrollValueChanged(this, new ScrollValueChangedEventArgs(_Value.ToString()));
+            }
+        }
+
+        #region component designer
+        private System.ComponentModel.IContainer components = null;
+        private System.Windows.Forms.Panel ScrollBar;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.ScrollBar = new System.Windows.Forms.Panel();
+            this.SuspendLayout();
+            // 
+            // ScrollBar
+            // 
+            this.ScrollBar.BackColor = System.Drawing.Color.FromArgb(90, 5, 195, 222);
+            this.ScrollBar.Location = new System.Drawing.Point(0, 0);
+            this.ScrollBar.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.ScrollBar.Name = "ScrollBar";
+            this.ScrollBar.Size = new System.Drawing.Size(5, 100);
+            this.ScrollBar.TabIndex = 0;
+            this.ScrollBar.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ScrollBar_MouseDown);
+            this.ScrollBar.MouseMove += new System.Windows.Forms.MouseEventHandler(this.ScrollBar_MouseMove);
+            this.ScrollBar.MouseUp += new System.Windows.Forms.MouseEventHandler(this.ScrollBar_MouseUp);
+            // 
+            // RENRITRO_VScroll_New
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.Transparent;
+            this.Controls.Add(this.ScrollBar);
+            this.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.Name = "RENRITRO_VScroll";
+            this.Size = new System.Drawing.Size(6, 300);
+            this.ResumeLayout(false);
+        }
+        #endregion
+    }
+}

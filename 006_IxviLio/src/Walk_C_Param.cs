@@ -1,0 +1,13 @@
+namespace IxviLio
+{
+    public class Walk_C_Param
+    {
+        /// <summary>
+        /// A single shared driver instance, constructed with the same arguments as the other
+        /// drivers.
+        /// </summary>
+        public static	MotionDriver	Walk_C_Driver = new MotionDriver(10f, 0.001f, 1.05f);
+
+        public static bool Calibration = false;
+    }
+}

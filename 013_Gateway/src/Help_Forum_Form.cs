@@ -1,0 +1,784 @@
+using IxviLio;
+using IxviLio.Http;
+using IxviLio.SteamTest;
+using IxviLio.User;
+using MeldaFen;
+using RenlaVo;
+using RENRITRO_Helper;
+using NorveRio;
+using PrisaVik;
+using MimeRio;
+using ZalmeTro;
+using Newtonsoft.Json;
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+
+namespace Gateway
+{
+    public partial class Help_Forum_Form : Form
+    {
+        public Help_Forum_Form()
+        {
+            this.InitializeComponent();
+            // Opening the form goes straight to the setup-guide list. This call also puts the
+            // search box into its "Search" placeholder state.
+            this.label_Support_Click(null, null);
+            // The wheel handler is attached to the masking panel, the fixed viewport. The inner
+            // list panel moves inside it, so the viewport is what stays under the cursor.
+            this.panel_game_List_masking.MouseWheel += new MouseEventHandler(this.Panel1_MouseWheel);
+        }
+
+        /// <summary>
+        /// Rebuilds the guide list from SystemInfo.installationInstructions, keeping only titles
+        /// that contain queryStr, then sets up the scroll bar for the new height.
+        /// </summary>
+        private void LoadingSupport()
+        {
+            // The placeholder text "Search" must never act as a filter. It becomes an empty query,
+            // and an empty query matches every title.
+            if (this.queryStr == "Search")
+            {
+                this.queryStr = string.Empty;
+            }
+            this.panel_game_List_masking.BackgroundImage = null;
+            this.panel_game_List_masking.Size = new Size(579, 454);
+            this.panel_game_List_masking.Location = new Point(2, 65);
+            // Turning AutoSize off before Clear and back on after it lets the panel shrink to the
+            // new content instead of keeping the old height.
+            this.panel_Recommend_Games_List.AutoSize = false;
+            this.panel_Recommend_Games_List.Controls.Clear();
+            this.panel_Recommend_Games_List.AutoSize = true;
+
+            this.panel_Recommend_Games_List.Location = new Point(0, 0);
+            this.Game_List_VScroll.Size = new Size(6, 440);
+            if (SystemInfo.installationInstructions != null && SystemInfo.installationInstructions.Count() > 0)
+            {
+                // Serialising and deserialising gives a separate copy of the list. Filtering the
+                // copy leaves the shared SystemInfo list untouched.
+                List<InstallationInstructionsModel> installationInstructionsModels = JsonConvert.DeserializeObject<List<InstallationInstructionsModel>>(JsonConvert.SerializeObject(SystemInfo.installationInstructions));
+                // The match is a case-insensitive substring test. A null installationTitle would
+                // throw here.
+                installationInstructionsModels = installationInstructionsModels.Where((InstallationInstructionsModel c) => c.installationTitle.ToLower().Contains(this.queryStr.ToLower())).ToList<InstallationInstructionsModel>();
+                int labelHeight = 19;
+                int labelLine = 3;
+                int valueRow = 10;
+                int num = 0;
+                // Rows are stacked from y = 0. num holds the top of the next row.
+                for (int j = 0; j < installationInstructionsModels.Count<InstallationInstructionsModel>(); j++)
+                {
+                    Panel panel2 = new Panel();
+                    panel2.BackgroundImage = Properties.Resources.Help_Forum_Content_Bg;
+                    panel2.BackgroundImageLayout = ImageLayout.Stretch;
+                    string text = installationInstructionsModels[j].installationTitle;
+                    Label label = new Label();
+                    int labelWidth = 520;
+                    label.Width = labelWidth;
+                    label.BackColor = Color.Transparent;
+                    label.Font = new Font("Segoe UI", 10.5f);
+                    label.ForeColor = Color.White;
+                    label.Location = new Point(3, 10);
+                    label.Name = "label_" + j.ToString();
+                    // Three lines of 19 px cap the label at 57 px high.
+                    label.MaximumSize = new Size(labelWidth, labelHeight * labelLine);
+                    label.AutoSize = false;
+                    label.Text = text;
+                    label.Tag = installationInstructionsModels[j].Id;
+                    panel2.Tag = installationInstructionsModels[j].Id;
+                    TextFormatFlags flags = TextFormatFlags.NoPrefix | TextFormatFlags.TextBoxControl | TextFormatFlags.WordBreak;
+                    Size proposedSize = new Size(labelWidth, int.MaxValue);
+                    // Measuring with unlimited height gives the full wrapped height of the title
+                    // at 520 px wide.
+                    Size size = TextRenderer.MeasureText(label.Text, label.Font, proposedSize, flags);
+                    // Turns the measured height into a line count. For example, 57 px gives 3
+                    // lines and 60 px gives ceil(3.16) = 4 lines, which leads to truncation.
+                    int line = (int)Math.Ceiling((double)size.Height / labelHeight);
+                    label.Height = Math.Min(size.Height, labelHeight * labelLine);
+                    // The 20 px leaves 10 px above and below the label, which sits at y = 10.
+                    panel2.Height = label.Height + 20;
+
+                    panel2.Width = 550;
+                    
+                    panel2.Location = new Point(21, num);
+                    // Only titles longer than three lines are cut. The label and panel heights are
+                    // measured again from the shortened text.
+                    if (line > labelLine)
+                    {
+                        // Truncate text and append ellipsis if it exceeds the maximum number of lines
+                        label.Text = this.GetTruncatedTextWithEllipsis(text, label.Font, labelWidth, labelHeight * labelLine, flags);
+                        size = TextRenderer.MeasureText(label.Text, label.Font, proposedSize, flags);
+                        label.Height = Math.Min(size.Height, labelHeight * labelLine);
+                        panel2.Height = label.Height + 20;
+                    }
+
+                    label.Click += new EventHandler(this.renriTro_Gateway_Button_Click);
+                    label.MouseEnter += new EventHandler(this.Button_MouseEnter);
+                    label.MouseLeave += new EventHandler(this.Button_MouseLeave);
+
+                    panel2.Click += new EventHandler(this.renriTro_Gateway_Button_Click);
+                    panel2.MouseEnter += new EventHandler(this.Button_MouseEnter);
+                    panel2.MouseLeave += new EventHandler(this.Button_MouseLeave);
+                    PictureBox pictureBox2 = new PictureBox();
+                    pictureBox2.Size = new Size(20, 20);
+                    pictureBox2.Tag = installationInstructionsModels[j].Id;
+                    // The details icon sits at half the label height, so it moves down for taller
+                    // titles.
+                    pictureBox2.Location = new Point(525, label.Size.Height / 2);
+                    pictureBox2.Image = Properties.Resources.Details;
+                    pictureBox2.Click += new EventHandler(this.renriTro_Gateway_Button_Click);
+                    pictureBox2.MouseEnter += new EventHandler(this.Button_MouseEnter);
+                    pictureBox2.MouseLeave += new EventHandler(this.Button_MouseLeave);
+                    panel2.Controls.Add(label);
+                    panel2.Controls.Add(pictureBox2);
+                    this.panel_Recommend_Games_List.Controls.Add(panel2);
+                    // Each row is followed by a 10 px gap. For example, rows 77 and 39 px high put
+                    // the third row at 77 + 10 + 39 + 10 = 136.
+                    num += panel2.Height + valueRow;
+                }
+            }
+        
+
+        // The scroll bar is only shown when the content is taller than the viewport.
+        if(this.panel_Recommend_Games_List.Height > this.panel_game_List_masking.Size.Height)
+            {
+                // The thumb length is the visible share in percent. For example, a 454 px viewport
+                // over 908 px of content gives 50.
+                this.Game_List_VScroll.ScrollBar_Length_Percent = this.panel_game_List_masking.Size.Height * 100 / this.panel_Recommend_Games_List.Size.Height;
+                this.Game_List_VScroll.Visible = true;
+            }
+            else
+            {
+                this.Game_List_VScroll.Visible = false;
+            }
+            this.Game_List_VScroll.Value = 0;
+        }
+
+        /// <summary>
+        /// Returns the longest prefix of text followed by "..." whose wrapped height fits in
+        /// maxHeight. Null or empty text is returned as it is.
+        /// </summary>
+        private string GetTruncatedTextWithEllipsis(string text, Font font, int maxWidth, int maxHeight, TextFormatFlags flags)
+        {
+            if (string.IsNullOrEmpty(text))
+                return text;
+
+            // Ensure ellipsis is considered in the measurement
+            TextFormatFlags flagsWithEllipsis = flags | TextFormatFlags.EndEllipsis;
+
+            string truncatedText = text;
+
+            // Measure the text with ellipsis
+            Size size = TextRenderer.MeasureText(truncatedText, font, new Size(maxWidth, maxHeight), flagsWithEllipsis);
+            // If the whole text already fits, it is returned without an ellipsis.
+            if (size.Height <= maxHeight)
+            {
+                return truncatedText; // No need to truncate if it fits within the max height
+            }
+
+            // Binary search for optimal truncated length
+            int low = 0;
+            int high = text.Length;
+            string result = text;
+
+            // Binary search over the prefix length. result always holds the longest prefix that
+            // has fitted so far. For 100 characters, about seven measurements are needed instead
+            // of 100.
+            while (low <= high)
+            {
+                int mid = (low + high) / 2;
+                string temp = text.Substring(0, mid) + "...";
+
+                // Measured with unlimited height so that wrapping shows up as extra height and can
+                // be compared with maxHeight.
+                size = TextRenderer.MeasureText(temp, font, new Size(maxWidth, int.MaxValue), flags);
+
+                if (size.Height <= maxHeight)
+                {
+                    result = temp;
+                    low = mid + 1;
+                }
+                else
+                {
+                    high = mid - 1;
+                }
+            }
+
+            return result;
+        }
+        /// <summary>
+        /// Shared click handler for a guide row, its label and its icon. The sender's Tag must hold
+        /// the guide Id as text that parses as an int.
+        /// </summary>
+        private void renriTro_Gateway_Button_Click(object sender, EventArgs e)
+        {
+            this.Game_List_VScroll.Visible = false;
+            // Paging starts again from the first page whenever a guide is opened.
+            this.page = 1;
+            // The guide is looked up by Id in the shared list. An unknown Id gives null and
+            // nothing opens.
+            InstallationInstructionsModel installationInstructionsModel = SystemInfo.installationInstructions.Find((InstallationInstructionsModel a) => a.Id == Convert.ToInt32(((Control)sender).Tag.ToString()));
+            if (installationInstructionsModel != null)
+            {
+                this.LoadingSupportDetails(installationInstructionsModel);
+            }
+        }
+
+        /// <summary>
+        /// Adds one page of shared setups, of this.size items per page, to the list. Page 1 clears
+        /// the list first; later pages append below the existing cards.
+        /// </summary>
+        private void LoadingSettingShare()
+        {
+            this.panel_game_List_masking.Size = new Size(579, 412);
+            if (this.queryStr == "Search")
+            {
+                this.queryStr = string.Empty;
+            }
+            // AutoSize is off while the list changes. Only page 1 clears it and resets its
+            // position and the running height.
+            this.panel_Recommend_Games_List.AutoSize = false;
+            if (this.page <= 1)
+            {
+                this.panel_Recommend_Games_List.Controls.Clear();
+                this.panel_Recommend_Games_List.Location = new Point(0, 0);
+                this.addHight = 0;
+            }
+            this.panel_Recommend_Games_List.AutoSize = true;
+            this.panel_game_List_masking.BackgroundImage = null;
+
+            this.Game_List_VScroll.Size = new Size(6, 390);
+            // Shared setups are only listed for a signed-in user. Otherwise the list stays as it
+            // is and only the scroll bar is updated.
+            if (UserManager.userInfo != null && UserManager.userInfo.IsLogin)
+            {
+                List<ConfigurationList> configurationLists = SystemInfo.configurationLists;
+                // Skips the work when the unfiltered list cannot reach this page. For example,
+                // with size 50, page 3 needs more than 100 items.
+                if (configurationLists != null && configurationLists.Count() > 0 && configurationLists.Count() > this.size * (this.page - 1))
+                {
+                    List<ConfigurationList> configurationLists2 = JsonConvert.DeserializeObject<List<ConfigurationList>>(JsonConvert.SerializeObject(configurationLists));
+                    // The filter is applied before paging, so page indexes count only matching
+                    // items.
+                    configurationLists2 = configurationLists2.Where((ConfigurationList c) => c.gameName.ToLower().Contains(this.queryStr.ToLower())).ToList<ConfigurationList>();
+                    // Walks the index window of this page. For example, page 2 covers items 50 to
+                    // 99, and the check below stops at the end of the filtered list.
+                    for (int i = this.size * (this.page - 1); i < this.size * this.page; i++)
+                    {
+                        if (i < configurationLists2.Count<ConfigurationList>())
+                        {
+                            RENRITRO_Gateway_Button RENRITRO_Gateway_Button = new RENRITRO_Gateway_Button();
+                            RENRITRO_Gateway_Button.BackColor = Color.FromArgb(51, 5, 195, 222);
+                            RENRITRO_Gateway_Button.BorderColor = Color.FromArgb(5, 195, 222);
+                            RENRITRO_Gateway_Button.BorderSize = 2;
+                            // The card's y position is 10, plus 15 px per index, plus the heights
+                            // of all cards added since the last reset. For example, card 2 after
+                            // cards of 100 and 90 px sits at 10 + 30 + 190 = 230.
+                            RENRITRO_Gateway_Button.Location = new Point(20, 10 + 15 * i + this.addHight);
+                            RENRITRO_Gateway_Button.Margin = new Padding(3, 4, 3, 4);
+                            RENRITRO_Gateway_Button.Name = "Panel_Controller_Options_" + i.ToString();
+                            RENRITRO_Gateway_Button.Size = new Size(545, 112);
+                            RENRITRO_Gateway_Button.Tag = configurationLists2[i].Id;
+                            this.panel_Recommend_Games_List.Controls.Add(RENRITRO_Gateway_Button);
+                            PictureBox pictureBox = new PictureBox();
+                            pictureBox.BackColor = Color.Transparent;
+                            pictureBox.BackgroundImage = Properties.Resources.user_logo_comment_other;
+                            pictureBox.BackgroundImageLayout = ImageLayout.Stretch;
+                            pictureBox.Location = new Point(24, 12);
+                            pictureBox.Name = "pictureBox_" + i.ToString();
+                            pictureBox.Size = new Size(24, 24);
+                            pictureBox.TabStop = false;
+                            RENRITRO_Gateway_Button.Controls.Add(pictureBox);
+                            Label label = new Label();
+                            label.AutoSize = true;
+                            label.BackColor = Color.Transparent;
+                            label.Font = new Font("Segoe UI", 10.5f, FontStyle.Bold, GraphicsUnit.Point, 0);
+                            label.ForeColor = Color.Black;
+                            label.ImeMode = ImeMode.NoControl;
+                            label.Location = new Point(54, 16);
+                            label.Name = "label_Start_on_boot_" + i.ToString();
+                            label.Size = new Size(89, 19);
+                            // The game name is cut to fit 300 px, so the user-name tag placed
+                            // after it cannot run too far right.
+                            label.Text = Label_overflow(label, 300, configurationLists2[i].gameName);
+                            label.TextAlign = ContentAlignment.MiddleLeft;
+                            RENRITRO_Gateway_Button.Controls.Add(label);
+                            Size textsize = TextRenderer.MeasureText(label.Text, label.Font);
+                            Label label2 = new Label();
+                            label2.AutoSize = true;
+                            label2.BackColor = Color.FromArgb(5, 195, 222);
+                            label2.Font = new Font("Segoe UI", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
+                            label2.ForeColor = Color.White;
+                            label2.ImeMode = ImeMode.NoControl;
+                            // The user-name tag starts 6 px after the measured width of the game
+                            // name. The device tag follows 10 px after both widths.
+                            label2.Location = new Point(60 + textsize.Width, 18);
+                            label2.Name = "label_userName" + i.ToString();
+                            label2.Size = new Size(80, 15);
+                            label2.Text = configurationLists2[i].userName;
+                            label2.TextAlign = ContentAlignment.MiddleLeft;
+                            RENRITRO_Gateway_Button.Controls.Add(label2);
+                            Size textsize1 = TextRenderer.MeasureText(label2.Text, label2.Font);
+                            Label label3 = new Label();
+                            label3.AutoSize = true;
+                            label3.BackColor = Color.FromArgb(5, 195, 222);
+                            label3.Font = new Font("Segoe UI", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
+                            label3.ForeColor = Color.White;
+                            label3.ImeMode = ImeMode.NoControl;
+                            label3.Location = new Point(70 + textsize.Width + textsize1.Width, 18);
+                            label3.Name = "label_device_type_" + i.ToString();
+                            label3.Size = new Size(80, 15);
+                            label3.Text = configurationLists2[i].deviceName;
+                            label3.TextAlign = ContentAlignment.MiddleLeft;
+                            RENRITRO_Gateway_Button.Controls.Add(label3);
+                            Label label4 = new Label();
+                            label4.BackColor = Color.Transparent;
+                            label4.Font = new Font("Segoe UI", 10.5f);
+                            label4.ForeColor = Color.White;
+                            label4.Location = new Point(3, 0);
+                            label4.Name = "label_feedbackContent_" + i.ToString();
+                            label4.Size = new Size(500, 15);
+                            label4.Text = configurationLists2[i].feedbackContent;
+                            label4.AutoSize = true;
+                            FlowLayoutPanel flowLayoutPanel1 = new FlowLayoutPanel();
+                            flowLayoutPanel1.BackColor = Color.Transparent;
+                            flowLayoutPanel1.Controls.Add(label4);
+                            RENRITRO_Gateway_Button.Controls.Add(flowLayoutPanel1);
+                            flowLayoutPanel1.Location = new Point(17, 42);
+                            flowLayoutPanel1.Name = "flowLayoutPanel1";
+                            flowLayoutPanel1.Size = new Size(500, 100);
+                            // The content panel is shrunk to the auto-sized height of the feedback
+                            // label, and the card is grown to 73 px plus that height.
+                            flowLayoutPanel1.Size = new Size(500, label4.Height);
+                            flowLayoutPanel1.Tag = configurationLists2[i].Id;
+                            flowLayoutPanel1.Click += new EventHandler(this.renriTro_Gateway_Button_Click);
+                            RENRITRO_Gateway_Button.Size = new Size(545, 73 + label4.Height);
+                            // addHight must be updated for each card, or later cards and later
+                            // pages overlap earlier ones.
+                            this.addHight += RENRITRO_Gateway_Button.Height;
+                            Label label5 = new Label();
+                            RENRITRO_Gateway_Button.Controls.Add(label5);
+                            label5.BackColor = Color.FromArgb(5, 195, 222);
+                            label5.Font = new Font("Segoe UI", 10.5f);
+                            label5.ForeColor = Color.White;
+                            label5.ImeMode = ImeMode.NoControl;
+                            // The "View" label sits 45 px below the top of the feedback text
+                            // block. It is the control that opens the detail dialog.
+                            label5.Location = new Point(465, 45 + label4.Height);
+                            label5.Name = "label_APPLY_" + i.ToString();
+                            label5.Size = new Size(70, 20);
+                            label5.Text = TranslateHelper.View;
+                            label5.TextAlign = ContentAlignment.MiddleCenter;
+                            label5.Click += new EventHandler(this.label_Setting_Share_Info_Click);
+                            label5.MouseEnter += new EventHandler(this.Button_MouseEnter);
+                            label5.MouseLeave += new EventHandler(this.Button_MouseLeave);
+                            label5.Tag = configurationLists2[i].Id;
+                        }
+                    }
+                }
+            }
+            // The thumb length is recomputed after every page, because the content height grows as
+            // pages are appended.
+            if (this.panel_Recommend_Games_List.Height > this.panel_game_List_masking.Size.Height)
+            {
+                this.Game_List_VScroll.ScrollBar_Length_Percent = this.panel_game_List_masking.Size.Height * 100 / this.panel_Recommend_Games_List.Size.Height;
+                this.Game_List_VScroll.Visible = true;
+            }
+            else
+            {
+                this.Game_List_VScroll.Visible = false;
+            }
+            // The scroll position is reset only for page 1. Later pages keep the user at the
+            // bottom, where paging was triggered.
+            if (this.page <= 1)
+            {
+                this.Game_List_VScroll.Value = 0;
+            }
+        }
+        /// <summary>
+        /// Removes characters from the end of text until its width plus the width of "..." fits in
+        /// Length pixels. The ellipsis is appended only if something was removed. Empty text is
+        /// returned as it is.
+        /// </summary>
+        private string Label_overflow(Label label, int Length, string text)
+        {
+            if (text.Length == 0)
+            {
+                return text;
+            }
+            Graphics graphics = base.CreateGraphics();
+            SizeF sizeF = graphics.MeasureString("...", label.Font);
+            SizeF sizeF2 = graphics.MeasureString(text, label.Font);
+            bool flag = false;
+            // For example, with Length 300 and an ellipsis 15 px wide, the text must shrink to 285
+            // px or less.
+            while ((double)sizeF2.Width > (double)Length - (double)sizeF.Width)
+            {
+                text = text.Remove(text.Length - 1, 1);
+                text.TrimEnd(Array.Empty<char>());
+                sizeF2 = graphics.MeasureString(text, label.Font);
+                flag = true;
+            }
+            if (flag)
+            {
+                text += "...";
+            }
+            return text;
+        }
+
+        /// <summary>
+        /// The Tag holds the setup Id. The detail dialog opens modally, and only when the setup has
+        /// a configuration.
+        /// </summary>
+        private void label_Setting_Share_Info_Click(object sender, EventArgs e)
+        {
+            int index = Convert.ToInt32(((Control)sender).Tag);
+            ConfigurationList configurationList = SystemInfo.configurationLists.Find((ConfigurationList a) => a.Id == index);
+            if (configurationList.configuration != null)
+            {
+                this.Focus();
+                new Setting_Share_Detail_From(configurationList).ShowDialog();
+            }
+        }
+
+        /// <summary>
+        /// Replaces the list with one guide's detail view: a back button, a logo, the title, then
+        /// each content block as text and/or an image.
+        /// </summary>
+        private void LoadingSupportDetails(InstallationInstructionsModel item)
+        {
+            this.pageComment = 1;
+            // These fields are reset each time a guide is opened.
+            this.y = 8;
+            this.panel_game_List_masking.BackgroundImage = Properties.Resources.Help_Forum_Conten_Details;
+            this.panel_game_List_masking.Size = new Size(550, 470);
+            this.panel_game_List_masking.Location = new Point(22, 55);
+
+            this.Game_List_VScroll.Size = new Size(6, 440);
+            this.Game_List_VScroll.Location = new Point(584, 76);
+
+            this.panel_Recommend_Games_List.AutoSize = false;
+            this.panel_Recommend_Games_List.Controls.Clear();
+            this.panel_Recommend_Games_List.AutoSize = true;
+            this.panel_Recommend_Games_List.Location = new Point(0, 0);
+            this.installationInstructionsModel = item;
+            // num pushes everything below the back button down by 36 px.
+            int num = 36;
+            if (item != null)
+            {
+                PictureBox pictureBox2 = new PictureBox();
+                pictureBox2.Image = Properties.Resources.supportDetails_back;
+                pictureBox2.ImeMode = ImeMode.NoControl;
+                pictureBox2.Location = new Point(25, 13);
+                pictureBox2.Name = "pictureBox_1";
+                pictureBox2.Size = new Size(26, 26);
+                pictureBox2.SizeMode = PictureBoxSizeMode.Zoom;
+                this.panel_Recommend_Games_List.Controls.Add(pictureBox2);
+                // The back button goes back to the guide list through the same path as the
+                // constructor.
+                pictureBox2.Click += new EventHandler(this.label_Support_Click);
+                pictureBox2.MouseEnter += new EventHandler(this.Button_MouseEnter);
+                pictureBox2.MouseLeave += new EventHandler(this.Button_MouseLeave);
+                PictureBox pictureBox3 = new PictureBox();
+                pictureBox3.Image = Properties.Resources.prilelio_logo;
+                pictureBox3.ImeMode = ImeMode.NoControl;
+                pictureBox3.Location = new Point(29, 13+ num);
+                pictureBox3.Name = "pictureBox_1";
+                pictureBox3.Size = new Size(50, 15);
+                pictureBox3.SizeMode = PictureBoxSizeMode.Zoom;
+                this.panel_Recommend_Games_List.Controls.Add(pictureBox3);
+                Label label = new Label();
+                label.BackColor = Color.Transparent;
+                label.AutoSize = true;
+                label.ForeColor = Color.White;
+                label.Font = new Font("Segoe UI", 10.5f, FontStyle.Bold, GraphicsUnit.Point, 0);
+                label.Location = new Point(3, 0);
+                label.Name = "label_1";
+                label.Size = new Size(38, 15);
+                label.Text = item.installationTitle;
+                FlowLayoutPanel flowLayoutPanel = new FlowLayoutPanel();
+                this.panel_Recommend_Games_List.Controls.Add(flowLayoutPanel);
+                flowLayoutPanel.BackColor = Color.Transparent;
+                flowLayoutPanel.Controls.Add(label);
+                flowLayoutPanel.Location = new Point(25, 42 + num);
+                flowLayoutPanel.Name = "flowLayoutPanel1";
+                flowLayoutPanel.Size = new Size(530, 100);
+                flowLayoutPanel.Size = new Size(530, label.Height);
+                int x = 25;
+                // num2 is the running y position. It starts 50 px below the title plus the 36 px
+                // offset.
+                int num2 = 50 + label.Height + num;
+                int z = 0;
+                while (item.installationContent!=null && z < item.installationContent.Count())
+                {
+                    int num3 = 0;
+                    int num4 = 0;
+                    // Blocks with no text add no label and 0 px of height.
+                    if (item.installationContent[z].content?.Length > 0)
+                    {
+                        Label label3 = new Label();
+                        label3.BackColor = Color.Transparent;
+                        label3.AutoSize = true;
+                        label3.ForeColor = Color.White;
+                        label3.Location = new Point(3, 0);
+                        label3.Name = "labe2_" + z.ToString();
+                        label3.Size = new Size(530, 15);
+                        label3.Text = item.installationContent[z].content;
+                        label3.Font = new Font("Segoe UI", 10.5f);
+                        FlowLayoutPanel flowLayoutPanel2 = new FlowLayoutPanel();
+                        this.panel_Recommend_Games_List.Controls.Add(flowLayoutPanel2);
+                        flowLayoutPanel2.BackColor = Color.Transparent;
+                        flowLayoutPanel2.Controls.Add(label3);
+                        flowLayoutPanel2.Location = new Point(25, num2);
+                        flowLayoutPanel2.Name = "flowLayoutPane2";
+                        flowLayoutPanel2.Size = new Size(530, 100);
+                        flowLayoutPanel2.Size = new Size(530, label3.Height);
+                        num3 = label3.Height;
+                    }
+                    // The picture is loaded from local storage by the file name of imageUrl only.
+                    // Blocks with no local image add no picture.
+                    if (SteamApi.Get_Local_RENRITRO_Support_Image(Path.GetFileName(item.installationContent[z].imageUrl)) != null)
+                    {
+                        PictureBox pictureBox = new PictureBox();
+                        this.panel_Recommend_Games_List.Controls.Add(pictureBox);
+                        pictureBox.BackgroundImage = SteamApi.Get_Local_RENRITRO_Support_Image(Path.GetFileName(item.installationContent[z].imageUrl));
+                        pictureBox.BackgroundImageLayout = ImageLayout.Stretch;
+                        pictureBox.Location = new Point(x, num2 + num3 + 10);
+                        pictureBox.Name = "pictureBox2";
+                        pictureBox.Size = new Size(300, 150);
+                        pictureBox.TabStop = false;
+                        // The picture's Tag holds the link URL that pictureBox_Click opens.
+                        pictureBox.Tag = item.installationContent[z].linkUrl;
+                        pictureBox.MouseEnter += new EventHandler(this.Button_MouseEnter);
+                        pictureBox.MouseLeave += new EventHandler(this.Button_MouseLeave);
+                        pictureBox.Click += new EventHandler(this.pictureBox_Click);
+                        num4 = 150;
+                    }
+                    // Moves down by the text height, plus 150 px if an image was shown, plus a 10
+                    // px gap. For example, 40 px of text and an image give 200.
+                    num2 += num4 + num3 + 10;
+                    z++;
+                }
+            }
+            if (this.panel_Recommend_Games_List.Height > this.panel_game_List_masking.Size.Height)
+            {
+                this.Game_List_VScroll.ScrollBar_Length_Percent = this.panel_game_List_masking.Size.Height * 100 / this.panel_Recommend_Games_List.Size.Height;
+                this.Game_List_VScroll.Visible = true;
+            }
+            else
+            {
+                this.Game_List_VScroll.Visible = false;
+            }
+            this.Game_List_VScroll.Value = 0;
+        }
+
+        /// <summary>
+        /// Opens the picture's link in the default browser. Only absolute http or https URLs are
+        /// started; anything else is ignored.
+        /// </summary>
+        private void pictureBox_Click(object sender, EventArgs e)
+        {
+            object tag = ((Control)sender).Tag;
+            if (tag != null && tag.ToString().Length > 0)
+            {
+                Uri link;
+                if (Uri.TryCreate(tag.ToString(), UriKind.Absolute, out link)
+                    && (link.Scheme == Uri.UriSchemeHttp || link.Scheme == Uri.UriSchemeHttps))
+                {
+                    Process.Start(link.AbsoluteUri);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Switches to guide mode (type 0), clears the search, and rebuilds the guide list.
+        /// </summary>
+        private void label_Support_Click(object sender, EventArgs e)
+        {
+            this.Game_List_VScroll.Visible = false;
+            this.type = 0;
+            this.SearchDefult();
+            
+            this.LoadingSupport();
+        }
+
+        protected override CreateParams CreateParams
+        {
+            get
+            {
+                CreateParams createParams = base.CreateParams;
+                createParams.ExStyle |= 33554432;
+                return createParams;
+            }
+        }
+        /// <summary>
+        /// Clicking the box clears the placeholder and changes the button to its cancel image.
+        /// </summary>
+        private void textBox_Search_Click(object sender, EventArgs e)
+        {
+            if (this.textBox_Search.Text == "Search")
+            {
+                this.textBox_Search.Text = string.Empty;
+            }
+            this.Button_Search.BackgroundImage = this.Image_Search_cancel;
+        }
+
+        /// <summary>
+        /// Every edit resets paging and reloads the list. The reload is posted back to the UI
+        /// thread, so controls are only changed there.
+        /// </summary>
+        private void textBox_Search_TextChanged(object sender, EventArgs e)
+        {
+            // The placeholder shows in grey and is never used as the query. Real input is trimmed
+            // and shown in white.
+            if (this.textBox_Search.Text != "Search")
+            {
+                this.textBox_Search.ForeColor = Color.White;
+                this.queryStr = this.textBox_Search.Text.Trim();
+            }
+            else
+            {
+                this.textBox_Search.ForeColor = Color.FromArgb(158, 158, 158);
+                this.queryStr = string.Empty;
+            }
+            this.page = 1;
+            Task.Factory.StartNew(delegate ()
+            {
+                Thread thread = new Thread(new ThreadStart(this.Game_List_Update_Aysnc));
+                thread.Start();
+            });
+        }
+
+        private void SearchDefult()
+        {
+            this.Button_Search.BackgroundImage = this.Image_Search;
+            this.textBox_Search.ForeColor = Color.FromArgb(158, 158, 158);
+            this.textBox_Search.Text = "Search";
+            this.Button_Search.Focus();
+            this.queryStr = string.Empty;
+        }
+        /// <summary>
+        /// The button clears the search back to the placeholder and reloads the full list.
+        /// </summary>
+        private void Button_Search_Click(object sender, EventArgs e)
+        {
+            this.SearchDefult();
+            Task.Factory.StartNew(delegate ()
+            {
+                Thread thread = new Thread(new ThreadStart(this.Game_List_Update_Aysnc));
+                thread.Start();
+            });
+        }
+
+        /// <summary>
+        /// Runs off the UI thread and only posts LoadingSupport to it. It always rebuilds the guide
+        /// list.
+        /// </summary>
+        private void Game_List_Update_Aysnc()
+        {
+            MethodInvoker method = new MethodInvoker(this.LoadingSupport);
+            this.BeginInvoke(method);
+        }
+
+        private void Help_Forum_Form_Shown(object sender, EventArgs e)
+        {
+            this.Button_Search.Focus();
+        }
+
+        private void Button_MouseEnter(object sender, EventArgs e)
+        {
+            base.Cursor = Cursors.Hand;
+        }
+
+        private void Button_MouseLeave(object sender, EventArgs e)
+        {
+            base.Cursor = Cursors.Default;
+        }
+
+        /// <summary>
+        /// Value runs from 0 to 100 as a percentage of the scrollable range. It is only applied
+        /// while the bar is visible.
+        /// </summary>
+        private void Game_List_VScroll_ScrollValueChanged(object sender, ScrollValueChangedEventArgs e)
+        {
+            if (this.Game_List_VScroll.Visible)
+            {
+                if (this.Game_List_VScroll.Value == 0)
+                {
+                    this.panel_Recommend_Games_List.Location = new Point(this.panel_Recommend_Games_List.Location.X, 0);
+                    return;
+                }
+                // At 100 the bottom of the content lines up with the bottom of the viewport. In
+                // setup mode (type 1), reaching the bottom loads the next page.
+                if (this.Game_List_VScroll.Value == 100)
+                {
+                    this.panel_Recommend_Games_List.Location = new Point(this.panel_Recommend_Games_List.Location.X, this.panel_game_List_masking.Size.Height - this.panel_Recommend_Games_List.Size.Height);
+                    if (this.type == 1)
+                    {
+                        this.page++;
+                        this.LoadingSettingShare();
+                        return;
+                    }
+                }
+                else
+                {
+                    // The offset is the percentage of the overflow. For example, 908 px of content
+                    // in a 454 px viewport at 50 gives y = -227.
+                    this.panel_Recommend_Games_List.Location = new Point(this.panel_Recommend_Games_List.Location.X, -((this.panel_Recommend_Games_List.Size.Height - this.panel_game_List_masking.Size.Height) * this.Game_List_VScroll.Value / 100));
+                }
+            }
+        }
+
+        /// <summary>
+        /// A positive Delta moves the content down, which scrolls up. The position is clamped to
+        /// the range [viewport - content, 0], and the bar is kept in step.
+        /// </summary>
+        private void Panel1_MouseWheel(object sender, MouseEventArgs e)
+        {
+            if (this.Game_List_VScroll.Visible)
+            {
+                if (this.panel_Recommend_Games_List.Location.Y + e.Delta > 0)
+                {
+                    this.panel_Recommend_Games_List.Location = new Point(this.panel_Recommend_Games_List.Location.X, 0);
+                    this.Game_List_VScroll.Value = 0;
+                    return;
+                }
+                // Past the bottom, the content is clamped to its lowest position and the bar is
+                // set to 100. In setup mode, that change can load the next page.
+                if (this.panel_Recommend_Games_List.Location.Y + e.Delta < this.panel_game_List_masking.Size.Height - this.panel_Recommend_Games_List.Size.Height)
+                {
+                    this.panel_Recommend_Games_List.Location = new Point(this.panel_Recommend_Games_List.Location.X, this.panel_game_List_masking.Size.Height - this.panel_Recommend_Games_List.Size.Height);
+                    this.Game_List_VScroll.Value = 100;
+                    return;
+                }
+                this.panel_Recommend_Games_List.Location = new Point(this.panel_Recommend_Games_List.Location.X, this.panel_Recommend_Games_List.Location.Y + e.Delta);
+                // Turns the position back into a percentage. For example, y = -227 with 454 px of
+                // overflow gives 50.
+                this.Game_List_VScroll.Value = Math.Abs(this.panel_Recommend_Games_List.Location.Y * 100 / (this.panel_Recommend_Games_List.Size.Height - this.panel_game_List_masking.Size.Height));
+            }
+        }
+        private int addHight;
+        /// <summary>
+        /// 0 means the guide list and 1 means the shared-setup list. Only 1 loads more pages on
+        /// scroll.
+        /// </summary>
+        private int type;
+        /// <summary>
+        /// Number of shared setups added per page.
+        /// </summary>
+        private int size = 50;
+        private int page = 1;
+        private int pageComment = 1;
+        private InstallationInstructionsModel installationInstructionsModel = new InstallationInstructionsModel();
+        private Image Image_Search = Properties.Resources.Search_Game_bg;
+        private Image Image_Search_cancel = Properties.Resources.search_cancel;
+        private string queryStr = string.Empty;
+        private int LoadingId = -1;
+        private int y = 8;
+    }
+}
