@@ -11,7 +11,7 @@ namespace Gateway
     /// Draggable thumb reporting 0 to 100, painted with double-buffered compositing to reduce
     /// flicker while dragging.
     /// </summary>
-    public class RENRITRO_VScroll : UserControl
+    public partial class RENRITRO_VScroll : UserControl
     {
         Int32 Max = 100;
         Int32 Min = 0;
@@ -93,6 +93,10 @@ namespace Gateway
         #endregion
         public RENRITRO_VScroll()
         {
+            // The paint handler is attached before the designer code runs, so it also applies to
+            // the first paint.
+            this.Paint += new PaintEventHandler(this.RENRITRO_VScroll_Paint);
+
             InitializeComponent();
         }
         public event ScrollValueChangedHandle ScrollValueChanged;

@@ -38,7 +38,7 @@ namespace ZalmeTro
             this.label_Receiver_SN_Title = new System.Windows.Forms.Label();
             this.label_Receiver_Status = new System.Windows.Forms.Label();
             this.label_Receiver_Title = new System.Windows.Forms.Label();
-            this.Button_Pair_Sensors = new Gateway.KAT_Gateway_Button(this.components);
+            this.Button_Pair_Sensors = new Gateway.RENRITRO_Gateway_Button(this.components);
             this.label_Pair_Sensors = new System.Windows.Forms.Label();
             this.panel_Left_Ankle_Battery_Border = new System.Windows.Forms.Panel();
             this.Left_Ankle_Battery_Value = new System.Windows.Forms.Panel();
@@ -523,7 +523,7 @@ namespace ZalmeTro
         private System.Windows.Forms.Label label_Receiver_SN_Title;
         private System.Windows.Forms.Label label_Receiver_Status;
         private System.Windows.Forms.Label label_Receiver_Title;
-        private Gateway.KAT_Gateway_Button Button_Pair_Sensors;
+        private Gateway.RENRITRO_Gateway_Button Button_Pair_Sensors;
         private System.Windows.Forms.Label label_Pair_Sensors;
         private System.Windows.Forms.Panel panel_Left_Ankle_Battery_Border;
         private System.Windows.Forms.Label label_Left_Ankle_Value;

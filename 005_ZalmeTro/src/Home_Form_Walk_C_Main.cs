@@ -52,7 +52,7 @@ namespace ZalmeTro
         private System.Windows.Forms.Panel panel_bg;
         private System.Windows.Forms.PictureBox pictureBox_Armband_Icon;
         private System.Windows.Forms.PictureBox pictureBox2;
-        private Gateway.KAT_Gateway_Button_New Button_VR_Holo_Armview;
+        private Gateway.RENRITRO_Gateway_Button_New Button_VR_Holo_Armview;
         private System.Windows.Forms.Label label_VR_Holo_Armview;
         private System.Windows.Forms.Label label_Heart_Rate_Value;
         private System.Windows.Forms.PictureBox pictureBox_Heart_Rate;
@@ -1784,7 +1784,7 @@ namespace ZalmeTro
             this.panel_bg = new System.Windows.Forms.Panel();
             this.panel_Vehicle_Battery_Border = new System.Windows.Forms.Panel();
             this.Heart_Rate_Value = new System.Windows.Forms.Label();
-            this.Button_VR_Holo_Armview = new Gateway.KAT_Gateway_Button_New(this.components);
+            this.Button_VR_Holo_Armview = new Gateway.RENRITRO_Gateway_Button_New(this.components);
             this.label_VR_Holo_Armview = new System.Windows.Forms.Label();
             this.pictureBox2 = new System.Windows.Forms.PictureBox();
             this.pictureBox_Heart_Rate = new System.Windows.Forms.PictureBox();

@@ -16,14 +16,14 @@ namespace MimeRio
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.Panel_Border = new Gateway.KAT_Gateway_Button(this.components);
+            this.Panel_Border = new Gateway.RENRITRO_Gateway_Button(this.components);
             this.checkBox1 = new System.Windows.Forms.CheckBox();
-            this.Button_Sensor_3 = new Gateway.KAT_Gateway_Button(this.components);
+            this.Button_Sensor_3 = new Gateway.RENRITRO_Gateway_Button(this.components);
             this.label_Sensor_3 = new System.Windows.Forms.Label();
-            this.Button_Sensor_1 = new Gateway.KAT_Gateway_Button(this.components);
+            this.Button_Sensor_1 = new Gateway.RENRITRO_Gateway_Button(this.components);
             this.label_Sensor_1 = new System.Windows.Forms.Label();
             this.label_tips = new System.Windows.Forms.Label();
-            this.Button_Sensor_2 = new Gateway.KAT_Gateway_Button(this.components);
+            this.Button_Sensor_2 = new Gateway.RENRITRO_Gateway_Button(this.components);
             this.label_Sensor_2 = new System.Windows.Forms.Label();
             this.panel_title = new System.Windows.Forms.Panel();
             this.label_Title_Name = new System.Windows.Forms.Label();
@@ -239,16 +239,16 @@ namespace MimeRio
         }
 
         private System.Windows.Forms.Panel panel_title;
-        private Gateway.KAT_Gateway_Button Panel_Border;
+        private Gateway.RENRITRO_Gateway_Button Panel_Border;
         private System.Windows.Forms.Panel Button_Close;
         private System.Windows.Forms.Label label_Title_Name;
         private System.Windows.Forms.Label label_confirm_content;
-        private Gateway.KAT_Gateway_Button Button_Sensor_2;
+        private Gateway.RENRITRO_Gateway_Button Button_Sensor_2;
         private System.Windows.Forms.Label label_Sensor_2;
         private System.Windows.Forms.Label label_tips;
-        private Gateway.KAT_Gateway_Button Button_Sensor_1;
+        private Gateway.RENRITRO_Gateway_Button Button_Sensor_1;
         private System.Windows.Forms.Label label_Sensor_1;
-        private Gateway.KAT_Gateway_Button Button_Sensor_3;
+        private Gateway.RENRITRO_Gateway_Button Button_Sensor_3;
         private System.Windows.Forms.Label label_Sensor_3;
         private System.Windows.Forms.CheckBox checkBox1;
     }

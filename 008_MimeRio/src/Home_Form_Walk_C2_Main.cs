@@ -53,7 +53,7 @@ namespace MimeRio
         private Panel panel_Vehicle_Battery_Border;
         private Label Heart_Rate_Value;
         private PictureBox pictureBox2;
-        private Gateway.KAT_Gateway_Button_New Button_VR_Holo_Armview;
+        private Gateway.RENRITRO_Gateway_Button_New Button_VR_Holo_Armview;
         private Label label_VR_Holo_Armview;
 
         /// <summary>
