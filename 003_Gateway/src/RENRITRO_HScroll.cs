@@ -1,115 +1,49 @@
-using System;
 using System.Drawing;
-using System.Windows.Forms;
 
 namespace Gateway
 {
     /// <summary>
-    /// Horizontal slider whose knob shows the value. Value runs over whole steps from Min to Max,
-    /// 0..20 by default, and is shown and reported less 10, so 0..20 reads -10..10. A range set
-    /// with SetMaxAndMin is shown as it is.
+    /// Slider over whole steps, 0..20 by default. The sensitivity sliders keep the model value
+    /// plus 10, so the knob shows and reports Value less 10: 0..20 reads -10..10. A range set with
+    /// SetMaxAndMin is shown as it is.
     /// </summary>
-    public class RENRITRO_HScroll : UserControl
+    public class RENRITRO_HScroll : RENRITRO_HScroll_Base
     {
-        private int MouseXToScreen;
-        private bool isMouseDown = false;
-        private System.ComponentModel.IContainer components;
-
-        public Label Slide_Value;
-
-        public event ScrollValueChangedHandle ScrollValueChanged;
-        public event ScrollBarMouseupHandle ScrollBarMouseup;
-
-        protected int Max = 20, Min = 0;
-        // Taken off Value for the text; the sensitivity sliders keep the model value plus 10.
-        protected int Offset = 10;
         public int Value = 10;
-        bool Enable = true;
+        // Taken off Value for the text.
+        protected int Offset;
 
-        public RENRITRO_HScroll()
+        public RENRITRO_HScroll() : this(20, 0, 10)
         {
-            InitializeComponent();
         }
 
-        protected virtual string ValueText()
+        protected RENRITRO_HScroll(int Max, int Min, int Offset) : base(Max, Min)
+        {
+            this.Offset = Offset;
+            SetValue(Value);
+        }
+
+        // Drag positions are truncated to whole steps.
+        protected override float Position
+        {
+            get { return Value; }
+            set { Value = (int)value; }
+        }
+
+        protected override string ValueText()
         {
             return (Value - Offset).ToString();
         }
 
-        private void Slide_Value_MouseDown(object sender, MouseEventArgs e)
-        {
-            if (e.Button == MouseButtons.Left && Enable == true)
-            {
-                // Screen coordinates are used because the knob moves under the cursor.
-                MouseXToScreen = Control.MousePosition.X;
-                isMouseDown = true;
-            }
-        }
-
-        private void Slide_Value_MouseMove(object sender, MouseEventArgs e)
-        {
-            if (isMouseDown == true && Enable == true)
-            {
-                int MoveXResult = Control.MousePosition.X - MouseXToScreen;
-
-                if (Slide_Value.Location.X + MoveXResult < 0)
-                {
-                    Slide_Value.Location = new Point(0, 0);
-                }
-                else if (Slide_Value.Location.X + MoveXResult + Slide_Value.Size.Width > this.Size.Width)
-                {
-                    Slide_Value.Location = new Point((this.Size.Width - Slide_Value.Size.Width), 0);
-                }
-                else
-                {
-                    Slide_Value.Location = new Point((Slide_Value.Location.X + MoveXResult), 0);
-                }
-
-                MouseXToScreen = Control.MousePosition.X;
-
-                // Whole steps, truncated: with width 300 and knob 30 the track is 270, so X 135
-                // gives 0 + 135 * 20 / 270 = 10.
-                Value = Min + Slide_Value.Location.X * (Max - Min) / (this.Size.Width - Slide_Value.Width);
-
-                // Setting the text raises ScrollValueChanged, only when the text changes.
-                Slide_Value.Text = ValueText();
-            }
-        }
-
-        private void Slide_Value_MouseEnter(object sender, EventArgs e)
-        {
-            if (Enable == true)
-            {
-                this.Cursor = Cursors.Hand;
-            }
-        }
-
-        private void Slide_Value_MouseLeave(object sender, EventArgs e)
-        {
-            this.Cursor = Cursors.Default;
-        }
-
-        private void Slide_Value_MouseUp(object sender, MouseEventArgs e)
-        {
-            isMouseDown = false;
-
-            if (ScrollBarMouseup != null)
-            {
-                ScrollBarMouseup(this, e);
-            }
-        }
-
         public bool SetValue(int value)
         {
-            // Values outside the range, or any value while disabled, are rejected.
-            if (Enable == false || value > Max || value < Min)
-            {
-                return false;
-            }
-            Slide_Value.Location = new Point((value - Min) * (this.Size.Width - Slide_Value.Width) / (Max - Min), 0);
-            Value = value;
-            Slide_Value.Text = ValueText();
-            return true;
+            return Place(value);
+        }
+
+        public override bool SetMaxAndMin(float Max, float Min)
+        {
+            Offset = 0;
+            return base.SetMaxAndMin(Max, Min);
         }
 
         public void SetEnable()
@@ -122,14 +56,6 @@ namespace Gateway
             }
         }
 
-        private void Slide_Value_TextChanged(object sender, EventArgs e)
-        {
-            if (ScrollValueChanged != null)
-            {
-                ScrollValueChanged(this, new ScrollValueChangedEventArgs(Slide_Value.Text));
-            }
-        }
-
         public void SetDisable()
         {
             if (Enable == true)
@@ -139,68 +65,5 @@ namespace Gateway
                 Enable = false;
             }
         }
-
-        public bool SetMaxAndMin(int Max, int Min)
-        {
-            if (Max > Min)
-            {
-                this.Max = Max;
-                this.Min = Min;
-                Offset = 0;
-                // The value is reset to the midpoint; the knob moves at the next SetValue.
-                this.Value = (Max + Min) / 2;
-                return true;
-            }
-
-            return false;
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-        #region component designer
-
-        private void InitializeComponent()
-        {
-            this.Slide_Value = new System.Windows.Forms.Label();
-            this.SuspendLayout();
-            // 
-            // Slide_Value
-            // 
-            this.Slide_Value.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(195)))), ((int)(((byte)(222)))));
-            this.Slide_Value.ForeColor = System.Drawing.Color.White;
-            this.Slide_Value.Location = new System.Drawing.Point(135, 0);
-            this.Slide_Value.Name = "Slide_Value";
-            this.Slide_Value.Size = new System.Drawing.Size(30, 23);
-            this.Slide_Value.TabIndex = 0;
-            this.Slide_Value.Text = "0";
-            this.Slide_Value.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.Slide_Value.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Slide_Value_MouseDown);
-            this.Slide_Value.MouseEnter += new System.EventHandler(this.Slide_Value_MouseEnter);
-            this.Slide_Value.MouseLeave += new System.EventHandler(this.Slide_Value_MouseLeave);
-            this.Slide_Value.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Slide_Value_MouseMove);
-            this.Slide_Value.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Slide_Value_MouseUp);
-            this.Slide_Value.TextChanged += new System.EventHandler(this.Slide_Value_TextChanged);
-            // 
-            // RENRITRO_HScroll
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.BackColor = System.Drawing.Color.Transparent;
-            this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
-            this.Controls.Add(this.Slide_Value);
-            this.DoubleBuffered = true;
-            this.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
-            this.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
-            this.Name = "RENRITRO_HScroll";
-            this.Size = new System.Drawing.Size(300, 23);
-            this.ResumeLayout(false);
-        }
-        #endregion
     }
 }

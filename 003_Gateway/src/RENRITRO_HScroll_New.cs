@@ -6,10 +6,8 @@ namespace Gateway
     /// </summary>
     public class RENRITRO_HScroll_New : RENRITRO_HScroll
     {
-        public RENRITRO_HScroll_New()
+        public RENRITRO_HScroll_New() : base(20, 0, 0)
         {
-            Offset = 0;
-            SetValue(Value);
         }
     }
 }

@@ -6,10 +6,8 @@ namespace Gateway
     /// </summary>
     public class RENRITRO_HScroll_Speed : RENRITRO_HScroll
     {
-        public RENRITRO_HScroll_Speed()
+        public RENRITRO_HScroll_Speed() : base(20, 5, 0)
         {
-            Min = 5;
-            SetValue(Value);
         }
 
         protected override string ValueText()
