@@ -1,11 +1,12 @@
 using System;
 using System.Runtime.InteropServices;
-using UnityEngine;
 
+namespace RENRITRO_Helper
+{
 /// <summary>
 /// Typed wrapper over one named shared memory block whose size is the marshalled size of T.
 /// </summary>
-public class RENRITROSharedMemory<T> where T:unmanaged
+public class RENRITROSharedMemory<T> where T:struct
 {
     private IntPtr handle = IntPtr.Zero;
     public string memName = "";
@@ -104,4 +105,5 @@ public class RENRITROSharedMemory<T> where T:unmanaged
         }
         return ManagerHelper.SharedMemory.getSharedMemoryPtr (this.handle);
     }
+}
 }
