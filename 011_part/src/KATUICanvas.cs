@@ -5,6 +5,7 @@ using UnityEngine.SceneManagement;
 using System;
 using UnityEngine.Networking;
 using System.Globalization;
+using RENRITRO_Helper;
 
 public class KATUICanvas : MonoBehaviour
 {

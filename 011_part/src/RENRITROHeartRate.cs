@@ -7,6 +7,7 @@ using UnityEngine.UI;
 using static RENRITROProcessStructures;
 using static RENRITROHeartRateStructures;
 using System.Globalization;
+using RENRITRO_Helper;
 
 /// <summary>
 /// Shows the workout overlay and refreshes its layout and values from shared memory about fifty

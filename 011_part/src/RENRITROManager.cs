@@ -2,6 +2,7 @@ using System.Diagnostics;
 using UnityEngine;
 using UnityEngine.UI;
 using Valve.VR;
+using RENRITRO_Helper;
 
 /// <summary>
 /// Polls the walk status each physics step, shows the device page that matches the connected model

@@ -1,15 +1,15 @@
-using KATNativeSDK;
+using static RENRITRONativeSDK;
 using System;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Events;
 using ManagerHelper;
 
-public class KATDeviceUI : MonoBehaviour
+public class RENRITRODeviceUI : MonoBehaviour
 {
     public Text headDirection;
     public Text bodyDirection;
-    public KATToggleGroup functionFrames;
+    public RENRITROToggleGroup functionFrames;
 
     public Text profileName;
     public Button btnDefault;
@@ -17,11 +17,11 @@ public class KATDeviceUI : MonoBehaviour
     public Button btnLocalDefault;
 
     public Toggle tabSitting;
-    public KATToggleButton katGameConfigToogle;
+    public RENRITROToggleButton katGameConfigToogle;
     public GameObject katGameConfigTab;
     public GameObject katGameConfigTab_osc;
     public Toggle leftHandedMode;
-    public KATDropDownList originalTrackpad;
+    public RENRITRODropDownList originalTrackpad;
     public Toggle bothTriggerCalibration;
     public Slider mappingSpeed;
     public Slider walkAccuracy;
@@ -38,11 +38,11 @@ public class KATDeviceUI : MonoBehaviour
     public Slider cruiseSpeed;
     public Slider sensorSensivity;
     public Slider smallActionMask;
-    public KATDropDownList walkController;
-    public KATDropDownList walkTriggerController;
-    public KATDropDownList walkSpeedType;
-    public KATDropDownList sprintTriggerAction;
-    public KATDropDownList jumpTriggerAction;
+    public RENRITRODropDownList walkController;
+    public RENRITRODropDownList walkTriggerController;
+    public RENRITRODropDownList walkSpeedType;
+    public RENRITRODropDownList sprintTriggerAction;
+    public RENRITRODropDownList jumpTriggerAction;
     public Slider deadZone;
     public Slider activeZone;
     public Slider curve;
@@ -72,10 +72,10 @@ public class KATDeviceUI : MonoBehaviour
     {
         // The calibration time is read under the shared-memory lock, and the lock is released
         // before the yaw math, so it is held only for the single read.
-        KATManager.inputCalibration.LockPtr();
-        KATGatewayStructures.KATInputCalibration* pInputCalibration = (KATGatewayStructures.KATInputCalibration*)KATManager.inputCalibration.Ptr();
+        RENRITROManager.inputCalibration.LockPtr();
+        RENRITROGatewayStructures.RENRITROInputCalibration* pInputCalibration = (RENRITROGatewayStructures.RENRITROInputCalibration*)RENRITROManager.inputCalibration.Ptr();
         double currentTime = NativeTime.CurrentTimeInSeconds() - pInputCalibration->calibrateTime;
-        KATManager.inputCalibration.UnLockPtr();
+        RENRITROManager.inputCalibration.UnLockPtr();
         // A calibration counts as fresh only for 0.08 s after calibrateTime. Within that window
         // the correction is re-taken every call, and outside it the last correction stays in use.
         if (currentTime < 0.08f)
@@ -170,9 +170,9 @@ public class KATDeviceUI : MonoBehaviour
     /// </summary>
     public virtual unsafe void OnSyncUI()
     {
-        KATGatewayStructures.PRILELIOStatus vrDevices = KATManager.vrStatus.Read();
-        KATGatewayStructures.HapticsModel hapticsModel = KATManager.hapticConfig.Read();
-        KATGatewayStructures.KATProfileInfo profileInfo = KATManager.profileInfo.Read();
+        RENRITROGatewayStructures.PRILELIOStatus vrDevices = RENRITROManager.vrStatus.Read();
+        RENRITROGatewayStructures.HapticsModel hapticsModel = RENRITROManager.hapticConfig.Read();
+        RENRITROGatewayStructures.RENRITROProfileInfo profileInfo = RENRITROManager.profileInfo.Read();
 
         float headYaw = vrDevices.openVRDevice.hmdDevice.transform.rotation.eulerAngles.y;
 
@@ -203,9 +203,9 @@ public class KATDeviceUI : MonoBehaviour
         // Save is offered only when the driver profile allows it.
         btnSave.interactable = profileInfo.SaveEnabled;
 
-        KATGatewayStructures.KATDriverConfig driverConfig = KATManager.driverConfig.Read();
-        KATGatewayStructures.KATInputExtension extensionConfig = KATManager.extensionConfig.Read();
-        KATGatewayStructures.KATInputConfig config = KATManager.inputConfig.Read();
+        RENRITROGatewayStructures.RENRITRODriverConfig driverConfig = RENRITROManager.driverConfig.Read();
+        RENRITROGatewayStructures.RENRITROInputExtension extensionConfig = RENRITROManager.extensionConfig.Read();
+        RENRITROGatewayStructures.RENRITROInputConfig config = RENRITROManager.inputConfig.Read();
 
 
         leftHandedMode.isOn = extensionConfig.LeftHandedMode;
@@ -358,91 +358,91 @@ public class KATDeviceUI : MonoBehaviour
         // whatever reads those flags, and the button then plays its success feedback.
         btnDefault.onClick.AddListener(() =>
         {
-            KATManager.profileInfo.LockPtr();
-            KATGatewayStructures.KATProfileInfo* pProfileInfo = (KATGatewayStructures.KATProfileInfo*)KATManager.profileInfo.Ptr();
+            RENRITROManager.profileInfo.LockPtr();
+            RENRITROGatewayStructures.RENRITROProfileInfo* pProfileInfo = (RENRITROGatewayStructures.RENRITROProfileInfo*)RENRITROManager.profileInfo.Ptr();
             pProfileInfo->Default = true;
-            KATManager.profileInfo.UnLockPtr();
+            RENRITROManager.profileInfo.UnLockPtr();
 
-            btnDefault.GetComponent<KATSuccessBtn>().Go();
+            btnDefault.GetComponent<RENRITROSuccessBtn>().Go();
         });
 
         btnSave.onClick.AddListener(() =>
         {
-            KATManager.profileInfo.LockPtr();
-            KATGatewayStructures.KATProfileInfo* pProfileInfo = (KATGatewayStructures.KATProfileInfo*)KATManager.profileInfo.Ptr();
+            RENRITROManager.profileInfo.LockPtr();
+            RENRITROGatewayStructures.RENRITROProfileInfo* pProfileInfo = (RENRITROGatewayStructures.RENRITROProfileInfo*)RENRITROManager.profileInfo.Ptr();
             pProfileInfo->Save = true;
-            KATManager.profileInfo.UnLockPtr();
+            RENRITROManager.profileInfo.UnLockPtr();
 
-            btnSave.GetComponent<KATSuccessBtn>().Go() ;
+            btnSave.GetComponent<RENRITROSuccessBtn>().Go() ;
         });
 
         btnLocalDefault.onClick.AddListener(() =>
         {
-            KATManager.profileInfo.LockPtr();
-            KATGatewayStructures.KATProfileInfo* pProfileInfo = (KATGatewayStructures.KATProfileInfo*)KATManager.profileInfo.Ptr();
+            RENRITROManager.profileInfo.LockPtr();
+            RENRITROGatewayStructures.RENRITROProfileInfo* pProfileInfo = (RENRITROGatewayStructures.RENRITROProfileInfo*)RENRITROManager.profileInfo.Ptr();
             pProfileInfo->GameConfigDefault = true;
-            KATManager.profileInfo.UnLockPtr();
-            btnLocalDefault.GetComponent<KATSuccessBtn>().Go();
+            RENRITROManager.profileInfo.UnLockPtr();
+            btnLocalDefault.GetComponent<RENRITROSuccessBtn>().Go();
         });
 
         leftHandedMode.onValueChanged.AddListener((bool b) =>
         {
-            KATManager.extensionConfig.LockPtr();
-            KATGatewayStructures.KATInputExtension* pInputExtensions = (KATGatewayStructures.KATInputExtension*)KATManager.extensionConfig.Ptr();
+            RENRITROManager.extensionConfig.LockPtr();
+            RENRITROGatewayStructures.RENRITROInputExtension* pInputExtensions = (RENRITROGatewayStructures.RENRITROInputExtension*)RENRITROManager.extensionConfig.Ptr();
             pInputExtensions->LeftHandedMode = b;
-            KATManager.extensionConfig.UnLockPtr();
+            RENRITROManager.extensionConfig.UnLockPtr();
         });
 
         originalTrackpad.onValueChanged.AddListener((int i) =>
         {
-            KATManager.extensionConfig.LockPtr();
-            KATGatewayStructures.KATInputExtension* pInputExtensions = (KATGatewayStructures.KATInputExtension*)KATManager.extensionConfig.Ptr();
+            RENRITROManager.extensionConfig.LockPtr();
+            RENRITROGatewayStructures.RENRITROInputExtension* pInputExtensions = (RENRITROGatewayStructures.RENRITROInputExtension*)RENRITROManager.extensionConfig.Ptr();
             pInputExtensions->OrlginalTrackpad = i;
-            KATManager.extensionConfig.UnLockPtr();
+            RENRITROManager.extensionConfig.UnLockPtr();
         });
 
         bothTriggerCalibration.onValueChanged.AddListener((bool b) =>
         {
-            KATManager.inputConfig.LockPtr();
-            KATGatewayStructures.KATInputConfig* pInputConfig = (KATGatewayStructures.KATInputConfig*)KATManager.inputConfig.Ptr();
+            RENRITROManager.inputConfig.LockPtr();
+            RENRITROGatewayStructures.RENRITROInputConfig* pInputConfig = (RENRITROGatewayStructures.RENRITROInputConfig*)RENRITROManager.inputConfig.Ptr();
             pInputConfig->enableDoubleTriggerCalibration = b;
-            KATManager.inputConfig.UnLockPtr();
+            RENRITROManager.inputConfig.UnLockPtr();
         });
 
         mappingSpeed.onValueChanged.AddListener((float f) =>
         {
-            KATManager.driverConfig.LockPtr();
-            KATGatewayStructures.KATDriverConfig* pDriverConfig = (KATGatewayStructures.KATDriverConfig*)KATManager.driverConfig.Ptr();
+            RENRITROManager.driverConfig.LockPtr();
+            RENRITROGatewayStructures.RENRITRODriverConfig* pDriverConfig = (RENRITROGatewayStructures.RENRITRODriverConfig*)RENRITROManager.driverConfig.Ptr();
             pDriverConfig->treadMillConfig.speedMul = f;
-            KATManager.driverConfig.UnLockPtr();
+            RENRITROManager.driverConfig.UnLockPtr();
         });
 
         walkAccuracy.onValueChanged.AddListener((float f) =>
         {
-            KATManager.driverConfig.LockPtr();
-            KATGatewayStructures.KATDriverConfig* pDriverConfig = (KATGatewayStructures.KATDriverConfig*)KATManager.driverConfig.Ptr();
+            RENRITROManager.driverConfig.LockPtr();
+            RENRITROGatewayStructures.RENRITRODriverConfig* pDriverConfig = (RENRITROGatewayStructures.RENRITRODriverConfig*)RENRITROManager.driverConfig.Ptr();
             // The slider value is truncated toward zero into the int field, so 4.9 is stored as 4.
             // The other (int) and (short) casts below behave the same.
             pDriverConfig->treadMillConfig.ForwardMovementSensitivity = (int)f;
-            KATManager.driverConfig.UnLockPtr();
+            RENRITROManager.driverConfig.UnLockPtr();
         });
 
         if (sensorSensivity)
         {
             sensorSensivity.onValueChanged.AddListener((float f) =>
             {
-                KATManager.inputConfig.LockPtr();
-                KATGatewayStructures.KATInputConfig* pInputConfig = (KATGatewayStructures.KATInputConfig*)KATManager.inputConfig.Ptr();
+                RENRITROManager.inputConfig.LockPtr();
+                RENRITROGatewayStructures.RENRITROInputConfig* pInputConfig = (RENRITROGatewayStructures.RENRITROInputConfig*)RENRITROManager.inputConfig.Ptr();
                 pInputConfig->sensorSensitivity = 10.0f - f;
-                KATManager.inputConfig.UnLockPtr();
+                RENRITROManager.inputConfig.UnLockPtr();
             });
         }
         if (smallActionMask)
         {
             smallActionMask.onValueChanged.AddListener((float f) =>
             {
-                KATManager.inputConfig.LockPtr();
-                KATGatewayStructures.KATInputConfig* pInputConfig = (KATGatewayStructures.KATInputConfig*)KATManager.inputConfig.Ptr();
+                RENRITROManager.inputConfig.LockPtr();
+                RENRITROGatewayStructures.RENRITROInputConfig* pInputConfig = (RENRITROGatewayStructures.RENRITROInputConfig*)RENRITROManager.inputConfig.Ptr();
                 // 9.99 and above maps to 0.01 instead of 10 - f, so the stored sensitivity never
                 // drops below 0.01. At 10 it would otherwise be 0.
                 if (f >= 9.99f)
@@ -453,24 +453,24 @@ public class KATDeviceUI : MonoBehaviour
                 {
                     pInputConfig->sensorSensitivity = 10.0f - f;
                 }
-                KATManager.inputConfig.UnLockPtr();
+                RENRITROManager.inputConfig.UnLockPtr();
             });
         }
 
         sprintMode.onValueChanged.AddListener((bool i) =>
         {
-            KATManager.extensionConfig.LockPtr();
-            KATGatewayStructures.KATInputExtension* pInputExtensions = (KATGatewayStructures.KATInputExtension*)KATManager.extensionConfig.Ptr();
+            RENRITROManager.extensionConfig.LockPtr();
+            RENRITROGatewayStructures.RENRITROInputExtension* pInputExtensions = (RENRITROGatewayStructures.RENRITROInputExtension*)RENRITROManager.extensionConfig.Ptr();
             pInputExtensions->SprintMode = i;
-            KATManager.extensionConfig.UnLockPtr();
+            RENRITROManager.extensionConfig.UnLockPtr();
         });
 
         sprintThreshold.onValueChanged.AddListener((float f) =>
         {
-            KATManager.extensionConfig.LockPtr();
-            KATGatewayStructures.KATInputExtension* pInputExtensions = (KATGatewayStructures.KATInputExtension*)KATManager.extensionConfig.Ptr();
+            RENRITROManager.extensionConfig.LockPtr();
+            RENRITROGatewayStructures.RENRITROInputExtension* pInputExtensions = (RENRITROGatewayStructures.RENRITROInputExtension*)RENRITROManager.extensionConfig.Ptr();
             pInputExtensions->SprintThreshold = f;
-            KATManager.extensionConfig.UnLockPtr();
+            RENRITROManager.extensionConfig.UnLockPtr();
         });
 
         jumpMode.onValueChanged.AddListener((bool i) =>
@@ -482,18 +482,18 @@ public class KATDeviceUI : MonoBehaviour
                 infoMessageBox.Show("Notice:Calibrate every time entering a game or any time if the walking direction, jump status or vibration is incorrect.");
             }
 
-            KATManager.extensionConfig.LockPtr();
-            KATGatewayStructures.KATInputExtension* pInputExtensions = (KATGatewayStructures.KATInputExtension*)KATManager.extensionConfig.Ptr();
+            RENRITROManager.extensionConfig.LockPtr();
+            RENRITROGatewayStructures.RENRITROInputExtension* pInputExtensions = (RENRITROGatewayStructures.RENRITROInputExtension*)RENRITROManager.extensionConfig.Ptr();
             pInputExtensions->JumpMode = i;
-            KATManager.extensionConfig.UnLockPtr();
+            RENRITROManager.extensionConfig.UnLockPtr();
         });
 
         jumpThreshold.onValueChanged.AddListener((float f) =>
         {
-            KATManager.extensionConfig.LockPtr();
-            KATGatewayStructures.KATInputExtension* pInputExtensions = (KATGatewayStructures.KATInputExtension*)KATManager.extensionConfig.Ptr();
+            RENRITROManager.extensionConfig.LockPtr();
+            RENRITROGatewayStructures.RENRITROInputExtension* pInputExtensions = (RENRITROGatewayStructures.RENRITROInputExtension*)RENRITROManager.extensionConfig.Ptr();
             pInputExtensions->JumpThreshold = (int)f;
-            KATManager.extensionConfig.UnLockPtr();
+            RENRITROManager.extensionConfig.UnLockPtr();
         });
 
         if (continueForward)
@@ -502,14 +502,14 @@ public class KATDeviceUI : MonoBehaviour
             {
                 // The notice is shown only for device names containing this model string. The
                 // driver config is written either way.
-                if (b && KATManager.katWalkStatus.deviceName.Contains("PRILELIO Walk Coord2"))
+                if (b && RENRITROManager.renritroWalkStatus.deviceName.Contains("PRILELIO Walk Coord2"))
                 {
                     infoMessageBox.Show("Notice: Walking Accuracy has been disabled!");
                 }
-                KATManager.driverConfig.LockPtr();
-                KATGatewayStructures.KATDriverConfig* pDriverConfig = (KATGatewayStructures.KATDriverConfig*)KATManager.driverConfig.Ptr();
+                RENRITROManager.driverConfig.LockPtr();
+                RENRITROGatewayStructures.RENRITRODriverConfig* pDriverConfig = (RENRITROGatewayStructures.RENRITRODriverConfig*)RENRITROManager.driverConfig.Ptr();
                 pDriverConfig->treadMillConfig.CruiseMode = b;
-                KATManager.driverConfig.UnLockPtr();
+                RENRITROManager.driverConfig.UnLockPtr();
             });
         }
 
@@ -517,10 +517,10 @@ public class KATDeviceUI : MonoBehaviour
         {
             continueBackward.onValueChanged.AddListener((bool b) =>
             {
-                KATManager.driverConfig.LockPtr();
-                KATGatewayStructures.KATDriverConfig* pDriverConfig = (KATGatewayStructures.KATDriverConfig*)KATManager.driverConfig.Ptr();
+                RENRITROManager.driverConfig.LockPtr();
+                RENRITROGatewayStructures.RENRITRODriverConfig* pDriverConfig = (RENRITROGatewayStructures.RENRITRODriverConfig*)RENRITROManager.driverConfig.Ptr();
                 pDriverConfig->treadMillConfig.BackwardMovement = b;
-                KATManager.driverConfig.UnLockPtr();
+                RENRITROManager.driverConfig.UnLockPtr();
             });
         }
 
@@ -528,20 +528,20 @@ public class KATDeviceUI : MonoBehaviour
         {
             continueStrafing.onValueChanged.AddListener((bool b) =>
             {
-                KATManager.driverConfig.LockPtr();
-                KATGatewayStructures.KATDriverConfig* pDriverConfig = (KATGatewayStructures.KATDriverConfig*)KATManager.driverConfig.Ptr();
+                RENRITROManager.driverConfig.LockPtr();
+                RENRITROGatewayStructures.RENRITRODriverConfig* pDriverConfig = (RENRITROGatewayStructures.RENRITRODriverConfig*)RENRITROManager.driverConfig.Ptr();
                 pDriverConfig->treadMillConfig.LateralMovement = b;
-                KATManager.driverConfig.UnLockPtr();
+                RENRITROManager.driverConfig.UnLockPtr();
             });
         }
         if (continueForwardSensivity)
         {
             continueForwardSensivity.onValueChanged.AddListener((float f) =>
             {
-                KATManager.driverConfig.LockPtr();
-                KATGatewayStructures.KATDriverConfig* pDriverConfig = (KATGatewayStructures.KATDriverConfig*)KATManager.driverConfig.Ptr();
+                RENRITROManager.driverConfig.LockPtr();
+                RENRITROGatewayStructures.RENRITRODriverConfig* pDriverConfig = (RENRITROGatewayStructures.RENRITRODriverConfig*)RENRITROManager.driverConfig.Ptr();
                 pDriverConfig->treadMillConfig.CruiseModeSensitivity = (int)f;
-                KATManager.driverConfig.UnLockPtr();
+                RENRITROManager.driverConfig.UnLockPtr();
             });
         }
 
@@ -549,10 +549,10 @@ public class KATDeviceUI : MonoBehaviour
         {
             continueBackwardSensivity.onValueChanged.AddListener((float f) =>
             {
-                KATManager.driverConfig.LockPtr();
-                KATGatewayStructures.KATDriverConfig* pDriverConfig = (KATGatewayStructures.KATDriverConfig*)KATManager.driverConfig.Ptr();
+                RENRITROManager.driverConfig.LockPtr();
+                RENRITROGatewayStructures.RENRITRODriverConfig* pDriverConfig = (RENRITROGatewayStructures.RENRITRODriverConfig*)RENRITROManager.driverConfig.Ptr();
                 pDriverConfig->treadMillConfig.BackwardMovementSensitivity = (int)f;
-                KATManager.driverConfig.UnLockPtr();
+                RENRITROManager.driverConfig.UnLockPtr();
             });
         }
 
@@ -560,10 +560,10 @@ public class KATDeviceUI : MonoBehaviour
         {
             continueStrafingSensivity.onValueChanged.AddListener((float f) =>
             {
-                KATManager.driverConfig.LockPtr();
-                KATGatewayStructures.KATDriverConfig* pDriverConfig = (KATGatewayStructures.KATDriverConfig*)KATManager.driverConfig.Ptr();
+                RENRITROManager.driverConfig.LockPtr();
+                RENRITROGatewayStructures.RENRITRODriverConfig* pDriverConfig = (RENRITROGatewayStructures.RENRITRODriverConfig*)RENRITROManager.driverConfig.Ptr();
                 pDriverConfig->treadMillConfig.LateralMovementSensitivity = (int)f;
-                KATManager.driverConfig.UnLockPtr();
+                RENRITROManager.driverConfig.UnLockPtr();
             });
         }
 
@@ -571,10 +571,10 @@ public class KATDeviceUI : MonoBehaviour
         {
             cruiseSpeed.onValueChanged.AddListener((float f) =>
             {
-                KATManager.driverConfig.LockPtr();
-                KATGatewayStructures.KATDriverConfig* pDriverConfig = (KATGatewayStructures.KATDriverConfig*)KATManager.driverConfig.Ptr();
+                RENRITROManager.driverConfig.LockPtr();
+                RENRITROGatewayStructures.RENRITRODriverConfig* pDriverConfig = (RENRITROGatewayStructures.RENRITRODriverConfig*)RENRITROManager.driverConfig.Ptr();
                 pDriverConfig->treadMillConfig.CuriseSpeed = f;
-                KATManager.driverConfig.UnLockPtr();
+                RENRITROManager.driverConfig.UnLockPtr();
             });
         }
 
@@ -582,93 +582,93 @@ public class KATDeviceUI : MonoBehaviour
         // extension struct is written while only the driver lock is held.
         walkController.onValueChanged.AddListener((int f) =>
         {
-            KATManager.driverConfig.LockPtr();
-            KATGatewayStructures.KATInputExtension* pInputExtensions = (KATGatewayStructures.KATInputExtension*)KATManager.extensionConfig.Ptr();
+            RENRITROManager.driverConfig.LockPtr();
+            RENRITROGatewayStructures.RENRITROInputExtension* pInputExtensions = (RENRITROGatewayStructures.RENRITROInputExtension*)RENRITROManager.extensionConfig.Ptr();
             pInputExtensions->config_hand = f;
-            KATManager.driverConfig.UnLockPtr();
+            RENRITROManager.driverConfig.UnLockPtr();
         });
 
         walkTriggerController.onValueChanged.AddListener((int f) =>
         {
-            KATManager.driverConfig.LockPtr();
-            KATGatewayStructures.KATInputExtension* pInputExtensions = (KATGatewayStructures.KATInputExtension*)KATManager.extensionConfig.Ptr();
+            RENRITROManager.driverConfig.LockPtr();
+            RENRITROGatewayStructures.RENRITROInputExtension* pInputExtensions = (RENRITROGatewayStructures.RENRITROInputExtension*)RENRITROManager.extensionConfig.Ptr();
             pInputExtensions->WalkTriggerSource = f;
-            KATManager.driverConfig.UnLockPtr();
+            RENRITROManager.driverConfig.UnLockPtr();
         });
 
         walkSpeedType.onValueChanged.AddListener((int f) =>
         {
-            KATManager.driverConfig.LockPtr();
-            KATGatewayStructures.KATInputExtension* pInputExtensions = (KATGatewayStructures.KATInputExtension*)KATManager.extensionConfig.Ptr();
+            RENRITROManager.driverConfig.LockPtr();
+            RENRITROGatewayStructures.RENRITROInputExtension* pInputExtensions = (RENRITROGatewayStructures.RENRITROInputExtension*)RENRITROManager.extensionConfig.Ptr();
             pInputExtensions->WalkSpeedType = f;
-            KATManager.driverConfig.UnLockPtr();
+            RENRITROManager.driverConfig.UnLockPtr();
         });
 
         sprintTriggerAction.onValueChanged.AddListener((int f) =>
         {
-            KATManager.driverConfig.LockPtr();
-            KATGatewayStructures.KATInputExtension* pInputExtensions = (KATGatewayStructures.KATInputExtension*)KATManager.extensionConfig.Ptr();
+            RENRITROManager.driverConfig.LockPtr();
+            RENRITROGatewayStructures.RENRITROInputExtension* pInputExtensions = (RENRITROGatewayStructures.RENRITROInputExtension*)RENRITROManager.extensionConfig.Ptr();
             pInputExtensions->SprintSource = f;
-            KATManager.driverConfig.UnLockPtr();
+            RENRITROManager.driverConfig.UnLockPtr();
         });
 
         jumpTriggerAction.onValueChanged.AddListener((int f) =>
         {
-            KATManager.driverConfig.LockPtr();
-            KATGatewayStructures.KATInputExtension* pInputExtensions = (KATGatewayStructures.KATInputExtension*)KATManager.extensionConfig.Ptr();
+            RENRITROManager.driverConfig.LockPtr();
+            RENRITROGatewayStructures.RENRITROInputExtension* pInputExtensions = (RENRITROGatewayStructures.RENRITROInputExtension*)RENRITROManager.extensionConfig.Ptr();
             pInputExtensions->JumpSource = f;
-            KATManager.driverConfig.UnLockPtr();
+            RENRITROManager.driverConfig.UnLockPtr();
         });
 
         deadZone.onValueChanged.AddListener((float f) =>
         {
-            KATManager.driverConfig.LockPtr();
-            KATGatewayStructures.KATInputExtension* pInputExtensions = (KATGatewayStructures.KATInputExtension*)KATManager.extensionConfig.Ptr();
+            RENRITROManager.driverConfig.LockPtr();
+            RENRITROGatewayStructures.RENRITROInputExtension* pInputExtensions = (RENRITROGatewayStructures.RENRITROInputExtension*)RENRITROManager.extensionConfig.Ptr();
             pInputExtensions->DeadZone = (int)f;
-            KATManager.driverConfig.UnLockPtr();
+            RENRITROManager.driverConfig.UnLockPtr();
         });
 
         activeZone.onValueChanged.AddListener((float f) =>
         {
-            KATManager.driverConfig.LockPtr();
-            KATGatewayStructures.KATInputExtension* pInputExtensions = (KATGatewayStructures.KATInputExtension*)KATManager.extensionConfig.Ptr();
+            RENRITROManager.driverConfig.LockPtr();
+            RENRITROGatewayStructures.RENRITROInputExtension* pInputExtensions = (RENRITROGatewayStructures.RENRITROInputExtension*)RENRITROManager.extensionConfig.Ptr();
             pInputExtensions->ActiveZone = (int)f;
-            KATManager.driverConfig.UnLockPtr();
+            RENRITROManager.driverConfig.UnLockPtr();
         });
 
         curve.onValueChanged.AddListener((float f) =>
         {
-            KATManager.driverConfig.LockPtr();
-            KATGatewayStructures.KATInputExtension* pInputExtensions = (KATGatewayStructures.KATInputExtension*)KATManager.extensionConfig.Ptr();
+            RENRITROManager.driverConfig.LockPtr();
+            RENRITROGatewayStructures.RENRITROInputExtension* pInputExtensions = (RENRITROGatewayStructures.RENRITROInputExtension*)RENRITROManager.extensionConfig.Ptr();
             pInputExtensions->Curve = (int)f;
-            KATManager.driverConfig.UnLockPtr();
+            RENRITROManager.driverConfig.UnLockPtr();
         });
 
         maxSpeedInGame.onValueChanged.AddListener((float f) =>
         {
-            KATManager.driverConfig.LockPtr();
-            KATGatewayStructures.KATInputExtension* pInputExtensions = (KATGatewayStructures.KATInputExtension*)KATManager.extensionConfig.Ptr();
+            RENRITROManager.driverConfig.LockPtr();
+            RENRITROGatewayStructures.RENRITROInputExtension* pInputExtensions = (RENRITROGatewayStructures.RENRITROInputExtension*)RENRITROManager.extensionConfig.Ptr();
             pInputExtensions->MaxSpeedInGame = f;
-            KATManager.driverConfig.UnLockPtr();
+            RENRITROManager.driverConfig.UnLockPtr();
         });
 
 
         triggerByController?.onValueChanged.AddListener((float f) =>
         {
-            KATManager.inputConfig.LockPtr();
-            KATGatewayStructures.KATInputConfig* pInputConfig = (KATGatewayStructures.KATInputConfig*)KATManager.inputConfig.Ptr();
+            RENRITROManager.inputConfig.LockPtr();
+            RENRITROGatewayStructures.RENRITROInputConfig* pInputConfig = (RENRITROGatewayStructures.RENRITROInputConfig*)RENRITROManager.inputConfig.Ptr();
             pInputConfig->triggerdVibrateLevel = (short)f;
-            KATManager.inputConfig.UnLockPtr();
+            RENRITROManager.inputConfig.UnLockPtr();
         });
 
         // Reads the haptic config once at setup, and the result is not used by any listener below.
-        KATGatewayStructures.HapticsModel hapticsModel = KATManager.hapticConfig.Read();
+        RENRITROGatewayStructures.HapticsModel hapticsModel = RENRITROManager.hapticConfig.Read();
         triggerByStep?.onValueChanged.AddListener((float f) =>
         {
-            KATManager.hapticConfig.LockPtr();
-            KATGatewayStructures.HapticsModel* phapticsModel = (KATGatewayStructures.HapticsModel*)KATManager.hapticConfig.Ptr();
+            RENRITROManager.hapticConfig.LockPtr();
+            RENRITROGatewayStructures.HapticsModel* phapticsModel = (RENRITROGatewayStructures.HapticsModel*)RENRITROManager.hapticConfig.Ptr();
             phapticsModel->C2TriggerBySteps = (int)f;
-            KATManager.hapticConfig.UnLockPtr();
+            RENRITROManager.hapticConfig.UnLockPtr();
         });
 
         // One toggle drives two stores: the haptics module flag and inputConfig.enableVibration.
@@ -676,15 +676,15 @@ public class KATDeviceUI : MonoBehaviour
         // them differ.
         enableVibration?.onValueChanged.AddListener((bool b) =>
         {
-            KATManager.hapticConfig.LockPtr();
-            KATGatewayStructures.HapticsModel* phapticsModel = (KATGatewayStructures.HapticsModel*)KATManager.hapticConfig.Ptr();
+            RENRITROManager.hapticConfig.LockPtr();
+            RENRITROGatewayStructures.HapticsModel* phapticsModel = (RENRITROGatewayStructures.HapticsModel*)RENRITROManager.hapticConfig.Ptr();
             phapticsModel->HapticsMoudleEnable = b;
-            KATManager.hapticConfig.UnLockPtr();
+            RENRITROManager.hapticConfig.UnLockPtr();
 
-            KATManager.inputConfig.LockPtr();
-            KATGatewayStructures.KATInputConfig* pInputConfig = (KATGatewayStructures.KATInputConfig*)KATManager.inputConfig.Ptr();
+            RENRITROManager.inputConfig.LockPtr();
+            RENRITROGatewayStructures.RENRITROInputConfig* pInputConfig = (RENRITROGatewayStructures.RENRITROInputConfig*)RENRITROManager.inputConfig.Ptr();
             pInputConfig->enableVibration = b;
-            KATManager.inputConfig.UnLockPtr();
+            RENRITROManager.inputConfig.UnLockPtr();
         });
     }
 }
