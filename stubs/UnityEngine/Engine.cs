@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's UnityEngine runtime services (a host that is not rebuilt): log, time, application, input, materials, textures, camera and canvas as the 011_part scripts call them.
+// Stand-in for the Unity engine's UnityEngine runtime services (a host that is not rebuilt): log, time, application, input, materials, textures, camera and canvas as the 011_part scripts call them, and the SceneManagement, Networking, XR, XR.Management and EventSystems namespaces they import.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -19,7 +19,7 @@ namespace UnityEngine
         /// <summary>
         /// Frames the host has run; the stand-in host does not count them.
         /// </summary>
-        public static int frameCount { get; set; }
+        public static int frameCount => 0;
     }
 
     public static class Application
@@ -40,9 +40,11 @@ namespace UnityEngine
 
     public class Material : Object
     {
-        readonly Dictionary<string, float> floats = new Dictionary<string, float>();
         readonly Dictionary<string, Color> colors = new Dictionary<string, Color>();
-        public void SetFloat(string propertyName, float value) { floats[propertyName] = value; }
+        /// <summary>
+        /// Only the renderer, which is not here, reads the float properties.
+        /// </summary>
+        public void SetFloat(string propertyName, float value) { }
         public void SetColor(string propertyName, Color value) { colors[propertyName] = value; }
         public Color GetColor(string propertyName) => colors.TryGetValue(propertyName, out Color c) ? c : default(Color);
     }
