@@ -1,0 +1,28 @@
+using System.Drawing;
+using System.Reflection;
+using System.Resources;
+using PrisaVik;
+using Xunit;
+
+namespace Gateway.Tests
+{
+    public class ResourcesTests
+    {
+        // Each part's Properties.Resources class hands out its art, and a form's designer finds
+        // its own resources (Namespace.Form.resources, as ComponentResourceManager(typeof(Form)) reads them).
+        [Fact]
+        public void ArtLoadsThroughResourcesClassesAndFormResources()
+        {
+            var program = typeof(SittingModel).Assembly;
+            foreach (var (part, name) in new[] { ("RenlaVo", "button_close"), ("ZalmeTro", "Asset_2"),
+                ("NorveRio", "pic_loco"), ("Gateway", "PC_icon"), ("MimeRio", "Add"), ("ObraRo", "mini_s"), ("IxviLio", "logo") })
+            {
+                var property = program.GetType(part + ".Properties.Resources", true)
+                    .GetProperty(name, BindingFlags.Static | BindingFlags.NonPublic);
+                Assert.IsType<Bitmap>(property.GetValue(null));
+            }
+            var form = new ResourceManager("RenlaVo.Tips_Form_Device_Disable", program);
+            Assert.IsType<Icon>(form.GetObject("$this.Icon"));
+        }
+    }
+}
