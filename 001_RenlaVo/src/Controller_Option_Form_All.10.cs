@@ -1,5 +1,5 @@
 using IxviLio;
-using IxviLio.InSteamDriver;
+using static IxviLio.InSteamDriver;
 using RenlaVo.Properties;
 using RENRITRO_Helper;
 using System;

@@ -1,11 +1,7 @@
 using CSkin;
 using IxviLio;
-using IxviLio.InSteamDriver;
+using static IxviLio.InSteamDriver;
 using MeldaFen;
-using RenlaVo.Haptics;
-using RenlaVo.Walk_C;
-using RenlaVo.Walk_C2_Core;
-using RenlaVo.Walk_C2_PE;
 using PrisaVik;
 using Newtonsoft.Json;
 using System;

@@ -1,7 +1,7 @@
 using CSkin;
 using Gateway;
 using IxviLio;
-using IxviLio.InSteamDriver;
+using static IxviLio.InSteamDriver;
 using RENRITRO_Helper;
 using PrisaVik;
 using Newtonsoft.Json;

@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Resources;
-using IBLib;
-using RENRITRO_Gateway_DLL;
 using Gateway;
 
 namespace RenlaVo

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using CCWin;
 using Gateway;
 using IxviLio;
-using RenlaVo.DX.main;
 using RenlaVo.Properties;
 using PrisaVik;
 using FontStyle = System.Drawing.FontStyle;

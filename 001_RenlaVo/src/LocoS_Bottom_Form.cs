@@ -1,4 +1,3 @@
-using Common;
 using CSkin;
 using IxviLio;
 using RenlaVo.Properties;

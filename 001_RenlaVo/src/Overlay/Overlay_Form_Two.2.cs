@@ -1,8 +1,6 @@
 using CSkin;
 using IxviLio;
 using IxviLio.Armband;
-using IxviLio.Application;
-using IxviLio.HsalthyControl;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -12,15 +10,9 @@ using System.Windows.Forms;
 using Gateway;
 using Newtonsoft.Json.Linq;
 using RenlaVo.Properties;
-using IxviLio.HttpHelper;
-using RENRITRO_Model.Application.DTO;
 using IxviLio.User;
 using static IxviLio.KATSDKInterfaceHelper;
-using IxviLio.Application.DataTrackingHelper;
-using IxviLio.User.DTO;
-using IxviLio.Scene.DTO;
 using static IxviLio.LanguageHelper;
-using IxviLio.ScreenInfo;
 using RENRITRO_Helper;
 
 namespace RenlaVo.Overlay

@@ -8,23 +8,6 @@ namespace RenlaVo.Overlay
     using System.Windows.Forms;
     public partial class Overlay_Form_Two
     {
-        private System.Drawing.Image armView_Image_1 = null;
-        private System.Drawing.Image armView_Image_2 = null;
-        private System.Drawing.Image armView_Image_3 = null;
-        private System.Drawing.Image armView_Image_4 = null;
-
-        private Gateway.RENRITRO_Toggle renriTro_Toggle_Armview_Current_Time;
-        private Gateway.RENRITRO_Toggle renriTro_Toggle_Armview_Todays_Rank;
-        private Gateway.RENRITRO_Toggle renriTro_Toggle_Armview_Device_Status;
-        private Gateway.RENRITRO_Toggle renriTro_Toggle_Armview_Device_Direction;
-        private Gateway.RENRITRO_Toggle renriTro_Toggle_Armview_Fitness_Data;
-        private Gateway.RENRITRO_Toggle renriTro_Toggle_Armview_Heart_Rate;
-
-        private System.Windows.Forms.Panel panel_ArmView_Content_1;
-        private System.Windows.Forms.Panel panel_ArmView_Content;
-
-        private Gateway.RENRITRO_Toggle renriTro_Toggle_VR_Holo_ArmView;
-
         private void pictureBox_Toggle_VR_Holo_ArmView_Click(object sender, EventArgs e)
         {
             OverlayHelper.armViewSettingModel.Armview_X = new ArmViewSettingModel().Armview_X;

@@ -2,15 +2,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using RENRITRO_Gateway;
-using RENRITROFramework;
 using RenlaVo;
 using Newtonsoft.Json.Linq;
-using RenlaVo.Model;
 using System.Net.Http;
-using RENRITRO_Model_Dx;
 using RENRITRO_Base_Dx;
-using RenlaVo.SingletonModel;
 using CSkin;
 using IxviLio;
 

@@ -2,9 +2,7 @@ using System;
 using System.Windows.Forms;
 
 using Gateway;
-using IxviLio.Sports;
 using IxviLio.Armband;
-using IxviLio.Language;
 
 namespace RenlaVo.UI.Overlay
 {

@@ -2,7 +2,6 @@ using RenlaVo.Properties;
 using System;
 using IxviLio.Armband;
 using System.Windows.Forms;
-using RenlaVo.UI.Set;
 using Gateway;
 
 namespace RenlaVo.UI.Overlay
