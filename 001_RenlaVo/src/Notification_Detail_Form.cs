@@ -247,7 +247,7 @@ public class Notification_Detail_Form : Form
     /// </summary>
     private void label_delete_Click(object sender, EventArgs e)
     {
-        if (new Message_Tips_Form_DoubleButton("Are you sure you want to delete this message ?", "No", "Yes",
+        if (new Tips_Form_DoubleButton_Delete_Game("Are you sure you want to delete this message ?", "No", "Yes",
                 FormStartPosition.CenterParent).ShowDialog() == DialogResult.Yes)
         {
             // Ignore is the result that tells the caller to delete. The caller decides what to do
