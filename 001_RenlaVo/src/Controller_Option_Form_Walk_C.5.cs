@@ -35,6 +35,8 @@ namespace RenlaVo
             Cruise_Trigger_Sensitivity_Value,
         }
 
+        private readonly List<Label> Tip_Labels = new List<Label>();
+
 
 
         private async void show_tip(Point location, string text)

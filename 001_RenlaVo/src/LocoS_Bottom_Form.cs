@@ -278,7 +278,7 @@ namespace RenlaVo
 
             // Unpaired takes priority over each sensor's connected status. All three icons show
             // the unpaired image regardless of L_status, R_status or Compass_status.
-            if (SystemInfo.C2SensorsStatus.C2_Sensors_Status_Unpaired == SystemInfo.c2SensorsStatus)
+            if (SystemInfo.C2SensorsStatus.Unpaired == SystemInfo.c2SensorsStatus)
             {
                 // Tag holds the name of the image last assigned. BackgroundImage is only replaced
                 // when the state actually changes, which avoids repainting and reloading the

@@ -30,6 +30,8 @@ namespace RenlaVo
         private Panel Button_Speed_K_Add;
         private Panel Button_Speed_K_Reduce;
         private Label label_Speed_K;
+        /// <summary>Hint text that FollowRecommendedSettingsHint moves into view for two seconds.</summary>
+        private Label label_FRS_Hint = new Label { AutoSize = true, ForeColor = Color.White, BackColor = Color.Transparent, Location = new Point(-100, -100) };
         private RENRITRO_Gateway_Button Button_Speed_K_Default;
         private Label label_Speed_K_Default;
         private Label label_Lateral_Fun;
@@ -187,6 +189,8 @@ namespace RenlaVo
         public Controller_Option_Form_Walk_C()
         {
             InitializeComponent();
+            Controls.Add(label_FRS_Hint);
+            label_FRS_Hint.BringToFront();
             // Original positions must be recorded right after InitializeComponent, before any mask
             // or layout change moves a control.
             SaveOriginalControlLocations();
