@@ -2,12 +2,12 @@ using System;
 using System.IO;
 
 
-namespace Gateway_Launch
+namespace RENRITRO_Helper
 {
     /// <summary>
     /// Appends timestamped entries to one file per prefix, log kind and day.
     /// </summary>
-    public class LogManager
+    public partial class LogManager
     {
         private string LogPath = string.Empty;
         private string LogFielPrefix = string.Empty;
@@ -18,6 +18,8 @@ namespace Gateway_Launch
             // otherwise files land beside the folder.
             LogPath = path;
             LogFielPrefix = classification;
+            App_Name = classification;
+            LogFile_Path = path + "\\";
         }
 
         private void WriteLog(string logFile, string msg)
@@ -40,11 +42,6 @@ namespace Gateway_Launch
             catch
             {
             }
-        }
-
-        public void WriteLog(LogFile logFile, string msg)
-        {
-            WriteLog(logFile.ToString(), msg);
         }
     }
 }

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Text;
 
-namespace Gateway_Launch
+namespace RENRITRO_Helper
 {
     /// <summary>
     /// 用于实现IPC（进程间通信）共享内存空间（文件映射）类
@@ -179,6 +179,33 @@ namespace Gateway_Launch
             // Reads straight from the view, so the struct's layout must match what the writer
             // stored.
             return Marshal.PtrToStructure(addr_mapFile, type);
+        }
+
+        /// <summary>
+        /// 清空映射文件
+        /// </summary>
+        public void Map_Clear()
+        {
+            Copy(new byte[max_maplength], addr_mapFile);
+        }
+
+        /// <summary>
+        /// 用于映射文件写入结构体
+        /// </summary>
+        public void Unmanaged_Write<T>(T data) where T : struct
+        {
+            if (Marshal.SizeOf(typeof(T)) < max_maplength)
+            {
+                Marshal.StructureToPtr(data, addr_mapFile, false);
+            }
+        }
+
+        /// <summary>
+        /// 用于映射文件读取结构体
+        /// </summary>
+        public T Unmanaged_Read<T>() where T : struct
+        {
+            return (T)Marshal.PtrToStructure(addr_mapFile, typeof(T));
         }
 
         /// <summary>

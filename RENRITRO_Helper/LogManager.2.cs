@@ -2,28 +2,18 @@ using System;
 using System.IO;
 using System.Text;
 
-namespace Gateway_Launch
+namespace RENRITRO_Helper
 {
     /// <summary>
     /// 自定义的Log管理器,可自行根据需求修改
     /// </summary>
-    public class LogManager
+    public partial class LogManager
     {
         /// <summary>
         /// log文件夹路径
         /// </summary>
         string LogFile_Path;
         string App_Name;
-        /// <summary>
-        /// 构造函数
-        /// </summary>
-        /// <param name="logPath">log文件夹路径</param>
-        public LogManager(string logPath, string app_name)
-        {
-            App_Name = app_name;
-            LogFile_Path = logPath + "\\";
-        }
-
         /// <summary>
         /// 写日志
         /// </summary>
@@ -81,6 +71,7 @@ namespace Gateway_Launch
                     }
                     break;
                 default:
+                    WriteLog(logFile.ToString(), text);
                     break;
             }
         }
@@ -100,15 +91,5 @@ namespace Gateway_Launch
             return -1;
         }
     }
-
-
-    public enum LogFile
-    {
-        Trace,
-        Error,
-        Testing
-    }
-
-
 
 }
