@@ -9,6 +9,7 @@ using ICSharpCode.SharpZipLib.Zip;
 using System.Linq;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using RENRITRO_Helper;
 
 namespace Gateway_Service
 {
@@ -258,7 +259,7 @@ namespace Gateway_Service
                 RegistryKey RegistryLocalMachine = key_localmachine.OpenSubKey("SOFTWARE", true);//找到需要创建的第一层
                 // Both opening the SOFTWARE key with write access and creating the subkey under
                 // HKLM need administrative rights. Any failure is only logged.
-                if (!RegistryLocalMachine.GetSubKeyNames().Contains(Regedit_keyName))
+                if (!RegistryLocalMachine.GetSubKeyNames().Contains(Regedit_keyName, StringComparer.OrdinalIgnoreCase))
                 {
                     RegistryKey openItemKey = RegistryLocalMachine.CreateSubKey(Regedit_keyName, true);
                     openItemKey.SetValue("Boot", 1);//啟動判斷
@@ -290,7 +291,7 @@ namespace Gateway_Service
             try
             {
                 RegistryKey RegistryLocalMachine = key_localmachine.OpenSubKey("SOFTWARE", false);//找到需要创建的第一层
-                if (!RegistryLocalMachine.GetSubKeyNames().Contains(Regedit_keyName))
+                if (!RegistryLocalMachine.GetSubKeyNames().Contains(Regedit_keyName, StringComparer.OrdinalIgnoreCase))
                 {
                     return;
                 }
@@ -320,7 +321,7 @@ namespace Gateway_Service
             try
             {
                 RegistryKey RegistryLocalMachine = key_localmachine.OpenSubKey("SOFTWARE", true);//找到需要创建的第一层
-                if (!RegistryLocalMachine.GetSubKeyNames().Contains(Regedit_keyName))
+                if (!RegistryLocalMachine.GetSubKeyNames().Contains(Regedit_keyName, StringComparer.OrdinalIgnoreCase))
                 {
                     return;
                 }
@@ -391,7 +392,7 @@ namespace Gateway_Service
             try
             {
                 RegistryKey RegistryLocalMachine = key_localmachine.OpenSubKey("SOFTWARE", true);//找到需要创建的第一层
-                if (!RegistryLocalMachine.GetSubKeyNames().Contains(Regedit_keyName))
+                if (!RegistryLocalMachine.GetSubKeyNames().Contains(Regedit_keyName, StringComparer.OrdinalIgnoreCase))
                 {
                     RegistryKey openItemKey = RegistryLocalMachine.CreateSubKey(Regedit_keyName, true);
                     openItemKey.SetValue("Boot", 1);//啟動判斷
@@ -425,7 +426,7 @@ namespace Gateway_Service
             try
             {
                 RegistryKey RegistryLocalMachine = key_localmachine.OpenSubKey("SOFTWARE", true);//找到需要创建的第一层
-                if (!RegistryLocalMachine.GetSubKeyNames().Contains(Regedit_keyName))
+                if (!RegistryLocalMachine.GetSubKeyNames().Contains(Regedit_keyName, StringComparer.OrdinalIgnoreCase))
                 {
                     return;
                 }

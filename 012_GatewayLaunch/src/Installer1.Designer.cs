@@ -1,7 +1,13 @@
 namespace Gateway_Launch
 {
-    partial class Installer1
+    [System.ComponentModel.RunInstaller(true)]
+    partial class Installer1 : System.Configuration.Install.Installer
     {
+        public Installer1()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Required designer variable.
         /// </summary>

@@ -1,6 +1,7 @@
 using Cjwdev.WindowsApi;
 using Microsoft.Win32;
 using Newtonsoft.Json;
+using RENRITRO_Helper;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -509,7 +510,7 @@ namespace Gateway_Launch
             {
             }
             Thread.Sleep(3000);
-            AppStart(App_Directory + @"\KAT Gateway.exe", App_Directory);
+            AppStart(App_Directory + @"\Gateway.exe", App_Directory);
             Server_Log.WriteLog(LogFile.Trace, "RENRITRO Gateway Start");
             try
             {
@@ -533,7 +534,7 @@ namespace Gateway_Launch
             {
                 RegistryKey _key_localmachine = key_localmachine.OpenSubKey(@"SOFTWARE", true);
                 string[] names = _key_localmachine.GetSubKeyNames();
-                if (!names.Contains(Regedit_keyName))
+                if (!names.Contains(Regedit_keyName, StringComparer.OrdinalIgnoreCase))
                 {
                     Server_Log.WriteLog(LogFile.Trace, "Gateway Regedit Key Not Found : will recreate");
                     RegistryKey _key = _key_localmachine.CreateSubKey(Regedit_keyName, true);
@@ -562,7 +563,7 @@ namespace Gateway_Launch
             {
                 RegistryKey _key_localmachine = key_localmachine.OpenSubKey(@"SOFTWARE", true);
                 string[] r_names = _key_localmachine.GetSubKeyNames();
-                if (!r_names.Contains(Regedit_keyName))
+                if (!r_names.Contains(Regedit_keyName, StringComparer.OrdinalIgnoreCase))
                 {
                     Server_Log.WriteLog(LogFile.Trace, "Gateway Regedit Key Not Found : will recreate");
                     RegistryKey _key = _key_localmachine.CreateSubKey(Regedit_keyName, true);

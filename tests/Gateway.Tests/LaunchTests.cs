@@ -1,0 +1,79 @@
+using System;
+using System.IO;
+using System.Text;
+using Gateway_Service;
+using ICSharpCode.SharpZipLib.Zip;
+using Xunit;
+
+namespace Gateway.Tests
+{
+    public class LaunchTests : IDisposable
+    {
+        readonly string folder = Path.Combine(Path.GetTempPath(), "LaunchTests_" + Guid.NewGuid().ToString("N"));
+
+        public LaunchTests()
+        {
+            Directory.CreateDirectory(folder);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(folder, true);
+        }
+
+        string Zip(params string[] names)
+        {
+            string path = Path.Combine(folder, "1_2_3.zip");
+            using (ZipOutputStream zip = new ZipOutputStream(File.Create(path)))
+            {
+                foreach (string name in names)
+                {
+                    zip.PutNextEntry(new ZipEntry(name));
+                    byte[] data = Encoding.UTF8.GetBytes("data of " + name);
+                    zip.Write(data, 0, data.Length);
+                }
+            }
+            return path;
+        }
+
+        // An update package applies only when strictly newer, major before minor before revision.
+        [Fact]
+        public void VersionCompareWantsAStrictlyNewerVersion()
+        {
+            Assert.True(Common.Version_Compare(1, 3, 0, 1, 2, 9));
+            Assert.True(Common.Version_Compare(2, 0, 0, 1, 9, 9));
+            Assert.False(Common.Version_Compare(1, 2, 3, 1, 2, 3));
+            Assert.False(Common.Version_Compare(1, 1, 9, 1, 2, 0));
+            Assert.True(Common.Version_Compare_All_Packet_Already_Update(1, 2, 3, 1, 2, 3));
+        }
+
+        [Fact]
+        public void Md5OfAFileIsLowercaseHex()
+        {
+            string path = Path.Combine(folder, "abc.txt");
+            File.WriteAllText(path, "abc");
+            Assert.Equal("900150983cd24fb0d6963f7d28e17f72", Common.GetMD5HashFromFile(path));
+            Assert.NotEqual(32, Common.GetMD5HashFromFile(Path.Combine(folder, "missing")).Length);
+        }
+
+        [Fact]
+        public void UpdatePackageUnpacksItsFolders()
+        {
+            string result = null;
+            string target = Path.Combine(folder, "out");
+            Assert.True(Common.UnpackFileRarOrZip(Zip("docs/readme.txt", "version.txt"), target, ref result));
+            Assert.Equal("data of docs/readme.txt", File.ReadAllText(Path.Combine(target, "docs", "readme.txt")));
+            Assert.True(File.Exists(Path.Combine(target, "version.txt")));
+        }
+
+        // An entry that climbs out of the target folder fails the whole unpack.
+        [Fact]
+        public void UpdatePackageEntryOutsideTheFolderIsRefused()
+        {
+            string result = null;
+            Assert.False(Common.UnpackFileRarOrZip(Zip("../evil.txt"), Path.Combine(folder, "out"), ref result));
+            Assert.Contains("outside the target folder", result);
+            Assert.False(File.Exists(Path.Combine(folder, "evil.txt")));
+        }
+    }
+}
