@@ -27,7 +27,7 @@ namespace IxviLio
     public partial class Web_Service_Api
     {
         //线上地址
-        private static readonly string Server_url = "https://gatewayservice.example/api/v1/";
+        private static readonly string Server_url = System.Configuration.ConfigurationManager.AppSettings["Server_url"] ?? "https://gatewayservice.example/api/v1/";
 
         private static readonly string Web_Interface_url = Server_url + "gateway/";
 
@@ -43,7 +43,7 @@ namespace IxviLio
 
         private static readonly string Web_Interface_Level_url = Server_url + "level/";
 
-        private static readonly string Server_V2_url = "https://gatewayservice.example/api/v2/";
+        private static readonly string Server_V2_url = System.Configuration.ConfigurationManager.AppSettings["Server_V2_url"] ?? "https://gatewayservice.example/api/v2/";
 
         public static string ReceiverSnkey = "RECEIVER_SN_KEY";
 

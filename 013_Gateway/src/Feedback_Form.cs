@@ -17,7 +17,7 @@ namespace Gateway
     public partial class Feedback_Form : Form
     {
         private Form objForm = null;
-        private string url = "https://gatewayservice.example/api/v1/gateway/feedback";
+        private string url = (System.Configuration.ConfigurationManager.AppSettings["Server_url"] ?? "https://gatewayservice.example/api/v1/") + "gateway/feedback";
         private System.Drawing.Image Message_Press = Properties.Resources.message_press;
         private System.Drawing.Image Message_Normal = Properties.Resources.message_normal;
 
