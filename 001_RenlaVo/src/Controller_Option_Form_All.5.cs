@@ -563,17 +563,17 @@ namespace RenlaVo
                 }
                 // A direction datum already shown, or not one of the three listed, leaves the
                 // selection as it is.
-                if (globalConfig.Direction_Datum == DirectionDatum.topRotation && comboBox_Walk_Direction_Source.SelectedIndex != 0)
+                if (globalConfig.Direction_Datum == DirectionDatum.HMD_Body && comboBox_Walk_Direction_Source.SelectedIndex != 0)
                 {
                     if (!comboBox_Walk_Direction_Source.DroppedDown)
                         comboBox_Walk_Direction_Source.SelectedIndex = 0;
                 }
-                else if (globalConfig.Direction_Datum == DirectionDatum.chest && comboBox_Walk_Direction_Source.SelectedIndex != 1)
+                else if (globalConfig.Direction_Datum == DirectionDatum.Controller && comboBox_Walk_Direction_Source.SelectedIndex != 1)
                 {
                     if (!comboBox_Walk_Direction_Source.DroppedDown)
                         comboBox_Walk_Direction_Source.SelectedIndex = 1;
                 }
-                else if (globalConfig.Direction_Datum == DirectionDatum.rightHand && comboBox_Walk_Direction_Source.SelectedIndex != 2)
+                else if (globalConfig.Direction_Datum == DirectionDatum.HMD && comboBox_Walk_Direction_Source.SelectedIndex != 2)
                 {
                     if (!comboBox_Walk_Direction_Source.DroppedDown)
                         comboBox_Walk_Direction_Source.SelectedIndex = 2;
