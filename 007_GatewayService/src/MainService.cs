@@ -19,7 +19,7 @@ namespace Gateway_Service
         /// An update package here is named Major_Minor_Revision.zip.
         /// </summary>
         public static string Update_Path = App_Directory + @"\Update\";
-        static string Launch_Path = App_Directory + "KAT Gateway Launch.exe";
+        static string Launch_Path = Path.Combine(App_Directory, "KAT Gateway Launch.exe");
 
         bool Launch_By_Boot = true;
         bool Launch_By_Receiver_Connect = true;

@@ -540,6 +540,7 @@ namespace Gateway_Launch
                     RegistryKey _key = _key_localmachine.CreateSubKey(Regedit_keyName, true);
                     Server_Log.WriteLog(LogFile.Trace, "Gateway Regedit Key : create RENRITRO_Gateway");
                     _key.SetValue("config", config_path);
+                    _key.Close();
                     Server_Log.WriteLog(LogFile.Trace, "Gateway Regedit Key : create RENRITRO_Gateway|config");
                 }
                 else
@@ -548,6 +549,7 @@ namespace Gateway_Launch
                     Server_Log.WriteLog(LogFile.Trace, "Gateway Regedit Key Open Sucess");
                     string[] get_value_names = _key.GetValueNames();
                     _key.SetValue("config", config_path);
+                    _key.Close();
                 }
 
             }
