@@ -1,0 +1,23 @@
+/* Stand-in for Walk_C_Driver_Dll.dll, the Walk C driver: answers as it does with no sensor connected (status calls -1, 0 is success). */
+
+int Interface_Read_Receive_Sensor(int decrypt) { return -1; }
+int Interface_Get_Receiver_Sensor_Serial_Number(char *serial_number) { return -1; }
+int Interface_Get_Receiver_Sensor_Version(int *major, int *minor, int *revision) { return -1; }
+int Interface_Set_MAC_To_Receiver_Sensor(int device_type) { return -1; }
+int Interface_Get_MAC_From_Sensor(int device_type) { return -1; }
+int Interface_Hid_Check_Receive_Sensor(void) { return 0; }
+int Interface_Hid_Check_Hall_Sensor(void) { return 0; }
+/* A negative angle is a lost hall sensor. */
+int Interface_Get_Body_Angle(void) { return -1; }
+int Interface_Get_Hall_Sensor_Serial_Number(char *serial_number) { return -1; }
+void Interface_Get_Hall_Sensor_Version(int *major, int *minor, int *revision) { }
+int Interface_Get_Hid_Foot_Sensors_Count(void) { return 0; }
+int Interface_Set_Foot_Sensor_Deep_Sleep_Status(int status) { return -1; }
+int Interface_Get_Foot_Sensor_Serial_Number(char *serial_number) { return -1; }
+int Interface_Get_C_L_Foot_Data(float *pitch, float *roll, float *yaw, float *gx, float *gy, float *gz, float *ax, float *ay, float *az, unsigned short *timeflag) { return -1; }
+int Interface_Get_C_L_Foot_Battery(void) { return 0; }
+int Interface_Get_C_L_Foot_Firmware_Version(int *major, int *minor, int *revision) { return -1; }
+int Interface_Get_C_R_Foot_Data(float *pitch, float *roll, float *yaw, float *gx, float *gy, float *gz, float *ax, float *ay, float *az, unsigned short *timeflag) { return -1; }
+int Interface_Get_C_R_Foot_Battery(void) { return 0; }
+int Interface_Get_C_R_Foot_Firmware_Version(int *major, int *minor, int *revision) { return -1; }
+int Interface_Set_ALGORITHM_AIR(int device_type, int mode) { return -1; }

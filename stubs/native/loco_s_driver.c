@@ -1,0 +1,26 @@
+/* Stand-in for loco_s_driver.dll, the Loco S driver: answers as it does with no receiver connected (status calls -1, 0 is success). */
+
+int Get_Left_Imu_Data(float *pitch, float *roll, float *yaw, float *gx, float *gy, float *gz, float *ax, float *ay, float *az, unsigned short *timeflag) { return -1; }
+int Get_Left_Battery(void) { return 0; }
+void Get_Left_Version(int *major, int *minor, int *revision) { }
+int Get_Right_Imu_Data(float *pitch, float *roll, float *yaw, float *gx, float *gy, float *gz, float *ax, float *ay, float *az, unsigned short *timeflag) { return -1; }
+int Get_Right_Battery(void) { return 0; }
+void Get_Right_Version(int *major, int *minor, int *revision) { }
+int Get_Compass_Data(float *yaw, float *pitch, float *roll, unsigned short *timeflag) { return -1; }
+int Get_Waist_Battery(void) { return 0; }
+void Get_Waist_Version(int *major, int *minor, int *revision) { }
+int Read_Receive_Sensor(int decrypt) { return -1; }
+int Read_Receive_Sensor_And_Length(int decrypt, int *l_active, int *l_length, int *r_active, int *r_length, int *w_active, int *w_length) { return -1; }
+int Get_Receiver_Version(int *major, int *minor, int *revision) { return -1; }
+int HID_CHECK_RECEIVER(void) { return 0; }
+int Get_MAC_From_Sensor(int device_type) { return -1; }
+int Set_MAC_To_Receiver(int device_type) { return -1; }
+int Receiver_Serial_Number_Get(char *serial_number) { return -1; }
+int Waist_Serial_Number_Get(char *serial_number) { return -1; }
+int Waist_Deep_Sleep_Status_Set(int status) { return -1; }
+int Ankle_PACKET_DEVICE_ADDRESS_SET(int device_type) { return -1; }
+int Ankle_Serial_Number_Get(char *serial_number) { return -1; }
+int Ankle_Deep_Sleep_Status_Set(int status) { return -1; }
+int Set_ALGORITHM_AIR(int device_type, int mode) { return -1; }
+int Ankles_Count_Get(void) { return 0; }
+int HID_CHECK_WAIST(void) { return 0; }
