@@ -1,8 +1,10 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Text;
 using Gateway_Service;
 using ICSharpCode.SharpZipLib.Zip;
+using Microsoft.Win32;
 using Xunit;
 
 namespace Gateway.Tests
@@ -34,6 +36,18 @@ namespace Gateway.Tests
                 }
             }
             return path;
+        }
+
+        // The launcher's RENRITRO_GATEWAY_REGEDIT argument sets Boot in the program's existing registry key.
+        [Fact]
+        public void LauncherRegeditArgumentSetsBoot()
+        {
+            MethodInfo main = typeof(Gateway_Launch.Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
+            main.Invoke(null, new object[] { new[] { "RENRITRO_GATEWAY_REGEDIT", "B", "1" } });
+            main.Invoke(null, new object[] { new[] { "RENRITRO_GATEWAY_REGEDIT", "B", "0" } });
+            using (RegistryKey key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\RENRITRO_Gateway"))
+                Assert.Equal(0, key.GetValue("Boot"));
+            main.Invoke(null, new object[] { new[] { "RENRITRO_GATEWAY_REGEDIT", "B", "1" } });
         }
 
         // An update package applies only when strictly newer, major before minor before revision.
