@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using KAT_Helper;
+using RENRITRO_Helper;
 using System.Threading;
 using IxviLio;
 

@@ -1065,7 +1065,7 @@ namespace ZalmeTro
         /// a DLL file name relative to the startup folder. With fewer than two parts, or a load
         /// failure, the exception message is shown and nothing opens.
         /// </summary>
-        private void LoadPlugInForm(string typeName, KAT_Helper.ParameterType parameterType, bool parameter = false, bool isShowDialog = true)
+        private void LoadPlugInForm(string typeName, RENRITRO_Helper.ParameterType parameterType, bool parameter = false, bool isShowDialog = true)
         {
             try
             {
@@ -1091,7 +1091,7 @@ namespace ZalmeTro
         /// the same type is reused and only brought to the front. ParameterType decides which
         /// constructor is called: none, (this), or (this, parameter).
         /// </summary>
-        public Form LoadMdiForm(Form mainDialog, Type formType, KAT_Helper.ParameterType parameterType, bool isShowDialog, bool parameter)
+        public Form LoadMdiForm(Form mainDialog, Type formType, RENRITRO_Helper.ParameterType parameterType, bool isShowDialog, bool parameter)
         {
             Form joinform = null;
             bool Opened = false;
@@ -1111,13 +1111,13 @@ namespace ZalmeTro
             {
                 switch (parameterType)
                 {
-                    case KAT_Helper.ParameterType.None:
+                    case RENRITRO_Helper.ParameterType.None:
                         joinform = (Form)Activator.CreateInstance(formType);
                         break;
-                    case KAT_Helper.ParameterType.MdiParentForm:
+                    case RENRITRO_Helper.ParameterType.MdiParentForm:
                         joinform = (Form)Activator.CreateInstance(formType, this);
                         break;
-                    case KAT_Helper.ParameterType.Argument:
+                    case RENRITRO_Helper.ParameterType.Argument:
                         joinform = (Form)Activator.CreateInstance(formType, this, parameter);
                         break;
                     default:

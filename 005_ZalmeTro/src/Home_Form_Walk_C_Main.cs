@@ -1,7 +1,7 @@
 using IxviLio;
 using RenlaVo;
 using PrisaVik;
-using KAT_Helper;
+using RENRITRO_Helper;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -676,9 +676,9 @@ namespace ZalmeTro
             {
             }
             // The PC calibration slot is reset to 0 on every tick.
-            VR_Dashboard.KAT_MemoryMap_Calibration_PC.Map_Write(BitConverter.GetBytes(0));
+            VR_Dashboard.RENRITRO_MemoryMap_Calibration_PC.Map_Write(BitConverter.GetBytes(0));
             Int32 HapticTest_Result = 0;
-            HapticTest_Result = BitConverter.ToInt32(VR_Dashboard.KAT_MemoryMap_HapticTest_VR.Map_Read(), 0);
+            HapticTest_Result = BitConverter.ToInt32(VR_Dashboard.RENRITRO_MemoryMap_HapticTest_VR.Map_Read(), 0);
             // Haptic test codes from the overlay are 1 to 4 and pick the level that is tested. The
             // slot is reset to 0 after reading so each request fires once. Any other non-zero code
             // just clears the slot.
@@ -708,7 +708,7 @@ namespace ZalmeTro
                     HapticDriver.Vibrate_Test_Value = HapticDriver.ObjHapticModel.Haptic_Module_by_Cruise_Level;
                     HapticDriver.Vibrate_Start_Time = Environment.TickCount;
                 }
-                VR_Dashboard.KAT_MemoryMap_HapticTest_VR.Map_Write(BitConverter.GetBytes(0));
+                VR_Dashboard.RENRITRO_MemoryMap_HapticTest_VR.Map_Write(BitConverter.GetBytes(0));
             }
             // 写入 附加信息 给VR
             int Waist_Roll = Convert.ToInt32(objextraInfoWalkC.L_Roll);// 左腿 踝关节 Roll
@@ -774,7 +774,7 @@ namespace ZalmeTro
 
             }
 
-            VR_Dashboard.KAT_MemoryMap_LocoStatus_PC.Map_Write(KAT_MemoryMap.StructToBytes(objLocoStatus));
+            VR_Dashboard.RENRITRO_MemoryMap_LocoStatus_PC.Map_Write(RENRITRO_MemoryMap.StructToBytes(objLocoStatus));
         }
 
         /// <summary>
@@ -913,7 +913,7 @@ namespace ZalmeTro
                 }
                 // Another instance writes "1" into the control map to ask this window to come
                 // forward. It is reset to "0" afterwards so the request is handled once.
-                string Already = Encoding.UTF8.GetString(ComUtility.KAT_MemoryMap_Control.Map_Read()).TrimEnd('\0');
+                string Already = Encoding.UTF8.GetString(ComUtility.RENRITRO_MemoryMap_Control.Map_Read()).TrimEnd('\0');
                 if (Already.Equals("1"))
                 {
                     if (WindowState == FormWindowState.Minimized)
@@ -933,7 +933,7 @@ namespace ZalmeTro
                         TopMost = true;
                         TopMost = false;
                     }
-                    ComUtility.KAT_MemoryMap_Control.Map_Write("0");
+                    ComUtility.RENRITRO_MemoryMap_Control.Map_Write("0");
                 }
                 bool Version_Not = false;
                 // A firmware update check only runs for a part that reports a major version other

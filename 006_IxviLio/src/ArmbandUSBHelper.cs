@@ -1,4 +1,4 @@
-using KAT_Helper;
+using RENRITRO_Helper;
 using MimeRio;
 using Newtonsoft.Json;
 using Synoxo.USBHidDevice;
@@ -31,7 +31,7 @@ namespace IxviLio
         /// </summary>
         public static DateTime lastStausTime = DateTime.Now;
 
-        public static KATSDKInterfaceHelper.KATDeviceDesc objArmbandKATModel = new KATSDKInterfaceHelper.KATDeviceDesc();
+        public static KATSDKInterfaceHelper.KATDeviceDesc objArmbandRENRITROModel = new KATSDKInterfaceHelper.KATDeviceDesc();
 
         public static Thread ArmbandManager_thread = null;
 
@@ -83,7 +83,7 @@ namespace IxviLio
 
         public static string filePathArmbandSnInfo = ComUtility.Appdata_Local_Diretory + "\\ArmbandInfo.json";
 
-        public static KAT_MemoryMap SM_ARMBAND_STATUS;
+        public static RENRITRO_MemoryMap SM_ARMBAND_STATUS;
 
         [DllImport("KATArmbandDevice.dll")]
         public static extern int StartListen(string sn);
@@ -229,7 +229,7 @@ namespace IxviLio
         {
             if (walk_c2_e_armband_connect)
             {
-                if (objArmbandKATModel.serialNumber?.Length > 0)
+                if (objArmbandRENRITROModel.serialNumber?.Length > 0)
                 {
                     byte[] input = new byte[32];
                     byte[] result = new byte[32];
@@ -240,7 +240,7 @@ namespace IxviLio
                     input[4] = 0x00;
                     input[5] = 0x00;
                     input[6] = 0x03;
-                    return KATSDKInterfaceHelper.SendHIDCommand(objArmbandKATModel.serialNumber, input, input.Count(), result, result.Count());
+                    return KATSDKInterfaceHelper.SendHIDCommand(objArmbandRENRITROModel.serialNumber, input, input.Count(), result, result.Count());
                 }
             }
             return false;
@@ -250,7 +250,7 @@ namespace IxviLio
         {
             if (walk_c2_e_armband_connect)
             {
-                if (objArmbandKATModel.serialNumber?.Length > 0)
+                if (objArmbandRENRITROModel.serialNumber?.Length > 0)
                 {
                     byte[] input = new byte[32];
                     byte[] result = new byte[32];
@@ -261,7 +261,7 @@ namespace IxviLio
                     input[4] = 0x00;
                     input[5] = 0x00;
                     input[6] = 0x0D;
-                    return KATSDKInterfaceHelper.SendHIDCommand(objArmbandKATModel.serialNumber, input, input.Count(), result, result.Count());
+                    return KATSDKInterfaceHelper.SendHIDCommand(objArmbandRENRITROModel.serialNumber, input, input.Count(), result, result.Count());
                 }
             }
             return false;
@@ -365,7 +365,7 @@ namespace IxviLio
         public static void StartListenToSn(string sn)
         {
             StartListen(sn);
-            SM_ARMBAND_STATUS = new KAT_MemoryMap("KAT_DEVICE_ARMBAND_" + objArmbandKATModel.serialNumber, 1024);
+            SM_ARMBAND_STATUS = new RENRITRO_MemoryMap("KAT_DEVICE_ARMBAND_" + objArmbandRENRITROModel.serialNumber, 1024);
         }
         /// <summary>
         /// Returns a zeroed struct when the map is not open or the read fails; its curStatus of 0
@@ -479,7 +479,7 @@ namespace IxviLio
                 send_MAC[4] = 0x00;
                 send_MAC[5] = 0x00;
                 send_MAC[6] = 0x09;
-                if (KATSDKInterfaceHelper.SendHIDCommand(objArmbandKATModel.serialNumber, send_MAC, send_MAC.Count(), readMac, readMac.Count()) && readMac[5] == 0X0A)
+                if (KATSDKInterfaceHelper.SendHIDCommand(objArmbandRENRITROModel.serialNumber, send_MAC, send_MAC.Count(), readMac, readMac.Count()) && readMac[5] == 0X0A)
                 {
                     if (KATSDKInterfaceHelper.MacVerify(readMac, 7))
                     {
@@ -488,7 +488,7 @@ namespace IxviLio
                 }
                 // Reuses the same send and reply buffers; only the command byte changes.
                 send_MAC[6] = 0x0B;
-                if (KATSDKInterfaceHelper.SendHIDCommand(objArmbandKATModel.serialNumber, send_MAC, send_MAC.Count(), readMac, readMac.Count()) && readMac[5] == 0X0C)
+                if (KATSDKInterfaceHelper.SendHIDCommand(objArmbandRENRITROModel.serialNumber, send_MAC, send_MAC.Count(), readMac, readMac.Count()) && readMac[5] == 0X0C)
                 {
                     if (KATSDKInterfaceHelper.MacVerify(readMac, 7))
                     {

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
-using KAT_Helper;
+using RENRITRO_Helper;
 
 namespace IxviLio
 {

@@ -1,4 +1,3 @@
-using GenericHid64;
 using PrisaVik;
 using System;
 using System.Collections.Generic;
@@ -226,7 +225,7 @@ namespace IxviLio
             get
             {
                 // Every language other than English gets the Japanese text.
-                if (System_Info.language == Language.English)
+                if (System_Info.language == System_Info.Language.English)
                 {
                     return "Please, do not connect multiple sensors.";
                 }
@@ -238,7 +237,7 @@ namespace IxviLio
         {
             get
             {
-                if (System_Info.language == Language.English)
+                if (System_Info.language == System_Info.Language.English)
                 {
                     return " Please, connect the correct sensor corresponding to the SN number.";
                 }
@@ -315,7 +314,7 @@ namespace IxviLio
                 {
                     // Only walk_c2 and walk_c2_core are probed. Any other device type yields an
                     // empty list.
-                    if (ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2)
+                    if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2)
                     {
                         if (KATSDKInterfaceHelper.walkC2WaistList.Count() > 0)
                         {
@@ -336,7 +335,7 @@ namespace IxviLio
                             }
                         }
                     }
-                    else if (ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2_core)
+                    else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core)
                     {
                         if (KATSDKInterfaceHelper.walkC2CoreWaistList.Count() > 0)
                         {
@@ -380,7 +379,7 @@ namespace IxviLio
             {
                 lock (lockC2Firmware)
                 {
-                    if (ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2)
+                    if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2)
                     {
                         if (KATSDKInterfaceHelper.walkC2WaistList.Count() > 0)
                         {
@@ -409,7 +408,7 @@ namespace IxviLio
                             }
                         }
                     }
-                    else if (ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2_core)
+                    else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core)
                     {
                         if (KATSDKInterfaceHelper.walkC2CoreWaistList.Count() > 0)
                         {

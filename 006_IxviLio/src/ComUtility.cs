@@ -3,12 +3,10 @@ using System.IO;
 using System.Security.Cryptography;
 using System.Text;
 using System.Drawing;
-using IxviLio.RENRITRO_SDK;
 using PrisaVik;
 using System.Windows.Forms;
 using RENRITRO_Helper;
 using ICSharpCode.SharpZipLib.Zip;
-using IxviLio.Arduino;
 using System.Diagnostics;
 using System.Xml;
 

@@ -3,7 +3,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Xml;
-using KAT_Helper;
+using RENRITRO_Helper;
 using PrisaVik;
 using System.Security.Permissions;
 using Newtonsoft.Json;
@@ -479,7 +479,7 @@ public class Config
 
     #region Haptic
     //利用json格式讀取
-    public static void HapticWrite(KATDeviceType type)
+    public static void HapticWrite(RENRITRODeviceType type)
     {
         // FileMode.Create truncates an existing file, so the file always holds only the current
         // model. Null properties are left out of the JSON.
@@ -510,7 +510,7 @@ public class Config
     /// A missing file leaves ObjHapticModel unchanged. An empty file deserializes to null and is
     /// replaced by a new model. Any parse or IO error also resets it to a new model.
     /// </summary>
-    public static void HapticRead(KATDeviceType type)
+    public static void HapticRead(RENRITRODeviceType type)
     {
         string filePathHaptic = string.Format(Config.filePathHaptic, type.ToString());
         FileStream file = null;
@@ -759,7 +759,7 @@ public class HapticDriver
     /// This shared memory map is where the VR side posts an int. A change in that int means a
     /// controller vibration event.
     /// </summary>
-    private static KAT_MemoryMap KAT_MemoryMap_BUZZ = new KAT_MemoryMap("KAT_BUZZ", 1024);
+    private static RENRITRO_MemoryMap RENRITRO_MemoryMap_BUZZ = new RENRITRO_MemoryMap("KAT_BUZZ", 1024);
     private static int BUZZ_Last = 0;
 
     /// <summary>
@@ -787,7 +787,7 @@ public class HapticDriver
         int max_level = 0;
         bool info_vr = false;
 
-        int send_KAT_MemoryMap_BUZZ = (int)KAT_MemoryMap_BUZZ.Map_Read(typeof(int));
+        int send_KAT_MemoryMap_BUZZ = (int)RENRITRO_MemoryMap_BUZZ.Map_Read(typeof(int));
         // info_vr is true only on the call where the value changes, because BUZZ_Last is updated
         // right after.
         if (send_KAT_MemoryMap_BUZZ != BUZZ_Last)

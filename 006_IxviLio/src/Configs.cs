@@ -1,4 +1,3 @@
-using GenericHid64;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -6,11 +5,8 @@ using System.Text;
 using System.IO;
 using System.Runtime.InteropServices.ComTypes;
 using Newtonsoft.Json.Linq;
-using ComUtility;
 using PrisaVik;
-using System_Info;
 using System.Runtime.Serialization.Formatters.Binary;
-using Nefarius.ViGEm.Client;
 using IxviLio.User;
 
 namespace IxviLio
@@ -20,78 +16,78 @@ namespace IxviLio
         /// <summary>
         /// 靜坐配置檔
         /// </summary>
-        public static string filePathSitting = ComUtility.ComUtility.Appdata_Local_Diretory + "\\SittingConfig_{0}.json";
+        public static string filePathSitting = ComUtility.Appdata_Local_Diretory + "\\SittingConfig_{0}.json";
         /// <summary>
         /// 配件電池檔案
         /// </summary>
-        public static string filePathSittingBattery = ComUtility.ComUtility.Appdata_Local_Diretory + "\\SittingBattery_{0}.json";
+        public static string filePathSittingBattery = ComUtility.Appdata_Local_Diretory + "\\SittingBattery_{0}.json";
         /// <summary>
         /// 校正角度檔
         /// </summary>
-        public static string filePathCalibrationAngle = ComUtility.ComUtility.Appdata_Local_Diretory + "\\CalibrationAngle_{0}.json";
+        public static string filePathCalibrationAngle = ComUtility.Appdata_Local_Diretory + "\\CalibrationAngle_{0}.json";
 
         public static HapicModel ObjHapicModel = new HapicModel();
-        public static string filePathHapic = ComUtility.ComUtility.Appdata_Local_Diretory + "\\Hapic_{0}.json";
+        public static string filePathHapic = ComUtility.Appdata_Local_Diretory + "\\Hapic_{0}.json";
 
-        public static string filePathUserInfo = ComUtility.ComUtility.Appdata_Local_Diretory + "\\UserInfo.json";
+        public static string filePathUserInfo = ComUtility.Appdata_Local_Diretory + "\\UserInfo.json";
 
-        public static string filePathGameCategoryList = ComUtility.ComUtility.Appdata_Local_Diretory + "\\GameCategoryList.json";
+        public static string filePathGameCategoryList = ComUtility.Appdata_Local_Diretory + "\\GameCategoryList.json";
 
-        public static string filePathKeyBoardConfig = ComUtility.ComUtility.Appdata_Local_Diretory + "\\KeyBoardConfig.json";
+        public static string filePathKeyBoardConfig = ComUtility.Appdata_Local_Diretory + "\\KeyBoardConfig.json";
         /// <summary>
         /// 遊戲評論配置檔
         /// </summary>
-        public static string filePathGameCommentInfoConfig = ComUtility.ComUtility.Appdata_Local_Diretory + "\\GameCommentInfoConfig.json";
+        public static string filePathGameCommentInfoConfig = ComUtility.Appdata_Local_Diretory + "\\GameCommentInfoConfig.json";
         /// <summary>
         /// 安裝指南配置檔
         /// </summary>
-        public static string filePathHelpForum = ComUtility.ComUtility.Appdata_Local_Diretory + "\\HelpForumInfo.json";
+        public static string filePathHelpForum = ComUtility.Appdata_Local_Diretory + "\\HelpForumInfo.json";
 
         public static string filePathC2ReceiverPairingInfo
         {
             get
             {
-                if (ComUtility.ComUtility.KATDevice == KATDeviceType.walk_c2)
+                if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2)
                 {
-                    return ComUtility.ComUtility.Appdata_Local_Diretory + "\\C2ReceiverPairingInfo.json";
+                    return ComUtility.Appdata_Local_Diretory + "\\C2ReceiverPairingInfo.json";
                 }
-                else if (ComUtility.ComUtility.KATDevice == KATDeviceType.walk_c2_plus_enhanced)
+                else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
                 {
-                    return ComUtility.ComUtility.Appdata_Local_Diretory + "\\C2PlusEReceiverPairingInfo.json";
+                    return ComUtility.Appdata_Local_Diretory + "\\C2PlusEReceiverPairingInfo.json";
                 }
                 else
                 {
-                    return ComUtility.ComUtility.Appdata_Local_Diretory + "\\C2CoreReceiverPairingInfo.json";
+                    return ComUtility.Appdata_Local_Diretory + "\\C2CoreReceiverPairingInfo.json";
                 }
             }
         }
 
-        public static string filePathC2GameRecordInfo = ComUtility.ComUtility.Appdata_Local_Diretory + "\\C2GameRecordInfo.json";
+        public static string filePathC2GameRecordInfo = ComUtility.Appdata_Local_Diretory + "\\C2GameRecordInfo.json";
 
-        public static string filePathNewConfigurationList = ComUtility.ComUtility.Appdata_Local_Diretory + "\\NewConfiguration.json";
+        public static string filePathNewConfigurationList = ComUtility.Appdata_Local_Diretory + "\\NewConfiguration.json";
 
-        public static string filePathUserLeaderboard = ComUtility.ComUtility.Appdata_Local_Diretory + "\\UserLeaderboard.json";
+        public static string filePathUserLeaderboard = ComUtility.Appdata_Local_Diretory + "\\UserLeaderboard.json";
 
-        public static string filePathUploadedGameRecord = ComUtility.ComUtility.Appdata_Local_Diretory + "\\UploadedGameRecord.json";
+        public static string filePathUploadedGameRecord = ComUtility.Appdata_Local_Diretory + "\\UploadedGameRecord.json";
 
-        public static string filePathDataMigration = ComUtility.ComUtility.Appdata_Local_Diretory + "\\DataMigration.json";
+        public static string filePathDataMigration = ComUtility.Appdata_Local_Diretory + "\\DataMigration.json";
 
         public static string filePathNexusApk = AppDomain.CurrentDomain.BaseDirectory + "GatewayProtoTypeLastes\\NexusApk.json";
 
-        public static string filePathKATerTitle = ComUtility.ComUtility.Appdata_Local_Diretory + "\\KATerTitle.json";
+        public static string filePathKATerTitle = ComUtility.Appdata_Local_Diretory + "\\KATerTitle.json";
 
-        public static string filePathCurrentKATerTitle = ComUtility.ComUtility.Appdata_Local_Diretory + "\\CurrentKATerTitle.json";
+        public static string filePathCurrentKATerTitle = ComUtility.Appdata_Local_Diretory + "\\CurrentKATerTitle.json";
 
-        public static string filePathGameTipsDownload = ComUtility.ComUtility.Appdata_Local_Diretory + "\\GameTipsDownload.json";
+        public static string filePathGameTipsDownload = ComUtility.Appdata_Local_Diretory + "\\GameTipsDownload.json";
 
-        public static string filePathGameStatistics = ComUtility.ComUtility.Appdata_Local_Diretory + "\\GameStatistics.json";
+        public static string filePathGameStatistics = ComUtility.Appdata_Local_Diretory + "\\GameStatistics.json";
 
-        public static string filePathControllerOption = ComUtility.ComUtility.Appdata_Local_Diretory + "\\ControllerOption.json";
+        public static string filePathControllerOption = ComUtility.Appdata_Local_Diretory + "\\ControllerOption.json";
 
-        public static string filePathGameNewListInfo = ComUtility.ComUtility.Appdata_Local_Diretory + "\\GameLastListInfo.json";
+        public static string filePathGameNewListInfo = ComUtility.Appdata_Local_Diretory + "\\GameLastListInfo.json";
         #region 靜坐設定檔機能
 
-        public static void SittingWrite(ComUtility.KATDeviceType type)
+        public static void SittingWrite(ComUtility.RENRITRODeviceType type)
         {
             string fp = string.Format(filePathSitting, type.ToString());
             try
@@ -113,10 +109,10 @@ namespace IxviLio
             catch (Exception ex)
             {
                 Console.WriteLine("SittingWrite= ex" + ex.Message);
-                ComUtility.ComUtility.Gateway_Log?.WriteLog(KAT_Helper.LogFile.Gateway_Log, "SittingWrite err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.Gateway_Log, "SittingWrite err " + ex.Message.ToString());
             }
         }
-        public static void SittingRead(ComUtility.KATDeviceType type)
+        public static void SittingRead(ComUtility.RENRITRODeviceType type)
         {
             string fp = string.Format(filePathSitting, type.ToString());
             try
@@ -148,7 +144,7 @@ namespace IxviLio
             {
                 SystemInfo.sittingModel = new SittingModel() { };
                 Console.WriteLine("SittingRead= ex" + ex.Message);
-                ComUtility.ComUtility.Gateway_Log?.WriteLog(KAT_Helper.LogFile.Gateway_Log, "SittingRead err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.Gateway_Log, "SittingRead err " + ex.Message.ToString());
             }
             finally
             {
@@ -158,7 +154,7 @@ namespace IxviLio
 
         #endregion
         #region 電池電量
-        public static void SittingBatteryWrite(ComUtility.KATDeviceType type)
+        public static void SittingBatteryWrite(ComUtility.RENRITRODeviceType type)
         {
             string fp = string.Format(filePathSittingBattery, type.ToString());
             try
@@ -172,10 +168,10 @@ namespace IxviLio
             catch (Exception ex)
             {
                 Console.WriteLine("SittingBatteryWrite= ex" + ex.Message);
-                ComUtility.ComUtility.Gateway_Log?.WriteLog(KAT_Helper.LogFile.Gateway_Log, "SittingBatteryWrite err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.Gateway_Log, "SittingBatteryWrite err " + ex.Message.ToString());
             }
         }
-        public static void SittingBatteryRead(ComUtility.KATDeviceType type)
+        public static void SittingBatteryRead(ComUtility.RENRITRODeviceType type)
         {
             string fp = string.Format(filePathSittingBattery, type.ToString());
             try
@@ -198,12 +194,12 @@ namespace IxviLio
             {
                 SystemInfo.sittingModel = new SittingModel() { };
                 Console.WriteLine("SittingBatteryRead= ex" + ex.Message);
-                ComUtility.ComUtility.Gateway_Log?.WriteLog(KAT_Helper.LogFile.Gateway_Log, "SittingBatteryRead err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.Gateway_Log, "SittingBatteryRead err " + ex.Message.ToString());
             }
         }
         #endregion
         #region 校正角度檔
-        public static void CalibrationAngleWrite(ComUtility.KATDeviceType type)
+        public static void CalibrationAngleWrite(ComUtility.RENRITRODeviceType type)
         {
             string fp = string.Format(filePathCalibrationAngle, type.ToString());
             try
@@ -225,10 +221,10 @@ namespace IxviLio
             catch (Exception ex)
             {
                 Console.WriteLine("CalibrationAngleWrite= ex" + ex.Message);
-                ComUtility.ComUtility.Gateway_Log?.WriteLog(KAT_Helper.LogFile.Gateway_Log, "CalibrationAngleWrite err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.Gateway_Log, "CalibrationAngleWrite err " + ex.Message.ToString());
             }
         }
-        public static void CalibrationAngleRead(ComUtility.KATDeviceType type)
+        public static void CalibrationAngleRead(ComUtility.RENRITRODeviceType type)
         {
             string fp = string.Format(filePathCalibrationAngle, type.ToString());
             try
@@ -259,12 +255,12 @@ namespace IxviLio
             {
                 SystemInfo.calibrationAngleModel = new PrisaVik.CalibrationAngleModel();
                 Console.WriteLine("CalibrationAngleRead= ex" + ex.Message);
-                ComUtility.ComUtility.Gateway_Log?.WriteLog(KAT_Helper.LogFile.Gateway_Log, "CalibrationAngleRead err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.Gateway_Log, "CalibrationAngleRead err " + ex.Message.ToString());
             }
         }
         #endregion
         #region Hapic震動感
-        public static void HapicWrite(ComUtility.KATDeviceType type)
+        public static void HapicWrite(ComUtility.RENRITRODeviceType type)
         {
             string fp = string.Format(filePathHapic, type.ToString());
             try
@@ -286,10 +282,10 @@ namespace IxviLio
             catch (Exception ex)
             {
                 Console.WriteLine("HapicWrite err " + ex.Message);
-                ComUtility.ComUtility.Gateway_Log?.WriteLog(KAT_Helper.LogFile.Gateway_Log, "HapicWrite err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.Gateway_Log, "HapicWrite err " + ex.Message.ToString());
             }
         }
-        public static void HapicRead(ComUtility.KATDeviceType type)
+        public static void HapicRead(ComUtility.RENRITRODeviceType type)
         {
             string fp = string.Format(filePathHapic, type.ToString());
             try
@@ -319,7 +315,7 @@ namespace IxviLio
             {
                 ObjHapicModel = new HapicModel();
                 Console.WriteLine("HapicRead err " + ex.Message);
-                ComUtility.ComUtility.Gateway_Log?.WriteLog(KAT_Helper.LogFile.Gateway_Log, "HapicRead err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.Gateway_Log, "HapicRead err " + ex.Message.ToString());
             }
 
         }
@@ -339,7 +335,7 @@ namespace IxviLio
             catch (Exception ex)
             {
                 Console.WriteLine("UserInfoWrite err " + ex.Message);
-                ComUtility.ComUtility.Gateway_Log?.WriteLog(KAT_Helper.LogFile.Gateway_Log, "UserInfoWrite err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.Gateway_Log, "UserInfoWrite err " + ex.Message.ToString());
             }
         }
 
@@ -385,7 +381,7 @@ namespace IxviLio
                 UserManager.userInfo = new UserInfoModel2();
                 UserManager.userInfo.IsLogin = false;
                 Console.WriteLine("UserInfoRead err " + ex.Message);
-                ComUtility.ComUtility.Gateway_Log?.WriteLog(KAT_Helper.LogFile.Gateway_Log, "UserInfoRead err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.Gateway_Log, "UserInfoRead err " + ex.Message.ToString());
             }
         }
 
@@ -414,7 +410,7 @@ namespace IxviLio
             catch (Exception ex)
             {
                 Console.WriteLine("GameCategoryListWrite err " + ex.Message);
-                ComUtility.ComUtility.Gateway_Log?.WriteLog(KAT_Helper.LogFile.Gateway_Log, "GameCategoryListWrite err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.Gateway_Log, "GameCategoryListWrite err " + ex.Message.ToString());
             }
         }
         public static void GameCategoryListRead()
@@ -442,7 +438,7 @@ namespace IxviLio
             {
                 Games.gameInfoModel = new List<GameInfoModel>() { };
                 Console.WriteLine("GameCategoryListWrite err " + ex.Message);
-                ComUtility.ComUtility.Gateway_Log?.WriteLog(KAT_Helper.LogFile.Gateway_Log, "GameCategoryListRead err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.Gateway_Log, "GameCategoryListRead err " + ex.Message.ToString());
             }
         }
 
@@ -470,7 +466,7 @@ namespace IxviLio
             catch (Exception ex)
             {
                 Console.WriteLine("KeyBoardConfigWrite err " + ex.Message);
-                ComUtility.ComUtility.Gateway_Log?.WriteLog(KAT_Helper.LogFile.Gateway_Log, "KeyBoardConfigWrite err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.Gateway_Log, "KeyBoardConfigWrite err " + ex.Message.ToString());
             }
         }
         public static void KeyBoardConfigRead()
@@ -498,7 +494,7 @@ namespace IxviLio
             {
                 SystemInfo.keyBoardConfigModel = new PrisaVik.KeyBoardConfigModel() { };
                 Console.WriteLine("KeyBoardConfigRead err " + ex.Message);
-                ComUtility.ComUtility.Gateway_Log?.WriteLog(KAT_Helper.LogFile.Gateway_Log, "KeyBoardConfigRead err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.Gateway_Log, "KeyBoardConfigRead err " + ex.Message.ToString());
             }
         }
         #endregion
@@ -525,7 +521,7 @@ namespace IxviLio
             catch (Exception ex)
             {
                 Console.WriteLine("GameCommentInfoWrite err " + ex.Message);
-                ComUtility.ComUtility.Gateway_Log?.WriteLog(KAT_Helper.LogFile.Gateway_Log, "GameCommentInfoWrite err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.Gateway_Log, "GameCommentInfoWrite err " + ex.Message.ToString());
             }
         }
         public static void GameCommentInfoRead()
@@ -553,7 +549,7 @@ namespace IxviLio
             {
                 SystemInfo.gameCommentInfo = new List<PrisaVik.GameCommentInfo>();
                 Console.WriteLine("GameCommentInfoRead err " + ex.Message);
-                ComUtility.ComUtility.Gateway_Log?.WriteLog(KAT_Helper.LogFile.Gateway_Log, "GameCommentInfoRead err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.Gateway_Log, "GameCommentInfoRead err " + ex.Message.ToString());
             }
         }
         #endregion
@@ -580,7 +576,7 @@ namespace IxviLio
             catch (Exception ex)
             {
                 Console.WriteLine("HelpForumInfoWrite err " + ex.Message);
-                ComUtility.ComUtility.Gateway_Log?.WriteLog(KAT_Helper.LogFile.Gateway_Log, "HelpForumInfoWrite err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.Gateway_Log, "HelpForumInfoWrite err " + ex.Message.ToString());
             }
         }
         public static void HelpForumInfoRead()
@@ -608,7 +604,7 @@ namespace IxviLio
             {
                 SystemInfo.installationInstructions = new List<InstallationInstructionsModel>();
                 Console.WriteLine("HelpForumInfoRead err " + ex.Message);
-                ComUtility.ComUtility.Gateway_Log?.WriteLog(KAT_Helper.LogFile.Gateway_Log, "HelpForumInfoRead err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.Gateway_Log, "HelpForumInfoRead err " + ex.Message.ToString());
             }
         }
         #endregion
@@ -634,7 +630,7 @@ namespace IxviLio
             catch (Exception ex)
             {
                 Console.WriteLine("C2ReceiverPairingInfoRead err " + ex.Message);
-                ComUtility.ComUtility.Gateway_Log?.WriteLog(KAT_Helper.LogFile.Gateway_Log, "C2ReceiverPairingInfoRead err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.Gateway_Log, "C2ReceiverPairingInfoRead err " + ex.Message.ToString());
             }
         }
         public static void C2ReceiverPairingInfoRead()
@@ -662,7 +658,7 @@ namespace IxviLio
             {
                 KATSDKInterfaceHelper.receiverPairingInfoSave = new ReceiverPairingInfoModel();
                 Console.WriteLine("C2ReceiverPairingInfoRead err " + ex.Message);
-                ComUtility.ComUtility.Gateway_Log?.WriteLog(KAT_Helper.LogFile.Gateway_Log, "C2ReceiverPairingInfoRead err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.Gateway_Log, "C2ReceiverPairingInfoRead err " + ex.Message.ToString());
             }
         }
         #endregion
@@ -681,7 +677,7 @@ namespace IxviLio
             catch (Exception ex)
             {
                 Console.WriteLine("C2GameRecordInfoWrite err " + ex.Message);
-                ComUtility.ComUtility.Gateway_Log?.WriteLog(KAT_Helper.LogFile.Gateway_Log, "C2GameRecordInfoWrite err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.Gateway_Log, "C2GameRecordInfoWrite err " + ex.Message.ToString());
             }
 
             GameLastListInfoWrite();
@@ -717,7 +713,7 @@ namespace IxviLio
             {
                 WalkManager.GameRecordList = new List<GameRecordModel>();
                 Console.WriteLine("C2GameRecordInfoRead err " + ex.Message);
-                ComUtility.ComUtility.Gateway_Log?.WriteLog(KAT_Helper.LogFile.Gateway_Log, "C2GameRecordInfoRead err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.Gateway_Log, "C2GameRecordInfoRead err " + ex.Message.ToString());
             }
 
             GameLastListInfoRead();
@@ -748,7 +744,7 @@ namespace IxviLio
             catch (Exception ex)
             {
                 Console.WriteLine("NewConfigurationListWrite err " + ex.Message);
-                ComUtility.ComUtility.Gateway_Log?.WriteLog(KAT_Helper.LogFile.Gateway_Log, "NewConfigurationListWrite err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.Gateway_Log, "NewConfigurationListWrite err " + ex.Message.ToString());
             }
         }
         public static void NewConfigurationListRead()
@@ -777,7 +773,7 @@ namespace IxviLio
             {
                 SystemInfo.newConfigurationModel = new List<PrisaVik.NewConfigurationModel>() { };
                 Console.WriteLine("NewConfigurationListRead err " + ex.Message);
-                ComUtility.ComUtility.Gateway_Log?.WriteLog(KAT_Helper.LogFile.Gateway_Log, "NewConfigurationListRead err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.Gateway_Log, "NewConfigurationListRead err " + ex.Message.ToString());
             }
             Console.WriteLine("------------------" + DateTime.Now.ToString("yyyy-MM-dd HH;mm:ss fff"));
         }
@@ -817,7 +813,7 @@ namespace IxviLio
             catch (Exception ex)
             {
                 Console.WriteLine("UploadedGameRecordWrite err " + ex.Message);
-                ComUtility.ComUtility.Gateway_Log?.WriteLog(KAT_Helper.LogFile.Gateway_Log, "UploadedGameRecordWrite err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.Gateway_Log, "UploadedGameRecordWrite err " + ex.Message.ToString());
             }
         }
         public static void UploadedGameRecordRead()
@@ -844,7 +840,7 @@ namespace IxviLio
             catch (Exception ex)
             {
                 Console.WriteLine("UploadedGameRecordRead err " + ex.Message);
-                ComUtility.ComUtility.Gateway_Log?.WriteLog(KAT_Helper.LogFile.Gateway_Log, "UploadedGameRecordRead err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.Gateway_Log, "UploadedGameRecordRead err " + ex.Message.ToString());
             }
         }
 
@@ -875,7 +871,7 @@ namespace IxviLio
             catch (Exception ex)
             {
                 Console.WriteLine("DataMigrationWrite err " + ex.Message);
-                ComUtility.ComUtility.Gateway_Log?.WriteLog(KAT_Helper.LogFile.Gateway_Log, "DataMigrationWrite err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.Gateway_Log, "DataMigrationWrite err " + ex.Message.ToString());
             }
         }
         public static void DataMigrationRead()
@@ -903,7 +899,7 @@ namespace IxviLio
             {
                 SystemInfo.DataMigrationUserId = new List<string>() { };
                 Console.WriteLine("DataMigrationRead err " + ex.Message);
-                ComUtility.ComUtility.Gateway_Log?.WriteLog(KAT_Helper.LogFile.Gateway_Log, "DataMigrationRead err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.Gateway_Log, "DataMigrationRead err " + ex.Message.ToString());
             }
         }
 
@@ -935,7 +931,7 @@ namespace IxviLio
             catch (Exception ex)
             {
                 Console.WriteLine("NexusApkWrite err " + ex.Message);
-                ComUtility.ComUtility.Gateway_Log?.WriteLog(KAT_Helper.LogFile.Gateway_Log, "NexusApkWrite err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.Gateway_Log, "NexusApkWrite err " + ex.Message.ToString());
             }
         }
         public static void NexusApkRead()
@@ -963,7 +959,7 @@ namespace IxviLio
             {
                 NexusManager.nexusApkListsModel = new NexusApkListsModel() { };
                 Console.WriteLine("NexusApkRead err " + ex.Message);
-                ComUtility.ComUtility.Gateway_Log?.WriteLog(KAT_Helper.LogFile.Gateway_Log, "NexusApkRead err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.Gateway_Log, "NexusApkRead err " + ex.Message.ToString());
             }
         }
 
@@ -995,7 +991,7 @@ namespace IxviLio
             catch (Exception ex)
             {
                 Console.WriteLine("KATerTitleWrite err " + ex.Message);
-                ComUtility.ComUtility.Gateway_Log?.WriteLog(KAT_Helper.LogFile.Gateway_Log, "KATerTitleWrite err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.Gateway_Log, "KATerTitleWrite err " + ex.Message.ToString());
             }
         }
         public static void KATerTitleListRead()
@@ -1023,7 +1019,7 @@ namespace IxviLio
             {
                 KATerTitleManager.kATerTitleModel = new List<KATerTitleModel>() { };
                 Console.WriteLine("KATerTitleRead err " + ex.Message);
-                ComUtility.ComUtility.Gateway_Log?.WriteLog(KAT_Helper.LogFile.Gateway_Log, "KATerTitleRead err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.Gateway_Log, "KATerTitleRead err " + ex.Message.ToString());
             }
         }
 
@@ -1055,7 +1051,7 @@ namespace IxviLio
             catch (Exception ex)
             {
                 Console.WriteLine("CurrentKATerTitleWrite err " + ex.Message);
-                ComUtility.ComUtility.Gateway_Log?.WriteLog(KAT_Helper.LogFile.Gateway_Log, "CurrentKATerTitleWrite err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.Gateway_Log, "CurrentKATerTitleWrite err " + ex.Message.ToString());
             }
         }
         public static void CurrentKATerTitleListRead()
@@ -1083,7 +1079,7 @@ namespace IxviLio
             {
                 KATerTitleManager.currentKATerTitleModel = new KATerTitleModel() { };
                 Console.WriteLine("CurrentKATerTitleRead err " + ex.Message);
-                ComUtility.ComUtility.Gateway_Log?.WriteLog(KAT_Helper.LogFile.Gateway_Log, "CurrentKATerTitleRead err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.Gateway_Log, "CurrentKATerTitleRead err " + ex.Message.ToString());
             }
         }
 
@@ -1114,7 +1110,7 @@ namespace IxviLio
             catch (Exception ex)
             {
                 Console.WriteLine("GameTipsDownloadWrite err " + ex.Message);
-                ComUtility.ComUtility.Gateway_Log?.WriteLog(KAT_Helper.LogFile.Gateway_Log, "GameTipsDownloadWrite err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.Gateway_Log, "GameTipsDownloadWrite err " + ex.Message.ToString());
             }
         }
         public static void GameTipsDownloadRead()
@@ -1147,7 +1143,7 @@ namespace IxviLio
             {
                 Games.gameTipsModels = new List<GameTipsModel>() { };
                 Console.WriteLine("GameTipsDownloadRead err " + ex.Message);
-                ComUtility.ComUtility.Gateway_Log?.WriteLog(KAT_Helper.LogFile.Gateway_Log, "GameTipsDownloadRead err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.Gateway_Log, "GameTipsDownloadRead err " + ex.Message.ToString());
             }
         }
 
@@ -1179,7 +1175,7 @@ namespace IxviLio
             catch (Exception ex)
             {
                 Console.WriteLine("GameStatisticsWrite err " + ex.Message);
-                ComUtility.ComUtility.Gateway_Log?.WriteLog(KAT_Helper.LogFile.Gateway_Log, "GameStatisticsWrite err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.Gateway_Log, "GameStatisticsWrite err " + ex.Message.ToString());
             }
         }
         public static void GameStatisticsRead()
@@ -1207,7 +1203,7 @@ namespace IxviLio
             {
                 Games.statisticsModel = new StatisticsModel() { };
                 Console.WriteLine("GameStatisticsRead err " + ex.Message);
-                ComUtility.ComUtility.Gateway_Log?.WriteLog(KAT_Helper.LogFile.Gateway_Log, "GameStatisticsRead err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.Gateway_Log, "GameStatisticsRead err " + ex.Message.ToString());
             }
         }
 
@@ -1239,7 +1235,7 @@ namespace IxviLio
             catch (Exception ex)
             {
                 Console.WriteLine("ControllerOptionWrite err " + ex.Message);
-                ComUtility.ComUtility.Gateway_Log?.WriteLog(KAT_Helper.LogFile.Gateway_Log, "ControllerOptionWrite err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.Gateway_Log, "ControllerOptionWrite err " + ex.Message.ToString());
             }
         }
         public static void ControllerOptionRead()
@@ -1267,7 +1263,7 @@ namespace IxviLio
             {
                 Games.controllerOptionModel = new Games.SortTypeModel() { };
                 Console.WriteLine("ControllerOptionRead err " + ex.Message);
-                ComUtility.ComUtility.Gateway_Log?.WriteLog(KAT_Helper.LogFile.Gateway_Log, "ControllerOptionRead err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.Gateway_Log, "ControllerOptionRead err " + ex.Message.ToString());
             }
         }
         #endregion
@@ -1288,7 +1284,7 @@ namespace IxviLio
             catch (Exception ex)
             {
                 Console.WriteLine("GameLastListInfoWrite err " + ex.Message);
-                ComUtility.ComUtility.Gateway_Log?.WriteLog(KAT_Helper.LogFile.Gateway_Log, "GameLastListInfoWrite err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.Gateway_Log, "GameLastListInfoWrite err " + ex.Message.ToString());
             }
         }
         public static void GameLastListInfoRead()
@@ -1322,7 +1318,7 @@ namespace IxviLio
             {
                 WalkManager.GameLastList = new List<GameRecordModel>();
                 Console.WriteLine("GameLastListInfoRead err " + ex.Message);
-                ComUtility.ComUtility.Gateway_Log?.WriteLog(KAT_Helper.LogFile.Gateway_Log, "GameLastListInfoRead err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.Gateway_Log, "GameLastListInfoRead err " + ex.Message.ToString());
             }
         }
         #endregion

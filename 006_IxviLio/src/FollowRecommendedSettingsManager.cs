@@ -6,10 +6,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using Nefarius.ViGEm.Client.Targets.Xbox360;
 using System.Windows.Forms;
 using System.Security.Cryptography.X509Certificates;
-using InSteamDriver;
+using static IxviLio.InSteamDriver;
 using System.Data.SQLite;
 using System.Media;
 using System.Net.Http.Headers;
@@ -153,7 +152,7 @@ namespace IxviLio
                     controllerOptionsModel.Mark_Fun = false;
 
                     controllerOptionsModel.LeftHandedMode = false;
-                    controllerOptionsModel.OrlginalTrackpad = OrlginalTrackpadType.OFF;
+                    controllerOptionsModel.OrlginalTrackpad = OrlginalTrackpadType.Disable;
 
                     controllerOptionsModel.SprintMode = false;
                     controllerOptionsModel.SprintThreshold = 4.15f;

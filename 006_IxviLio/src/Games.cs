@@ -1,4 +1,4 @@
-using KAT_Helper;
+using RENRITRO_Helper;
 using PrisaVik;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -17,8 +17,8 @@ namespace IxviLio
         public static List<GameInfoModel> gameInfoModel = new List<GameInfoModel>();
         public static List<GameTipsModel> gameTipsModels = new List<GameTipsModel>();
         static public JObject Game_List_Jobject;
-        static public JObject KAT_List_Jobject;
-        static public JObject KAT_Xinput_List_Jobject;
+        static public JObject RENRITRO_List_Jobject;
+        static public JObject RENRITRO_Xinput_List_Jobject;
         public static SaveType saveType = SaveType.Default;
         public static bool Turbo_Record_Saving = false;
         public static bool Global_Record_Saving = false;
@@ -93,7 +93,7 @@ namespace IxviLio
             JObject game_List = new JObject(
                new JProperty("KAT", new JArray())
            );
-            FileStream fs = new FileStream(ComUtility.KAT_Game_File_Path, FileMode.Create, FileAccess.Write);
+            FileStream fs = new FileStream(ComUtility.RENRITRO_Game_File_Path, FileMode.Create, FileAccess.Write);
             StreamWriter sw = new StreamWriter(fs, Encoding.UTF8);
             sw.Write(game_List.ToString());
             sw.Close();
@@ -105,7 +105,7 @@ namespace IxviLio
                 new JProperty("Mode1", new JArray()),
                 new JProperty("Mode2", new JArray())
             );
-            FileStream fs = new FileStream(ComUtility.KAT_Xinput_Game_File_Path, FileMode.Create, FileAccess.Write);
+            FileStream fs = new FileStream(ComUtility.RENRITRO_Xinput_Game_File_Path, FileMode.Create, FileAccess.Write);
             StreamWriter sw = new StreamWriter(fs, Encoding.UTF8);
             sw.Write(game_List.ToString());
             sw.Close();
@@ -133,14 +133,14 @@ namespace IxviLio
         }
         public static void Load_KAT_Game_From_Json()
         {
-            if (!File.Exists(ComUtility.KAT_Game_File_Path))
+            if (!File.Exists(ComUtility.RENRITRO_Game_File_Path))
             {
                 KAT_List_Json_Create();
             }
-            using (StreamReader file = File.OpenText(ComUtility.KAT_Game_File_Path))
+            using (StreamReader file = File.OpenText(ComUtility.RENRITRO_Game_File_Path))
             using (JsonTextReader reader = new JsonTextReader(file))
             {
-                KAT_List_Jobject = JObject.Load(reader);
+                RENRITRO_List_Jobject = JObject.Load(reader);
             }
         }
 
@@ -150,16 +150,16 @@ namespace IxviLio
         /// flag, and their entry is removed when it has no custom profiles. A parse or shape error
         /// anywhere aborts the whole pass silently through the catch below, and nothing is saved.
         /// </summary>
-        public static void Synchronise_KAT_And_Local()
+        public static void Synchronise_RENRITRO_And_Local()
         {
             try
             {
                 Load_KAT_Game_From_Json();
                 bool is_modify = false;
-                for (int i = 0; i < KAT_List_Jobject["KAT"].Count(); i++)
+                for (int i = 0; i < RENRITRO_List_Jobject["KAT"].Count(); i++)
                 {
                     // The ID must be an integer string; anything else throws and ends the sync.
-                    int steam_id = int.Parse(KAT_List_Jobject["KAT"][i]["ID"].ToString());
+                    int steam_id = int.Parse(RENRITRO_List_Jobject["KAT"][i]["ID"].ToString());
                     if (SteamApi.Get_Game_Installed_Status(steam_id))
                     {
                         bool is_modify_local = false;
@@ -180,7 +180,7 @@ namespace IxviLio
                                     is_modify_local = true;
 
                                     //VIVE
-                                    if (((JObject)KAT_List_Jobject["KAT"][i]).Property("KAT_Config_VIVE") != null)
+                                    if (((JObject)RENRITRO_List_Jobject["KAT"][i]).Property("KAT_Config_VIVE") != null)
                                     {
 
                                         if (((JObject)Game_List_Jobject["Steam"][j]).Property("KAT_Config_VIVE") != null)
@@ -190,7 +190,7 @@ namespace IxviLio
                                             // from the driver's older enum into the Standard enum
                                             // for that headset. Standard starts at Touchpad and is
                                             // only changed by the conversion call.
-                                            Game_List_Jobject["Steam"][j]["KAT_Config_VIVE"] = KAT_List_Jobject["KAT"][i]["KAT_Config_VIVE"];
+                                            Game_List_Jobject["Steam"][j]["KAT_Config_VIVE"] = RENRITRO_List_Jobject["KAT"][i]["KAT_Config_VIVE"];
                                             if (bool.Parse(Game_List_Jobject["Steam"][j]["KAT_Config_VIVE"]["Exist"].ToString()))
                                             {
                                                 int controlMethod_Old = (int)Game_List_Jobject["Steam"][j]["KAT_Config_VIVE"]["ControlMethod"];
@@ -202,7 +202,7 @@ namespace IxviLio
                                         }
                                         else
                                         {
-                                            (Game_List_Jobject["Steam"][j] as JObject).Add(new JProperty("KAT_Config_VIVE", KAT_List_Jobject["KAT"][i]["KAT_Config_VIVE"]));
+                                            (Game_List_Jobject["Steam"][j] as JObject).Add(new JProperty("KAT_Config_VIVE", RENRITRO_List_Jobject["KAT"][i]["KAT_Config_VIVE"]));
                                             if (bool.Parse(Game_List_Jobject["Steam"][j]["KAT_Config_VIVE"]["Exist"].ToString()))
                                             {
                                                 int controlMethod_Old = (int)Game_List_Jobject["Steam"][j]["KAT_Config_VIVE"]["ControlMethod"];
@@ -226,11 +226,11 @@ namespace IxviLio
                                     }
 
                                     //Oculus
-                                    if (((JObject)KAT_List_Jobject["KAT"][i]).Property("KAT_Config_Oculus") != null)
+                                    if (((JObject)RENRITRO_List_Jobject["KAT"][i]).Property("KAT_Config_Oculus") != null)
                                     {
                                         if (((JObject)Game_List_Jobject["Steam"][j]).Property("KAT_Config_Oculus") != null)
                                         {
-                                            Game_List_Jobject["Steam"][j]["KAT_Config_Oculus"] = KAT_List_Jobject["KAT"][i]["KAT_Config_Oculus"];
+                                            Game_List_Jobject["Steam"][j]["KAT_Config_Oculus"] = RENRITRO_List_Jobject["KAT"][i]["KAT_Config_Oculus"];
 
                                             if (bool.Parse(Game_List_Jobject["Steam"][j]["KAT_Config_Oculus"]["Exist"].ToString()))
                                             {
@@ -243,7 +243,7 @@ namespace IxviLio
                                         }
                                         else
                                         {
-                                            (Game_List_Jobject["Steam"][j] as JObject).Add(new JProperty("KAT_Config_Oculus", KAT_List_Jobject["KAT"][i]["KAT_Config_Oculus"]));
+                                            (Game_List_Jobject["Steam"][j] as JObject).Add(new JProperty("KAT_Config_Oculus", RENRITRO_List_Jobject["KAT"][i]["KAT_Config_Oculus"]));
 
                                             if (bool.Parse(Game_List_Jobject["Steam"][j]["KAT_Config_Oculus"]["Exist"].ToString()))
                                             {
@@ -263,12 +263,12 @@ namespace IxviLio
                                         }
                                     }
                                     //MR
-                                    if (((JObject)KAT_List_Jobject["KAT"][i]).Property("KAT_Config_MR") != null)
+                                    if (((JObject)RENRITRO_List_Jobject["KAT"][i]).Property("KAT_Config_MR") != null)
                                     {
 
                                         if (((JObject)Game_List_Jobject["Steam"][j]).Property("KAT_Config_MR") != null)
                                         {
-                                            Game_List_Jobject["Steam"][j]["KAT_Config_MR"] = KAT_List_Jobject["KAT"][i]["KAT_Config_MR"];
+                                            Game_List_Jobject["Steam"][j]["KAT_Config_MR"] = RENRITRO_List_Jobject["KAT"][i]["KAT_Config_MR"];
                                             if (bool.Parse(Game_List_Jobject["Steam"][j]["KAT_Config_MR"]["Exist"].ToString()))
                                             {
                                                 int controlMethod_Old = (int)Game_List_Jobject["Steam"][j]["KAT_Config_MR"]["ControlMethod"];
@@ -281,7 +281,7 @@ namespace IxviLio
                                         else
                                         {
 
-                                            (Game_List_Jobject["Steam"][j] as JObject).Add(new JProperty("KAT_Config_MR", KAT_List_Jobject["KAT"][i]["KAT_Config_MR"]));
+                                            (Game_List_Jobject["Steam"][j] as JObject).Add(new JProperty("KAT_Config_MR", RENRITRO_List_Jobject["KAT"][i]["KAT_Config_MR"]));
                                             if (bool.Parse(Game_List_Jobject["Steam"][j]["KAT_Config_MR"]["Exist"].ToString()))
                                             {
                                                 int controlMethod_Old = (int)Game_List_Jobject["Steam"][j]["KAT_Config_MR"]["ControlMethod"];
@@ -302,12 +302,12 @@ namespace IxviLio
 
 
                                     //Index
-                                    if (((JObject)KAT_List_Jobject["KAT"][i]).Property("KAT_Config_Index") != null)
+                                    if (((JObject)RENRITRO_List_Jobject["KAT"][i]).Property("KAT_Config_Index") != null)
                                     {
 
                                         if (((JObject)Game_List_Jobject["Steam"][j]).Property("KAT_Config_Index") != null)
                                         {
-                                            Game_List_Jobject["Steam"][j]["KAT_Config_Index"] = KAT_List_Jobject["KAT"][i]["KAT_Config_Index"];
+                                            Game_List_Jobject["Steam"][j]["KAT_Config_Index"] = RENRITRO_List_Jobject["KAT"][i]["KAT_Config_Index"];
                                             if (bool.Parse(Game_List_Jobject["Steam"][j]["KAT_Config_Index"]["Exist"].ToString()))
                                             {
                                                 int controlMethod_Old = (int)Game_List_Jobject["Steam"][j]["KAT_Config_Index"]["ControlMethod"];
@@ -320,7 +320,7 @@ namespace IxviLio
                                         else
                                         {
 
-                                            (Game_List_Jobject["Steam"][j] as JObject).Add(new JProperty("KAT_Config_Index", KAT_List_Jobject["KAT"][i]["KAT_Config_Index"]));
+                                            (Game_List_Jobject["Steam"][j] as JObject).Add(new JProperty("KAT_Config_Index", RENRITRO_List_Jobject["KAT"][i]["KAT_Config_Index"]));
                                             if (bool.Parse(Game_List_Jobject["Steam"][j]["KAT_Config_Index"]["Exist"].ToString()))
                                             {
                                                 int controlMethod_Old = (int)Game_List_Jobject["Steam"][j]["KAT_Config_Index"]["ControlMethod"];
@@ -340,12 +340,12 @@ namespace IxviLio
                                     }
 
                                     //Cosmos
-                                    if (((JObject)KAT_List_Jobject["KAT"][i]).Property("KAT_Config_Cosmos") != null)
+                                    if (((JObject)RENRITRO_List_Jobject["KAT"][i]).Property("KAT_Config_Cosmos") != null)
                                     {
 
                                         if (((JObject)Game_List_Jobject["Steam"][j]).Property("KAT_Config_Cosmos") != null)
                                         {
-                                            Game_List_Jobject["Steam"][j]["KAT_Config_Cosmos"] = KAT_List_Jobject["KAT"][i]["KAT_Config_Cosmos"];
+                                            Game_List_Jobject["Steam"][j]["KAT_Config_Cosmos"] = RENRITRO_List_Jobject["KAT"][i]["KAT_Config_Cosmos"];
                                             if (bool.Parse(Game_List_Jobject["Steam"][j]["KAT_Config_Cosmos"]["Exist"].ToString()))
                                             {
                                                 int controlMethod_Old = (int)Game_List_Jobject["Steam"][j]["KAT_Config_Cosmos"]["ControlMethod"];
@@ -358,7 +358,7 @@ namespace IxviLio
                                         else
                                         {
 
-                                            (Game_List_Jobject["Steam"][j] as JObject).Add(new JProperty("KAT_Config_Cosmos", KAT_List_Jobject["KAT"][i]["KAT_Config_Cosmos"]));
+                                            (Game_List_Jobject["Steam"][j] as JObject).Add(new JProperty("KAT_Config_Cosmos", RENRITRO_List_Jobject["KAT"][i]["KAT_Config_Cosmos"]));
                                             if (bool.Parse(Game_List_Jobject["Steam"][j]["KAT_Config_Cosmos"]["Exist"].ToString()))
                                             {
                                                 int controlMethod_Old = (int)Game_List_Jobject["Steam"][j]["KAT_Config_Cosmos"]["ControlMethod"];
@@ -388,32 +388,32 @@ namespace IxviLio
                         if (!is_modify_local)
                         {
                             object KAT_Config_VIVE = new JObject(new JProperty("Exist", false));
-                            if (((JObject)KAT_List_Jobject["KAT"][i]).Property("KAT_Config_VIVE") != null)
+                            if (((JObject)RENRITRO_List_Jobject["KAT"][i]).Property("KAT_Config_VIVE") != null)
                             {
-                                KAT_Config_VIVE = KAT_List_Jobject["KAT"][i]["KAT_Config_VIVE"];
+                                KAT_Config_VIVE = RENRITRO_List_Jobject["KAT"][i]["KAT_Config_VIVE"];
                             }
                             object KAT_Config_Oculus = new JObject(new JProperty("Exist", false));
-                            if (((JObject)KAT_List_Jobject["KAT"][i]).Property("KAT_Config_Oculus") != null)
+                            if (((JObject)RENRITRO_List_Jobject["KAT"][i]).Property("KAT_Config_Oculus") != null)
                             {
-                                KAT_Config_Oculus = KAT_List_Jobject["KAT"][i]["KAT_Config_Oculus"];
+                                KAT_Config_Oculus = RENRITRO_List_Jobject["KAT"][i]["KAT_Config_Oculus"];
                             }
                             object KAT_Config_MR = new JObject(new JProperty("Exist", false));
-                            if (((JObject)KAT_List_Jobject["KAT"][i]).Property("KAT_Config_MR") != null)
+                            if (((JObject)RENRITRO_List_Jobject["KAT"][i]).Property("KAT_Config_MR") != null)
                             {
-                                KAT_Config_MR = KAT_List_Jobject["KAT"][i]["KAT_Config_MR"];
+                                KAT_Config_MR = RENRITRO_List_Jobject["KAT"][i]["KAT_Config_MR"];
                             }
                             object KAT_Config_Index = new JObject(new JProperty("Exist", false));
-                            if (((JObject)KAT_List_Jobject["KAT"][i]).Property("KAT_Config_Index") != null)
+                            if (((JObject)RENRITRO_List_Jobject["KAT"][i]).Property("KAT_Config_Index") != null)
                             {
-                                KAT_Config_Index = KAT_List_Jobject["KAT"][i]["KAT_Config_Index"];
+                                KAT_Config_Index = RENRITRO_List_Jobject["KAT"][i]["KAT_Config_Index"];
                             }
                             object KAT_Config_Cosmos = new JObject(new JProperty("Exist", false));
-                            if (((JObject)KAT_List_Jobject["KAT"][i]).Property("KAT_Config_Cosmos") != null)
+                            if (((JObject)RENRITRO_List_Jobject["KAT"][i]).Property("KAT_Config_Cosmos") != null)
                             {
-                                KAT_Config_Cosmos = KAT_List_Jobject["KAT"][i]["KAT_Config_Cosmos"];
+                                KAT_Config_Cosmos = RENRITRO_List_Jobject["KAT"][i]["KAT_Config_Cosmos"];
                             }
 
-                            Add_New_KAT_Steam_Game_To_Json(steam_id, KAT_List_Jobject["KAT"][i]["Name"].ToString(), KAT_Config_VIVE,
+                            Add_New_KAT_Steam_Game_To_Json(steam_id, RENRITRO_List_Jobject["KAT"][i]["Name"].ToString(), KAT_Config_VIVE,
                                 KAT_Config_Oculus, KAT_Config_MR, KAT_Config_Index, KAT_Config_Cosmos);
                         }
 
@@ -984,7 +984,7 @@ namespace IxviLio
         {
             File.Delete(ComUtility.Local_Game_File_Path);
             File.Delete(ComUtility.Steam_Info_File_Path);
-            File.Delete(ComUtility.KAT_Game_File_Path);
+            File.Delete(ComUtility.RENRITRO_Game_File_Path);
         }
 
         #endregion
@@ -1899,7 +1899,7 @@ namespace IxviLio
                     var KATConfig = SystemInfo.newConfigurationModel?.Find(a => a.ID == System_Info.GameList.SteamGame[i].ID.ToString());
                     if (KATConfig != null)
                     {
-                        if (KATConfig.KAT_Config_OpenVR.Mapping_Controller == InSteamDriver.InSteamController.LeftHand)
+                        if (KATConfig.RENRITRO_Config_OpenVR.Mapping_Controller == (int)InSteamDriver.InSteamController.LeftHand)
                             System_Info.GameList.SteamGame[i].GlobalConfig.Mapping_Controller = InSteamDriver.InSteamController.RightHand;
                         else
                             System_Info.GameList.SteamGame[i].GlobalConfig.Mapping_Controller = InSteamDriver.InSteamController.LeftHand;
@@ -1944,7 +1944,7 @@ namespace IxviLio
                     var KATConfig = SystemInfo.newConfigurationModel?.Find(a => a.ID == System_Info.GameList.SteamGame[i].ID.ToString());
                     if (KATConfig != null)
                     {
-                        if (KATConfig.KAT_Config_OpenVR.Mapping_Controller == InSteamDriver.InSteamController.LeftHand)
+                        if (KATConfig.RENRITRO_Config_OpenVR.Mapping_Controller == (int)InSteamDriver.InSteamController.LeftHand)
                             System_Info.GameList.SteamGame[i].GlobalConfig.Mapping_Controller = InSteamDriver.InSteamController.LeftHand;
                         else
                             System_Info.GameList.SteamGame[i].GlobalConfig.Mapping_Controller = InSteamDriver.InSteamController.RightHand;
@@ -1991,7 +1991,7 @@ namespace IxviLio
                     var KATConfig = SystemInfo.newConfigurationModel?.Find(a => a.ID == Current_Select_Game.Split('_')[1]);
                     if (KATConfig != null)
                     {
-                        if (KATConfig.KAT_Config_OpenVR.Mapping_Controller == InSteamDriver.InSteamController.LeftHand)
+                        if (KATConfig.RENRITRO_Config_OpenVR.Mapping_Controller == (int)InSteamDriver.InSteamController.LeftHand)
                             game.GlobalConfig.Mapping_Controller = InSteamDriver.InSteamController.RightHand;
                         else
                             game.GlobalConfig.Mapping_Controller = InSteamDriver.InSteamController.LeftHand;
@@ -2034,7 +2034,7 @@ namespace IxviLio
                     var KATConfig = SystemInfo.newConfigurationModel?.Find(a => a.ID == Current_Select_Game.Split('_')[1]);
                     if (KATConfig != null)
                     {
-                        if (KATConfig.KAT_Config_OpenVR.Mapping_Controller == InSteamDriver.InSteamController.LeftHand)
+                        if (KATConfig.RENRITRO_Config_OpenVR.Mapping_Controller == (int)InSteamDriver.InSteamController.LeftHand)
                             game.GlobalConfig.Mapping_Controller = InSteamDriver.InSteamController.LeftHand;
                         else
                             game.GlobalConfig.Mapping_Controller = InSteamDriver.InSteamController.RightHand;

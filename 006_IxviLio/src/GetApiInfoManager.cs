@@ -1,5 +1,5 @@
 using IxviLio.User;
-using KAT_Helper;
+using RENRITRO_Helper;
 using PrisaVik;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -47,29 +47,29 @@ namespace IxviLio
             {
                 try
                 {
-                    if (Games.KAT_List_Jobject != null && Games.gameTipsModels != null)
+                    if (Games.RENRITRO_List_Jobject != null && Games.gameTipsModels != null)
                     {
                         // Each entry carries a per-device block named "KAT_Config_" plus the
                         // device, so the same game can have different tips on different headsets.
-                        for (int i = 0; i < Games.KAT_List_Jobject["KAT"].Count(); i++)
+                        for (int i = 0; i < Games.RENRITRO_List_Jobject["KAT"].Count(); i++)
                         {
                             if (!SystemInfo.AllThread)
                             {
                                 return;
                             }
-                            if (((JObject)Games.KAT_List_Jobject["KAT"][i]).Property("KAT_Config_" + Openvr_Driver.VR_Device_Now.ToString()) != null && 
-                                bool.Parse(Games.KAT_List_Jobject["KAT"][i]["KAT_Config_" + Openvr_Driver.VR_Device_Now.ToString()]["Exist"].ToString()))
+                            if (((JObject)Games.RENRITRO_List_Jobject["KAT"][i]).Property("KAT_Config_" + Openvr_Driver.VR_Device_Now.ToString()) != null && 
+                                bool.Parse(Games.RENRITRO_List_Jobject["KAT"][i]["KAT_Config_" + Openvr_Driver.VR_Device_Now.ToString()]["Exist"].ToString()))
                             {
-                                GameTipsModel gameTipsModel = Games.gameTipsModels.Find(a => { return a.ID == Games.KAT_List_Jobject["KAT"][i]["ID"].ToString(); });
-                                if (Games.KAT_List_Jobject["KAT"][i]["KAT_Config_" + Openvr_Driver.VR_Device_Now.ToString()]["Md5"] != null)
+                                GameTipsModel gameTipsModel = Games.gameTipsModels.Find(a => { return a.ID == Games.RENRITRO_List_Jobject["KAT"][i]["ID"].ToString(); });
+                                if (Games.RENRITRO_List_Jobject["KAT"][i]["KAT_Config_" + Openvr_Driver.VR_Device_Now.ToString()]["Md5"] != null)
                                 {
                                     // A download happens when the server has notes and its Md5
                                     // differs from the stored one, or when the game's tip folder
                                     // is missing. A null stored model counts as a different Md5.
-                                    if ((Games.KAT_List_Jobject["KAT"][i]["KAT_Config_" + Openvr_Driver.VR_Device_Now.ToString()]["Notes"].ToString().Length > 0 && gameTipsModel?.Md5 != Games.KAT_List_Jobject["KAT"][i]["KAT_Config_" + Openvr_Driver.VR_Device_Now.ToString()]["Md5"].ToString()) ||
-                                    !Directory.Exists(ComUtility.Game_Tips_Path + "\\" + Games.KAT_List_Jobject["KAT"][i]["ID"].ToString()))
+                                    if ((Games.RENRITRO_List_Jobject["KAT"][i]["KAT_Config_" + Openvr_Driver.VR_Device_Now.ToString()]["Notes"].ToString().Length > 0 && gameTipsModel?.Md5 != Games.RENRITRO_List_Jobject["KAT"][i]["KAT_Config_" + Openvr_Driver.VR_Device_Now.ToString()]["Md5"].ToString()) ||
+                                    !Directory.Exists(ComUtility.Game_Tips_Path + "\\" + Games.RENRITRO_List_Jobject["KAT"][i]["ID"].ToString()))
                                     {
-                                        if (Web_Service_Api.Game_Tips_Download(Games.KAT_List_Jobject["KAT"][i]["KAT_Config_" + Openvr_Driver.VR_Device_Now.ToString()]["Notes"].ToString(), Games.KAT_List_Jobject["KAT"][i]["ID"].ToString()))
+                                        if (Web_Service_Api.Game_Tips_Download(Games.RENRITRO_List_Jobject["KAT"][i]["KAT_Config_" + Openvr_Driver.VR_Device_Now.ToString()]["Notes"].ToString(), Games.RENRITRO_List_Jobject["KAT"][i]["ID"].ToString()))
                                         {
                                             if (Directory.Exists(ComUtility.Game_Tips_Path))
                                             {
@@ -90,14 +90,14 @@ namespace IxviLio
                                                         {
                                                             Games.gameTipsModels.Add(new GameTipsModel()
                                                             {
-                                                                ID = Games.KAT_List_Jobject["KAT"][i]["ID"].ToString(),
-                                                                Name = Games.KAT_List_Jobject["KAT"][i]["Name"].ToString(),
-                                                                Md5 = Games.KAT_List_Jobject["KAT"][i]["KAT_Config_" + Openvr_Driver.VR_Device_Now.ToString()]["Md5"].ToString()
+                                                                ID = Games.RENRITRO_List_Jobject["KAT"][i]["ID"].ToString(),
+                                                                Name = Games.RENRITRO_List_Jobject["KAT"][i]["Name"].ToString(),
+                                                                Md5 = Games.RENRITRO_List_Jobject["KAT"][i]["KAT_Config_" + Openvr_Driver.VR_Device_Now.ToString()]["Md5"].ToString()
                                                             });
                                                         }
                                                         else
                                                         {
-                                                            gameTipsModel.Md5 = Games.KAT_List_Jobject["KAT"][i]["KAT_Config_" + Openvr_Driver.VR_Device_Now.ToString()]["Md5"].ToString();
+                                                            gameTipsModel.Md5 = Games.RENRITRO_List_Jobject["KAT"][i]["KAT_Config_" + Openvr_Driver.VR_Device_Now.ToString()]["Md5"].ToString();
                                                         }
                                                         Configs.GameTipsDownloadWrite();
                                                         // The archive is deleted on success and on failure
@@ -256,22 +256,22 @@ namespace IxviLio
                     int force_Version_Minor = 0;
                     int force_Version_Revision = 0;
                     string force_Version_MD5 = string.Empty;
-                    KAT_Helper.System_Info.Regedit_Get_Full_Update_Packet_information(ref force_Version_Major, ref force_Version_Minor, ref force_Version_Revision, ref force_Version_MD5);
+                    System_Info.Regedit_Get_Full_Update_Packet_information(ref force_Version_Major, ref force_Version_Minor, ref force_Version_Revision, ref force_Version_MD5);
                     // Runs only when the forced version compares as newer than the running one.
-                    if (KAT_Helper.System_Info.Version_Compare(KAT_Helper.System_Info.Version_Major_Force, KAT_Helper.System_Info.Version_Minor_Force, KAT_Helper.System_Info.Version_Revision_Force, KAT_Helper.System_Info.Version_Major, KAT_Helper.System_Info.Version_Minor, KAT_Helper.System_Info.Version_Revision))
+                    if (System_Info.Version_Compare(System_Info.Version_Major_Force, System_Info.Version_Minor_Force, System_Info.Version_Revision_Force, System_Info.Version_Major, System_Info.Version_Minor, System_Info.Version_Revision))
                     {
-                        ComUtility.Gateway_Log.WriteLog(LogFile.Debug, "New Version Found:" + KAT_Helper.System_Info.Version_Major_Force.ToString() + "_" + KAT_Helper.System_Info.Version_Minor_Force.ToString() + "_" + KAT_Helper.System_Info.Version_Revision_Force.ToString());
-                        ComUtility.Gateway_Log.WriteLog(LogFile.Debug, "New Version :" + KAT_Helper.System_Info.Version_Major_Force.ToString() + "_" + KAT_Helper.System_Info.Version_Minor_Force.ToString() + "_" + KAT_Helper.System_Info.Version_Revision_Force.ToString() + " MD5: " + KAT_Helper.System_Info.Version_Force_MD5);
-                        ComUtility.Gateway_Log.WriteLog(LogFile.Debug, "New Version Found:" + KAT_Helper.System_Info.Version_Major_Force.ToString() + "_" + KAT_Helper.System_Info.Version_Minor_Force.ToString() + "_" + KAT_Helper.System_Info.Version_Revision_Force.ToString() + " Download Start");
+                        ComUtility.Gateway_Log.WriteLog(LogFile.Debug, "New Version Found:" + System_Info.Version_Major_Force.ToString() + "_" + System_Info.Version_Minor_Force.ToString() + "_" + System_Info.Version_Revision_Force.ToString());
+                        ComUtility.Gateway_Log.WriteLog(LogFile.Debug, "New Version :" + System_Info.Version_Major_Force.ToString() + "_" + System_Info.Version_Minor_Force.ToString() + "_" + System_Info.Version_Revision_Force.ToString() + " MD5: " + System_Info.Version_Force_MD5);
+                        ComUtility.Gateway_Log.WriteLog(LogFile.Debug, "New Version Found:" + System_Info.Version_Major_Force.ToString() + "_" + System_Info.Version_Minor_Force.ToString() + "_" + System_Info.Version_Revision_Force.ToString() + " Download Start");
                         // The download starts only when the forced version from the server matches
                         // the package information read from the registry, including the MD5.
                         // TrimEnd with an empty array trims trailing whitespace.
-                        if (KAT_Helper.System_Info.Version_Major_Force == force_Version_Major &&
-                        KAT_Helper.System_Info.Version_Minor_Force == force_Version_Minor &&
-                        KAT_Helper.System_Info.Version_Revision_Force == force_Version_Revision &&
-                        KAT_Helper.System_Info.Version_Force_MD5.TrimEnd(new char[] { }).Equals(force_Version_MD5.TrimEnd(new char[] { })))
+                        if (System_Info.Version_Major_Force == force_Version_Major &&
+                        System_Info.Version_Minor_Force == force_Version_Minor &&
+                        System_Info.Version_Revision_Force == force_Version_Revision &&
+                        System_Info.Version_Force_MD5.TrimEnd(new char[] { }).Equals(force_Version_MD5.TrimEnd(new char[] { })))
                         {
-                            KAT_Helper.System_Info.Gateway_Download();
+                            System_Info.Gateway_Download();
                         }
                     }
                 }

@@ -1,4 +1,4 @@
-using KAT_Helper;
+using RENRITRO_Helper;
 using Newtonsoft.Json;
 using System;
 using System.Windows.Forms;
@@ -39,11 +39,11 @@ namespace IxviLio
         /// Named shared-memory blocks; the names and sizes must match the other processes that open
         /// the same maps.
         /// </summary>
-        public static KAT_MemoryMap KATMemory = new KAT_MemoryMap("KatValue", 256);
-        public static KAT_MemoryMap KATMemory_D = new KAT_MemoryMap("KatValue_D", 256);
-        public static KAT_MemoryMap InSteamMemory = new KAT_MemoryMap("KatInSteam", 1024);
-        public static KAT_MemoryMap KatInSteamSharedData = new KAT_MemoryMap("KatInSteamSharedData", 1024);
-        public static KAT_MemoryMap KATMemory_Loco_Dev = new KAT_MemoryMap("KatValue_Loco_Dev", 256);
+        public static RENRITRO_MemoryMap KATMemory = new RENRITRO_MemoryMap("KatValue", 256);
+        public static RENRITRO_MemoryMap KATMemory_D = new RENRITRO_MemoryMap("KatValue_D", 256);
+        public static RENRITRO_MemoryMap InSteamMemory = new RENRITRO_MemoryMap("KatInSteam", 1024);
+        public static RENRITRO_MemoryMap KatInSteamSharedData = new RENRITRO_MemoryMap("KatInSteamSharedData", 1024);
+        public static RENRITRO_MemoryMap KATMemory_Loco_Dev = new RENRITRO_MemoryMap("KatValue_Loco_Dev", 256);
 
         /// <summary>
         /// -1 marks that no mode has been set yet.

@@ -1,4 +1,4 @@
-using KAT_Helper;
+using RENRITRO_Helper;
 using PrisaVik;
 using Newtonsoft.Json;
 using System;
@@ -523,7 +523,7 @@ namespace IxviLio
         /// <summary>
         /// 可以动态切换视野方向的变量。
         /// </summary>
-        public static KAT_Helper.KAT_MemoryMap KAT_INSTEAM_CONFIG = new KAT_MemoryMap("KAT_INSTEAM_CONFIG", 1024);
+        public static RENRITRO_Helper.RENRITRO_MemoryMap KAT_INSTEAM_CONFIG = new RENRITRO_MemoryMap("KAT_INSTEAM_CONFIG", 1024);
 
         #endregion
 
@@ -614,20 +614,20 @@ namespace IxviLio
                 this.z = z;
             }
         }
-        public static KAT_MemoryMap KAT_STEAM_STATUS = new KAT_MemoryMap("KAT_VR_STATUS", 1024);
+        public static RENRITRO_MemoryMap KAT_STEAM_STATUS = new RENRITRO_MemoryMap("KAT_VR_STATUS", 1024);
 
         /// <summary>
         /// 设备通讯状态
         /// </summary>
-        public static KAT_MemoryMap KAT_DEVICE_CONNECTION;
+        public static RENRITRO_MemoryMap KAT_DEVICE_CONNECTION;
         /// <summary>
         /// Driver配置
         /// </summary>
-        public static KAT_MemoryMap KAT_DRIVER_CONFIG;
+        public static RENRITRO_MemoryMap KAT_DRIVER_CONFIG;
         /// <summary>
         /// 按SN区分的Driver配置
         /// </summary>
-        public static KATSharedMemory<KAT_DRIVER_CONFIG_Model> KAT_DRIVER_CONFIG_SN;
+        public static RENRITROSharedMemory<RENRITRO_DRIVER_CONFIG_Model> RENRITRO_DRIVER_CONFIG_SN;
 
         public static TrackedDeviceData leftControllerDevice = new TrackedDeviceData();
         public static TrackedDeviceData rightControllerDevice = new TrackedDeviceData();
@@ -846,7 +846,7 @@ namespace IxviLio
                         kATVRHMDDeviceTwo.leftControllerDevice.deviceName = kATVRHMDDevice.leftControllerDevice.deviceName;
                         kATVRHMDDeviceTwo.leftControllerDevice.serialNumber = kATVRHMDDevice.leftControllerDevice.serialNumber;
                         Games.LeftControllerDeviceDetection();
-                        CloseKATHeartRateOverlay();
+                        CloseRENRITROHeartRateOverlay();
                     }
                 }
             }
@@ -944,15 +944,15 @@ namespace IxviLio
         /// 读取Driver配置
         /// </summary>
         /// <returns></returns>
-        public static KAT_DRIVER_CONFIG_Model ReadDriverConfig()
+        public static RENRITRO_DRIVER_CONFIG_Model ReadDriverConfig()
         {
             try
             {
-                return (KAT_DRIVER_CONFIG_Model)KAT_DRIVER_CONFIG.Map_Read(typeof(KAT_DRIVER_CONFIG_Model));
+                return (RENRITRO_DRIVER_CONFIG_Model)KAT_DRIVER_CONFIG.Map_Read(typeof(RENRITRO_DRIVER_CONFIG_Model));
             }
             catch (Exception)
             {
-                return new KAT_DRIVER_CONFIG_Model();
+                return new RENRITRO_DRIVER_CONFIG_Model();
             }
         }
 
@@ -960,11 +960,11 @@ namespace IxviLio
         /// 写入Driver配置
         /// </summary>
         /// <returns></returns>
-        public static bool WriteDriverConfig(KAT_DRIVER_CONFIG_Model obj)
+        public static bool WriteDriverConfig(RENRITRO_DRIVER_CONFIG_Model obj)
         {
             try
             {
-                KAT_DRIVER_CONFIG.Map_Write(KAT_MemoryMap.StructToBytes(obj, 0));
+                KAT_DRIVER_CONFIG.Map_Write(RENRITRO_MemoryMap.StructToBytes(obj, 0));
                 return true;
             }
             catch (Exception)
@@ -1035,7 +1035,7 @@ namespace IxviLio
         /// LED配置路径
         /// </summary>
         /// <param name="type"></param>
-        public static void LEDRead(ComUtility.KATDeviceType type)
+        public static void LEDRead(ComUtility.RENRITRODeviceType type)
         {
             string filePath = string.Format(Config.filePathLED, type.ToString());
             try
@@ -1078,7 +1078,7 @@ namespace IxviLio
         /// LED配置路径
         /// </summary>
         /// <param name="type"></param>
-        public static void LEDWrite(ComUtility.KATDeviceType type)
+        public static void LEDWrite(ComUtility.RENRITRODeviceType type)
         {
             string filePath = string.Format(Config.filePathLED, type.ToString());
             try
@@ -1268,7 +1268,7 @@ namespace IxviLio
                                 case 1:
                                     loco = true;
                                     loco_Count++;
-                                    if (ComUtility.KATDevice == ComUtility.KATDeviceType.loco)
+                                    if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco)
                                     {
                                         // typeNum > 0 picks the Nth receiver of the selected type
                                         // (1-based, in enumeration order). With typeNum 0 the last
@@ -1288,7 +1288,7 @@ namespace IxviLio
                                 case 2:
                                     loco_s = true;
                                     loco_s_Count++;
-                                    if (ComUtility.KATDevice == ComUtility.KATDeviceType.loco_s)
+                                    if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco_s)
                                     {
                                         if (KATSDKInterfaceHelper.typeNum > 0)
                                         {
@@ -1304,7 +1304,7 @@ namespace IxviLio
                                 case 3:
                                     walk_c = true;
                                     walk_c_Count++;
-                                    if (ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c)
+                                    if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c)
                                     {
                                         if (KATSDKInterfaceHelper.typeNum > 0)
                                         {
@@ -1320,7 +1320,7 @@ namespace IxviLio
                                 case 4:
                                     walk_c2 = true;
                                     walk_c2_Count++;
-                                    if (ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2)
+                                    if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2)
                                     {
                                         if (KATSDKInterfaceHelper.typeNum > 0)
                                         {
@@ -1356,19 +1356,19 @@ namespace IxviLio
                                         }
                                         // The vehicle receiver is attached with index 0 only; if
                                         // more are present, the rest are ignored.
-                                        if (GetLocalHIDDeviceCount(walkc2VehiclePid, receiverVid) > 0 && ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2)
+                                        if (GetLocalHIDDeviceCount(walkc2VehiclePid, receiverVid) > 0 && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2)
                                         {
                                             walk_c2_Vehicleupgrade = true;
                                             KATDeviceDesc temp3 = new KATDeviceDesc();
                                             GetLcoalHIDDevice(out temp3, walkc2VehiclePid, receiverVid, 0);
-                                            VehicleUSBHelper.objVehicleKATModel = temp3;
+                                            VehicleUSBHelper.objVehicleRENRITROModel = temp3;
                                         }
                                     }
                                     break;
                                 case 8:
                                     walk_c2_core = true;
                                     walk_c2_core_Count++;
-                                    if (ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2_core)
+                                    if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core)
                                     {
                                         if (KATSDKInterfaceHelper.typeNum > 0)
                                         {
@@ -1382,12 +1382,12 @@ namespace IxviLio
                                         int vehicleupgrade2 = GetLocalHIDDeviceCount(walkc2coreVehiclePid, receiverVid);
                                         if (vehicleupgrade2 > 0)
                                         {
-                                            if (ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2_core)
+                                            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core)
                                             {
                                                 walk_c2_Vehicleupgrade = true;
                                                 KATDeviceDesc temp3 = new KATDeviceDesc();
                                                 GetLcoalHIDDevice(out temp3, walkc2coreVehiclePid, receiverVid, 0);
-                                                VehicleUSBHelper.objVehicleKATModel = temp3;
+                                                VehicleUSBHelper.objVehicleRENRITROModel = temp3;
                                             }
                                         }
                                         int waist_count_temp = GetLocalHIDDeviceCount(walkc2CoreWaistPid, receiverVid);
@@ -1417,7 +1417,7 @@ namespace IxviLio
                                     {
                                         walk_c2_plus_enhanced = true;
                                         walk_c2_plus_enhanced_Count++;
-                                        if (ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2_plus_enhanced)
+                                        if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
                                         {
                                             if (KATSDKInterfaceHelper.typeNum > 0)
                                             {
@@ -1434,12 +1434,12 @@ namespace IxviLio
                                             // dongle works with the enhanced receiver.
                                             if (GetLocalHIDDeviceCount(walkc2PlusEnhancedVehiclePid, receiverVid) > 0)
                                             {
-                                                if (ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2_plus_enhanced)
+                                                if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
                                                 {
                                                     walk_c2_Vehicleupgrade = true;
                                                     KATDeviceDesc temp3 = new KATDeviceDesc();
                                                     GetLcoalHIDDevice(out temp3, walkc2PlusEnhancedVehiclePid, receiverVid, 0);
-                                                    VehicleUSBHelper.objVehicleKATModel = temp3;
+                                                    VehicleUSBHelper.objVehicleRENRITROModel = temp3;
                                                 }
                                             }
                                             else if (GetLocalHIDDeviceCount(walkc2VehiclePid, receiverVid) > 0)
@@ -1447,7 +1447,7 @@ namespace IxviLio
                                                 walk_c2_Vehicleupgrade = true;
                                                 KATDeviceDesc temp3 = new KATDeviceDesc();
                                                 GetLcoalHIDDevice(out temp3, walkc2VehiclePid, receiverVid, 0);
-                                                VehicleUSBHelper.objVehicleKATModel = temp3;
+                                                VehicleUSBHelper.objVehicleRENRITROModel = temp3;
                                             }
                                             int waist_count_temp2 = GetLocalHIDDeviceCount(walkc2PlusEnhancedWaistPid, receiverVid);
                                             if (waist_count_temp2 > 0)
@@ -1504,19 +1504,19 @@ namespace IxviLio
 
                 // A missing walk_c2 or walk_c2_core receiver resets ReceiverVersion to -1, meaning
                 // unknown.
-                if (walk_c2_Count == 0 && ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2)
+                if (walk_c2_Count == 0 && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2)
                 {
                     KATSDKInterfaceHelper.ReceiverVersion = -1;
                 }
-                if (walk_c2_core_Count == 0 && ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2_core)
+                if (walk_c2_core_Count == 0 && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core)
                 {
                     KATSDKInterfaceHelper.ReceiverVersion = -1;
                 }
 
 
-                switch (ComUtility.KATDevice)
+                switch (ComUtility.RENRITRODevice)
                 {
-                    case ComUtility.KATDeviceType.loco:
+                    case ComUtility.RENRITRODeviceType.loco:
                         // If the chosen index is now past the number of connected receivers, it
                         // falls back to 0, i.e. any receiver of the type.
                         if (KATSDKInterfaceHelper.loco_Count < KATSDKInterfaceHelper.typeNum)
@@ -1524,31 +1524,31 @@ namespace IxviLio
                             KATSDKInterfaceHelper.typeNum = 0;
                         }
                         break;
-                    case ComUtility.KATDeviceType.walk_c:
+                    case ComUtility.RENRITRODeviceType.walk_c:
                         if (KATSDKInterfaceHelper.walk_c_Count < KATSDKInterfaceHelper.typeNum)
                         {
                             KATSDKInterfaceHelper.typeNum = 0;
                         }
                         break;
-                    case ComUtility.KATDeviceType.loco_s:
+                    case ComUtility.RENRITRODeviceType.loco_s:
                         if (KATSDKInterfaceHelper.loco_s_Count < KATSDKInterfaceHelper.typeNum)
                         {
                             KATSDKInterfaceHelper.typeNum = 0;
                         }
                         break;
-                    case ComUtility.KATDeviceType.walk_c2:
+                    case ComUtility.RENRITRODeviceType.walk_c2:
                         if (KATSDKInterfaceHelper.walk_c2_Count < KATSDKInterfaceHelper.typeNum)
                         {
                             KATSDKInterfaceHelper.typeNum = 0;
                         }
                         break;
-                    case ComUtility.KATDeviceType.walk_c2_core:
+                    case ComUtility.RENRITRODeviceType.walk_c2_core:
                         if (KATSDKInterfaceHelper.walk_c2_core_Count < KATSDKInterfaceHelper.typeNum)
                         {
                             KATSDKInterfaceHelper.typeNum = 0;
                         }
                         break;
-                    case ComUtility.KATDeviceType.walk_c2_plus_enhanced:
+                    case ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced:
                         if (KATSDKInterfaceHelper.walk_c2_plus_enhanced_Count < KATSDKInterfaceHelper.typeNum)
                         {
                             KATSDKInterfaceHelper.typeNum = 0;
@@ -1573,7 +1573,7 @@ namespace IxviLio
                     walk_Arm_c2_armband = true;
                     KATDeviceDesc temp3 = new KATDeviceDesc();
                     GetLcoalHIDDevice(out temp3, walkc2PlusEnhancedArmband, receiverVid, 0);
-                    ArmbandUSBHelper.objArmbandKATModel = temp3;
+                    ArmbandUSBHelper.objArmbandRENRITROModel = temp3;
                 }
                 ArmbandUSBHelper.walk_c2_e_armband_Count = walk_c2_armband_temp;
                 ArmbandUSBHelper.walk_c2_e_armband_connect = walk_Arm_c2_armband;
@@ -1591,12 +1591,12 @@ namespace IxviLio
                 }
                 else
                 {
-                    if (KATSDKInterfaceHelper.loco_Count == 0 && ComUtility.KATDevice == ComUtility.KATDeviceType.loco ||
-                        KATSDKInterfaceHelper.loco_s_Count == 0 && ComUtility.KATDevice == ComUtility.KATDeviceType.loco_s ||
-                        KATSDKInterfaceHelper.walk_c_Count == 0 && ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c ||
-                        KATSDKInterfaceHelper.walk_c2_Count == 0 && ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2 ||
-                        KATSDKInterfaceHelper.walk_c2_core_Count == 0 && ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2_core ||
-                        KATSDKInterfaceHelper.walk_c2_plus_enhanced_Count == 0 && ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2_plus_enhanced)
+                    if (KATSDKInterfaceHelper.loco_Count == 0 && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco ||
+                        KATSDKInterfaceHelper.loco_s_Count == 0 && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco_s ||
+                        KATSDKInterfaceHelper.walk_c_Count == 0 && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c ||
+                        KATSDKInterfaceHelper.walk_c2_Count == 0 && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 ||
+                        KATSDKInterfaceHelper.walk_c2_core_Count == 0 && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core ||
+                        KATSDKInterfaceHelper.walk_c2_plus_enhanced_Count == 0 && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
                     {
                         objPrisaVik = objDevice;
                     }
@@ -1655,7 +1655,7 @@ namespace IxviLio
             hapticConfig.vrControllerLevel = HapticDriver.ObjHapticC2Model.Haptic_Module_by_VR_Controller_Level;
             // A new mapping object is created on each call for the named shared region
             // "KAT_HAPTIC_CONFIG".
-            new KAT_MemoryMap("KAT_HAPTIC_CONFIG", 1024).Unmanaged_Write<KATHapticConfig>(hapticConfig);
+            new RENRITRO_MemoryMap("KAT_HAPTIC_CONFIG", 1024).Unmanaged_Write<KATHapticConfig>(hapticConfig);
         }
 
         #region 震动效果
@@ -1887,7 +1887,7 @@ namespace IxviLio
         }
 
         [StructLayout(LayoutKind.Sequential, Pack = 1)]
-        public struct KATGameConfigExpansion
+        public struct RENRITROGameConfigExpansion
         {
             public int Hand;
             public int DirctionSource;
@@ -1926,7 +1926,7 @@ namespace IxviLio
         }
 
         [StructLayout(LayoutKind.Sequential, Pack = 1)]
-        public struct KATGameGlobalConfig
+        public struct RENRITROGameGlobalConfig
         {
             /// <summary>
             /// 左撇子模式
@@ -2003,7 +2003,7 @@ namespace IxviLio
         /// 校准数据
         /// </summary>
         [StructLayout(LayoutKind.Sequential, Pack = 1)]
-        public struct KATInputConfig
+        public struct RENRITROInputConfig
         {
             /// <summary>
             /// 输入钩子开关
@@ -2133,9 +2133,9 @@ namespace IxviLio
         /// Driver结构体
         /// </summary>
         [StructLayout(LayoutKind.Sequential, Pack = 1)]
-        public struct KAT_DRIVER_CONFIG_Model
+        public struct RENRITRO_DRIVER_CONFIG_Model
         {
-            public KATTreadMillConfigModel KATTreadMillConfig;
+            public KATTreadMillConfigModel RENRITROTreadMillConfig;
             public KATTrackerConfigModel KATTrackerConfig;
         }
 
@@ -2204,7 +2204,7 @@ namespace IxviLio
 			public UInt32 processes3;
 			public UInt32 processes4;
 		}
-		public static KAT_MemoryMap KAT_DRIVER_MASTER_PROCESS = new KAT_MemoryMap("KAT_DRIVER_MASTER_PROCESS", 1024);
+		public static RENRITRO_MemoryMap RENRITRO_DRIVER_MASTER_PROCESS = new RENRITRO_MemoryMap("KAT_DRIVER_MASTER_PROCESS", 1024);
 	#endregion
 
 	#region 调试数据
@@ -2222,7 +2222,7 @@ namespace IxviLio
 		/// <summary>
 		/// 车辆数据管理
 		/// </summary>
-		public static KATSharedMemory<VehicleModel> KAT_Vehicle = new KATSharedMemory<VehicleModel>("KAT_Vehicle");
+		public static RENRITROSharedMemory<VehicleModel> KAT_Vehicle = new RENRITROSharedMemory<VehicleModel>("KAT_Vehicle");
 		/// <summary>
 		/// 车辆数据
 		/// </summary>
@@ -2468,12 +2468,12 @@ namespace IxviLio
 		/// </summary>
 		public static void DRIVER_CONFIG_To_VR()
         {
-            if (KAT_DRIVER_CONFIG_SN != null)
+            if (RENRITRO_DRIVER_CONFIG_SN != null)
             {
-                KAT_DRIVER_CONFIG_Model ObjKAT_DRIVER_CONFIG_Model = new KAT_DRIVER_CONFIG_Model();
+                RENRITRO_DRIVER_CONFIG_Model ObjKAT_DRIVER_CONFIG_Model = new RENRITRO_DRIVER_CONFIG_Model();
                 ObjKAT_DRIVER_CONFIG_Model.KATTrackerConfig = new KATTrackerConfigModel();
-                ObjKAT_DRIVER_CONFIG_Model.KATTreadMillConfig = new KATTreadMillConfigModel();
-                if (ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2 || ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2_core || ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2_plus_enhanced)
+                ObjKAT_DRIVER_CONFIG_Model.RENRITROTreadMillConfig = new KATTreadMillConfigModel();
+                if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
                 {
 
                     // For the walk_c2 family, a forward sensitivity outside 0..5 is reset to 0 in
@@ -2483,35 +2483,35 @@ namespace IxviLio
                         MotionDriver.ObjControllerOptionsModel.Forward_Sensitivity = 0;
                     }
                 }
-                ObjKAT_DRIVER_CONFIG_Model.KATTreadMillConfig.ForwardMovementSensitivity = MotionDriver.ObjControllerOptionsModel.Forward_Sensitivity;
-                ObjKAT_DRIVER_CONFIG_Model.KATTreadMillConfig.LateralMovement = MotionDriver.ObjControllerOptionsModel.Lateral_Fun;
+                ObjKAT_DRIVER_CONFIG_Model.RENRITROTreadMillConfig.ForwardMovementSensitivity = MotionDriver.ObjControllerOptionsModel.Forward_Sensitivity;
+                ObjKAT_DRIVER_CONFIG_Model.RENRITROTreadMillConfig.LateralMovement = MotionDriver.ObjControllerOptionsModel.Lateral_Fun;
                 // On loco_s, turning lateral movement on always forces mode 2; the saved
                 // Lateral_Fun_Type is used only when lateral is off.
-                if (ComUtility.KATDevice == ComUtility.KATDeviceType.loco_s)
+                if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco_s)
                 {
                     //如果是loco S的情况下立即重置
                     if (MotionDriver.ObjControllerOptionsModel.Lateral_Fun)
                     {
-                        ObjKAT_DRIVER_CONFIG_Model.KATTreadMillConfig.LateralMovementFun = 2;
+                        ObjKAT_DRIVER_CONFIG_Model.RENRITROTreadMillConfig.LateralMovementFun = 2;
                     }
                     else
                     {
-                        ObjKAT_DRIVER_CONFIG_Model.KATTreadMillConfig.LateralMovementFun = MotionDriver.ObjControllerOptionsModel.Lateral_Fun_Type;
+                        ObjKAT_DRIVER_CONFIG_Model.RENRITROTreadMillConfig.LateralMovementFun = MotionDriver.ObjControllerOptionsModel.Lateral_Fun_Type;
                     }
                 }
                 else
                 {
-                    ObjKAT_DRIVER_CONFIG_Model.KATTreadMillConfig.LateralMovementFun = MotionDriver.ObjControllerOptionsModel.Lateral_Fun_Type;
+                    ObjKAT_DRIVER_CONFIG_Model.RENRITROTreadMillConfig.LateralMovementFun = MotionDriver.ObjControllerOptionsModel.Lateral_Fun_Type;
                 }
-                ObjKAT_DRIVER_CONFIG_Model.KATTreadMillConfig.LateralMovementSensitivity = MotionDriver.ObjControllerOptionsModel.Lateral_Sensitivity;
-                ObjKAT_DRIVER_CONFIG_Model.KATTreadMillConfig.CruiseMode = MotionDriver.ObjControllerOptionsModel.CCS_Fun;
-                ObjKAT_DRIVER_CONFIG_Model.KATTreadMillConfig.CruiseModeSensitivity = MotionDriver.ObjControllerOptionsModel.CCS_Sensitivity;
-                ObjKAT_DRIVER_CONFIG_Model.KATTreadMillConfig.BackwardMovement = MotionDriver.ObjControllerOptionsModel.Back_Fun;
-                ObjKAT_DRIVER_CONFIG_Model.KATTreadMillConfig.BackwardMovementSensitivity = MotionDriver.ObjControllerOptionsModel.Back_Sensitivity;
+                ObjKAT_DRIVER_CONFIG_Model.RENRITROTreadMillConfig.LateralMovementSensitivity = MotionDriver.ObjControllerOptionsModel.Lateral_Sensitivity;
+                ObjKAT_DRIVER_CONFIG_Model.RENRITROTreadMillConfig.CruiseMode = MotionDriver.ObjControllerOptionsModel.CCS_Fun;
+                ObjKAT_DRIVER_CONFIG_Model.RENRITROTreadMillConfig.CruiseModeSensitivity = MotionDriver.ObjControllerOptionsModel.CCS_Sensitivity;
+                ObjKAT_DRIVER_CONFIG_Model.RENRITROTreadMillConfig.BackwardMovement = MotionDriver.ObjControllerOptionsModel.Back_Fun;
+                ObjKAT_DRIVER_CONFIG_Model.RENRITROTreadMillConfig.BackwardMovementSensitivity = MotionDriver.ObjControllerOptionsModel.Back_Sensitivity;
 
-                ObjKAT_DRIVER_CONFIG_Model.KATTreadMillConfig.BodyDirection = true;
-                ObjKAT_DRIVER_CONFIG_Model.KATTreadMillConfig.CruiseSpeed = MotionDriver.ObjControllerOptionsModel.CruiseSpeed;
-                if (ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2 || ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2_core || ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2_plus_enhanced)
+                ObjKAT_DRIVER_CONFIG_Model.RENRITROTreadMillConfig.BodyDirection = true;
+                ObjKAT_DRIVER_CONFIG_Model.RENRITROTreadMillConfig.CruiseSpeed = MotionDriver.ObjControllerOptionsModel.CruiseSpeed;
+                if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
                 {
                     // Mapping speed above 1.5 resets to 1 for the walk_c2 family. The +0.01 offset
                     // is applied in all three places that write the multiplier for this family, so
@@ -2520,20 +2520,20 @@ namespace IxviLio
                     {
                         MotionDriver.ObjControllerOptionsModel.Motion_Mapping_Speed = 1;
                     }
-                    ObjKAT_DRIVER_CONFIG_Model.KATTreadMillConfig.speedMul = MotionDriver.ObjControllerOptionsModel.Motion_Mapping_Speed + 0.01f;
+                    ObjKAT_DRIVER_CONFIG_Model.RENRITROTreadMillConfig.speedMul = MotionDriver.ObjControllerOptionsModel.Motion_Mapping_Speed + 0.01f;
                 }
                 else
                 {
-                    ObjKAT_DRIVER_CONFIG_Model.KATTreadMillConfig.StepMode = MotionDriver.ObjControllerOptionsModel.Body_Driection;
-                    ObjKAT_DRIVER_CONFIG_Model.KATTreadMillConfig.speedMul = MotionDriver.ObjControllerOptionsModel.Motion_Mapping_Speed;
+                    ObjKAT_DRIVER_CONFIG_Model.RENRITROTreadMillConfig.StepMode = MotionDriver.ObjControllerOptionsModel.Body_Driection;
+                    ObjKAT_DRIVER_CONFIG_Model.RENRITROTreadMillConfig.speedMul = MotionDriver.ObjControllerOptionsModel.Motion_Mapping_Speed;
                 }
-                ObjKAT_DRIVER_CONFIG_Model.KATTreadMillConfig.ForwardMovementSensitivity = MotionDriver.ObjControllerOptionsModel.Forward_Sensitivity;
+                ObjKAT_DRIVER_CONFIG_Model.RENRITROTreadMillConfig.ForwardMovementSensitivity = MotionDriver.ObjControllerOptionsModel.Forward_Sensitivity;
                 // SensorSensitivity is rounded to int here, but sent as 10 minus itself in the
                 // input config.
-                ObjKAT_DRIVER_CONFIG_Model.KATTreadMillConfig.SmallActionMasking = Convert.ToInt32(MotionDriver.ObjControllerOptionsModel.SensorSensitivity);
+                ObjKAT_DRIVER_CONFIG_Model.RENRITROTreadMillConfig.SmallActionMasking = Convert.ToInt32(MotionDriver.ObjControllerOptionsModel.SensorSensitivity);
 
                 //写入
-                KAT_DRIVER_CONFIG_SN?.Write(ObjKAT_DRIVER_CONFIG_Model);
+                RENRITRO_DRIVER_CONFIG_SN?.Write(ObjKAT_DRIVER_CONFIG_Model);
 
 
             }
@@ -2553,10 +2553,10 @@ namespace IxviLio
 			// access.
 			lock (objConfigToVR)
 			{
-				if (KAT_INPUT_CONFIG != null)
+				if (RENRITRO_INPUT_CONFIG != null)
 				{
-					KAT_INPUT_CONFIG.LockPtr();
-					KATInputConfig ObjKATInputConfig = new KATInputConfig();
+					RENRITRO_INPUT_CONFIG.LockPtr();
+					RENRITROInputConfig ObjKATInputConfig = new RENRITROInputConfig();
 					ObjKATInputConfig.rawSpeedMul = MotionDriver.ObjControllerOptionsModel.Motion_Mapping_Speed + 0.01f;
 					ObjKATInputConfig.enableHook = true;
 					//震动
@@ -2574,7 +2574,7 @@ namespace IxviLio
 					{
 						ObjKATInputConfig.dirctionSource = 1;
 					}
-					else if (InSteamDriver.Global_Config.Direction_Datum == InSteamDriver.DirectionDatum.InputOut)
+					else if (InSteamDriver.Global_Config.Direction_Datum == InSteamDriver.DirectionDatum.HMD_Body)
 					{
 						ObjKATInputConfig.dirctionSource = 0;
 					}
@@ -2591,28 +2591,28 @@ namespace IxviLio
 					ObjKATInputConfig.enableDoubleTriggerCalibration = MotionDriver.ObjControllerOptionsModel.EnableBothTriggerCalibration;
 					ObjKATInputConfig.enableLongPressMenuCalibration = enableLongPressMenuCalibration;
 					//写入服务端
-					KAT_INPUT_CONFIG.Write(ObjKATInputConfig);
-					KAT_INPUT_CONFIG.UnLockPtr();
+					RENRITRO_INPUT_CONFIG.Write(ObjKATInputConfig);
+					RENRITRO_INPUT_CONFIG.UnLockPtr();
 					//写完之后立即激活
 					KAT_INPUT_CONFIG_inputs_hookMove();
 				}
-				if (KATGameConfig_State != null)
+				if (RENRITROGameConfig_State != null)
 				{
-					KATGameConfig_ToVR();
+					RENRITROGameConfig_ToVR();
 				}
 			}
 		}
 
-        public static unsafe void KAT_INPUT_CONFIG_Hand()
+        public static unsafe void RENRITRO_INPUT_CONFIG_Hand()
         {
             lock (objConfigToVR)
             {
-                if (KAT_INPUT_CONFIG != null)
+                if (RENRITRO_INPUT_CONFIG != null)
                 {
-                    KAT_INPUT_CONFIG.LockPtr();
+                    RENRITRO_INPUT_CONFIG.LockPtr();
                     //外部访问
-                    KATInputConfig* ptr = (KATInputConfig*)KAT_INPUT_CONFIG.Ptr();
-                    KAT_INPUT_CONFIG.UnLockPtr();
+                    RENRITROInputConfig* ptr = (RENRITROInputConfig*)RENRITRO_INPUT_CONFIG.Ptr();
+                    RENRITRO_INPUT_CONFIG.UnLockPtr();
                 }
             }
         }
@@ -2620,11 +2620,11 @@ namespace IxviLio
 		{
 			lock (objConfigToVR)
 			{
-				if (KAT_INPUT_CONFIG != null)
+				if (RENRITRO_INPUT_CONFIG != null)
 				{
-					KAT_INPUT_CONFIG.LockPtr();
+					RENRITRO_INPUT_CONFIG.LockPtr();
                     //外部访问
-                    KATInputConfig* ptr = (KATInputConfig*)KAT_INPUT_CONFIG.Ptr();
+                    RENRITROInputConfig* ptr = (RENRITROInputConfig*)RENRITRO_INPUT_CONFIG.Ptr();
                     int dirctionSource = 0;
                     if (InSteamDriver.Global_Config.Direction_Datum == InSteamDriver.DirectionDatum.HMD)
                     {
@@ -2634,7 +2634,7 @@ namespace IxviLio
                     {
                         dirctionSource = 1;
                     }
-                    else if (InSteamDriver.Global_Config.Direction_Datum == InSteamDriver.DirectionDatum.InputOut)
+                    else if (InSteamDriver.Global_Config.Direction_Datum == InSteamDriver.DirectionDatum.HMD_Body)
                     {
                         dirctionSource = 0;
                     }
@@ -2643,21 +2643,21 @@ namespace IxviLio
                     // as 0 whatever Direction_Datum is.
                     dirctionSource = 0;
                     ptr->dirctionSource = dirctionSource;
-                    KAT_INPUT_CONFIG.UnLockPtr();
+                    RENRITRO_INPUT_CONFIG.UnLockPtr();
 				}
 			}
 		}
-		public static unsafe void KAT_INPUT_CONFIG_sensorSensivity()
+		public static unsafe void RENRITRO_INPUT_CONFIG_sensorSensivity()
 		{
 			lock (objConfigToVR)
 			{
-				if (KAT_INPUT_CONFIG != null)
+				if (RENRITRO_INPUT_CONFIG != null)
 				{
-					KAT_INPUT_CONFIG.LockPtr();
+					RENRITRO_INPUT_CONFIG.LockPtr();
 					//外部访问
-					KATInputConfig* ptr = (KATInputConfig*)KAT_INPUT_CONFIG.Ptr();
+					RENRITROInputConfig* ptr = (RENRITROInputConfig*)RENRITRO_INPUT_CONFIG.Ptr();
 					ptr->sensorSensivity = (10 - MotionDriver.ObjControllerOptionsModel.SensorSensitivity) == 0 ? 0.01f : (10 - MotionDriver.ObjControllerOptionsModel.SensorSensitivity);
-					KAT_INPUT_CONFIG.UnLockPtr();
+					RENRITRO_INPUT_CONFIG.UnLockPtr();
 				}
                 DRIVER_CONFIG_To_VR();
             }
@@ -2666,49 +2666,49 @@ namespace IxviLio
         {
 			lock (objConfigToVR)
 			{
-				if (KAT_INPUT_CONFIG != null)
+				if (RENRITRO_INPUT_CONFIG != null)
 				{
-					KAT_INPUT_CONFIG.LockPtr();
-					KATInputConfig ObjKATInputConfig = KAT_INPUT_CONFIG.Read();
-					KAT_INPUT_CONFIG.Write(ObjKATInputConfig);
-					KAT_INPUT_CONFIG.UnLockPtr();
+					RENRITRO_INPUT_CONFIG.LockPtr();
+					RENRITROInputConfig ObjKATInputConfig = RENRITRO_INPUT_CONFIG.Read();
+					RENRITRO_INPUT_CONFIG.Write(ObjKATInputConfig);
+					RENRITRO_INPUT_CONFIG.UnLockPtr();
                 }
 			}
 		}
         /// <summary>
         /// 保存
         /// </summary>
-        public static void KAT_INPUT_CONFIG_Jump_Source()
+        public static void RENRITRO_INPUT_CONFIG_Jump_Source()
         {
             lock (objConfigToVR)
             {
-                if (KAT_INPUT_CONFIG != null)
+                if (RENRITRO_INPUT_CONFIG != null)
                 {
-                    KAT_INPUT_CONFIG.LockPtr();
-                    KATInputConfig ObjKATInputConfig = KAT_INPUT_CONFIG.Read();
-                    KAT_INPUT_CONFIG.Write(ObjKATInputConfig);
-                    KAT_INPUT_CONFIG.UnLockPtr();
+                    RENRITRO_INPUT_CONFIG.LockPtr();
+                    RENRITROInputConfig ObjKATInputConfig = RENRITRO_INPUT_CONFIG.Read();
+                    RENRITRO_INPUT_CONFIG.Write(ObjKATInputConfig);
+                    RENRITRO_INPUT_CONFIG.UnLockPtr();
                 }
             }
         }
         /// <summary>
         /// 速度配比
         /// </summary>
-        public static unsafe void KAT_INPUT_CONFIG_MappingSpeed()
+        public static unsafe void RENRITRO_INPUT_CONFIG_MappingSpeed()
         {
 			lock (objConfigToVR)
 			{
 				// The guard checks only KAT_DRIVER_CONFIG_SN, but KAT_INPUT_CONFIG is dereferenced
 				// too; both come from InitKATSharedMemory, so it must have run first.
-				if (KAT_DRIVER_CONFIG_SN != null)
+				if (RENRITRO_DRIVER_CONFIG_SN != null)
 				{
-					KAT_INPUT_CONFIG.LockPtr();
+					RENRITRO_INPUT_CONFIG.LockPtr();
 					//外部访问
-					KATInputConfig* ptr = (KATInputConfig*)KAT_INPUT_CONFIG.Ptr();
+					RENRITROInputConfig* ptr = (RENRITROInputConfig*)RENRITRO_INPUT_CONFIG.Ptr();
 					// Computed once and written to both the input config and the SN driver config,
 					// so the two always hold the same multiplier.
 					float rawSpeedMul = 1f;
-					if (ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2 || ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2_core || ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2_plus_enhanced)
+					if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
 					{
 						rawSpeedMul = MotionDriver.ObjControllerOptionsModel.Motion_Mapping_Speed + 0.01f;
 					}
@@ -2717,63 +2717,63 @@ namespace IxviLio
 						rawSpeedMul = MotionDriver.ObjControllerOptionsModel.Motion_Mapping_Speed;
 					}
 					ptr->rawSpeedMul = rawSpeedMul;
-					KAT_INPUT_CONFIG?.UnLockPtr();
+					RENRITRO_INPUT_CONFIG?.UnLockPtr();
                     
 
-                    KAT_DRIVER_CONFIG_SN.LockPtr();
-					KAT_DRIVER_CONFIG_Model* ptr2 = (KAT_DRIVER_CONFIG_Model*)KAT_DRIVER_CONFIG_SN.Ptr();
-					ptr2->KATTreadMillConfig.speedMul = rawSpeedMul;
-                    ptr2->KATTreadMillConfig.speedMul = rawSpeedMul;
-                    KAT_DRIVER_CONFIG_SN.UnLockPtr();
+                    RENRITRO_DRIVER_CONFIG_SN.LockPtr();
+					RENRITRO_DRIVER_CONFIG_Model* ptr2 = (RENRITRO_DRIVER_CONFIG_Model*)RENRITRO_DRIVER_CONFIG_SN.Ptr();
+					ptr2->RENRITROTreadMillConfig.speedMul = rawSpeedMul;
+                    ptr2->RENRITROTreadMillConfig.speedMul = rawSpeedMul;
+                    RENRITRO_DRIVER_CONFIG_SN.UnLockPtr();
                 }
             }
         }
 
-        public static unsafe void KAT_INPUT_CONFIG_WalkingTriggerSensitivity()
+        public static unsafe void RENRITRO_INPUT_CONFIG_WalkingTriggerSensitivity()
         {
             lock (objConfigToVR)
             {
-                if (KAT_DRIVER_CONFIG_SN != null)
+                if (RENRITRO_DRIVER_CONFIG_SN != null)
                 {
-                    KAT_DRIVER_CONFIG_SN.LockPtr();
-                    KAT_DRIVER_CONFIG_Model* ptr2 = (KAT_DRIVER_CONFIG_Model*)KAT_DRIVER_CONFIG_SN.Ptr();
-                    ptr2->KATTreadMillConfig.ForwardMovementSensitivity = MotionDriver.ObjControllerOptionsModel.Forward_Sensitivity;
-                    KAT_DRIVER_CONFIG_SN.UnLockPtr();
+                    RENRITRO_DRIVER_CONFIG_SN.LockPtr();
+                    RENRITRO_DRIVER_CONFIG_Model* ptr2 = (RENRITRO_DRIVER_CONFIG_Model*)RENRITRO_DRIVER_CONFIG_SN.Ptr();
+                    ptr2->RENRITROTreadMillConfig.ForwardMovementSensitivity = MotionDriver.ObjControllerOptionsModel.Forward_Sensitivity;
+                    RENRITRO_DRIVER_CONFIG_SN.UnLockPtr();
                 }
             }
         }
 		/// <summary>
 		/// Haptics_CONFIG_ControllerVibration
 		/// </summary>
-		public static unsafe void KAT_Haptics_CONFIG_ControllerVibration()
+		public static unsafe void RENRITRO_Haptics_CONFIG_ControllerVibration()
         {
 			lock (objConfigToVR)
 			{
-				if (KAT_INPUT_CONFIG != null)
+				if (RENRITRO_INPUT_CONFIG != null)
 				{
-					KAT_INPUT_CONFIG.LockPtr();
+					RENRITRO_INPUT_CONFIG.LockPtr();
 					//外部访问
-					KATInputConfig* ptr = (KATInputConfig*)KAT_INPUT_CONFIG.Ptr();
+					RENRITROInputConfig* ptr = (RENRITROInputConfig*)RENRITRO_INPUT_CONFIG.Ptr();
 					ptr->vibrateLevel = Convert.ToInt16(HapticDriver.ObjHapticC2Model.Haptic_Module_by_VR_Controller_Level);
 					ptr->calibrationVibrate = 3;
-					KAT_INPUT_CONFIG?.UnLockPtr();
+					RENRITRO_INPUT_CONFIG?.UnLockPtr();
 				}
 			}
 		}
 		/// <summary>
 		/// KAT_Haptics_CONFIG_EnableVibration
 		/// </summary>
-		public static unsafe void KAT_Haptics_CONFIG_EnableVibration()
+		public static unsafe void RENRITRO_Haptics_CONFIG_EnableVibration()
         {
 			lock (objConfigToVR)
 			{
-				if (KAT_INPUT_CONFIG != null)
+				if (RENRITRO_INPUT_CONFIG != null)
 				{
-					KAT_INPUT_CONFIG.LockPtr();
+					RENRITRO_INPUT_CONFIG.LockPtr();
 					//外部访问
-					KATInputConfig* ptr = (KATInputConfig*)KAT_INPUT_CONFIG.Ptr();
+					RENRITROInputConfig* ptr = (RENRITROInputConfig*)RENRITRO_INPUT_CONFIG.Ptr();
 					ptr->enableVibration = HapticDriver.ObjHapticC2Model.Haptic_Moudle_Enable;
-					KAT_INPUT_CONFIG?.UnLockPtr();
+					RENRITRO_INPUT_CONFIG?.UnLockPtr();
 				}
 			}
 		}
@@ -2781,13 +2781,13 @@ namespace IxviLio
         {
 			lock (objConfigToVR)
 			{
-				if (KAT_DRIVER_CONFIG_SN != null)
+				if (RENRITRO_DRIVER_CONFIG_SN != null)
 				{
-					KAT_DRIVER_CONFIG_SN.LockPtr();
-					KAT_DRIVER_CONFIG_Model* ptr = (KAT_DRIVER_CONFIG_Model*)KAT_DRIVER_CONFIG_SN.Ptr();
-					ptr->KATTreadMillConfig.LateralMovement = MotionDriver.ObjControllerOptionsModel.Lateral_Fun;
-					ptr->KATTreadMillConfig.LateralMovementFun = MotionDriver.ObjControllerOptionsModel.Lateral_Fun_Type;
-					KAT_DRIVER_CONFIG_SN.UnLockPtr();
+					RENRITRO_DRIVER_CONFIG_SN.LockPtr();
+					RENRITRO_DRIVER_CONFIG_Model* ptr = (RENRITRO_DRIVER_CONFIG_Model*)RENRITRO_DRIVER_CONFIG_SN.Ptr();
+					ptr->RENRITROTreadMillConfig.LateralMovement = MotionDriver.ObjControllerOptionsModel.Lateral_Fun;
+					ptr->RENRITROTreadMillConfig.LateralMovementFun = MotionDriver.ObjControllerOptionsModel.Lateral_Fun_Type;
+					RENRITRO_DRIVER_CONFIG_SN.UnLockPtr();
 				}
 			}
 		}
@@ -2798,13 +2798,13 @@ namespace IxviLio
         {
 			lock (objConfigToVR)
 			{
-				if (KAT_DRIVER_CONFIG_SN != null)
+				if (RENRITRO_DRIVER_CONFIG_SN != null)
 				{
-					KAT_DRIVER_CONFIG_SN.LockPtr();
-					KAT_DRIVER_CONFIG_Model* ptr = (KAT_DRIVER_CONFIG_Model*)KAT_DRIVER_CONFIG_SN.Ptr();
-					ptr->KATTreadMillConfig.LateralMovementSensitivity = MotionDriver.ObjControllerOptionsModel.Lateral_Sensitivity;
+					RENRITRO_DRIVER_CONFIG_SN.LockPtr();
+					RENRITRO_DRIVER_CONFIG_Model* ptr = (RENRITRO_DRIVER_CONFIG_Model*)RENRITRO_DRIVER_CONFIG_SN.Ptr();
+					ptr->RENRITROTreadMillConfig.LateralMovementSensitivity = MotionDriver.ObjControllerOptionsModel.Lateral_Sensitivity;
 
-					KAT_DRIVER_CONFIG_SN.UnLockPtr();
+					RENRITRO_DRIVER_CONFIG_SN.UnLockPtr();
 				}
 			}
 		}
@@ -2812,13 +2812,13 @@ namespace IxviLio
         {
 			lock (objConfigToVR)
 			{
-				if (KAT_DRIVER_CONFIG_SN != null)
+				if (RENRITRO_DRIVER_CONFIG_SN != null)
 				{
-					KAT_DRIVER_CONFIG_SN.LockPtr();
-					KAT_DRIVER_CONFIG_Model* ptr = (KAT_DRIVER_CONFIG_Model*)KAT_DRIVER_CONFIG_SN.Ptr();
-					ptr->KATTreadMillConfig.BackwardMovement = MotionDriver.ObjControllerOptionsModel.Back_Fun;
+					RENRITRO_DRIVER_CONFIG_SN.LockPtr();
+					RENRITRO_DRIVER_CONFIG_Model* ptr = (RENRITRO_DRIVER_CONFIG_Model*)RENRITRO_DRIVER_CONFIG_SN.Ptr();
+					ptr->RENRITROTreadMillConfig.BackwardMovement = MotionDriver.ObjControllerOptionsModel.Back_Fun;
 
-					KAT_DRIVER_CONFIG_SN.UnLockPtr();
+					RENRITRO_DRIVER_CONFIG_SN.UnLockPtr();
 				}
 			}
 		}
@@ -2826,13 +2826,13 @@ namespace IxviLio
         {
 			lock (objConfigToVR)
 			{
-				if (KAT_DRIVER_CONFIG_SN != null)
+				if (RENRITRO_DRIVER_CONFIG_SN != null)
 				{
-					KAT_DRIVER_CONFIG_SN.LockPtr();
-					KAT_DRIVER_CONFIG_Model* ptr = (KAT_DRIVER_CONFIG_Model*)KAT_DRIVER_CONFIG_SN.Ptr();
-					ptr->KATTreadMillConfig.BackwardMovementSensitivity = MotionDriver.ObjControllerOptionsModel.Back_Sensitivity;
+					RENRITRO_DRIVER_CONFIG_SN.LockPtr();
+					RENRITRO_DRIVER_CONFIG_Model* ptr = (RENRITRO_DRIVER_CONFIG_Model*)RENRITRO_DRIVER_CONFIG_SN.Ptr();
+					ptr->RENRITROTreadMillConfig.BackwardMovementSensitivity = MotionDriver.ObjControllerOptionsModel.Back_Sensitivity;
 
-					KAT_DRIVER_CONFIG_SN.UnLockPtr();
+					RENRITRO_DRIVER_CONFIG_SN.UnLockPtr();
 				}
 			}
 		}
@@ -2840,13 +2840,13 @@ namespace IxviLio
         {
 			lock (objConfigToVR)
 			{
-				if (KAT_DRIVER_CONFIG_SN != null)
+				if (RENRITRO_DRIVER_CONFIG_SN != null)
 				{
-					KAT_DRIVER_CONFIG_SN.LockPtr();
-					KAT_DRIVER_CONFIG_Model* ptr = (KAT_DRIVER_CONFIG_Model*)KAT_DRIVER_CONFIG_SN.Ptr();
-					ptr->KATTreadMillConfig.CruiseMode = MotionDriver.ObjControllerOptionsModel.CCS_Fun;
+					RENRITRO_DRIVER_CONFIG_SN.LockPtr();
+					RENRITRO_DRIVER_CONFIG_Model* ptr = (RENRITRO_DRIVER_CONFIG_Model*)RENRITRO_DRIVER_CONFIG_SN.Ptr();
+					ptr->RENRITROTreadMillConfig.CruiseMode = MotionDriver.ObjControllerOptionsModel.CCS_Fun;
 
-					KAT_DRIVER_CONFIG_SN.UnLockPtr();
+					RENRITRO_DRIVER_CONFIG_SN.UnLockPtr();
 				}
 			}
 		}
@@ -2854,13 +2854,13 @@ namespace IxviLio
         {
 			lock (objConfigToVR)
 			{
-				if (KAT_DRIVER_CONFIG_SN != null)
+				if (RENRITRO_DRIVER_CONFIG_SN != null)
 				{
-					KAT_DRIVER_CONFIG_SN.LockPtr();
-					KAT_DRIVER_CONFIG_Model* ptr = (KAT_DRIVER_CONFIG_Model*)KAT_DRIVER_CONFIG_SN.Ptr();
-					ptr->KATTreadMillConfig.CruiseSpeed = MotionDriver.ObjControllerOptionsModel.CruiseSpeed;
+					RENRITRO_DRIVER_CONFIG_SN.LockPtr();
+					RENRITRO_DRIVER_CONFIG_Model* ptr = (RENRITRO_DRIVER_CONFIG_Model*)RENRITRO_DRIVER_CONFIG_SN.Ptr();
+					ptr->RENRITROTreadMillConfig.CruiseSpeed = MotionDriver.ObjControllerOptionsModel.CruiseSpeed;
 
-					KAT_DRIVER_CONFIG_SN.UnLockPtr();
+					RENRITRO_DRIVER_CONFIG_SN.UnLockPtr();
 				}
 			}
 		}
@@ -2868,13 +2868,13 @@ namespace IxviLio
         {
 			lock (objConfigToVR)
 			{
-				if (KAT_DRIVER_CONFIG_SN != null)
+				if (RENRITRO_DRIVER_CONFIG_SN != null)
 				{
-					KAT_DRIVER_CONFIG_SN.LockPtr();
-					KAT_DRIVER_CONFIG_Model* ptr = (KAT_DRIVER_CONFIG_Model*)KAT_DRIVER_CONFIG_SN.Ptr();
-					ptr->KATTreadMillConfig.StepMode = MotionDriver.ObjControllerOptionsModel.Mark_Fun;
+					RENRITRO_DRIVER_CONFIG_SN.LockPtr();
+					RENRITRO_DRIVER_CONFIG_Model* ptr = (RENRITRO_DRIVER_CONFIG_Model*)RENRITRO_DRIVER_CONFIG_SN.Ptr();
+					ptr->RENRITROTreadMillConfig.StepMode = MotionDriver.ObjControllerOptionsModel.Mark_Fun;
 
-					KAT_DRIVER_CONFIG_SN.UnLockPtr();
+					RENRITRO_DRIVER_CONFIG_SN.UnLockPtr();
 				}
 			}
 		}
@@ -2882,13 +2882,13 @@ namespace IxviLio
         {
 			lock (objConfigToVR)
 			{
-				if (KAT_DRIVER_CONFIG_SN != null)
+				if (RENRITRO_DRIVER_CONFIG_SN != null)
 				{
-					KAT_DRIVER_CONFIG_SN.LockPtr();
-					KAT_DRIVER_CONFIG_Model* ptr = (KAT_DRIVER_CONFIG_Model*)KAT_DRIVER_CONFIG_SN.Ptr();
-					ptr->KATTreadMillConfig.CruiseModeSensitivity = MotionDriver.ObjControllerOptionsModel.CCS_Sensitivity;
+					RENRITRO_DRIVER_CONFIG_SN.LockPtr();
+					RENRITRO_DRIVER_CONFIG_Model* ptr = (RENRITRO_DRIVER_CONFIG_Model*)RENRITRO_DRIVER_CONFIG_SN.Ptr();
+					ptr->RENRITROTreadMillConfig.CruiseModeSensitivity = MotionDriver.ObjControllerOptionsModel.CCS_Sensitivity;
 
-					KAT_DRIVER_CONFIG_SN.UnLockPtr();
+					RENRITRO_DRIVER_CONFIG_SN.UnLockPtr();
 				}
 			}
 		}
@@ -2899,12 +2899,12 @@ namespace IxviLio
         {
 			lock (objConfigToVR)
 			{
-				if (KAT_DRIVER_CONFIG_SN != null)
+				if (RENRITRO_DRIVER_CONFIG_SN != null)
 				{
-					KAT_DRIVER_CONFIG_SN.LockPtr();
-					KAT_DRIVER_CONFIG_Model* ptr = (KAT_DRIVER_CONFIG_Model*)KAT_DRIVER_CONFIG_SN.Ptr();
-					ptr->KATTreadMillConfig.StepMode = MotionDriver.ObjControllerOptionsModel.Body_Driection;
-					KAT_DRIVER_CONFIG_SN.UnLockPtr();
+					RENRITRO_DRIVER_CONFIG_SN.LockPtr();
+					RENRITRO_DRIVER_CONFIG_Model* ptr = (RENRITRO_DRIVER_CONFIG_Model*)RENRITRO_DRIVER_CONFIG_SN.Ptr();
+					ptr->RENRITROTreadMillConfig.StepMode = MotionDriver.ObjControllerOptionsModel.Body_Driection;
+					RENRITRO_DRIVER_CONFIG_SN.UnLockPtr();
 				}
 			}
 		}
@@ -3017,14 +3017,14 @@ namespace IxviLio
 				inputCalibration.UnLockPtr();
 			}
 		}
-		public static KATSharedMemory<KATInputConfig> KAT_INPUT_CONFIG = null;
-		public static KATSharedMemory<KATInputCalibration> inputCalibration = null;
-		public static KATSharedMemory<KATLastCalibratiomData> lastCalibratiomData = null;
+		public static RENRITROSharedMemory<RENRITROInputConfig> RENRITRO_INPUT_CONFIG = null;
+		public static RENRITROSharedMemory<KATInputCalibration> inputCalibration = null;
+		public static RENRITROSharedMemory<KATLastCalibratiomData> lastCalibratiomData = null;
 		public static float yawCorrection = 0f;
 		#endregion
-		public static KAT_MemoryMap KAT_WALKBASE_CALIBRATIONDATA = new KAT_MemoryMap("KAT_WALKBASE_CALIBRATIONDATA", 1024);
+		public static RENRITRO_MemoryMap RENRITRO_WALKBASE_CALIBRATIONDATA = new RENRITRO_MemoryMap("KAT_WALKBASE_CALIBRATIONDATA", 1024);
 		[StructLayout(LayoutKind.Sequential, Pack = 1)]
-		public struct KATWalkBaseCalibrationData
+		public struct RENRITROWalkBaseCalibrationData
 		{
 			public float yawCorrection;
 			public double CalibratedBodyHeight;
@@ -3096,24 +3096,24 @@ namespace IxviLio
 		/// <summary>
 		/// 触觉配置
 		/// </summary>
-		public static KATSharedMemory<HapticsModel> KAT_Haptics_Config = new KATSharedMemory<HapticsModel>("KAT_Haptics_Config");
+		public static RENRITROSharedMemory<HapticsModel> RENRITRO_Haptics_Config = new RENRITROSharedMemory<HapticsModel>("KAT_Haptics_Config");
 		public static void DRIVER_CONFIG_Haptics()
 		{
 			lock (objConfigToVR)
 			{
-				KAT_Haptics_Config.LockPtr();
+				RENRITRO_Haptics_Config.LockPtr();
 				HapticsModel ObjKAT_Haptics_Model = new HapticsModel();
 				ObjKAT_Haptics_Model.C2TriggerBySteps = HapticDriver.ObjHapticC2Model.Haptic_Module_by_Walk_Level;
 				ObjKAT_Haptics_Model.HapticsMoudleEnable = HapticDriver.ObjHapticC2Model.Haptic_Moudle_Enable;
-				KAT_Haptics_Config.Write(ObjKAT_Haptics_Model);
-				KAT_Haptics_Config.UnLockPtr();
+				RENRITRO_Haptics_Config.Write(ObjKAT_Haptics_Model);
+				RENRITRO_Haptics_Config.UnLockPtr();
 			}
 		}
 
 		#endregion
 
 		#region 公共参考数据
-		public static KATSharedMemory<RecommandState> KAT_Recommand_State = new KATSharedMemory<RecommandState>("KAT_Recommand_State");
+		public static RENRITROSharedMemory<RecommandState> KAT_Recommand_State = new RENRITROSharedMemory<RecommandState>("KAT_Recommand_State");
 		/// <summary>
 		/// 参考数据结构体
 		/// </summary>
@@ -3158,7 +3158,7 @@ namespace IxviLio
 		/// <summary>
 		/// 参考数据写入到KAT服务端
 		/// </summary>
-		public static unsafe void KAT_Recommand_State_ToVR(bool isInit = false)
+		public static unsafe void RENRITRO_Recommand_State_ToVR(bool isInit = false)
 		{
 			lock (objConfigToVR)
 			{
@@ -3200,106 +3200,106 @@ namespace IxviLio
 		/// device.dll收到激活信号
 		///  触发可控区域计数
 		/// </summary>
-		public static KATSharedMemory<KATGameConfigExpansion> KATGameConfig_State = null;
+		public static RENRITROSharedMemory<RENRITROGameConfigExpansion> RENRITROGameConfig_State = null;
 		/// <summary>
 		/// 游戏全局映射数据
 		/// </summary>
-		public static KATSharedMemory<KATGameGlobalConfig> KATGameGlobalConfig_State = null;
-		public static void KATGameConfig_Hand_ToVR()
+		public static RENRITROSharedMemory<RENRITROGameGlobalConfig> RENRITROGameGlobalConfig_State = null;
+		public static void RENRITROGameConfig_Hand_ToVR()
 		{
-			KATGameConfig_ToVR();
+			RENRITROGameConfig_ToVR();
 		}
 
 		public static void KATGameConfig_DirctionSource_ToVR()
 		{
-			KATGameConfig_ToVR();
+			RENRITROGameConfig_ToVR();
 		}
 
 		public static void KATGameConfig_WalkTriggerSource_ToVR()
 		{
-			KATGameConfig_ToVR();
+			RENRITROGameConfig_ToVR();
 		}
 		public static void KATGameConfig_WalkSpeedType_ToVR()
 		{
-			KATGameConfig_ToVR();
+			RENRITROGameConfig_ToVR();
 		}
 		public static void KATGameConfig_SprintSource_ToVR()
 		{
-			KATGameConfig_ToVR();
+			RENRITROGameConfig_ToVR();
 		}
 		public static void KATGameConfig_JumpSource_ToVR()
 		{
-			KATGameConfig_ToVR();
+			RENRITROGameConfig_ToVR();
 		}
 		public static void KATGameConfig_DeadZone_ToVR()
 		{
-			KATGameConfig_ToVR();
+			RENRITROGameConfig_ToVR();
 		}
 		public static void KATGameConfig_ActiveZone_ToVR()
 		{
-			KATGameConfig_ToVR();
+			RENRITROGameConfig_ToVR();
 
 		}
 		public static void KATGameConfig_Curve_ToVR()
 		{
-			KATGameConfig_ToVR();
+			RENRITROGameConfig_ToVR();
 
 		}
 		public static void KATGameConfig_MaxSpeedinGame_ToVR()
 		{
-			KATGameConfig_ToVR();
+			RENRITROGameConfig_ToVR();
 
 		}
 		public static void DRIVER_CONFIG_SN_LeftHandedMode()
 		{
 
-			KATGameConfig_ToVR();
+			RENRITROGameConfig_ToVR();
 
 		}
 		public static void DRIVER_CONFIG_SN_OrlginalTrackpad()
 		{
 
-			KATGameConfig_ToVR();
+			RENRITROGameConfig_ToVR();
 
 		}
 		public static void DRIVER_CONFIG_SN_SprintMode()
 		{
 
-			KATGameConfig_ToVR();
+			RENRITROGameConfig_ToVR();
 
 		}
 		public static void DRIVER_CONFIG_SN_SprintThreshold()
 		{
 
-			KATGameConfig_ToVR();
+			RENRITROGameConfig_ToVR();
 
 		}
 		public static void DRIVER_CONFIG_SN_JumpMode()
 		{
 
-			KATGameConfig_ToVR();
+			RENRITROGameConfig_ToVR();
 
 		}
 		public static void DRIVER_CONFIG_SN_JumpThreshold()
 		{
 
-			KATGameConfig_ToVR();
+			RENRITROGameConfig_ToVR();
 
 		}
 		public static void DRIVER_CONFIG_SN_CurrentControllers()
 		{
 
-			KATGameConfig_ToVR();
+			RENRITROGameConfig_ToVR();
 
 		}
 
 		#endregion
-		public static void KATGameConfig_ToVR()
+		public static void RENRITROGameConfig_ToVR()
 		{
 
 			lock (objConfigToVR)
 			{
-				if (KATGameConfig_State != null)
+				if (RENRITROGameConfig_State != null)
 				{
 					int dirctionSource = 0;
 					if (InSteamDriver.Global_Config.Direction_Datum == InSteamDriver.DirectionDatum.HMD)
@@ -3310,15 +3310,15 @@ namespace IxviLio
 					{
 						dirctionSource = 1;
 					}
-					else if (InSteamDriver.Global_Config.Direction_Datum == InSteamDriver.DirectionDatum.InputOut)
+					else if (InSteamDriver.Global_Config.Direction_Datum == InSteamDriver.DirectionDatum.HMD_Body)
 					{
 						dirctionSource = 0;
 					}
 					// Same override as in KAT_INPUT_CONFIG_dirctionSource: the direction source
 					// sent is always 0.
 					dirctionSource = 0;
-					KATGameConfig_State.LockPtr();
-					KATGameConfigExpansion ObjKATGameConfig_Model = new KATGameConfigExpansion();
+					RENRITROGameConfig_State.LockPtr();
+					RENRITROGameConfigExpansion ObjKATGameConfig_Model = new RENRITROGameConfigExpansion();
 					ObjKATGameConfig_Model.Hand = (int)(InSteamDriver.Global_Config.Mapping_Controller);
 					ObjKATGameConfig_Model.DirctionSource = dirctionSource;
 					ObjKATGameConfig_Model.WalkTriggerSource = (int)(InSteamDriver.Global_Config.Control_MethodTwo);
@@ -3338,22 +3338,22 @@ namespace IxviLio
 					ObjKATGameConfig_Model.CurrentControllers = InSteamDriver.Global_Config.Devices.RenameController;
 
 					//外部访问--激活驱动
-					KATGameConfig_State.Write(ObjKATGameConfig_Model);
-					KATGameConfig_State.UnLockPtr();
+					RENRITROGameConfig_State.Write(ObjKATGameConfig_Model);
+					RENRITROGameConfig_State.UnLockPtr();
 				}
 			}
 		}
-		public static void KATGameGlobalConfig_ToVR()
+		public static void RENRITROGameGlobalConfig_ToVR()
 		{
 			lock (objConfigToVR)
 			{
-				if (KATGameGlobalConfig_State != null)
+				if (RENRITROGameGlobalConfig_State != null)
 				{
-					KATGameGlobalConfig_State.LockPtr();
-					KATGameGlobalConfig ObjKATGameGlobalConfig_Model = new KATGameGlobalConfig();
+					RENRITROGameGlobalConfig_State.LockPtr();
+					RENRITROGameGlobalConfig ObjKATGameGlobalConfig_Model = new RENRITROGameGlobalConfig();
 					ObjKATGameGlobalConfig_Model.LeftHandedMode = System_Info.Left_Handed_Mode;
-					KATGameGlobalConfig_State.Write(ObjKATGameGlobalConfig_Model);
-					KATGameGlobalConfig_State.UnLockPtr();
+					RENRITROGameGlobalConfig_State.Write(ObjKATGameGlobalConfig_Model);
+					RENRITROGameGlobalConfig_State.UnLockPtr();
 				}
 			}
 		}
@@ -3365,7 +3365,7 @@ namespace IxviLio
 		/// KAT配置文件数据
 		/// </summary>
 		[StructLayout(LayoutKind.Sequential, Pack = 1)]
-		public struct KATConfigurationFileInfo
+		public struct RENRITROConfigurationFileInfo
 		{
 			/// <summary>
 			/// 文件名
@@ -3395,36 +3395,36 @@ namespace IxviLio
 			[MarshalAs(UnmanagedType.I1)]
 			public bool GameConfigDefault;
 		}
-		public static KATSharedMemory<KATConfigurationFileInfo> KATConfigurationFile_State = new KATSharedMemory<KATConfigurationFileInfo>("KAT_Configuration_File_Info");
-		public static KATConfigurationFileInfo kATConfigurationFileInfo = new KATConfigurationFileInfo()
+		public static RENRITROSharedMemory<RENRITROConfigurationFileInfo> RENRITROConfigurationFile_State = new RENRITROSharedMemory<RENRITROConfigurationFileInfo>("KAT_Configuration_File_Info");
+		public static RENRITROConfigurationFileInfo renriTroConfigurationFileInfo = new RENRITROConfigurationFileInfo()
 		{
 			FileName = Games.defaultStr,
 			SaveEnabled = false,
 			Save = false,
 			Default = false
 		};
-		public static void KATConfigurationFileInfo_ToVR()
+		public static void RENRITROConfigurationFileInfo_ToVR()
 		{
 			lock (objConfigToVR)
 			{
 				GetKATConfigurationFileInfo();
-				if (KATConfigurationFile_State != null)
+				if (RENRITROConfigurationFile_State != null)
 				{
-					KATConfigurationFile_State.LockPtr();
-					KATConfigurationFileInfo ObjKATConfigurationFileInfo = new KATConfigurationFileInfo();
+					RENRITROConfigurationFile_State.LockPtr();
+					RENRITROConfigurationFileInfo ObjKATConfigurationFileInfo = new RENRITROConfigurationFileInfo();
 					// The ?. does not catch a null name: null.Length == 0 is false, so a null
 					// FileName is passed through as null.
-					ObjKATConfigurationFileInfo.FileName = kATConfigurationFileInfo.FileName?.Length == 0 ? Games.defaultStr : kATConfigurationFileInfo.FileName;
+					ObjKATConfigurationFileInfo.FileName = renriTroConfigurationFileInfo.FileName?.Length == 0 ? Games.defaultStr : renriTroConfigurationFileInfo.FileName;
 					//是否开启保存
 					ObjKATConfigurationFileInfo.SaveEnabled = false;
-					ObjKATConfigurationFileInfo.Save = kATConfigurationFileInfo.Save;
-					ObjKATConfigurationFileInfo.Default = kATConfigurationFileInfo.Default;
-					ObjKATConfigurationFileInfo.GameType = kATConfigurationFileInfo.GameType;
-					ObjKATConfigurationFileInfo.GameId = kATConfigurationFileInfo.GameId;
-					ObjKATConfigurationFileInfo.GameConfigDefault = kATConfigurationFileInfo.GameConfigDefault;
+					ObjKATConfigurationFileInfo.Save = renriTroConfigurationFileInfo.Save;
+					ObjKATConfigurationFileInfo.Default = renriTroConfigurationFileInfo.Default;
+					ObjKATConfigurationFileInfo.GameType = renriTroConfigurationFileInfo.GameType;
+					ObjKATConfigurationFileInfo.GameId = renriTroConfigurationFileInfo.GameId;
+					ObjKATConfigurationFileInfo.GameConfigDefault = renriTroConfigurationFileInfo.GameConfigDefault;
 					//外部访问--激活驱动
-					KATConfigurationFile_State.Write(ObjKATConfigurationFileInfo);
-					KATConfigurationFile_State.UnLockPtr();
+					RENRITROConfigurationFile_State.Write(ObjKATConfigurationFileInfo);
+					RENRITROConfigurationFile_State.UnLockPtr();
 				}
 			}
 		}
@@ -3503,10 +3503,10 @@ namespace IxviLio
 			{
 				filename = Games.defaultStr;
 			}
-			kATConfigurationFileInfo.FileName = filename;
-			kATConfigurationFileInfo.SaveEnabled = SaveEnabled;
-			kATConfigurationFileInfo.GameId = gameid;
-			kATConfigurationFileInfo.GameType = gametype;
+			renriTroConfigurationFileInfo.FileName = filename;
+			renriTroConfigurationFileInfo.SaveEnabled = SaveEnabled;
+			renriTroConfigurationFileInfo.GameId = gameid;
+			renriTroConfigurationFileInfo.GameType = gametype;
 
 		}
 		#endregion
@@ -3531,7 +3531,7 @@ namespace IxviLio
 					{
 						InSteamDriver.Global_Config = objSteam.GlobalConfig;
 
-						if (ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2 || ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2_core || ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2_plus_enhanced)
+						if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
 						{
 							//设备映射
 							MotionDriver.ObjControllerOptionsModel = objSteam.ControllerOptions;
@@ -3565,7 +3565,7 @@ namespace IxviLio
 							if (objCustom != null)
 							{
 								InSteamDriver.Global_Config = objCustom.GlobalConfig;
-								if (ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2 || ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2_core || ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2_plus_enhanced)
+								if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
 								{
 									//设备映射
 									MotionDriver.ObjControllerOptionsModel = objCustom.ControllerOptions;
@@ -3591,7 +3591,7 @@ namespace IxviLio
 							{
 								//默认的模式
 								InSteamDriver.Global_Config = System_Info.GameList.Default.GlobalConfig;
-								if (ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2 || ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2_core || ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2_plus_enhanced)
+								if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
 								{
 									//设备映射
 									MotionDriver.ObjControllerOptionsModel = System_Info.GameList.Default.ControllerOptions;
@@ -3618,7 +3618,7 @@ namespace IxviLio
 						{
 							//默认的模式
 							InSteamDriver.Global_Config = System_Info.GameList.Default.GlobalConfig;
-							if (ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2 || ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2_core || ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2_plus_enhanced)
+							if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
 							{
 								//设备映射
 								MotionDriver.ObjControllerOptionsModel = System_Info.GameList.Default.ControllerOptions;
@@ -3646,7 +3646,7 @@ namespace IxviLio
 				{
 					//默认的模式
 					InSteamDriver.Global_Config = System_Info.GameList.Default.GlobalConfig;
-					if (ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2 || ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2_core || ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2_plus_enhanced)
+					if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
 					{
 						//设备映射
 						MotionDriver.ObjControllerOptionsModel = System_Info.GameList.Default.ControllerOptions;
@@ -3672,17 +3672,17 @@ namespace IxviLio
 				// the driver sees last.
 				DRIVER_CONFIG_To_VR();
 				INPUT_CONFIG_To_VR();
-				KATConfigurationFileInfo_ToVR();
-				KAT_Recommand_State_ToVR(false);
-				KAT_Haptics_CONFIG_ControllerVibration();
+				RENRITROConfigurationFileInfo_ToVR();
+				RENRITRO_Recommand_State_ToVR(false);
+				RENRITRO_Haptics_CONFIG_ControllerVibration();
 				DRIVER_CONFIG_Vehicle();
 				DRIVER_CONFIG_Haptics();
-				KATGameConfig_ToVR();
+				RENRITROGameConfig_ToVR();
 			}
 			else
 			{
 				InSteamDriver.Global_Config = System_Info.GameList.Default.GlobalConfig;
-				if (ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2 || ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2_core || ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2_plus_enhanced)
+				if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
 				{
 					//设备映射
 					MotionDriver.ObjControllerOptionsModel = System_Info.GameList.Default.ControllerOptions;
@@ -3698,13 +3698,13 @@ namespace IxviLio
 				}
 				SystemInfo.sittingModel = System_Info.GameList.Default.Sitting;
 				DRIVER_CONFIG_To_VR();
-				KATConfigurationFileInfo_ToVR();
+				RENRITROConfigurationFileInfo_ToVR();
 				INPUT_CONFIG_To_VR();
-				KAT_Recommand_State_ToVR(false);
-				KAT_Haptics_CONFIG_ControllerVibration();
+				RENRITRO_Recommand_State_ToVR(false);
+				RENRITRO_Haptics_CONFIG_ControllerVibration();
 				DRIVER_CONFIG_Vehicle();
 				DRIVER_CONFIG_Haptics();
-				KATGameConfig_ToVR();
+				RENRITROGameConfig_ToVR();
 				lock (objConfigToVR)
 				{
 					RunGameName = string.Empty;
@@ -3743,9 +3743,9 @@ namespace IxviLio
         }
         #endregion
 
-        public static KAT_MemoryMap KATProgramPath = new KAT_MemoryMap("KATProgramPath", 1024);
+        public static RENRITRO_MemoryMap KATProgramPath = new RENRITRO_MemoryMap("KATProgramPath", 1024);
 
-        public static void KATProgramPathWrite()
+        public static void RENRITROProgramPathWrite()
         {
             // Clears first so a shorter path does not leave bytes from an earlier, longer one.
             KATProgramPath.Map_Clear();
@@ -3787,7 +3787,7 @@ namespace IxviLio
                 obj.processes1 = 0;
                 // processes1 = 0 clears the listening process ID in the master-process region
                 // before the device is stopped.
-                KAT_DRIVER_MASTER_PROCESS.Unmanaged_Write<MasterProcesses>(obj);
+                RENRITRO_DRIVER_MASTER_PROCESS.Unmanaged_Write<MasterProcesses>(obj);
                 TestConsoleLine(objPrisaVik.serialNumber + " StopListen 2222");
                 StopListen(objPrisaVik.serialNumber);
             }
@@ -3795,7 +3795,7 @@ namespace IxviLio
         /// <summary>
         /// 只在监听的状态下才初始化。
         /// </summary>
-        public static void InitKATSharedMemory()
+        public static void InitRENRITROSharedMemory()
         {
             //判断监听的数据是不是空的，只有不是空的情况才初始化通知server端。
 
@@ -3803,12 +3803,12 @@ namespace IxviLio
             {
                 // Region names end with the serial number, so each treadmill has its own
                 // driver-side blocks. They are recreated each time listening starts.
-                inputCalibration = new KATSharedMemory<KATInputCalibration>("KAT_CALIBRATIONDATA_" + objPrisaVik.serialNumber);
-                KAT_DRIVER_CONFIG_SN = new KATSharedMemory<KAT_DRIVER_CONFIG_Model>("KAT_DRIVER_CONFIG_" + objPrisaVik.serialNumber);
-                KATGameConfig_State = new KATSharedMemory<KATGameConfigExpansion>("KAT_Game_Config_Expansion_" + objPrisaVik.serialNumber);
-                KATGameGlobalConfig_State = new KATSharedMemory<KATGameGlobalConfig>("KAT_Game_Global_Config_" + objPrisaVik.serialNumber);
-                KAT_INPUT_CONFIG = new KATSharedMemory<KATInputConfig>("KAT_INPUT_CONFIG_" + objPrisaVik.serialNumber);
-                KAT_DEVICE_CONNECTION = new KAT_MemoryMap("KAT_DEVICE_CONNECTION_" + objPrisaVik.serialNumber, 1024);
+                inputCalibration = new RENRITROSharedMemory<KATInputCalibration>("KAT_CALIBRATIONDATA_" + objPrisaVik.serialNumber);
+                RENRITRO_DRIVER_CONFIG_SN = new RENRITROSharedMemory<RENRITRO_DRIVER_CONFIG_Model>("KAT_DRIVER_CONFIG_" + objPrisaVik.serialNumber);
+                RENRITROGameConfig_State = new RENRITROSharedMemory<RENRITROGameConfigExpansion>("KAT_Game_Config_Expansion_" + objPrisaVik.serialNumber);
+                RENRITROGameGlobalConfig_State = new RENRITROSharedMemory<RENRITROGameGlobalConfig>("KAT_Game_Global_Config_" + objPrisaVik.serialNumber);
+                RENRITRO_INPUT_CONFIG = new RENRITROSharedMemory<RENRITROInputConfig>("KAT_INPUT_CONFIG_" + objPrisaVik.serialNumber);
+                KAT_DEVICE_CONNECTION = new RENRITRO_MemoryMap("KAT_DEVICE_CONNECTION_" + objPrisaVik.serialNumber, 1024);
             }
         }
 
@@ -3824,16 +3824,16 @@ namespace IxviLio
                 //保存监听的SN 
                 ListenSn = objPrisaVik.serialNumber;
 
-                InitKATSharedMemory();
+                InitRENRITROSharedMemory();
                
                 KillProcessesByName("KATHandlerWatcher");
 
                 //发送一次数据
                 INPUT_CONFIG_To_VR();
-                KATConfigurationFileInfo_ToVR();
+                RENRITROConfigurationFileInfo_ToVR();
                 DRIVER_CONFIG_To_VR();
-                KATGameConfig_ToVR();
-                KATGameGlobalConfig_ToVR();
+                RENRITROGameConfig_ToVR();
+                RENRITROGameGlobalConfig_ToVR();
                 SetAsPrimeTreadMill(objPrisaVik.serialNumber);
                 TestConsoleLine(objPrisaVik.serialNumber + " StartListen 1111");
                 MasterProcesses obj = new MasterProcesses();
@@ -3843,7 +3843,7 @@ namespace IxviLio
 
 
                 //写入监听的进程id
-                KAT_DRIVER_MASTER_PROCESS.Unmanaged_Write<MasterProcesses>(obj);
+                RENRITRO_DRIVER_MASTER_PROCESS.Unmanaged_Write<MasterProcesses>(obj);
 
 
                 //清理之前设备的通讯状态内容
@@ -3937,7 +3937,7 @@ namespace IxviLio
             }
         }
 
-        public static void CloseKATHeartRateOverlay()
+        public static void CloseRENRITROHeartRateOverlay()
         {
             if (Process.GetProcessesByName("KATArmViewOverlay").Length != 0)
             {

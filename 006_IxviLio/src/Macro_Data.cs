@@ -137,6 +137,12 @@ namespace IxviLio
         public string Notes { get; set; }
     }
 
+    public enum ShareType
+    {
+        SteamGame,
+        CustomGame
+    }
+
     [Serializable]
     public class GameShare
     {

@@ -47,7 +47,7 @@ namespace IxviLio
             // Fixed 5 cm spacing between the ankles; it is not taken from the config.
             float cross_dis_ankles = 0.05f;
 
-            if (ComUtility.KATDevice == KATDeviceType.loco)
+            if (ComUtility.RENRITRODevice == RENRITRODeviceType.loco)
             {
                 // The last two arguments go in the order cross_dis_waist_to_hmd, then
                 // cross_dis_ankles, which is the reverse of the order the native signature names
@@ -56,7 +56,7 @@ namespace IxviLio
                   height_dis_hmd, height_dis_hip_to_waist, height_dis_ankle_sensors_to_hip,
                   height_dis_foot_to_ankle_sensors, cross_dis_waist_to_hmd, cross_dis_ankles);
             }
-            else if (ComUtility.KATDevice == KATDeviceType.loco_s)
+            else if (ComUtility.RENRITRODevice == RENRITRODeviceType.loco_s)
             {
                 Tracker_S_Update(Exit, Calibration, Waist_Angle,
                   height_dis_hmd, height_dis_hip_to_waist, height_dis_ankle_sensors_to_hip,
@@ -73,7 +73,7 @@ namespace IxviLio
         {
             // The argument is overwritten, so every call takes the close branch.
             ON = false;
-            if (ComUtility.KATDevice == KATDeviceType.loco)
+            if (ComUtility.RENRITRODevice == RENRITRODeviceType.loco)
             {
                 if (ON)//open the sensor
                 {
@@ -92,7 +92,7 @@ namespace IxviLio
                     MotionDriver.Data_decrypt = 1;
                 }
             }
-            else if (ComUtility.KATDevice == KATDeviceType.loco_s)
+            else if (ComUtility.RENRITRODevice == RENRITRODeviceType.loco_s)
             {
                 if (ON)//open the sensor
                 {

@@ -1241,7 +1241,7 @@ namespace IxviLio
         /// <summary>
         /// Enumeration of firmware update devices
         /// </summary>
-        public enum KAT_Firmware_Device
+        public enum RENRITRO_Firmware_Device
         {
             Loco_Receiver,
             Loco_Waist,
@@ -1615,7 +1615,7 @@ namespace IxviLio
         /// Firmware update from firmware driver
         /// </summary>
         [DllImport("Firmware_driver.dll", CallingConvention = CallingConvention.Cdecl)]
-        public static extern int Firmware_Update(KAT_Firmware_Device device, String original_file_name, String released_file_name);
+        public static extern int Firmware_Update(RENRITRO_Firmware_Device device, String original_file_name, String released_file_name);
         
         /// <summary>
         /// Get firmware update progress percentage from firmware driver

@@ -23,6 +23,7 @@ namespace IxviLio
             Index = 4,
             Cosmos = 5,
             Other = 6,
+            Tundra = 7,
         }
 
         public static string HMD_Prop_ControllerType_String_Runtime = string.Empty;
@@ -119,15 +120,15 @@ namespace IxviLio
                 // The one settings document is saved to the path of the active device model. Any
                 // other device type updates the value in memory but saves no file, while the flags
                 // below are still raised.
-                if (ComUtility.KATDevice == ComUtility.KATDeviceType.loco)
+                if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco)
                 {
                     ComUtility.DeviceConfig_File.Save(ComUtility.Device_Config_File_Path);
                 }
-                else if (ComUtility.KATDevice == ComUtility.KATDeviceType.loco_s)
+                else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco_s)
                 {
                     ComUtility.DeviceConfig_File.Save(ComUtility.Device_Config_File_Loco_S_Path);
                 }
-                else if (ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c)
+                else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c)
                 {
                     ComUtility.DeviceConfig_File.Save(ComUtility.Device_Config_File_Walk_C_Path);
                 }

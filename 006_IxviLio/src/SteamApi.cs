@@ -12,7 +12,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
-using KAT_Helper;
+using RENRITRO_Helper;
 
 namespace IxviLio
 {
@@ -464,11 +464,11 @@ namespace IxviLio
             {
                 return;
             }
-            if (!IsInImageFolder(ComUtility.KAT_Support_Images_Path, id.Replace("\"", string.Empty)))
+            if (!IsInImageFolder(ComUtility.RENRITRO_Support_Images_Path, id.Replace("\"", string.Empty)))
             {
                 return;
             }
-            if (System.IO.File.Exists(ComUtility.KAT_Support_Images_Path + "\\" + id))
+            if (System.IO.File.Exists(ComUtility.RENRITRO_Support_Images_Path + "\\" + id))
             {
                 return;
             }
@@ -476,13 +476,13 @@ namespace IxviLio
             {
                 return;
             }
-            Console.WriteLine("Get_Native_KAT_Support_Image------" + ComUtility.KAT_Support_Images_Path + id);
+            Console.WriteLine("Get_Native_KAT_Support_Image------" + ComUtility.RENRITRO_Support_Images_Path + id);
             {
                 ProcessStartInfo m_Info = new ProcessStartInfo();
                 m_Info.FileName = AppDomain.CurrentDomain.BaseDirectory + "\\aria2c.exe";
                 String m_Out = "--out=" + id.Replace("\"", string.Empty);
                 String m_Url = url.Replace("\"", "%22");
-                String m_Dir = "--dir=" + ComUtility.KAT_Support_Images_Path.TrimEnd();
+                String m_Dir = "--dir=" + ComUtility.RENRITRO_Support_Images_Path.TrimEnd();
 
                 m_Info.Arguments = " " + "\"" + m_Out.TrimEnd() + "\"" + " " + "\"" + m_Url.TrimEnd() + "\"" + " " + "\"" + m_Dir + "\"";
 
@@ -493,23 +493,23 @@ namespace IxviLio
                 p.Start();
             }
         }
-        public static Image Get_Local_KAT_Support_Image(string id)
+        public static Image Get_Local_RENRITRO_Support_Image(string id)
         {
             if (id == null)
             {
                 return null;
             }
-            if (!IsInImageFolder(ComUtility.KAT_Support_Images_Path, id))
+            if (!IsInImageFolder(ComUtility.RENRITRO_Support_Images_Path, id))
             {
                 return null;
             }
-            if (!Directory.Exists(ComUtility.KAT_Support_Images_Path))
+            if (!Directory.Exists(ComUtility.RENRITRO_Support_Images_Path))
             {
-                Directory.CreateDirectory(ComUtility.KAT_Support_Images_Path);
+                Directory.CreateDirectory(ComUtility.RENRITRO_Support_Images_Path);
             }
-            if (File.Exists(ComUtility.KAT_Support_Images_Path + "\\" + id))
+            if (File.Exists(ComUtility.RENRITRO_Support_Images_Path + "\\" + id))
             {
-                return Image.FromFile(ComUtility.KAT_Support_Images_Path + "\\" + id);
+                return Image.FromFile(ComUtility.RENRITRO_Support_Images_Path + "\\" + id);
             }
             return null;
         }
@@ -534,7 +534,7 @@ namespace IxviLio
                 return false;
             }
         }
-        public static void kat_insteam_executor_Into()
+        public static void renritro_insteam_executor_Into()
         {
             try
             {
@@ -871,7 +871,7 @@ namespace IxviLio
             }
             catch (Exception ex)
             {
-                ComUtility.Gateway_Log?.WriteLog(LogFile.MessageType.Error, "ParseLibraryFolders err " + ex.ToString());
+                ComUtility.Gateway_Log?.WriteLog(LogFile.Error, "ParseLibraryFolders err " + ex.ToString());
             }
 
             return libraryFolders;

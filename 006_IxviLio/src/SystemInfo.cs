@@ -1,12 +1,11 @@
 using IxviLio.Armband;
-using KAT_Helper;
+using RENRITRO_Helper;
 using PrisaVik;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Threading;
 using System.Windows.Forms;
-using static PrisaVik.LeaderboardGetModel;
 
 namespace IxviLio
 {
@@ -115,10 +114,10 @@ namespace IxviLio
                     Configs.GameCommentInfoWrite();
                     // Sitting and sitting-battery data are saved only for the three C2 device
                     // types listed here.
-                    if (ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2 || ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2_core|| ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2_plus_enhanced)
+                    if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core|| ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
                     {
-                        Configs.SittingWrite(ComUtility.KATDevice);
-                        Configs.SittingBatteryWrite(ComUtility.KATDevice);
+                        Configs.SittingWrite(ComUtility.RENRITRODevice);
+                        Configs.SittingBatteryWrite(ComUtility.RENRITRODevice);
                     }
                     Configs.C2GameRecordInfoWrite();
                     Configs.UploadedGameRecordWrite();

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using Microsoft.Win32;
 using System.Security.Principal;
-using KAT_Helper;
+using RENRITRO_Helper;
 using System.Runtime.InteropServices;
 using Newtonsoft.Json;
 using System.Net.Http;
@@ -30,7 +30,7 @@ namespace IxviLio
         /// The numeric values are fixed at 0 to 3, so code that stores or compares the raw number
         /// keeps working only while they stay unchanged.
         /// </summary>
-        public enum KAT_SENSOR_TYPE
+        public enum RENRITRO_SENSOR_TYPE
         {
             LEFT_FOOT = 0,
             RIGHT_FOOT = 1,
@@ -176,33 +176,33 @@ namespace IxviLio
 
         /// <summary>
         /// Returns true when a newer firmware than the one reported by the device exists for this
-        /// sensor. The "latest" table is chosen from ComUtility.KATDevice. Any other device type,
+        /// sensor. The "latest" table is chosen from ComUtility.RENRITRODevice. Any other device type,
         /// or a sensor value outside the enum, falls through to false, meaning no update.
         /// </summary>
-        public static bool KAT_Device_Firmware_Update_Check(KAT_SENSOR_TYPE sensor_type)
+        public static bool RENRITRO_Device_Firmware_Update_Check(RENRITRO_SENSOR_TYPE sensor_type)
         {
-            if(ComUtility.KATDevice == ComUtility.KATDeviceType.loco){
+            if(ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco){
                 switch (sensor_type)
                 {
-                    case KAT_SENSOR_TYPE.LEFT_FOOT:
+                    case RENRITRO_SENSOR_TYPE.LEFT_FOOT:
                         return Version_Compare(LOCO_ANKLE_SENSOR_VERSION_LAST_Major, LOCO_ANKLE_SENSOR_VERSION_LAST_Minor, LOCO_ANKLE_SENSOR_VERSION_LAST_Revision
                                              , MotionDriver.Left_Version_Major, MotionDriver.Left_Version_Minor, MotionDriver.Left_Version_Revision);
-                    case KAT_SENSOR_TYPE.RIGHT_FOOT:
+                    case RENRITRO_SENSOR_TYPE.RIGHT_FOOT:
                         return Version_Compare(LOCO_ANKLE_SENSOR_VERSION_LAST_Major, LOCO_ANKLE_SENSOR_VERSION_LAST_Minor, LOCO_ANKLE_SENSOR_VERSION_LAST_Revision
                                              , MotionDriver.Right_Version_Major, MotionDriver.Right_Version_Minor, MotionDriver.Right_Version_Revision);
-                    case KAT_SENSOR_TYPE.WAIST:
+                    case RENRITRO_SENSOR_TYPE.WAIST:
                         return Version_Compare(LOCO_WAIST_SENSOR_VERSION_LAST_Major, LOCO_WAIST_SENSOR_VERSION_LAST_Minor, LOCO_WAIST_SENSOR_VERSION_LAST_Revision
                                              , MotionDriver.Waist_Version_Major, MotionDriver.Waist_Version_Minor, MotionDriver.Waist_Version_Revision);
-                    case KAT_SENSOR_TYPE.RECEIVER:
+                    case RENRITRO_SENSOR_TYPE.RECEIVER:
                         return Version_Compare(LOCO_RECEIVER_SENSOR_VERSION_LAST_Major, LOCO_RECEIVER_SENSOR_VERSION_LAST_Minor, LOCO_RECEIVER_SENSOR_VERSION_LAST_Revision
                                              , MotionDriver.Receiver_Version_Major, MotionDriver.Receiver_Version_Minor, MotionDriver.Receiver_Version_Revision);
                 }
             }
-            else if (ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c)
             {
                 switch (sensor_type)
                 {
-                    case KAT_SENSOR_TYPE.LEFT_FOOT:
+                    case RENRITRO_SENSOR_TYPE.LEFT_FOOT:
                         // On walk_c, a reported major of exactly 1 selects the first-generation
                         // table. Any other major, including 0 or 3, is checked against the V2
                         // table.
@@ -216,7 +216,7 @@ namespace IxviLio
                             return Version_Compare(Walk_C_V2_ANKLE_SENSOR_VERSION_LAST_Major, Walk_C_V2_ANKLE_SENSOR_VERSION_LAST_Minor, Walk_C_V2_ANKLE_SENSOR_VERSION_LAST_Revision
                                               , MotionDriver.Left_Version_Major, MotionDriver.Left_Version_Minor, MotionDriver.Left_Version_Revision);
                         }
-                    case KAT_SENSOR_TYPE.RIGHT_FOOT:
+                    case RENRITRO_SENSOR_TYPE.RIGHT_FOOT:
                         if (MotionDriver.Right_Version_Major == 1)
                         {
                             return Version_Compare(Walk_C_ANKLE_SENSOR_VERSION_LAST_Major, Walk_C_ANKLE_SENSOR_VERSION_LAST_Minor, Walk_C_ANKLE_SENSOR_VERSION_LAST_Revision
@@ -227,7 +227,7 @@ namespace IxviLio
                             return Version_Compare(Walk_C_V2_ANKLE_SENSOR_VERSION_LAST_Major, Walk_C_V2_ANKLE_SENSOR_VERSION_LAST_Minor, Walk_C_V2_ANKLE_SENSOR_VERSION_LAST_Revision
                                               , MotionDriver.Right_Version_Major, MotionDriver.Right_Version_Minor, MotionDriver.Right_Version_Revision);
                         }
-                    case KAT_SENSOR_TYPE.WAIST:
+                    case RENRITRO_SENSOR_TYPE.WAIST:
                         if (MotionDriver.Waist_Version_Major == 1)
                         {
                             return Version_Compare(Walk_C_WAIST_SENSOR_VERSION_LAST_Major, Walk_C_WAIST_SENSOR_VERSION_LAST_Minor, Walk_C_WAIST_SENSOR_VERSION_LAST_Revision
@@ -238,7 +238,7 @@ namespace IxviLio
                             return Version_Compare(Walk_C_V2_WAIST_SENSOR_VERSION_LAST_Major, Walk_C_V2_WAIST_SENSOR_VERSION_LAST_Minor, Walk_C_V2_WAIST_SENSOR_VERSION_LAST_Revision
                                                  , MotionDriver.Waist_Version_Major, MotionDriver.Waist_Version_Minor, MotionDriver.Waist_Version_Revision);
                         }
-                    case KAT_SENSOR_TYPE.RECEIVER:
+                    case RENRITRO_SENSOR_TYPE.RECEIVER:
                         if (MotionDriver.Receiver_Version_Major == 1)
                         {
                             return Version_Compare(Walk_C_RECEIVER_SENSOR_VERSION_LAST_Major, Walk_C_RECEIVER_SENSOR_VERSION_LAST_Minor, Walk_C_RECEIVER_SENSOR_VERSION_LAST_Revision
@@ -251,20 +251,20 @@ namespace IxviLio
                         }
                 }
             }
-            else if(ComUtility.KATDevice == ComUtility.KATDeviceType.loco_s)
+            else if(ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco_s)
             {
                 switch (sensor_type)
                 {
-                    case KAT_SENSOR_TYPE.LEFT_FOOT:
+                    case RENRITRO_SENSOR_TYPE.LEFT_FOOT:
                         return Version_Compare(LOCO_S_ANKLE_SENSOR_VERSION_LAST_Major, LOCO_S_ANKLE_SENSOR_VERSION_LAST_Minor, LOCO_S_ANKLE_SENSOR_VERSION_LAST_Revision
                                              , MotionDriver.Left_Version_Major, MotionDriver.Left_Version_Minor, MotionDriver.Left_Version_Revision);
-                    case KAT_SENSOR_TYPE.RIGHT_FOOT:
+                    case RENRITRO_SENSOR_TYPE.RIGHT_FOOT:
                         return Version_Compare(LOCO_S_ANKLE_SENSOR_VERSION_LAST_Major, LOCO_S_ANKLE_SENSOR_VERSION_LAST_Minor, LOCO_S_ANKLE_SENSOR_VERSION_LAST_Revision
                                              , MotionDriver.Right_Version_Major, MotionDriver.Right_Version_Minor, MotionDriver.Right_Version_Revision);
-                    case KAT_SENSOR_TYPE.WAIST:
+                    case RENRITRO_SENSOR_TYPE.WAIST:
                         return Version_Compare(LOCO_S_WAIST_SENSOR_VERSION_LAST_Major, LOCO_S_WAIST_SENSOR_VERSION_LAST_Minor, LOCO_S_WAIST_SENSOR_VERSION_LAST_Revision
                                              , MotionDriver.Waist_Version_Major, MotionDriver.Waist_Version_Minor, MotionDriver.Waist_Version_Revision);
-                    case KAT_SENSOR_TYPE.RECEIVER:
+                    case RENRITRO_SENSOR_TYPE.RECEIVER:
                         return Version_Compare(LOCO_S_RECEIVER_SENSOR_VERSION_LAST_Major, LOCO_S_RECEIVER_SENSOR_VERSION_LAST_Minor, LOCO_S_RECEIVER_SENSOR_VERSION_LAST_Revision
                                              , MotionDriver.Receiver_Version_Major, MotionDriver.Receiver_Version_Minor, MotionDriver.Receiver_Version_Revision);
                 }
@@ -340,31 +340,31 @@ namespace IxviLio
         /// device types and unmatched sensors return false, which reads as "below minimum", the
         /// opposite default from the update check.
         /// </summary>
-        public static bool KAT_Device_Firmware_Lowst_Version_Check(KAT_SENSOR_TYPE sensor_type)
+        public static bool KAT_Device_Firmware_Lowst_Version_Check(RENRITRO_SENSOR_TYPE sensor_type)
         {
-            if (ComUtility.KATDevice == ComUtility.KATDeviceType.loco)
+            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco)
             {
                 switch (sensor_type)
                 {
-                    case KAT_SENSOR_TYPE.LEFT_FOOT:
+                    case RENRITRO_SENSOR_TYPE.LEFT_FOOT:
                         return Version_Lowst_Compare(MotionDriver.Left_Version_Major, MotionDriver.Left_Version_Minor, MotionDriver.Left_Version_Revision
                                                    , LOCO_ANKLE_SENSOR_VERSION_LOWST_Major, LOCO_ANKLE_SENSOR_VERSION_LOWST_Minor, LOCO_ANKLE_SENSOR_VERSION_LOWST_Revision);
-                    case KAT_SENSOR_TYPE.RIGHT_FOOT:
+                    case RENRITRO_SENSOR_TYPE.RIGHT_FOOT:
                         return Version_Lowst_Compare(MotionDriver.Right_Version_Major, MotionDriver.Right_Version_Minor, MotionDriver.Right_Version_Revision
                                                    , LOCO_ANKLE_SENSOR_VERSION_LOWST_Major, LOCO_ANKLE_SENSOR_VERSION_LOWST_Minor, LOCO_ANKLE_SENSOR_VERSION_LOWST_Revision);
-                    case KAT_SENSOR_TYPE.WAIST:
+                    case RENRITRO_SENSOR_TYPE.WAIST:
                         return Version_Lowst_Compare(MotionDriver.Waist_Version_Major, MotionDriver.Waist_Version_Minor, MotionDriver.Waist_Version_Revision
                                                    , LOCO_WAIST_SENSOR_VERSION_LOWST_Major, LOCO_WAIST_SENSOR_VERSION_LOWST_Minor, LOCO_WAIST_SENSOR_VERSION_LOWST_Revision);
-                    case KAT_SENSOR_TYPE.RECEIVER:
+                    case RENRITRO_SENSOR_TYPE.RECEIVER:
                         return Version_Lowst_Compare(MotionDriver.Receiver_Version_Major, MotionDriver.Receiver_Version_Minor, MotionDriver.Receiver_Version_Revision
                                                    , LOCO_RECEIVER_SENSOR_VERSION_LOWST_Major, LOCO_RECEIVER_SENSOR_VERSION_LOWST_Minor, LOCO_RECEIVER_SENSOR_VERSION_LOWST_Revision);
                 }
             }
-            else if (ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c)
             {
                 switch (sensor_type)
                 {
-                    case KAT_SENSOR_TYPE.LEFT_FOOT:
+                    case RENRITRO_SENSOR_TYPE.LEFT_FOOT:
                         // Uses the same major == 1 split as the update check, so a v1 sensor is
                         // never held to the V2 minimum.
                         if (MotionDriver.Left_Version_Major == 1)
@@ -377,7 +377,7 @@ namespace IxviLio
                             return Version_Lowst_Compare(MotionDriver.Left_Version_Major, MotionDriver.Left_Version_Minor, MotionDriver.Left_Version_Revision
                                                        , Walk_C_V2_ANKLE_SENSOR_VERSION_LOWST_Major, Walk_C_V2_ANKLE_SENSOR_VERSION_LOWST_Minor, Walk_C_V2_ANKLE_SENSOR_VERSION_LOWST_Revision);
                         }
-                    case KAT_SENSOR_TYPE.RIGHT_FOOT:
+                    case RENRITRO_SENSOR_TYPE.RIGHT_FOOT:
                         if (MotionDriver.Right_Version_Major == 1)
                         {
                             return Version_Lowst_Compare(MotionDriver.Right_Version_Major, MotionDriver.Right_Version_Minor, MotionDriver.Right_Version_Revision
@@ -388,7 +388,7 @@ namespace IxviLio
                             return Version_Lowst_Compare(MotionDriver.Right_Version_Major, MotionDriver.Right_Version_Minor, MotionDriver.Right_Version_Revision
                                                        , Walk_C_V2_ANKLE_SENSOR_VERSION_LOWST_Major, Walk_C_V2_ANKLE_SENSOR_VERSION_LOWST_Minor, Walk_C_V2_ANKLE_SENSOR_VERSION_LOWST_Revision);
                         }
-                    case KAT_SENSOR_TYPE.WAIST:
+                    case RENRITRO_SENSOR_TYPE.WAIST:
                         if (MotionDriver.Waist_Version_Major == 1)
                         {
                             return Version_Lowst_Compare(MotionDriver.Waist_Version_Major, MotionDriver.Waist_Version_Minor, MotionDriver.Waist_Version_Revision
@@ -399,7 +399,7 @@ namespace IxviLio
                             return Version_Lowst_Compare(MotionDriver.Waist_Version_Major, MotionDriver.Waist_Version_Minor, MotionDriver.Waist_Version_Revision
                                                        , Walk_C_V2_WAIST_SENSOR_VERSION_LOWST_Major, Walk_C_V2_WAIST_SENSOR_VERSION_LOWST_Minor, Walk_C_V2_WAIST_SENSOR_VERSION_LOWST_Revision);
                         }
-                    case KAT_SENSOR_TYPE.RECEIVER:
+                    case RENRITRO_SENSOR_TYPE.RECEIVER:
                         if (MotionDriver.Receiver_Version_Major == 1)
                         {
                             return Version_Lowst_Compare(MotionDriver.Receiver_Version_Major, MotionDriver.Receiver_Version_Minor, MotionDriver.Receiver_Version_Revision
@@ -412,20 +412,20 @@ namespace IxviLio
                         }
                 }
             }
-            else if (ComUtility.KATDevice == ComUtility.KATDeviceType.loco_s)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco_s)
             {
                 switch (sensor_type)
                 {
-                    case KAT_SENSOR_TYPE.LEFT_FOOT:
+                    case RENRITRO_SENSOR_TYPE.LEFT_FOOT:
                         return Version_Lowst_Compare(MotionDriver.Left_Version_Major, MotionDriver.Left_Version_Minor, MotionDriver.Left_Version_Revision
                                                    , LOCO_S_ANKLE_SENSOR_VERSION_LOWST_Major, LOCO_S_ANKLE_SENSOR_VERSION_LOWST_Minor, LOCO_S_ANKLE_SENSOR_VERSION_LOWST_Revision);
-                    case KAT_SENSOR_TYPE.RIGHT_FOOT:
+                    case RENRITRO_SENSOR_TYPE.RIGHT_FOOT:
                         return Version_Lowst_Compare(MotionDriver.Right_Version_Major, MotionDriver.Right_Version_Minor, MotionDriver.Right_Version_Revision
                                                    , LOCO_S_ANKLE_SENSOR_VERSION_LOWST_Major, LOCO_S_ANKLE_SENSOR_VERSION_LOWST_Minor, LOCO_S_ANKLE_SENSOR_VERSION_LOWST_Revision);
-                    case KAT_SENSOR_TYPE.WAIST:
+                    case RENRITRO_SENSOR_TYPE.WAIST:
                         return Version_Lowst_Compare(MotionDriver.Waist_Version_Major, MotionDriver.Waist_Version_Minor, MotionDriver.Waist_Version_Revision
                                                    , LOCO_S_WAIST_SENSOR_VERSION_LOWST_Major, LOCO_S_WAIST_SENSOR_VERSION_LOWST_Minor, LOCO_S_WAIST_SENSOR_VERSION_LOWST_Revision);
-                    case KAT_SENSOR_TYPE.RECEIVER:
+                    case RENRITRO_SENSOR_TYPE.RECEIVER:
                         return Version_Lowst_Compare(MotionDriver.Receiver_Version_Major, MotionDriver.Receiver_Version_Minor, MotionDriver.Receiver_Version_Revision
                                                    , LOCO_S_RECEIVER_SENSOR_VERSION_LOWST_Major, LOCO_S_RECEIVER_SENSOR_VERSION_LOWST_Minor, LOCO_S_RECEIVER_SENSOR_VERSION_LOWST_Revision);
                 }
@@ -671,7 +671,7 @@ namespace IxviLio
             catch (Exception ex)
             {
                 exception = ex;
-                ComUtility.Gateway_Log.WriteLog(LogFile.LogType.Error, "Gateway Regedit Key Error:\r\n" + ex.ToString());
+                ComUtility.Gateway_Log.WriteLog(LogFile.Error, "Gateway Regedit Key Error:\r\n" + ex.ToString());
                 return false;
             }
         }
@@ -710,7 +710,7 @@ namespace IxviLio
 
             catch (Exception ex)
             {
-                ComUtility.Gateway_Log.WriteLog(LogFile.LogType.Error, "Regedit Error:\r\n" + ex.ToString());
+                ComUtility.Gateway_Log.WriteLog(LogFile.Error, "Regedit Error:\r\n" + ex.ToString());
                 return false;
             }
 
@@ -819,7 +819,7 @@ namespace IxviLio
             }
             catch (Exception ex)
             {
-                ComUtility.Gateway_Log.WriteLog(LogFile.LogType.Error, "Gateway Regedit Key Error:\r\n" + ex.ToString());
+                ComUtility.Gateway_Log.WriteLog(LogFile.Error, "Gateway Regedit Key Error:\r\n" + ex.ToString());
                 return false;
             }
         }
@@ -891,7 +891,7 @@ namespace IxviLio
             }
             catch (Exception ex)
             {
-                ComUtility.Gateway_Log.WriteLog(LogFile.LogType.Error, "Gateway Launch_By_User_Experience_Change  Error:\r\n" + ex.ToString());
+                ComUtility.Gateway_Log.WriteLog(LogFile.Error, "Gateway Launch_By_User_Experience_Change  Error:\r\n" + ex.ToString());
                 return false;
             }
         }
@@ -936,7 +936,7 @@ namespace IxviLio
             }
             catch (Exception ex)
             {
-                ComUtility.Gateway_Log.WriteLog(LogFile.LogType.Error, "Gateway Regedit Key Error:\r\n" + ex.ToString());
+                ComUtility.Gateway_Log.WriteLog(LogFile.Error, "Gateway Regedit Key Error:\r\n" + ex.ToString());
                 return false;
             }
         }
@@ -1015,7 +1015,7 @@ namespace IxviLio
             }
             catch (Exception ex)
             {
-                ComUtility.Gateway_Log.WriteLog(LogFile.LogType.Error, "Gateway Launch_By_User_Experience_Change  Error:\r\n" + ex.ToString());
+                ComUtility.Gateway_Log.WriteLog(LogFile.Error, "Gateway Launch_By_User_Experience_Change  Error:\r\n" + ex.ToString());
                 return false;
             }
         }
@@ -1072,7 +1072,7 @@ namespace IxviLio
             }
             catch (Exception ex)
             {
-                ComUtility.Gateway_Log.WriteLog(LogFile.LogType.Error, "Gateway User_Experience_Exist  Error:\r\n" + ex.ToString());
+                ComUtility.Gateway_Log.WriteLog(LogFile.Error, "Gateway User_Experience_Exist  Error:\r\n" + ex.ToString());
                 return false;
             }
         }
@@ -1100,20 +1100,20 @@ namespace IxviLio
                 {
                     if (ComUtility.GetMD5HashFromFile(ComUtility.Download_Path + fileOut).Equals(Version_Force_MD5))
                     {
-                        ComUtility.Gateway_Log.WriteLog(LogFile.LogType.Notice, "New Version :" + Version_Major_Force.ToString() + "_" + Version_Minor_Force.ToString() + "_" + Version_Revision_Force.ToString() + " Already Exist");
+                        ComUtility.Gateway_Log.WriteLog(LogFile.Info, "New Version :" + Version_Major_Force.ToString() + "_" + Version_Minor_Force.ToString() + "_" + Version_Revision_Force.ToString() + " Already Exist");
                         System_Form_Param.gateway_Version_Update = true;
                         return;
                     }
                     else
                     {
-                        ComUtility.Gateway_Log.WriteLog(LogFile.LogType.Notice, "New Version :" + Version_Major_Force.ToString() + "_" + Version_Minor_Force.ToString() + "_" + Version_Revision_Force.ToString() + " MD5 Error");
+                        ComUtility.Gateway_Log.WriteLog(LogFile.Info, "New Version :" + Version_Major_Force.ToString() + "_" + Version_Minor_Force.ToString() + "_" + Version_Revision_Force.ToString() + " MD5 Error");
                         File.Delete(ComUtility.Download_Path + fileOut);
                     }
                 }
             }
             catch (Exception esx)
             {
-                ComUtility.Gateway_Log.WriteLog(LogFile.LogType.Error, "Gateway Download Error:\r\n" + esx.ToString());
+                ComUtility.Gateway_Log.WriteLog(LogFile.Error, "Gateway Download Error:\r\n" + esx.ToString());
             }
             // Download_Start keeps a second call from launching another aria2 process while one is
             // running. It is cleared only by the Exited handler.
@@ -1121,7 +1121,7 @@ namespace IxviLio
             {
                 try
                 {
-                    ComUtility.Gateway_Log.WriteLog(LogFile.LogType.Notice, "Clear Gateway Old Packet");
+                    ComUtility.Gateway_Log.WriteLog(LogFile.Info, "Clear Gateway Old Packet");
                     DirectoryInfo directoryInfo = new DirectoryInfo(ComUtility.Download_Path);
                     // Removes every earlier installer file before downloading, including one that
                     // failed the MD5 check. A failed delete is logged and the download still goes
@@ -1131,11 +1131,11 @@ namespace IxviLio
                     {
                         item.Delete();
                     }
-                    ComUtility.Gateway_Log.WriteLog(LogFile.LogType.Notice, "Clear Gateway Old Packet Sucess");
+                    ComUtility.Gateway_Log.WriteLog(LogFile.Info, "Clear Gateway Old Packet Sucess");
                 }
                 catch (Exception ex)
                 {
-                    ComUtility.Gateway_Log.WriteLog(LogFile.LogType.Notice, "Clear Gateway Old Packet Failed:\r\n" + ex.ToString());
+                    ComUtility.Gateway_Log.WriteLog(LogFile.Info, "Clear Gateway Old Packet Failed:\r\n" + ex.ToString());
                 }
                 ProcessStartInfo pro_speed = new ProcessStartInfo();
                 pro_speed.FileName = System.AppDomain.CurrentDomain.BaseDirectory + @"\aria2c.exe";
@@ -1158,7 +1158,7 @@ namespace IxviLio
                 // Set only after Start succeeds. If the start throws, the flag stays false and a
                 // later call can try again.
                 Download_Start = true;
-                ComUtility.Gateway_Log.WriteLog(LogFile.LogType.Notice, "Gateway Download Argument:\r\n" + pro_speed.Arguments);
+                ComUtility.Gateway_Log.WriteLog(LogFile.Info, "Gateway Download Argument:\r\n" + pro_speed.Arguments);
             }
         }
 
@@ -1173,7 +1173,7 @@ namespace IxviLio
         /// </summary>
         private static void Process_download_Exited(object sender, EventArgs e)
         {
-            ComUtility.Gateway_Log.WriteLog(LogFile.LogType.Notice, "Gateway Download Exist");
+            ComUtility.Gateway_Log.WriteLog(LogFile.Info, "Gateway Download Exist");
             Download_Start = false;
         }
 

@@ -1,4 +1,3 @@
-using InSteamDriver;
 using PrisaVik;
 using System;
 using System.Windows.Forms;
@@ -42,7 +41,7 @@ namespace IxviLio
                 }
             }
         }
-        public static string KATWalkerCommunity
+        public static string RENRITROWalkerCommunity
         {
             get
             {
@@ -199,7 +198,7 @@ namespace IxviLio
             }
             else
             {
-                if (obj == InSteamDriver.InSteamController.Left)
+                if (obj == InSteamDriver.InSteamController.LeftHand)
                 {
                     temp = "左手";
                 }
@@ -356,7 +355,7 @@ namespace IxviLio
                 }
             }
         }
-        public static string KATWalkerRanks
+        public static string RENRITROWalkerRanks
         {
             get
             {

@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
 
-using KAT_Helper;
+using RENRITRO_Helper;
 
 using Newtonsoft.Json.Linq;
 
@@ -19,19 +19,19 @@ namespace IxviLio
         /// the dashboard to read, and names with "vr2pc" carry changes back. The number given is
         /// the byte size of each map.
         /// </summary>
-        static public KAT_MemoryMap KAT_MemoryMap_GameSetting_PC = new KAT_MemoryMap("1sm_pc2vrGameSetting", 4096);
-        static public KAT_MemoryMap KAT_MemoryMap_GameSetting_VR = new KAT_MemoryMap("2sm_vr2pcGameSetting", 4096);
-        static public KAT_MemoryMap KAT_MemoryMap_ControllerSetting_PC = new KAT_MemoryMap("3sm_pc2vrControllerSetting", 1024);
-        static public KAT_MemoryMap KAT_MemoryMap_ControllerSetting_VR = new KAT_MemoryMap("4sm_vr2pcControllerSetting", 1024);
-        static public KAT_MemoryMap KAT_MemoryMap_LocoStatus_PC = new KAT_MemoryMap("5sm_locoStatus", 1024);
-        static public KAT_MemoryMap KAT_MemoryMap_Calibration_PC = new KAT_MemoryMap("6sm_requireCalibrate", 1024);
-        static public KAT_MemoryMap KAT_MemoryMap_Info_Mutex = new KAT_MemoryMap("7sm_games_info_mutex", 2048);
-        static public KAT_MemoryMap KAT_MemoryMap_Calibration_Button = new KAT_MemoryMap("8sm_PcCalibrate", 1024);
-        static public KAT_MemoryMap KAT_MemoryMap_Mocap_Argument_PC = new KAT_MemoryMap("9sm_pc2vrMocap_Argument", 1024);
-        static public KAT_MemoryMap KAT_MemoryMap_Mocap_Argument_VR = new KAT_MemoryMap("10sm_vr2pcMocap_Argument", 1024);
-        static public KAT_MemoryMap KAT_MemoryMap_HapticSetting_PC = new KAT_MemoryMap("11sm_pc2vrHapticSetting", 1024);
-        static public KAT_MemoryMap KAT_MemoryMap_HapticSetting_VR = new KAT_MemoryMap("12sm_vr2pcHapticSetting", 1024);
-        static public KAT_MemoryMap KAT_MemoryMap_HapticTest_VR = new KAT_MemoryMap("13sm_vr2pcHapticTest", 1024);
+        static public RENRITRO_MemoryMap RENRITRO_MemoryMap_GameSetting_PC = new RENRITRO_MemoryMap("1sm_pc2vrGameSetting", 4096);
+        static public RENRITRO_MemoryMap RENRITRO_MemoryMap_GameSetting_VR = new RENRITRO_MemoryMap("2sm_vr2pcGameSetting", 4096);
+        static public RENRITRO_MemoryMap RENRITRO_MemoryMap_ControllerSetting_PC = new RENRITRO_MemoryMap("3sm_pc2vrControllerSetting", 1024);
+        static public RENRITRO_MemoryMap RENRITRO_MemoryMap_ControllerSetting_VR = new RENRITRO_MemoryMap("4sm_vr2pcControllerSetting", 1024);
+        static public RENRITRO_MemoryMap RENRITRO_MemoryMap_LocoStatus_PC = new RENRITRO_MemoryMap("5sm_locoStatus", 1024);
+        static public RENRITRO_MemoryMap RENRITRO_MemoryMap_Calibration_PC = new RENRITRO_MemoryMap("6sm_requireCalibrate", 1024);
+        static public RENRITRO_MemoryMap RENRITRO_MemoryMap_Info_Mutex = new RENRITRO_MemoryMap("7sm_games_info_mutex", 2048);
+        static public RENRITRO_MemoryMap RENRITRO_MemoryMap_Calibration_Button = new RENRITRO_MemoryMap("8sm_PcCalibrate", 1024);
+        static public RENRITRO_MemoryMap RENRITRO_MemoryMap_Mocap_Argument_PC = new RENRITRO_MemoryMap("9sm_pc2vrMocap_Argument", 1024);
+        static public RENRITRO_MemoryMap RENRITRO_MemoryMap_Mocap_Argument_VR = new RENRITRO_MemoryMap("10sm_vr2pcMocap_Argument", 1024);
+        static public RENRITRO_MemoryMap RENRITRO_MemoryMap_HapticSetting_PC = new RENRITRO_MemoryMap("11sm_pc2vrHapticSetting", 1024);
+        static public RENRITRO_MemoryMap RENRITRO_MemoryMap_HapticSetting_VR = new RENRITRO_MemoryMap("12sm_vr2pcHapticSetting", 1024);
+        static public RENRITRO_MemoryMap RENRITRO_MemoryMap_HapticTest_VR = new RENRITRO_MemoryMap("13sm_vr2pcHapticTest", 1024);
 
         /// <summary>
         /// The layout is sequential and Unicode so the marshalled bytes line up field by field with
@@ -151,7 +151,7 @@ namespace IxviLio
             // The list is only rewritten once the dashboard has set isRead, meaning it consumed
             // the last file, or when no dashboard instance holds the named mutex. Otherwise the
             // method returns false and nothing is written.
-            if (((infoData_communication)KAT_MemoryMap_Info_Mutex.Map_Read(typeof(infoData_communication))).isRead || VR_Dashboard_Exist() == false)
+            if (((infoData_communication)RENRITRO_MemoryMap_Info_Mutex.Map_Read(typeof(infoData_communication))).isRead || VR_Dashboard_Exist() == false)
             {
                 JObject JObject = new JObject(new JProperty("KAT", new JArray()));
                 List<infoData> infoDatas = new List<infoData>();
@@ -229,7 +229,7 @@ namespace IxviLio
                 // closed so the dashboard never reads a partly written list.
                 infoData_communication infoData_Communication = new infoData_communication();
                 infoData_Communication.isRead = false;
-                KAT_MemoryMap_Info_Mutex.Map_Write(KAT_MemoryMap.StructToBytes(infoData_Communication));
+                RENRITRO_MemoryMap_Info_Mutex.Map_Write(RENRITRO_MemoryMap.StructToBytes(infoData_Communication));
 
                 return true;
             }
@@ -300,7 +300,7 @@ namespace IxviLio
 
             infoData_communication infoData_Communication = new infoData_communication();
             infoData_Communication.isRead = false;
-            KAT_MemoryMap_Info_Mutex.Map_Write(KAT_MemoryMap.StructToBytes(infoData_Communication));
+            RENRITRO_MemoryMap_Info_Mutex.Map_Write(RENRITRO_MemoryMap.StructToBytes(infoData_Communication));
         }
 
         public static void VR_Dashboard_Exit()

@@ -9,8 +9,8 @@ namespace IxviLio
 {
     public class VR_Runtime_Interface
     {
-        static KAT_Helper.KAT_MemoryMap KAT_MemoryMap_VR_Data = new KAT_Helper.KAT_MemoryMap("KAT_VR_DATA", 1024);
-        static KAT_Helper.KAT_MemoryMap KAT_MemoryMap_VR_Device_Info = new KAT_Helper.KAT_MemoryMap("KAT_VR_DEVICE_INFO", 2048);
+        static RENRITRO_Helper.RENRITRO_MemoryMap RENRITRO_MemoryMap_VR_Data = new RENRITRO_Helper.RENRITRO_MemoryMap("KAT_VR_DATA", 1024);
+        static RENRITRO_Helper.RENRITRO_MemoryMap RENRITRO_MemoryMap_VR_Device_Info = new RENRITRO_Helper.RENRITRO_MemoryMap("KAT_VR_DEVICE_INFO", 2048);
 
         public struct VR_DATA
         {
@@ -77,7 +77,7 @@ namespace IxviLio
         /// </summary>
         public static void VR_DATA_GET(ref VR_DATA DATA)
         {
-            DATA = (VR_DATA)KAT_MemoryMap_VR_Data.Map_Read(typeof(VR_DATA));
+            DATA = (VR_DATA)RENRITRO_MemoryMap_VR_Data.Map_Read(typeof(VR_DATA));
 
             if (DATA.VR_INIT)
             {
@@ -112,7 +112,7 @@ namespace IxviLio
 
         public static void VR_DEVICE_INFO_GET(ref VR_DEVICE_INFO INFO)
         {
-            INFO = (VR_DEVICE_INFO)KAT_MemoryMap_VR_Device_Info.Map_Read(typeof(VR_DEVICE_INFO));
+            INFO = (VR_DEVICE_INFO)RENRITRO_MemoryMap_VR_Device_Info.Map_Read(typeof(VR_DEVICE_INFO));
         }
     }
 }

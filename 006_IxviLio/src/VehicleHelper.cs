@@ -1,6 +1,5 @@
 using IxviLio.Armband;
-using InSteamDriver;
-using KAT_Helper;
+using RENRITRO_Helper;
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -24,7 +23,7 @@ namespace IxviLio
             bool result = false;
             if (VehicleUSBHelper.walk_c2_Vehicle_connect == true)
             {
-                if (VehicleUSBHelper.objVehicleKATModel.serialNumber != null && VehicleUSBHelper.objVehicleKATModel.serialNumber.Length > 0)
+                if (VehicleUSBHelper.objVehicleRENRITROModel.serialNumber != null && VehicleUSBHelper.objVehicleRENRITROModel.serialNumber.Length > 0)
                 {
                     byte[] temppacket = new byte[32];
                     byte[] receivebuff = new byte[32];
@@ -39,7 +38,7 @@ namespace IxviLio
                     temppacket[5] = 0;
                     temppacket[6] = 3;
 
-                    return KATSDKInterfaceHelper.SendHIDCommand(VehicleUSBHelper.objVehicleKATModel.serialNumber, temppacket, temppacket.Count(), receivebuff, receivebuff.Count());
+                    return KATSDKInterfaceHelper.SendHIDCommand(VehicleUSBHelper.objVehicleRENRITROModel.serialNumber, temppacket, temppacket.Count(), receivebuff, receivebuff.Count());
                 }
             }
             return result;
@@ -53,7 +52,7 @@ namespace IxviLio
             bool result = false;
             if (VehicleUSBHelper.walk_c2_Vehicle_connect == true)
             {
-                if (VehicleUSBHelper.objVehicleKATModel.serialNumber != null && VehicleUSBHelper.objVehicleKATModel.serialNumber.Length > 0)
+                if (VehicleUSBHelper.objVehicleRENRITROModel.serialNumber != null && VehicleUSBHelper.objVehicleRENRITROModel.serialNumber.Length > 0)
                 {
                     byte[] temppacket = new byte[32];
                     byte[] receivebuff = new byte[32];
@@ -65,7 +64,7 @@ namespace IxviLio
                     temppacket[5] = 0;
                     temppacket[6] = 13;
 
-                    return KATSDKInterfaceHelper.SendHIDCommand(VehicleUSBHelper.objVehicleKATModel.serialNumber, temppacket, temppacket.Count(), receivebuff, receivebuff.Count());
+                    return KATSDKInterfaceHelper.SendHIDCommand(VehicleUSBHelper.objVehicleRENRITROModel.serialNumber, temppacket, temppacket.Count(), receivebuff, receivebuff.Count());
                 }
             }
             return result;

@@ -11,9 +11,9 @@ using Newtonsoft.Json;
 using IxviLio.User;
 using Newtonsoft.Json.Linq;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
-using static KATSDKInterfaceHelper;
+using static IxviLio.KATSDKInterfaceHelper;
 using System.IO.Ports;
-using KAT_Helper;
+using RENRITRO_Helper;
 using ICSharpCode.SharpZipLib.Zip;
 using System.Data.SQLite;
 
@@ -169,7 +169,7 @@ namespace IxviLio
 
         public static List<VehicleIsPress> isPressList = new List<VehicleIsPress>();
 
-        public static KATDeviceDesc objVehicleKATModel = new KATDeviceDesc();
+        public static KATDeviceDesc objVehicleRENRITROModel = new KATDeviceDesc();
 
         public static bool walk_c2_Vehicle_connect;
 
@@ -335,7 +335,7 @@ namespace IxviLio
             // pulse starts.
             lock (KATSDKInterfaceHelper.objConfigToVR)
             {
-                if (SystemInfo.c2SensorsStatus == WalkDeviceBean.Error_code.SUCCESS)
+                if (SystemInfo.c2SensorsStatus == SystemInfo.C2SensorsStatus.Connected)
                 {
                     tabTime = System.DateTime.Now;
                     KATSDKInterfaceHelper.VibrateConst(0);
@@ -353,7 +353,7 @@ namespace IxviLio
             // click feels shorter than a long press.
             lock (KATSDKInterfaceHelper.objConfigToVR)
             {
-                if (SystemInfo.c2SensorsStatus == WalkDeviceBean.Error_code.SUCCESS)
+                if (SystemInfo.c2SensorsStatus == SystemInfo.C2SensorsStatus.Connected)
                 {
                     tabTime = System.DateTime.Now;
                     KATSDKInterfaceHelper.VibrateConst(0);
@@ -414,13 +414,13 @@ namespace IxviLio
         /// </summary>
         public bool FindTheHid(int myVendorID = 0xC4F4, int myProductID = 0x8F37)
         {
-            if (ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2_core)
+            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core)
             {
                 myProductID = 0xBF37;
             }
-            else if (ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2_plus_enhanced)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
             {
-                myProductID = VehicleUSBHelper.objVehicleKATModel.pid;
+                myProductID = VehicleUSBHelper.objVehicleRENRITROModel.pid;
             }
 
             Staus = MyDeviceManagement.findHidDevices(ref myVendorID, ref myProductID);
@@ -658,17 +658,17 @@ namespace IxviLio
             {
                 // Each device type gets its own pairing file, so switching devices does not
                 // overwrite another device's paired details.
-                if (ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2)
+                if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2)
                 {
                     return ComUtility.Appdata_Local_Diretory + @"\VehicleInfo.json";
                 }
-                else if (ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2_core)
+                else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core)
                 {
                     return ComUtility.Appdata_Local_Diretory + @"\VehicleInfo_c2Core.json";
                 }
                 else
                 {
-                    return ComUtility.Appdata_Local_Diretory + @"\VehicleInfo_" + ComUtility.KATDevice.ToString() + ".json";
+                    return ComUtility.Appdata_Local_Diretory + @"\VehicleInfo_" + ComUtility.RENRITRODevice.ToString() + ".json";
                 }
             }
         }
@@ -696,7 +696,7 @@ namespace IxviLio
             }
             catch (Exception ex)
             {
-                ComUtility.Gateway_Log?.WriteLog(KAT_Helper.LogFile.LogTxt, "VehicleSnInfoWrite err: " + ex.Message);
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.LogTxt, "VehicleSnInfoWrite err: " + ex.Message);
             }
         }
 
@@ -733,7 +733,7 @@ namespace IxviLio
             }
             catch (JsonException jsonEx)
             {
-                ComUtility.Gateway_Log?.WriteLog(KAT_Helper.LogFile.LogTxt, "VehicleSnInfoRead JSON解析失败: " + jsonEx.Message);
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.LogTxt, "VehicleSnInfoRead JSON解析失败: " + jsonEx.Message);
 
                 VehicleUSBHelper.vehicleDevices = new OtherDelvcesModel();
                 // A corrupt file is overwritten with the new empty model so the next read does not
@@ -742,13 +742,13 @@ namespace IxviLio
             }
             catch (IOException ioEx)
             {
-                ComUtility.Gateway_Log?.WriteLog(KAT_Helper.LogFile.LogTxt, "VehicleSnInfoRead 文件读取失败: " + ioEx.Message);
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.LogTxt, "VehicleSnInfoRead 文件读取失败: " + ioEx.Message);
 
                 VehicleUSBHelper.vehicleDevices = new OtherDelvcesModel();
             }
             catch (Exception ex)
             {
-                ComUtility.Gateway_Log?.WriteLog(KAT_Helper.LogFile.LogTxt, "VehicleSnInfoRead 未知错误: " + ex.Message);
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.LogTxt, "VehicleSnInfoRead 未知错误: " + ex.Message);
 
                 VehicleUSBHelper.vehicleDevices = new OtherDelvcesModel();
             }
@@ -764,7 +764,7 @@ namespace IxviLio
             }
             catch (Exception ex)
             {
-                ComUtility.Gateway_Log?.WriteLog(KAT_Helper.LogFile.LogTxt, "VehicleSnInfoWrite 恢复数据失败: " + ex.Message);
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.LogTxt, "VehicleSnInfoWrite 恢复数据失败: " + ex.Message);
             }
         }
 
@@ -786,7 +786,7 @@ namespace IxviLio
                 dataSend[4] = 0x00;
                 dataSend[5] = 0x00;
                 dataSend[6] = 0x09;
-                var success = KATSDKInterfaceHelper.SendHIDCommand(VehicleUSBHelper.objVehicleKATModel.serialNumber, dataSend, dataSend.Count(), dataReceive, dataReceive.Count());
+                var success = KATSDKInterfaceHelper.SendHIDCommand(VehicleUSBHelper.objVehicleRENRITROModel.serialNumber, dataSend, dataSend.Count(), dataReceive, dataReceive.Count());
                 if (success)
                 {
                     if (dataReceive[5] == 0x0A && KATSDKInterfaceHelper.MacVerify(dataReceive, 0x07))
@@ -803,7 +803,7 @@ namespace IxviLio
                 dataSend[4] = 0x00;
                 dataSend[5] = 0x00;
                 dataSend[6] = 0x0b;
-                success = KATSDKInterfaceHelper.SendHIDCommand(VehicleUSBHelper.objVehicleKATModel.serialNumber, dataSend, dataSend.Count(), dataReceive, dataReceive.Count());
+                success = KATSDKInterfaceHelper.SendHIDCommand(VehicleUSBHelper.objVehicleRENRITROModel.serialNumber, dataSend, dataSend.Count(), dataReceive, dataReceive.Count());
                 if (success)
                 {
                     if (dataReceive[5] == 0x0C && KATSDKInterfaceHelper.MacVerify(dataReceive, 0x07))

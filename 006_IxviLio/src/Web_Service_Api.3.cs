@@ -254,7 +254,7 @@ namespace IxviLio
             {
                 // Only this method and the app-list call log their errors. The others return false
                 // without a trace.
-                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.LogLevel.Error, "Interface_Gateway_FeedbackShare_Post err " + ex.ToString());
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.Error, "Interface_Gateway_FeedbackShare_Post err " + ex.ToString());
                 return false;
             }
         }
@@ -910,7 +910,7 @@ namespace IxviLio
             }
             catch (Exception ex)
             {
-                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.LogLevel.Error, "Interface_Nexus_ApkLists_Get err " + ex.ToString());
+                ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.Error, "Interface_Nexus_ApkLists_Get err " + ex.ToString());
                 return false;
             }
         }

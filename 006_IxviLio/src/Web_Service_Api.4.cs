@@ -14,20 +14,8 @@ namespace IxviLio
     /// <summary>
     /// 本地网关接口
     /// </summary>
-    public class Web_Service_Api
+    public partial class Web_Service_Api
     {
-        #region 端口
-        private static readonly string Web_Interface_url;
-        private static readonly string Web_Interface_User_url;
-        private static readonly string Web_Interface_Game_url;
-        private static readonly string Web_Interface_Level_url;
-        private static readonly string Server_V2_url;
-        #endregion
-
-        #region cookie
-        private static System.Net.CookieContainer cookieContainer;
-        #endregion
-
         #region 请求称号列表 
         /// <summary>
         /// 请求称号列表

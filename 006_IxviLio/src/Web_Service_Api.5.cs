@@ -1,7 +1,5 @@
-using IxviLio.Tools;
-using IxviLio.ViGEm_;
 using IxviLio.User;
-using KAT_Helper;
+using RENRITRO_Helper;
 using PrisaVik;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -464,8 +462,8 @@ namespace IxviLio
 				string s = JsonConvert.SerializeObject(new
 				{
 					deviceSn = System_Info.Serial_Number_Receiver,
-					devicelType = (int)ComUtility.KATDevice,
-					activateDeviceName = ComUtility.GetDeviceName(ComUtility.KATDevice),
+					devicelType = (int)ComUtility.RENRITRODevice,
+					activateDeviceName = ComUtility.GetDeviceName(ComUtility.RENRITRODevice),
 					leftShoeDeviceSn = System_Info.Serial_Number_Left,
 					rightShoeDeviceSn = System_Info.Serial_Number_Right,
 					receiverDeviceSn = System_Info.Serial_Number_Waist,

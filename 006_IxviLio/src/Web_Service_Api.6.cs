@@ -1,4 +1,4 @@
-using KAT_Helper;
+using RENRITRO_Helper;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
@@ -218,7 +218,7 @@ namespace IxviLio
                     new
                     {
                         userId = User.UserManager.userInfo.userId,
-                        deviceType = (int)ComUtility.KATDevice,
+                        deviceType = (int)ComUtility.RENRITRODevice,
                         sn = sn,
                         deviceId = ComUtility.MD5Encrypt(SystemInfo.GetDeviceId()),
                         timeZone = DateTime.Now.ToString("zzz", CultureInfo.InvariantCulture)
@@ -257,7 +257,7 @@ namespace IxviLio
                             {
                                 // The match needs both the receiver serial and the current device
                                 // type. The same serial under another type gets its own entry.
-                                User.DevicesActivation item = User.UserManager.devicesActivation.Find(a => (a.SN == System_Info.Serial_Number_Receiver && a.kATDeviceType == ComUtility.KATDevice));
+                                User.DevicesActivation item = User.UserManager.devicesActivation.Find(a => (a.SN == System_Info.Serial_Number_Receiver && a.kATDeviceType == ComUtility.RENRITRODevice));
                                 // No existing match: append a new record. A match: only its
                                 // activation date is updated, so the list never holds two entries
                                 // for the same serial and type.
@@ -267,7 +267,7 @@ namespace IxviLio
                                     {
                                         SN = System_Info.Serial_Number_Receiver,
                                         activationDate = Convert.ToDateTime(all["data"]["deviceActivationInfo"]["activatedTime"].ToString()),
-                                        kATDeviceType = ComUtility.KATDevice
+                                        kATDeviceType = ComUtility.RENRITRODevice
                                     });
                                 }
                                 else
@@ -414,16 +414,16 @@ namespace IxviLio
                                 User.UserManager.devicesActivation = new List<User.DevicesActivation>();
                             }
                             // Armband records are keyed by the armband receiver serial and the
-                            // fixed Armband type, not by ComUtility.KATDevice as in
+                            // fixed Armband type, not by ComUtility.RENRITRODevice as in
                             // Interface_Gateway_V2_Activation_Post.
-                            User.DevicesActivation item = User.UserManager.devicesActivation.Find(a => ( a.SN == ArmbandUSBHelper.armbandDevices.ReceiverSN && a.kATDeviceType == ComUtility.KATDeviceType.Armband));
+                            User.DevicesActivation item = User.UserManager.devicesActivation.Find(a => ( a.SN == ArmbandUSBHelper.armbandDevices.ReceiverSN && a.kATDeviceType == ComUtility.RENRITRODeviceType.Armband));
                             if (item == null)
                             {
                                 User.UserManager.devicesActivation.Add(new User.DevicesActivation()
                                 {
                                     SN = ArmbandUSBHelper.armbandDevices.ReceiverSN,
                                     activationDate = Convert.ToDateTime(all["data"]["createdAt"].ToString()),
-                                    kATDeviceType = ComUtility.KATDeviceType.Armband,
+                                    kATDeviceType = ComUtility.RENRITRODeviceType.Armband,
                                 });
                             }
                             else

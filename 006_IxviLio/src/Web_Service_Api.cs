@@ -8,7 +8,7 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using System.Threading;
-using KAT_Helper;
+using RENRITRO_Helper;
 using PrisaVik;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -49,7 +49,7 @@ public partial class Web_Service_Api
             streamReader.Close();
             if (int.Parse(jObject["code"].ToString()) == 20000)
             {
-                FileStream stream = new FileStream(ComUtility.KAT_Game_File_Path, FileMode.Create, FileAccess.Write);
+                FileStream stream = new FileStream(ComUtility.RENRITRO_Game_File_Path, FileMode.Create, FileAccess.Write);
                 System.IO.StreamWriter streamWriter = new System.IO.StreamWriter(stream, Encoding.UTF8);
                 JObject jObject2 = new JObject(new JProperty("KAT", (JArray)jObject["data"]));
                 streamWriter.Write(jObject2.ToString());
@@ -89,7 +89,7 @@ public partial class Web_Service_Api
             streamReader.Close();
             if (int.Parse(jObject["code"].ToString()) == 200)
             {
-                FileStream stream = new FileStream(ComUtility.KAT_Xinput_Game_File_Path, FileMode.Create,
+                FileStream stream = new FileStream(ComUtility.RENRITRO_Xinput_Game_File_Path, FileMode.Create,
                     FileAccess.Write);
                 System.IO.StreamWriter streamWriter = new System.IO.StreamWriter(stream, Encoding.UTF8);
                 JObject jObject2 = new JObject(new JProperty("Mode1", jObject["Mode1"]),

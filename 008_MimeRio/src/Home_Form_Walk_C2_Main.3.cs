@@ -1,7 +1,7 @@
 using RenlaVo;
 using IxviLio;
 using MeldaFen;
-using KAT_Helper;
+using RENRITRO_Helper;
 using PrisaVik;
 using PrisaVik.ATCModel;
 using MimeRio.Demo_Models_Draw;

@@ -1,6 +1,6 @@
 using IxviLio;
 using RenlaVo;
-using KAT_Helper;
+using RENRITRO_Helper;
 using System;
 using System.Drawing;
 using System.Globalization;
@@ -251,7 +251,7 @@ namespace MimeRio
 
                 // A shared memory value of "1" asks this window to come to the front. It is
                 // written back to "0" afterward, so each request brings the window up only once.
-                if (Encoding.UTF8.GetString(ComUtility.KAT_MemoryMap_Control.Map_Read()).TrimEnd('\0').Equals("1"))
+                if (Encoding.UTF8.GetString(ComUtility.RENRITRO_MemoryMap_Control.Map_Read()).TrimEnd('\0').Equals("1"))
                 {
                     if (WindowState == FormWindowState.Minimized)
                     {
@@ -272,7 +272,7 @@ namespace MimeRio
                     }
 
                     ///將旗標設為0，不要跳上來
-                    ComUtility.KAT_MemoryMap_Control.Map_Write("0");
+                    ComUtility.RENRITRO_MemoryMap_Control.Map_Write("0");
                 }
 
 

@@ -1,6 +1,6 @@
 using IxviLio;
 using static IxviLio.KATSDKInterfaceHelper;
-using KAT_Helper;
+using RENRITRO_Helper;
 using PrisaVik;
 using System;
 using System.Collections.Generic;
@@ -41,7 +41,7 @@ namespace MimeRio
 						// number. After that its reference is non-null and this block is skipped.
 						if (serialNumber != null && serialNumber.Length > 0 && (object)KATSDKInterfaceHelper.KAT_DEVICE_CONNECTION == null)
 						{
-							KATSDKInterfaceHelper.KAT_DEVICE_CONNECTION = new KAT_MemoryMap("KAT_DEVICE_CONNECTION_" + KATSDKInterfaceHelper.objPrisaVik.serialNumber, 1024u);
+							KATSDKInterfaceHelper.KAT_DEVICE_CONNECTION = new RENRITRO_MemoryMap("KAT_DEVICE_CONNECTION_" + KATSDKInterfaceHelper.objPrisaVik.serialNumber, 1024u);
 							KATSDKInterfaceHelper.SetAsPrimeTreadMill(KATSDKInterfaceHelper.objPrisaVik.serialNumber);
 						}
 						if ((object)KATSDKInterfaceHelper.KAT_DEVICE_CONNECTION != null)

@@ -1,6 +1,6 @@
 using IxviLio;
 using RenlaVo;
-using KAT_Helper;
+using RENRITRO_Helper;
 using PrisaVik;
 using System;
 using System.Collections.Generic;
@@ -1025,10 +1025,10 @@ namespace ObraRo
                         {
                             if (KATSDKInterfaceHelper.serialNumber?.Length > 0)
                             {
-                                KATSDKInterfaceHelper.inputCalibration = new KATSharedMemory<KATInputCalibration>($"KAT_CALIBRATIONDATA_{KATSDKInterfaceHelper.serialNumber}");
-                                KATSDKInterfaceHelper.KAT_DRIVER_CONFIG_SN = new KATSharedMemory<KAT_DRIVER_CONFIG_Model>($"KAT_DRIVER_CONFIG_{KATSDKInterfaceHelper.serialNumber}");
-                                KATSDKInterfaceHelper.KATGameConfig_State = new KATSharedMemory<KATGameConfigExpansion>($"KAT_Game_Config_Expansion_{KATSDKInterfaceHelper.objPrisaVik.serialNumber}");
-                                KATSDKInterfaceHelper.KATGameGlobalConfig_State = new KATSharedMemory<KATGameGlobalConfig>($"KAT_Game_Global_Config_{KATSDKInterfaceHelper.objPrisaVik.serialNumber}");
+                                KATSDKInterfaceHelper.inputCalibration = new RENRITROSharedMemory<KATInputCalibration>($"KAT_CALIBRATIONDATA_{KATSDKInterfaceHelper.serialNumber}");
+                                KATSDKInterfaceHelper.KAT_DRIVER_CONFIG_SN = new RENRITROSharedMemory<KAT_DRIVER_CONFIG_Model>($"KAT_DRIVER_CONFIG_{KATSDKInterfaceHelper.serialNumber}");
+                                KATSDKInterfaceHelper.KATGameConfig_State = new RENRITROSharedMemory<KATGameConfigExpansion>($"KAT_Game_Config_Expansion_{KATSDKInterfaceHelper.objPrisaVik.serialNumber}");
+                                KATSDKInterfaceHelper.KATGameGlobalConfig_State = new RENRITROSharedMemory<KATGameGlobalConfig>($"KAT_Game_Global_Config_{KATSDKInterfaceHelper.objPrisaVik.serialNumber}");
 
 
                                 KATSDKInterfaceHelper.DRIVER_CONFIG_To_VR();
@@ -1387,7 +1387,7 @@ namespace ObraRo
 
                 KATSDKInterfaceHelper.INPUT_CONFIG_To_VR();
                 KATSDKInterfaceHelper.KATConfigurationFileInfo_ToVR();
-                KATSDKInterfaceHelper.KAT_VIBATE_SDK = new KAT_Helper.KAT_MemoryMap($"KAT_VIBATE_SDK_CONFIG_{KATSDKInterfaceHelper.serialNumber}", 1024);
+                KATSDKInterfaceHelper.KAT_VIBATE_SDK = new RENRITRO_Helper.RENRITRO_MemoryMap($"KAT_VIBATE_SDK_CONFIG_{KATSDKInterfaceHelper.serialNumber}", 1024);
                 KATSDKInterfaceHelper.Minis_Haptic_To_VR();
 
                 KATSDKInterfaceHelper.SetAsPrimeTreadMill(KATSDKInterfaceHelper.serialNumber);  //需要步态 监控必须写入 这个SN，不然会导致其他设备 影响调用

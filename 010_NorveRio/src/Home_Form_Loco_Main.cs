@@ -7,7 +7,7 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using KAT_Helper;
+using RENRITRO_Helper;
 using System.Linq;
 using IxviLio;
 using Newtonsoft.Json.Linq;
@@ -366,7 +366,7 @@ namespace NorveRio
             #endregion
 
             // A zero is written to the PC calibration map on every tick, whatever happened above.
-            VR_Dashboard.KAT_MemoryMap_Calibration_PC.Map_Write(BitConverter.GetBytes(0));
+            VR_Dashboard.RENRITRO_MemoryMap_Calibration_PC.Map_Write(BitConverter.GetBytes(0));
 
             #region 设备状态数据
 
@@ -440,11 +440,11 @@ namespace NorveRio
             }
             // The struct is serialised into the shared map on every tick. Its layout has to match
             // what the dashboard reads.
-            VR_Dashboard.KAT_MemoryMap_LocoStatus_PC.Map_Write(KAT_MemoryMap.StructToBytes(objLocoStatus, 0));
+            VR_Dashboard.RENRITRO_MemoryMap_LocoStatus_PC.Map_Write(RENRITRO_MemoryMap.StructToBytes(objLocoStatus, 0));
             #endregion
 
             #region VR_Setting Synchronise
-            VR_Dashboard.GameSetting objGameSetting = (VR_Dashboard.GameSetting)VR_Dashboard.KAT_MemoryMap_GameSetting_VR.Map_Read(typeof(VR_Dashboard.GameSetting));
+            VR_Dashboard.GameSetting objGameSetting = (VR_Dashboard.GameSetting)VR_Dashboard.RENRITRO_MemoryMap_GameSetting_VR.Map_Read(typeof(VR_Dashboard.GameSetting));
             // isRead works as a handshake. The dashboard writes 0 when it has new settings, and
             // this side writes the struct back with 1 once applied. Without the write-back, the
             // same change would be applied again on every 100 ms tick.
@@ -842,14 +842,14 @@ namespace NorveRio
                 // The struct is written back only after the mode has been applied, so the
                 // dashboard sees isRead = 1 only when the change is done.
                 objGameSetting.isRead = 1;
-                VR_Dashboard.KAT_MemoryMap_GameSetting_VR.Map_Write(KAT_MemoryMap.StructToBytes(objGameSetting, 0));
+                VR_Dashboard.RENRITRO_MemoryMap_GameSetting_VR.Map_Write(RENRITRO_MemoryMap.StructToBytes(objGameSetting, 0));
             }
 
             #endregion
 
             #region Mocap Argument
             VR_Dashboard.Mocap_Argument objMocap_Argument = new VR_Dashboard.Mocap_Argument();
-            objMocap_Argument = (VR_Dashboard.Mocap_Argument)VR_Dashboard.KAT_MemoryMap_Mocap_Argument_VR.Map_Read(typeof(VR_Dashboard.Mocap_Argument));
+            objMocap_Argument = (VR_Dashboard.Mocap_Argument)VR_Dashboard.RENRITRO_MemoryMap_Mocap_Argument_VR.Map_Read(typeof(VR_Dashboard.Mocap_Argument));
             // The mocap arguments use the same isRead handshake. Values are copied in once, and
             // the struct is written back with isRead = 1.
             if (objMocap_Argument.isRead == 0)
@@ -861,7 +861,7 @@ namespace NorveRio
                 MocapDriver.mocap_Config.C = objMocap_Argument.Mocap_C;
                 MocapDriver.mocap_Config.D = objMocap_Argument.Mocap_D;
                 objMocap_Argument.isRead = 1;
-                VR_Dashboard.KAT_MemoryMap_Mocap_Argument_VR.Map_Write(KAT_MemoryMap.StructToBytes(objMocap_Argument, 0));
+                VR_Dashboard.RENRITRO_MemoryMap_Mocap_Argument_VR.Map_Write(RENRITRO_MemoryMap.StructToBytes(objMocap_Argument, 0));
             }
             #endregion
 
@@ -1046,7 +1046,7 @@ namespace NorveRio
             #region Form Control
             // Another process can ask for this window to be shown by writing "1" into the control
             // map. "0" is written back afterward so the request is handled only once.
-            if (Encoding.UTF8.GetString(ComUtility.KAT_MemoryMap_Control.Map_Read()).TrimEnd('\0').Equals("1"))
+            if (Encoding.UTF8.GetString(ComUtility.RENRITRO_MemoryMap_Control.Map_Read()).TrimEnd('\0').Equals("1"))
             {
                 if (this.WindowState == FormWindowState.Minimized)
                 {
@@ -1065,7 +1065,7 @@ namespace NorveRio
                     TopMost = true;
                     TopMost = false;
                 }
-                ComUtility.KAT_MemoryMap_Control.Map_Write("0");
+                ComUtility.RENRITRO_MemoryMap_Control.Map_Write("0");
             }
             #endregion
             #region Firmware Update Ready Check

@@ -1,5 +1,4 @@
 using IxviLio.User;
-using IxviLio.VRControllerConfigLibrary.Control;
 using RENRITRO_Helper;
 using PrisaVik;
 using Newtonsoft.Json;

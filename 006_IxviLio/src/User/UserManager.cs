@@ -1,7 +1,4 @@
-using IxviLio.ButtonModel;
-using IxviLio.LogFile;
-using IxviLio.Reset;
-using KAT_Helper;
+using RENRITRO_Helper;
 using PrisaVik;
 using Newtonsoft.Json;
 using System;
@@ -93,7 +90,7 @@ namespace IxviLio.User
             {
                 Console.WriteLine("CountryWrite= ex" + ex.Message);
 
-                ComUtility.Gateway_Log?.WriteLog(LogFile.EnuLogFile.ERRORRECORD, "CountryWrite err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(LogFile.Error, "CountryWrite err " + ex.Message.ToString());
             }
         }
 
@@ -133,7 +130,7 @@ namespace IxviLio.User
                 CountryListModel = new List<CountryModel>();
                 Console.WriteLine("SittingRead= ex" + ex.Message);
 
-                ComUtility.Gateway_Log?.WriteLog(LogFile.EnuLogFile.ERRORRECORD, "SittingRead err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(LogFile.Error, "SittingRead err " + ex.Message.ToString());
             }
         }
 
@@ -167,7 +164,7 @@ namespace IxviLio.User
             catch (Exception ex)
             {
                 Console.WriteLine("ShoeSizeListWrite= ex" + ex.Message);
-                ComUtility.Gateway_Log?.WriteLog(LogFile.EnuLogFile.ERRORRECORD, "ShoeSizeListWrite err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(LogFile.Error, "ShoeSizeListWrite err " + ex.Message.ToString());
             }
         }
 
@@ -202,7 +199,7 @@ namespace IxviLio.User
             {
                 ShoeSizeModelList = new List<ShoeSizeModel>();
                 Console.WriteLine("ShoeSizeListRead= ex" + ex.Message);
-                ComUtility.Gateway_Log?.WriteLog(LogFile.EnuLogFile.ERRORRECORD, "ShoeSizeListRead err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(LogFile.Error, "ShoeSizeListRead err " + ex.Message.ToString());
             }
         }
 
@@ -434,7 +431,7 @@ namespace IxviLio.User
             catch (Exception ex)
             {
                 Console.WriteLine("RankingBoardInfoWrite= ex" + ex.Message);
-                ComUtility.Gateway_Log?.WriteLog(LogFile.EnuLogFile.ERRORRECORD, "RankingBoardInfoWrite err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(LogFile.Error, "RankingBoardInfoWrite err " + ex.Message.ToString());
             }
         }
 
@@ -477,7 +474,7 @@ namespace IxviLio.User
                 rankingBoardDefault(type);
                 Console.WriteLine("RankingBoardInfoRead= ex" + ex.Message);
 
-                ComUtility.Gateway_Log?.WriteLog(LogFile.EnuLogFile.ERRORRECORD, "RankingBoardInfoRead err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(LogFile.Error, "RankingBoardInfoRead err " + ex.Message.ToString());
             }
         }
 
@@ -536,7 +533,7 @@ namespace IxviLio.User
             catch (Exception ex)
             {
                 Console.WriteLine("FitnessRankingBordInfoWrite= ex" + ex.Message);
-                ComUtility.Gateway_Log?.WriteLog(LogFile.EnuLogFile.ERRORRECORD, "FitnessRankingBordInfoWrite err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(LogFile.Error, "FitnessRankingBordInfoWrite err " + ex.Message.ToString());
             }
         }
 
@@ -587,7 +584,7 @@ namespace IxviLio.User
                 FitnessRankingBordModelDefault(type);
                 Console.WriteLine("FitnessRankingBordInfoRead= ex" + ex.Message);
 
-                ComUtility.Gateway_Log?.WriteLog(LogFile.EnuLogFile.ERRORRECORD, "FitnessRankingBordInfoRead err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(LogFile.Error, "FitnessRankingBordInfoRead err " + ex.Message.ToString());
             }
         }
 
@@ -620,7 +617,7 @@ namespace IxviLio.User
             }
             catch (Exception ex)
             {
-                ComUtility.Gateway_Log?.WriteLog(LogFile.EnuLogFile.ERRORRECORD, "UserStatistics_Convert Error: " + ex.ToString());
+                ComUtility.Gateway_Log?.WriteLog(LogFile.Error, "UserStatistics_Convert Error: " + ex.ToString());
             }
         }
 
@@ -652,7 +649,7 @@ namespace IxviLio.User
             catch (Exception ex)
             {
                 Console.WriteLine("DevicesActivationWrite= ex" + ex.Message);
-                ComUtility.Gateway_Log?.WriteLog(LogFile.EnuLogFile.ERRORRECORD, "DevicesActivationWrite err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(LogFile.Error, "DevicesActivationWrite err " + ex.Message.ToString());
             }
         }
 
@@ -688,7 +685,7 @@ namespace IxviLio.User
                 devicesActivation = new List<DevicesActivation>();
                 Console.WriteLine("DevicesActivationRead= ex" + ex.Message);
 
-                ComUtility.Gateway_Log?.WriteLog(LogFile.EnuLogFile.ERRORRECORD, "DevicesActivationRead err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(LogFile.Error, "DevicesActivationRead err " + ex.Message.ToString());
             }
         }
 
@@ -697,7 +694,7 @@ namespace IxviLio.User
         /// as MM/dd/yyyy with invariant culture, for example 03/07/2024. If nothing matches, it
         /// returns an empty string.
         /// </summary>
-        public static string GetActivationDate(string sn, ComUtility.KATDeviceType type)
+        public static string GetActivationDate(string sn, ComUtility.RENRITRODeviceType type)
         {
             string result = string.Empty;
             if (devicesActivation!=null && devicesActivation.Count>0)
@@ -740,7 +737,7 @@ namespace IxviLio.User
             catch (Exception ex)
             {
                 Console.WriteLine("AvatarWrite= ex" + ex.Message);
-                ComUtility.Gateway_Log?.WriteLog(LogFile.EnuLogFile.ERRORRECORD, "AvatarWrite err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(LogFile.Error, "AvatarWrite err " + ex.Message.ToString());
             }
         }
 
@@ -778,7 +775,7 @@ namespace IxviLio.User
             {
                 AvatarList = new List<AvatarModel>();
                 Console.WriteLine("AvatarRead= ex" + ex.Message);
-                ComUtility.Gateway_Log?.WriteLog(LogFile.EnuLogFile.ERRORRECORD, "AvatarRead err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(LogFile.Error, "AvatarRead err " + ex.Message.ToString());
             }
         }
         #endregion
@@ -1111,7 +1108,7 @@ namespace IxviLio.User
             catch (Exception ex)
             {
                 Console.WriteLine("MedalWrite= ex" + ex.Message);
-                ComUtility.Gateway_Log?.WriteLog(LogFile.EnuLogFile.ERRORRECORD, "MedalWrite err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(LogFile.Error, "MedalWrite err " + ex.Message.ToString());
             }
         }
 
@@ -1146,7 +1143,7 @@ namespace IxviLio.User
             {
                 medalList = new List<MedalModel>();
                 Console.WriteLine("MedalRead= ex" + ex.Message);
-                ComUtility.Gateway_Log?.WriteLog(LogFile.EnuLogFile.ERRORRECORD, "MedalRead err " + ex.Message.ToString());
+                ComUtility.Gateway_Log?.WriteLog(LogFile.Error, "MedalRead err " + ex.Message.ToString());
             }
         }
 

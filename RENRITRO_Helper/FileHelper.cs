@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 
-namespace Gateway_Launch
+namespace RENRITRO_Helper
 {
     /// <summary>
     /// Recursive tree copy that overwrites existing files in the target.
