@@ -18,7 +18,7 @@ namespace Gateway_Service
         /// <summary>
         /// An update package here is named Major_Minor_Revision.zip.
         /// </summary>
-        public static string Update_Path = App_Directory + @"\Update\";
+        static string Update_Path = App_Directory + @"\Update\";
         static string Launch_Path = Path.Combine(App_Directory, "KAT Gateway Launch.exe");
 
         bool Launch_By_Boot = true;
@@ -59,7 +59,7 @@ namespace Gateway_Service
         /// Unpacks each package newer than the version in the registry and copies it over the
         /// program folder, then writes its version and MD5 to the registry.
         /// </summary>
-        public static void Update_Check()
+        static void Update_Check()
         {
             int Major = 0, Minor = 0, Revision = 0;
             string Md5 = string.Empty;
