@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using IxviLio;
 using System.Linq;
 using GenericHid;
-using KATDeviceHelperV2;
 
 namespace MimeRio
 {

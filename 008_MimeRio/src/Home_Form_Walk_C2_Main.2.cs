@@ -9,8 +9,6 @@ using System.Reflection;
 using Newtonsoft.Json.Linq;
 using MeldaFen;
 using MimeRio;
-using IxviLio.Languages;
-using IxviLio.Model;
 using System.Media;
 using PrisaVik;
 using System.Net.Http;
@@ -22,8 +20,6 @@ using static IxviLio.ComUtility;
 using Newtonsoft.Json;
 using static IxviLio.SteamApi;
 using static IxviLio.Games;
-using MeldaFen.Common;
-using MeldaFen.View;
 
 namespace MimeRio
 {

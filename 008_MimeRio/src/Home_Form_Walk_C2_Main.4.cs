@@ -8,7 +8,6 @@ using System.Linq;
 using System.Threading;
 using System.Text;
 using System.Windows.Forms;
-using IxviLio.PrisaVik;
 using static IxviLio.MotionDriver;
 using static IxviLio.System_Info;
 namespace MimeRio

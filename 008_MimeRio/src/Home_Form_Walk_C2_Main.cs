@@ -1,5 +1,4 @@
 using IxviLio;
-using IxviLio.InSteamDriver;
 using IxviLio.User;
 using MeldaFen;
 using PrisaVik;
