@@ -1,6 +1,4 @@
-using RENRITRO_Gateway_ActiveX;
 using RenlaVo;
-using RENRITRO_Gateway_Mouse_Map;
 using RENRITRO_Helper;
 using PrisaVik;
 using Newtonsoft.Json;

@@ -1,6 +1,3 @@
-using RenlaVo.Constants;
-using PrisaVik.Constants;
-using RENRITRO_LocoS_Dx;
 using PrisaVik;
 using System;
 using System.Diagnostics;
@@ -8,8 +5,6 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using static RenlaVo.Constants.Constants;
-using static RENRITRO_LocoS_Dx.Do;
 namespace Gateway
 {
     public partial class Controller_Option_Form_Walk_C : Form

@@ -10,7 +10,6 @@ using System.IO;
 using System.Net;
 using System.Text;
 using System.Windows.Forms;
-using static RenlaVo.Config_Button;
 
 namespace Gateway
 {

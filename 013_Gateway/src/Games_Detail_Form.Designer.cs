@@ -46,7 +46,7 @@ namespace Gateway
             this.label6 = new System.Windows.Forms.Label();
             this.pictureBox_Game = new System.Windows.Forms.PictureBox();
             this.panel_GameDescription_masking = new System.Windows.Forms.Panel();
-            this.panel_Recommend_GameDescription = new RenlaVo.RENRITRO_TransTextBox();
+            this.panel_Recommend_GameDescription = new RENRITRO_TransTextBox();
             this.pictureBox2 = new System.Windows.Forms.PictureBox();
             this.pictureBox_Game_Detail1 = new System.Windows.Forms.PictureBox();
             this.pictureBox_Game_Detail2 = new System.Windows.Forms.PictureBox();
@@ -57,7 +57,7 @@ namespace Gateway
             this.renriTro_Gateway_Button1 = new RENRITRO_Gateway_Button(this.components);
             this.Button_Yes = new RENRITRO_Gateway_Button(this.components);
             this.label_Yes = new System.Windows.Forms.Label();
-            this.Game_List_VScroll = new RenlaVo.RENRITRO_VScroll();
+            this.Game_List_VScroll = new RENRITRO_VScroll();
             this.panel_game_List_masking = new System.Windows.Forms.Panel();
             this.panel_Recommend_Games_List = new System.Windows.Forms.Panel();
             this.panel1 = new System.Windows.Forms.Panel();
@@ -65,7 +65,7 @@ namespace Gateway
             this.panel_Top = new System.Windows.Forms.Panel();
             this.label_Title = new System.Windows.Forms.Label();
             this.Button_Close = new System.Windows.Forms.Panel();
-            this.GameDescription_VScroll = new RenlaVo.RENRITRO_VScroll();
+            this.GameDescription_VScroll = new RENRITRO_VScroll();
             this.panel_Content1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox_Left)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox_Right)).BeginInit();
@@ -456,7 +456,7 @@ namespace Gateway
 		private RENRITRO_Gateway_Button renriTro_Gateway_Button1;
 		private RENRITRO_Gateway_Button Button_Yes;
 		private System.Windows.Forms.Label label_Yes;
-		private RenlaVo.RENRITRO_VScroll Game_List_VScroll;
+		private RENRITRO_VScroll Game_List_VScroll;
 		private System.Windows.Forms.Panel panel_game_List_masking;
 		private System.Windows.Forms.Panel panel1;
 		private System.Windows.Forms.PictureBox pictureBox_Right;
@@ -467,7 +467,7 @@ namespace Gateway
 		private System.Windows.Forms.Panel Button_Close;
 		private System.Windows.Forms.Panel panel_GameDescription_masking;
 		private System.Windows.Forms.Panel panel_Recommend_Games_List;
-		private RenlaVo.RENRITRO_TransTextBox panel_Recommend_GameDescription;
-		private RenlaVo.RENRITRO_VScroll GameDescription_VScroll;
+		private RENRITRO_TransTextBox panel_Recommend_GameDescription;
+		private RENRITRO_VScroll GameDescription_VScroll;
 	}
 }

@@ -1,6 +1,4 @@
 using IxviLio;
-using IxviLio.Http;
-using IxviLio.SteamTest;
 using IxviLio.User;
 using MeldaFen;
 using RenlaVo;

@@ -837,7 +837,7 @@ namespace Gateway
                     ((Form)c).Close();
                }
             }
-            Form_Bottom_New form_Walk_C_Bottom = new Form_Bottom_New(renriTroDeviceType);
+            Form_Bottom_Home_New form_Walk_C_Bottom = new Form_Bottom_Home_New(renriTroDeviceType);
             // A form must have TopLevel off before it can be parented inside a panel.
             form_Walk_C_Bottom.TopLevel = false;
             form_Walk_C_Bottom.FormBorderStyle = FormBorderStyle.None;

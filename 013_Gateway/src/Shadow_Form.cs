@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using IxviLio;
-using IxviLio.InSteamDriver;
-using IxviLio.Messages;
+using static IxviLio.InSteamDriver;
+using static IxviLio.Messages;
 using RenlaVo;
 using MeldaFen;
 using Gateway.Gateway_Forms;
@@ -268,7 +268,7 @@ namespace Gateway
             {
                 // The prompt text and button labels are fixed here. Title_Name and Content are not
                 // used for this popup.
-                this.DialogResult = new Message_Tips_Form_DoubleButton("Are you sure you want to delete this message ?", "No", "Yes", FormStartPosition.CenterParent).ShowDialog();
+                this.DialogResult = new Tips_Form_DoubleButton_Delete_Game("Are you sure you want to delete this message ?", "No", "Yes", FormStartPosition.CenterParent).ShowDialog();
                 Close();
             }
             else if (FormClass == PopupWindow.Notification_Detail_Form)

@@ -952,7 +952,7 @@ namespace Gateway
                     ((Form)c).Close();
                 }
             }
-            Form win_game = new Form_Bottom_New(devicetype) { TopLevel = false, FormBorderStyle = FormBorderStyle.None, Parent = panel_Bottom, Dock = DockStyle.Fill };
+            Form win_game = new Form_Bottom_Home_New(devicetype) { TopLevel = false, FormBorderStyle = FormBorderStyle.None, Parent = panel_Bottom, Dock = DockStyle.Fill };
             win_game.Show();
         }
         /// <summary>

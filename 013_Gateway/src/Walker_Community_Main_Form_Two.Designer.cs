@@ -1,6 +1,6 @@
 namespace Gateway
 {
-    partial class Walker_Community_Main_Form_Two
+    partial class Walker_Community_Main_Form
     {
         /// <summary>
         /// 設計工具所需的變數。

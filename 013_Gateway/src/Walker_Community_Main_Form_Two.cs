@@ -12,7 +12,7 @@ using System.Windows.Forms;
 
 namespace Gateway
 {
-    public partial class Walker_Community_Main_Form_Two : Form
+    public partial class Walker_Community_Main_Form : Form
     {
         private Form parent_home;
         private Point mouseOffset;
@@ -29,7 +29,7 @@ namespace Gateway
         private bool message_not_read = false;
         private UserStatisticsModel userStatisticsModel = new UserStatisticsModel();
         private int heartRate_last = -1;
-        public Walker_Community_Main_Form_Two(Form home, int page = 1)
+        public Walker_Community_Main_Form(Form home, int page = 1)
         {
             InitializeComponent();
             SystemInfo.lastForm = SystemInfo.LastForm.userPlatform;

@@ -3,7 +3,7 @@ using System.Linq;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using IxviLio.InSteamDriver;
+using static IxviLio.InSteamDriver;
 using IxviLio;
 
 namespace Gateway.Gateway_Forms

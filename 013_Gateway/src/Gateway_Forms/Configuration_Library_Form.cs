@@ -2228,7 +2228,7 @@ namespace Gateway.Gateway_Forms
                 if (item is Form) ((Form)item).Close();
             }
             #endregion
-            Form_Bottom_New form = new Form_Bottom_New(renriTroDeviceType)
+            Form_Bottom_Home_New form = new Form_Bottom_Home_New(renriTroDeviceType)
             {
                 TopLevel = false,
                 FormBorderStyle = FormBorderStyle.None,
