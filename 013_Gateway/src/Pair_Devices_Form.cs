@@ -163,7 +163,7 @@ namespace Gateway
                     new NorveRio.Adaptation_Form_Adapter().ShowDialog();
                     break;
                 case ComUtility.RENRITRODeviceType.LOCO_S:
-                    new RENRITRO_LocoS_Dx.S_Adaptation_Form_Adapter().ShowDialog();
+                    new RENRITRO_Helper.PluginHelper().LoadPlugInForm(this, "RENRITRO_LocoS_Dx.S_Adaptation_Form_Adapter,RENRITRO_LocoS_Dx.dll", RENRITRO_Helper.ParameterType.CreateNull);
                     break;
                 case ComUtility.RENRITRODeviceType.WALK_C:
                     new ZalmeTro.Adaptation_Form_Walk_C().ShowDialog();

@@ -284,7 +284,7 @@ namespace Gateway
                 timer1.Enabled = false;
 
                 this.Focus();
-                Gateway_Forms.User.User_Info_Form frm = new Gateway_Forms.User.User_Info_Form(UserManager.userInfo.email, UserManager.userInfo.password, AuthAction.EDIT_AUTH);
+                Gateway_Forms.User.User_Info_Form frm = new Gateway_Forms.User.User_Info_Form(UserManager.userInfo.email, UserManager.userInfo.password, AuthAction.Modify);
                 frm.ShowDialog();
                 if (UserManager.userInfo == null || !UserManager.userInfo.IsLogin)
                 {

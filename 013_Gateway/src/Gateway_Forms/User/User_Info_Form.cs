@@ -1108,7 +1108,7 @@ namespace Gateway.Gateway_Forms.User
             Delete_User_Hint_Form delete_User_Hint_Form = new Delete_User_Hint_Form();
             if (delete_User_Hint_Form.ShowDialog() == DialogResult.OK)
             {
-                Register_Get_Verifyication_Code_Form register_Get_Verifyication_Code_Form = new Register_Get_Verifyication_Code_Form(AuthAction.Delete_User);
+                Register_Get_Verifyication_Code_Form register_Get_Verifyication_Code_Form = new Register_Get_Verifyication_Code_Form(AuthAction.Delete_Account);
                 if (register_Get_Verifyication_Code_Form.ShowDialog() == DialogResult.OK)
                 {
                     this.DialogResult = DialogResult.OK;
