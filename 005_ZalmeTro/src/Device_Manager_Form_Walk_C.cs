@@ -1062,8 +1062,9 @@ namespace ZalmeTro
         #region 通用
         /// <summary>
         /// typeName is split on ',' or ';'. The first part is the full type name and the second is
-        /// a DLL file name relative to the startup folder. With fewer than two parts, or a load
-        /// failure, the exception message is shown and nothing opens.
+        /// a DLL file name relative to the startup folder, loaded when the running program doesn't
+        /// hold the type. With fewer than two parts, or a load failure, the exception message is
+        /// shown and nothing opens.
         /// </summary>
         private void LoadPlugInForm(string typeName, RENRITRO_Helper.ParameterType parameterType, bool parameter = false, bool isShowDialog = true)
         {
@@ -1072,7 +1073,7 @@ namespace ZalmeTro
                 string[] info = typeName.Split(',', ';');
                 string type = info[0].Trim();
                 string dllFile = info[1].Trim();
-                Assembly assembly = Assembly.LoadFrom(Path.Combine(Application.StartupPath, dllFile));
+                Assembly assembly = Type.GetType(type)?.Assembly ?? Assembly.LoadFrom(Path.Combine(Application.StartupPath, dllFile));
                 if (assembly != null)
                 {
                     Type t = assembly.GetType(type);

@@ -1715,7 +1715,7 @@ namespace ZalmeTro
                 // A calibration is sent before the dialog opens, and only when a device serial
                 // number is known.
                 KATSDKInterfaceHelper.Calibration();
-                new Rotation_Calibration_Form(Sensor_Type.Walk_C, false).ShowDialog(SystemInfo.formParent);
+                new Tips_Form_Environment_Fix(Sensor_Type.Walk_C, false).ShowDialog(SystemInfo.formParent);
             }
 
         }

@@ -1642,7 +1642,7 @@ namespace ObraRo
             if (KATSDKInterfaceHelper.serialNumber?.Length > 0)
             {
                 KATSDKInterfaceHelper.Calibration();
-                new RenlaVo.Rotation_Calibration_Form(default(Sensor_Type), false).ShowDialog();
+                new RenlaVo.Tips_Form_Environment_Fix(default(Sensor_Type), false).ShowDialog();
             }
         }
         #endregion
