@@ -2007,7 +2007,7 @@ namespace NorveRio
                 //窗口所在程序集为字符串的第二个
                 string assemblyName = s[1].Trim();
                 //将该两个条目进行反射加载
-                Assembly asm = Assembly.LoadFrom(Path.Combine(Application.StartupPath, assemblyName));
+                Assembly asm = Type.GetType(formName)?.Assembly ?? Assembly.LoadFrom(Path.Combine(Application.StartupPath, assemblyName));
                 if (asm != null)
                 {
                     Type type = asm.GetType(formName);
@@ -2117,7 +2117,7 @@ namespace NorveRio
             if (KATSDKInterfaceHelper.objPrisaVik.serialNumber?.Length > 0)
             {
                 KATSDKInterfaceHelper.Calibration();
-                new global::RenlaVo.Rotation_Calibration_Form(Sensor_Type.Loco, false).ShowDialog();
+                new global::RenlaVo.Tips_Form_Environment_Fix(Sensor_Type.Loco, false).ShowDialog();
             }
         }
         #endregion
