@@ -24,7 +24,7 @@ namespace RENRITRO_Helper
                 string[] info = typeName.Split(',', ';');
                 string type = info[0].Trim();
                 string dllFile = info[1].Trim();
-                Type formType = Type.GetType(type) ?? Assembly.LoadFrom(Path.Combine(Application.StartupPath, dllFile)).GetType(type, true);
+                Type formType = typeof(PluginHelper).Assembly.GetType(type) ?? Assembly.LoadFrom(Path.Combine(Application.StartupPath, dllFile)).GetType(type, true);
                 return LoadMdiForm(parent, formType, parameterType, parameters, isShowDialog);
             }
             catch (Exception ex)
@@ -36,19 +36,15 @@ namespace RENRITRO_Helper
 
         public Form LoadMdiForm(Form parent, Type formType, ParameterType parameterType, Dictionary<string, object> parameters, bool isShowDialog)
         {
-            if (parameterType == ParameterType.Embedded)
-            {
-                return (Form)Activator.CreateInstance(formType);
-            }
             Form form = null;
-            if (!isShowDialog && parameterType != ParameterType.Dialog && parent != null)
+            if (!isShowDialog && parameterType != ParameterType.Dialog && parameterType != ParameterType.Embedded && parent != null)
             {
                 form = parent.MdiChildren.FirstOrDefault(child => child.GetType() == formType);
             }
             if (form == null)
             {
                 List<object> args = new List<object>();
-                if (parameterType != ParameterType.CreateNull && parameterType != ParameterType.Parmeter_ForceToComponent)
+                if (parameterType != ParameterType.Embedded && parameterType != ParameterType.CreateNull && parameterType != ParameterType.Parmeter_ForceToComponent)
                 {
                     args.Add(parent);
                 }
@@ -57,6 +53,10 @@ namespace RENRITRO_Helper
                     args.AddRange(parameters.Values);
                 }
                 form = (Form)Activator.CreateInstance(formType, BindingFlags.CreateInstance | BindingFlags.Public | BindingFlags.Instance | BindingFlags.OptionalParamBinding, null, args.ToArray(), null);
+            }
+            if (parameterType == ParameterType.Embedded)
+            {
+                return form;
             }
             if (isShowDialog || parameterType == ParameterType.Dialog)
             {
