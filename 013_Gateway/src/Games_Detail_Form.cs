@@ -161,7 +161,7 @@ namespace Gateway
 			{
 				// The full list, up to 2000 rows, is fetched only for page 1. Later pages slice
 				// the cached model, so page 2 shows rows 50 to 99.
-				flag1 = Web_Service_Api.Interface_Gateway_CommentLists_Get(gameList.gameId, ref this.gameCommentListsModel, 1, 2000);
+				flag1 = Web_Service_Api.Interface_Gateway_CommentLists_Get(gameList.gameId, out this.gameCommentListsModel, 1, 2000);
 			}
 			if (flag1 && gameComment != null && gameCommentListsModel != null && gameCommentListsModel.rows != null && gameCommentListsModel.rows.Count() > 0)
 			{

@@ -138,7 +138,7 @@ namespace Gateway
                     {
                         if (IxviLio.System_Info.Serial_Number_Receiver != null && IxviLio.System_Info.Serial_Number_Receiver.Length > 0)
                         {
-                            if (IxviLio.Web_Service_Api.Interface_SN_Disable_Check(IxviLio.System_Info.Serial_Number_Receiver, ref Device_Is_Disable))
+                            if (IxviLio.Web_Service_Api.Interface_SN_Disable_Check(IxviLio.System_Info.Serial_Number_Receiver, out Device_Is_Disable))
                             {
                                 Thread.Sleep(IxviLio.ComUtility.Minitue * 5);
                             }

@@ -237,7 +237,7 @@ namespace Gateway
                     string errmsg = string.Empty;
                     // One authorization result supplies the access id, policy and signature for
                     // both uploads. Neither upload starts unless this call returns true.
-                    var b = Web_Service_Api.Interface_Gateway_Authorization_Post(ref authorizationResultModel, ref errmsg);
+                    var b = Web_Service_Api.Interface_Gateway_Authorization_Post(out authorizationResultModel, out errmsg);
                     if (b)
                     {
                         string image_url = string.Empty;

@@ -169,7 +169,7 @@ namespace Gateway.Gateway_Forms.User
                 string message = string.Empty;
                 // Local state is cleared only after the server confirms; on failure the server's
                 // message is shown and the dialog stays open for another try.
-                if (IxviLio.Web_Service_Api.Interface_Gateway_V2_Logout_Post(this.email, ref message))
+                if (IxviLio.Web_Service_Api.Interface_Gateway_V2_Logout_Post(this.email, out message))
                 {
                     IxviLio.WalkManager.GameRecord = null;
                     IxviLio.KATerTitleManager.currentKATerTitleModel = new PrisaVik.KATerTitleModel();
@@ -254,7 +254,7 @@ namespace Gateway.Gateway_Forms.User
             {
                 string text = string.Empty;
                 bool accountExist = false;
-                if (IxviLio.Web_Service_Api.Interface_Gateway_V2_SendMail_Post(this.email, ref text,ref accountExist))
+                if (IxviLio.Web_Service_Api.Interface_Gateway_V2_SendMail_Post(this.email, out text,out accountExist))
                 {
                         // The countdown is restarted only after a successful send, so a failed
                         // request leaves Resend Code enabled. The new code returned by the server

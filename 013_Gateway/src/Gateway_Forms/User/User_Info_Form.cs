@@ -696,7 +696,7 @@ namespace Gateway.Gateway_Forms.User
 
                     // A true return means the call reached the service. statusCode then decides
                     // the outcome. A false return means the connection failed.
-                    if (Web_Service_Api.Interface_Gateway_V2_Register_Post(user, ref statusCode, ref message))
+                    if (Web_Service_Api.Interface_Gateway_V2_Register_Post(user, out statusCode, out message))
                     {
                         // Status 0 keeps the form open and shows the service message. For
                         // non-English UI, two known English messages are replaced with Japanese
