@@ -508,7 +508,7 @@ namespace RenlaVo
             this.Cursor = Cursors.Default;
         }
 
-        private void Game_List_VScroll_ScrollValueChanged(object sender, ScrollValueChangedEventArgs e)
+        private void Game_List_VScroll_ScrollValueChanged(object sender, Gateway.ScrollValueChangedEventArgs e)
         {
             if (Game_List_VScroll.Visible)
                 if (Game_List_VScroll.Value == 0)

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using IxviLio;
 using RenlaVo;
 using Newtonsoft.Json;
-using CSkin;
 
 namespace RenlaVo
 {

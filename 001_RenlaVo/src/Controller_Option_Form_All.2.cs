@@ -1,4 +1,3 @@
-using CSkin;
 using IxviLio;
 using static IxviLio.InSteamDriver;
 using MeldaFen;

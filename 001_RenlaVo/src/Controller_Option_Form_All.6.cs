@@ -220,7 +220,7 @@ namespace RenlaVo
                 // isTrue records whether cruise control was off before this click. The
                 // walking-accuracy hint is shown only on a real off-to-on change, not on a
                 // repeated ON click.
-                if (!this.controllerOptionsModel.CCS_Fun)
+                if (!controllerOptionsModel.CCS_Fun)
                 {
                     isTrue = true;
                 }
@@ -249,7 +249,7 @@ namespace RenlaVo
             this.label_CCS_ON.ForeColor = Color.Black;
             this.Button_CCS_OFF.BackColor = Color.FromArgb(77, 77, 77);
             this.label_CCS_OFF.ForeColor = Color.FromArgb(5, 195, 222);
-            this.controllerOptionsModel.CCS_Fun = true;
+            controllerOptionsModel.CCS_Fun = true;
         }
 
         private void CCS_OFF()
@@ -261,7 +261,7 @@ namespace RenlaVo
             this.label_CCS_OFF.ForeColor = Color.Black;
             this.Button_CCS_ON.BackColor = Color.FromArgb(77, 77, 77);
             this.label_CCS_ON.ForeColor = Color.FromArgb(5, 195, 222);
-            this.controllerOptionsModel.CCS_Fun = false;
+            controllerOptionsModel.CCS_Fun = false;
         }
         //巡航定速开关关闭
         private void label_CCS_OFF_MouseDown(object sender, MouseEventArgs e)
@@ -296,7 +296,7 @@ namespace RenlaVo
                     // passed.
                     if (isUpdateRecommended)
                     {
-                        this.controllerOptionsModel.Follow_Recommended_Settings = false;
+                        controllerOptionsModel.Follow_Recommended_Settings = false;
                         KATSDKInterfaceHelper.RENRITRO_Recommand_State_ToVR(false);
                     }
                 }

@@ -698,7 +698,7 @@ namespace RenlaVo
         {
             GameShare gameShare = new GameShare();
             string id = Current_Select_Game.Split('_')[1].ToString();
-            if (User.UserManager.userInfo != null && User.UserManager.userInfo.IsLogin)
+            if (IxviLio.User.UserManager.userInfo != null && IxviLio.User.UserManager.userInfo.IsLogin)
             {
                 if (Current_Select_Game.Split('_')[0] == "Steam")
                 {

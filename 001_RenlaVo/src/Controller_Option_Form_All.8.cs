@@ -1,4 +1,3 @@
-using CSkin;
 using Gateway;
 using IxviLio;
 using RenlaVo.Properties;

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Gateway;
-using CSkin;
 using IxviLio;
 using Newtonsoft.Json;
 using RENRITRO_Helper;

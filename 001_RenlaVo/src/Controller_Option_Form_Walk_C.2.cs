@@ -1,7 +1,5 @@
-using CSkin;
 using Gateway;
 using IxviLio;
-using RENRITRO_Helper.DeviceInfo;
 using PrisaVik;
 using System;
 using System.Drawing;

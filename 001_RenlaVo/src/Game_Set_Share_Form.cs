@@ -1,4 +1,3 @@
-using CSkin;
 using IxviLio;
 using Newtonsoft.Json;
 using System;
@@ -46,7 +45,7 @@ namespace RenlaVo
             // A false return means the request itself failed. bFlag then carries the server's
             // verdict, so there are three outcomes, and the dialog closes only on success so the
             // user can retry otherwise.
-            if (Web_Service_Api.Interface_Gateway_ConfigurationUpload_Post(gameShare, panel_Recommend_List.Text.Trim(), ref bFlag))
+            if (Web_Service_Api.Interface_Gateway_ConfigurationUpload_Post(gameShare, panel_Recommend_List.Text.Trim(), out bFlag))
             {
                 if (bFlag)
                 {

@@ -223,7 +223,7 @@ namespace RenlaVo
                             bool isUpdateDownloadUrl = false;
 
                             NexusApkListsModel _nexusApkListsModel = new NexusApkListsModel();
-                            bool result = Web_Service_Api.Interface_Nexus_ApkLists_Get(ref _nexusApkListsModel);
+                            bool result = Web_Service_Api.Interface_Nexus_ApkLists_Get(out _nexusApkListsModel);
                             Console.WriteLine("result=" + result);
 
                             //本地目录没有apk

@@ -1,4 +1,3 @@
-using CSkin;
 using IxviLio;
 using RenlaVo.Properties;
 using Newtonsoft.Json.Linq;
@@ -7,7 +6,6 @@ using System.Drawing;
 using System.Net.NetworkInformation;
 using System.Threading;
 using System.Windows.Forms;
-using static CSkin.Adaptationskin;
 
 namespace RenlaVo
 {

@@ -129,7 +129,7 @@ namespace RenlaVo
         {
             this.Close();
         }
-        private void Message_List_VScroll_ScrollValueChanged(object sender, ScrollValueChangedEventArgs e)
+        private void Message_List_VScroll_ScrollValueChanged(object sender, Gateway.ScrollValueChangedEventArgs e)
         {
             if (Message_List_VScroll.Value == 0)
             {

@@ -8,34 +8,8 @@ using IxviLio.Armband;
 
 namespace RenlaVo.Overlay
 {
-    public partial class Overlay_Form : Form
+    public partial class Overlay_Form_Two : Form
     {
-        #region label_Device_Status Drag
-        /// <summary>
-        /// Releasing the left button ends a drag and saves the overlay config, so the panel's new
-        /// position persists. Other buttons neither end the drag nor save.
-        /// </summary>
-        private void label_Device_Status_MouseUp(object sender, MouseEventArgs e)
-        {
-            if (e.Button == MouseButtons.Left)
-            {
-                _isDragging = false;
-                OverlayHelper.To_RENRITRO_Overlay_Config();
-            }
-        }
-        /// <summary>
-        /// This mirrors the label handler, so a drag ends and is saved whether it is released over
-        /// the label or over the panel.
-        /// </summary>
-        private void panel_Device_Status_MouseUp(object sender, MouseEventArgs e)
-        {
-            if (e.Button == MouseButtons.Left)
-            {
-                _isDragging = false;
-                OverlayHelper.To_RENRITRO_Overlay_Config();
-            }
-        }
-        #endregion
         /// <summary>
         /// Sizes are stored as scale factors and the sliders hold ten times that. A size of 1.0
         /// shows as 10 within the 4..20 range, so sizes run from 0.4 to 2.0.
@@ -49,27 +23,35 @@ namespace RenlaVo.Overlay
             renriTro_HScroll_New_HUD_Distance.Value = OverlayHelper.overlaySettingModel.HUD_Distance_Z * 10;
             renriTro_HScroll_New_HUD_Distance.SetValue(OverlayHelper.overlaySettingModel.HUD_Distance_Z * 10);
 
-
             renriTro_Toggle_Heart_Rate.Checked = OverlayHelper.overlaySettingModel.Heart_Rate_Visible;
             panel_Heart_Rate.Location = new Point(OverlayHelper.overlaySettingModel.Heart_Rate_X, OverlayHelper.overlaySettingModel.Heart_Rate_Y);
-            renriTro_HScroll_Speed_New1.SetMaxAndMin(20, 4);
-            renriTro_HScroll_Speed_New1.SetValue(OverlayHelper.overlaySettingModel.Heart_Rate_Size * 10);
-            
+            renriTro_HScroll_Speed_New_Heart_Rate.SetMaxAndMin(20, 4);
+            renriTro_HScroll_Speed_New_Heart_Rate.SetValue(OverlayHelper.overlaySettingModel.Heart_Rate_Size * 10);
 
             renriTro_Toggle_Fitness_Data.Checked = OverlayHelper.overlaySettingModel.Fitness_Data_Visible;
             panel_Fitness_Data.Location = new Point(OverlayHelper.overlaySettingModel.Fitness_Data_X, OverlayHelper.overlaySettingModel.Fitness_Data_Y);
-            renriTro_HScroll_Speed_New2.SetMaxAndMin(20, 4);
-            renriTro_HScroll_Speed_New2.SetValue(OverlayHelper.overlaySettingModel.Fitness_Data_Size * 10);
+            renriTro_HScroll_Speed_New_Fitness_Data.SetMaxAndMin(20, 4);
+            renriTro_HScroll_Speed_New_Fitness_Data.SetValue(OverlayHelper.overlaySettingModel.Fitness_Data_Size * 10);
 
             renriTro_Toggle_Device_Direction.Checked = OverlayHelper.overlaySettingModel.Device_Direction_Visible;
             panel_Device_Direction.Location = new Point(OverlayHelper.overlaySettingModel.Device_Direction_X, OverlayHelper.overlaySettingModel.Device_Direction_Y);
-            renriTro_HScroll_Speed_New3.SetMaxAndMin(20, 4);
-            renriTro_HScroll_Speed_New3.SetValue(OverlayHelper.overlaySettingModel.Device_Direction_Size *10);
+            renriTro_HScroll_Speed_New_Device_Direction.SetMaxAndMin(20, 4);
+            renriTro_HScroll_Speed_New_Device_Direction.SetValue(OverlayHelper.overlaySettingModel.Device_Direction_Size *10);
 
             renriTro_Toggle__Device_Status.Checked = OverlayHelper.overlaySettingModel.Device_Status_Visible;
             panel_Device_Status.Location = new Point(OverlayHelper.overlaySettingModel.Device_Status_X, OverlayHelper.overlaySettingModel.Device_Status_Y);
-            renriTro_HScroll_Speed_New4.SetMaxAndMin(20, 4);
-            renriTro_HScroll_Speed_New4.SetValue(OverlayHelper.overlaySettingModel.Device_Status_Size * 10);
+            renriTro_HScroll_Speed_New_Device_Status.SetMaxAndMin(20, 4);
+            renriTro_HScroll_Speed_New_Device_Status.SetValue(OverlayHelper.overlaySettingModel.Device_Status_Size * 10);
+
+            renriTro_Toggle_Todays_Rank.Checked = OverlayHelper.overlaySettingModel.Todays_Rank_Visible;
+            panel_Todays_Rank.Location = new Point(OverlayHelper.overlaySettingModel.Todays_Rank_X, OverlayHelper.overlaySettingModel.Todays_Rank_Y);
+            renriTro_HScroll_Not_Value_Todays_Rank.SetMaxAndMin(20, 4);
+            renriTro_HScroll_Not_Value_Todays_Rank.SetValue(OverlayHelper.overlaySettingModel.Todays_Rank_Size * 10);
+
+            renriTro_Toggle_Current_Time.Checked = OverlayHelper.overlaySettingModel.Current_Time_Visible;
+            panel_Current_Time.Location = new Point(OverlayHelper.overlaySettingModel.Current_Time_X, OverlayHelper.overlaySettingModel.Current_Time_Y);
+            renriTro_HScroll_Not_Value_Current_Time.SetMaxAndMin(20, 4);
+            renriTro_HScroll_Not_Value_Current_Time.SetValue(OverlayHelper.overlaySettingModel.Current_Time_Size * 10);
 
             // Panel visibility is recomputed after the toggles are set so that it matches the
             // loaded settings.
@@ -85,6 +67,8 @@ namespace RenlaVo.Overlay
             panel_Fitness_Data.Visible = OverlayHelper.overlaySettingModel.Fitness_Data_Visible && OverlayHelper.overlaySettingModel.HUD_Distance_Visible && OverlayHelper.overlaySettingModel.fitnessDataOpacity != 0; //健身數據
             panel_Device_Direction.Visible = OverlayHelper.overlaySettingModel.Device_Direction_Visible && OverlayHelper.overlaySettingModel.HUD_Distance_Visible && OverlayHelper.overlaySettingModel.deviceDirectionOpacity != 0; //設備方向
             panel_Device_Status.Visible = OverlayHelper.overlaySettingModel.Device_Status_Visible && OverlayHelper.overlaySettingModel.HUD_Distance_Visible && OverlayHelper.overlaySettingModel.deviceStatusOpacity != 0;//設備狀態
+            panel_Todays_Rank.Visible = OverlayHelper.overlaySettingModel.Todays_Rank_Visible && OverlayHelper.overlaySettingModel.HUD_Distance_Visible && OverlayHelper.overlaySettingModel.Todays_Rank_Opacity != 0;
+            panel_Current_Time.Visible = OverlayHelper.overlaySettingModel.Current_Time_Visible && OverlayHelper.overlaySettingModel.HUD_Distance_Visible && OverlayHelper.overlaySettingModel.Current_Time_Opacity != 0;
         }
         #region Date 
         private void InitDate()
@@ -313,8 +297,6 @@ namespace RenlaVo.Overlay
             // extent 3 the rings sit at 8, 16 and 24 with sizes 108, 92 and 76.
             float WHMagnification = 124 - CircularContraction - (2 * heartbeatExtent);
             float WHMagnification2 = 124 - CircularContraction - (2 * heartbeatExtent);
-
-
 
             float imageX1 = offset + heartbeatExtent;
             float imageY1 = offset + heartbeatExtent;

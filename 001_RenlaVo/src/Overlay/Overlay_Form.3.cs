@@ -10,7 +10,7 @@ namespace RenlaVo.Overlay
     using System.Drawing.Drawing2D;
     using System.Windows.Forms;
 
-    public partial class Overlay_Form : Form
+    public partial class Overlay_Form_Two : Form
     {
         private void DrawRotatedImage_Device_Status(Graphics g, Panel panel)
         {
@@ -368,15 +368,15 @@ namespace RenlaVo.Overlay
         /// </summary>
         private async void GetUserInfo()
         {
-            // Only a logged-in user's avatar value is passed. Otherwise the overload without
-            // arguments is used.
+            // Only a logged-in user's avatar value is passed. Otherwise avatar 0 is used, as on
+            // the home page.
             if (UserManager.userInfo != null && UserManager.userInfo.IsLogin)
             {
                 this.panel_User_img = await UserManager.GetAvatarAsync(UserManager.userInfo.avatar);
             }
             else
             {
-                this.panel_User_img = await UserManager.GetAvatarAsync();
+                this.panel_User_img = await UserManager.GetAvatarAsync(0);
             }
         }
 
@@ -544,118 +544,83 @@ namespace RenlaVo.Overlay
         {
             // The size control is kept within 4–20 in steps of 1. The guard stops the decrement at
             // 4, and the clamp covers any value the control may already hold outside that range.
-            if (this.renriTro_HScroll_Speed_New1.Value > 4)
+            if (this.renriTro_HScroll_Speed_New_Heart_Rate.Value > 4)
             {
-                this.renriTro_HScroll_Speed_New1.Value -= 1;
-                if (this.renriTro_HScroll_Speed_New1.Value < 4)
+                this.renriTro_HScroll_Speed_New_Heart_Rate.Value -= 1;
+                if (this.renriTro_HScroll_Speed_New_Heart_Rate.Value < 4)
                 {
-                    this.renriTro_HScroll_Speed_New1.Value = 4;
+                    this.renriTro_HScroll_Speed_New_Heart_Rate.Value = 4;
                 }
                 // Value is clamped first and then handed to SetValue, so SetValue is only given
                 // values within 4–20.
-                this.renriTro_HScroll_Speed_New1.SetValue(this.renriTro_HScroll_Speed_New1.Value);
+                this.renriTro_HScroll_Speed_New_Heart_Rate.SetValue(this.renriTro_HScroll_Speed_New_Heart_Rate.Value);
             }
         }
         private void pictureBox_Heart_Rate_Add_MouseDown(object sender, MouseEventArgs e)
         {
             // The upper bound of 20 matches the other three Add handlers. Change all four,
             // together with the lower bound 4, to keep the controls consistent.
-            if (this.renriTro_HScroll_Speed_New1.Value < 20)
+            if (this.renriTro_HScroll_Speed_New_Heart_Rate.Value < 20)
             {
-                this.renriTro_HScroll_Speed_New1.Value += 1;
-                if (this.renriTro_HScroll_Speed_New1.Value > 20)
+                this.renriTro_HScroll_Speed_New_Heart_Rate.Value += 1;
+                if (this.renriTro_HScroll_Speed_New_Heart_Rate.Value > 20)
                 {
-                    this.renriTro_HScroll_Speed_New1.Value = 20;
+                    this.renriTro_HScroll_Speed_New_Heart_Rate.Value = 20;
                 }
-                this.renriTro_HScroll_Speed_New1.SetValue(this.renriTro_HScroll_Speed_New1.Value);
+                this.renriTro_HScroll_Speed_New_Heart_Rate.SetValue(this.renriTro_HScroll_Speed_New_Heart_Rate.Value);
             }
         }
         private void pictureBox_Fitness_Data_Reduce_MouseDown(object sender, MouseEventArgs e)
         {
             // Same 4–20 range as the heart-rate control, applied to the second slider.
-            if (this.renriTro_HScroll_Speed_New2.Value > 4)
+            if (this.renriTro_HScroll_Speed_New_Fitness_Data.Value > 4)
             {
-                this.renriTro_HScroll_Speed_New2.Value -= 1;
-                if (this.renriTro_HScroll_Speed_New2.Value < 4)
+                this.renriTro_HScroll_Speed_New_Fitness_Data.Value -= 1;
+                if (this.renriTro_HScroll_Speed_New_Fitness_Data.Value < 4)
                 {
-                    this.renriTro_HScroll_Speed_New2.Value = 4;
+                    this.renriTro_HScroll_Speed_New_Fitness_Data.Value = 4;
                 }
-                this.renriTro_HScroll_Speed_New2.SetValue(this.renriTro_HScroll_Speed_New2.Value);
+                this.renriTro_HScroll_Speed_New_Fitness_Data.SetValue(this.renriTro_HScroll_Speed_New_Fitness_Data.Value);
             }
         }
         private void pictureBox_Fitness_Data_Add_MouseDown(object sender, MouseEventArgs e)
         {
-            if (this.renriTro_HScroll_Speed_New2.Value < 20)
+            if (this.renriTro_HScroll_Speed_New_Fitness_Data.Value < 20)
             {
-                this.renriTro_HScroll_Speed_New2.Value += 1;
-                if (this.renriTro_HScroll_Speed_New2.Value > 20)
+                this.renriTro_HScroll_Speed_New_Fitness_Data.Value += 1;
+                if (this.renriTro_HScroll_Speed_New_Fitness_Data.Value > 20)
                 {
-                    this.renriTro_HScroll_Speed_New2.Value = 20;
+                    this.renriTro_HScroll_Speed_New_Fitness_Data.Value = 20;
                 }
-                this.renriTro_HScroll_Speed_New2.SetValue(this.renriTro_HScroll_Speed_New2.Value);
+                this.renriTro_HScroll_Speed_New_Fitness_Data.SetValue(this.renriTro_HScroll_Speed_New_Fitness_Data.Value);
             }
         }
 
         private void pictureBox_Device_Direction_Reduce_MouseDown(object sender, MouseEventArgs e)
         {
             // Same 4–20 range, applied to the third slider.
-            if (this.renriTro_HScroll_Speed_New3.Value > 4)
+            if (this.renriTro_HScroll_Speed_New_Device_Direction.Value > 4)
             {
-                this.renriTro_HScroll_Speed_New3.Value -= 1;
-                if (this.renriTro_HScroll_Speed_New3.Value < 4)
+                this.renriTro_HScroll_Speed_New_Device_Direction.Value -= 1;
+                if (this.renriTro_HScroll_Speed_New_Device_Direction.Value < 4)
                 {
-                    this.renriTro_HScroll_Speed_New3.Value = 4;
+                    this.renriTro_HScroll_Speed_New_Device_Direction.Value = 4;
                 }
-                this.renriTro_HScroll_Speed_New3.SetValue(this.renriTro_HScroll_Speed_New3.Value);
+                this.renriTro_HScroll_Speed_New_Device_Direction.SetValue(this.renriTro_HScroll_Speed_New_Device_Direction.Value);
             }
         }
         private void pictureBox_Device_Direction_Add_MouseDown(object sender, MouseEventArgs e)
         {
-            if (this.renriTro_HScroll_Speed_New3.Value < 20)
+            if (this.renriTro_HScroll_Speed_New_Device_Direction.Value < 20)
             {
-                this.renriTro_HScroll_Speed_New3.Value += 1;
-                if (this.renriTro_HScroll_Speed_New3.Value > 20)
+                this.renriTro_HScroll_Speed_New_Device_Direction.Value += 1;
+                if (this.renriTro_HScroll_Speed_New_Device_Direction.Value > 20)
                 {
-                    this.renriTro_HScroll_Speed_New3.Value = 20;
+                    this.renriTro_HScroll_Speed_New_Device_Direction.Value = 20;
                 }
-                this.renriTro_HScroll_Speed_New3.SetValue(this.renriTro_HScroll_Speed_New3.Value);
-            }
-        }
-        private void pictureBox_Device_Status_Reduce_MouseDown(object sender, MouseEventArgs e)
-        {
-            // Same 4–20 range, applied to the fourth slider.
-            if (this.renriTro_HScroll_Speed_New4.Value > 4)
-            {
-                this.renriTro_HScroll_Speed_New4.Value -= 1;
-                if (this.renriTro_HScroll_Speed_New4.Value < 4)
-                {
-                    this.renriTro_HScroll_Speed_New4.Value = 4;
-                }
-                this.renriTro_HScroll_Speed_New4.SetValue(this.renriTro_HScroll_Speed_New4.Value);
-            }
-        }
-        private void pictureBox_Device_Status_Add_MouseDown(object sender, MouseEventArgs e)
-        {
-            if (this.renriTro_HScroll_Speed_New4.Value < 20)
-            {
-                this.renriTro_HScroll_Speed_New4.Value += 1;
-                if (this.renriTro_HScroll_Speed_New4.Value > 20)
-                {
-                    this.renriTro_HScroll_Speed_New4.Value = 20;
-                }
-                this.renriTro_HScroll_Speed_New4.SetValue(this.renriTro_HScroll_Speed_New4.Value);
+                this.renriTro_HScroll_Speed_New_Device_Direction.SetValue(this.renriTro_HScroll_Speed_New_Device_Direction.Value);
             }
         }
 
-        protected override void Dispose(bool disposing)
-        {
-            // Only the designer's components container is disposed here. The images held by this
-            // form are not released in this method.
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

@@ -1,4 +1,3 @@
-using CSkin;
 using IxviLio;
 using IxviLio.Armband;
 using System;
@@ -12,7 +11,6 @@ using Newtonsoft.Json.Linq;
 using RenlaVo.Properties;
 using IxviLio.User;
 using static IxviLio.KATSDKInterfaceHelper;
-using static IxviLio.LanguageHelper;
 using RENRITRO_Helper;
 
 namespace RenlaVo.Overlay

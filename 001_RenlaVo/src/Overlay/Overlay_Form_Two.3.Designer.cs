@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using System.Drawing;
-using CSkin;
 using Gateway;
 namespace RenlaVo.Overlay
 {

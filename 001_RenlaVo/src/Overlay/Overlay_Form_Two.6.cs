@@ -1,6 +1,5 @@
 using CCWin;
 using CCWin.SkinControl;
-using CCWin.Titlebar;
 using IxviLio;
 using IxviLio.Armband;
 using RenlaVo.UI.Overlay;
@@ -13,8 +12,6 @@ using System.Drawing;
 using System.IO.Ports;
 using System.Linq;
 using System.Windows.Forms;
-using static IxviLio.ExoskeletonHelper;
-using static RENRITRO_Helper.Enums;
 using System.Drawing.Drawing2D;
 
 namespace RenlaVo.Overlay

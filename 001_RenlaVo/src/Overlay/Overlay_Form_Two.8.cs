@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using CSkin;
 using IxviLio.Armband;
 using IxviLio.User;
 using IxviLio;

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using RenlaVo;
 using Newtonsoft.Json.Linq;
 using System.Net.Http;
-using RENRITRO_Base_Dx;
-using CSkin;
 using IxviLio;
 
 namespace RenlaVo.Overlay

@@ -2731,3 +2731,167 @@ namespace RenlaVo.Properties {
         }
     }
 }
+
+namespace RenlaVo.Overlay {
+    
+    
+    /// <summary>
+    ///   The icons and pictures of the overlay pages, kept with the other resources of this part
+    ///   under the prefix Dx_.
+    /// </summary>
+    internal class Resources_Dx {
+        internal static System.Drawing.Icon icon_heart_rate {
+            get {
+                object obj = RenlaVo.Properties.Resources.ResourceManager.GetObject("Dx_icon_heart_rate", RenlaVo.Properties.Resources.Culture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Icon icon_heart_rate2 {
+            get {
+                object obj = RenlaVo.Properties.Resources.ResourceManager.GetObject("Dx_icon_heart_rate2", RenlaVo.Properties.Resources.Culture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Icon icon_Accumulate {
+            get {
+                object obj = RenlaVo.Properties.Resources.ResourceManager.GetObject("Dx_icon_Accumulate", RenlaVo.Properties.Resources.Culture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Icon icon_Accumulat_1 {
+            get {
+                object obj = RenlaVo.Properties.Resources.ResourceManager.GetObject("Dx_icon_Accumulat_1", RenlaVo.Properties.Resources.Culture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Icon icon_Accumulat_2 {
+            get {
+                object obj = RenlaVo.Properties.Resources.ResourceManager.GetObject("Dx_icon_Accumulat_2", RenlaVo.Properties.Resources.Culture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Icon heartbeat_1 {
+            get {
+                object obj = RenlaVo.Properties.Resources.ResourceManager.GetObject("Dx_heartbeat_1", RenlaVo.Properties.Resources.Culture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Icon heartbeat_2 {
+            get {
+                object obj = RenlaVo.Properties.Resources.ResourceManager.GetObject("Dx_heartbeat_2", RenlaVo.Properties.Resources.Culture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Icon heartbeat_3 {
+            get {
+                object obj = RenlaVo.Properties.Resources.ResourceManager.GetObject("Dx_heartbeat_3", RenlaVo.Properties.Resources.Culture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Icon icon_nume_1 {
+            get {
+                object obj = RenlaVo.Properties.Resources.ResourceManager.GetObject("Dx_icon_nume_1", RenlaVo.Properties.Resources.Culture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Icon icon_nume_2 {
+            get {
+                object obj = RenlaVo.Properties.Resources.ResourceManager.GetObject("Dx_icon_nume_2", RenlaVo.Properties.Resources.Culture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Icon icon_nume_3 {
+            get {
+                object obj = RenlaVo.Properties.Resources.ResourceManager.GetObject("Dx_icon_nume_3", RenlaVo.Properties.Resources.Culture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Icon icon_nume_4 {
+            get {
+                object obj = RenlaVo.Properties.Resources.ResourceManager.GetObject("Dx_icon_nume_4", RenlaVo.Properties.Resources.Culture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap battery_img_No {
+            get {
+                object obj = RenlaVo.Properties.Resources.ResourceManager.GetObject("Dx_battery_img_No", RenlaVo.Properties.Resources.Culture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap battery_img_tall {
+            get {
+                object obj = RenlaVo.Properties.Resources.ResourceManager.GetObject("Dx_battery_img_tall", RenlaVo.Properties.Resources.Culture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap battery_img_low {
+            get {
+                object obj = RenlaVo.Properties.Resources.ResourceManager.GetObject("Dx_battery_img_low", RenlaVo.Properties.Resources.Culture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap battery_img_change {
+            get {
+                object obj = RenlaVo.Properties.Resources.ResourceManager.GetObject("Dx_battery_img_change", RenlaVo.Properties.Resources.Culture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap battery_img_changeing {
+            get {
+                object obj = RenlaVo.Properties.Resources.ResourceManager.GetObject("Dx_battery_img_changeing", RenlaVo.Properties.Resources.Culture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap WelcomeToRENRITRO {
+            get {
+                object obj = RenlaVo.Properties.Resources.ResourceManager.GetObject("Dx_WelcomeToRENRITRO", RenlaVo.Properties.Resources.Culture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap ArmView_1 {
+            get {
+                object obj = RenlaVo.Properties.Resources.ResourceManager.GetObject("Dx_ArmView_1", RenlaVo.Properties.Resources.Culture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap ArmView_2 {
+            get {
+                object obj = RenlaVo.Properties.Resources.ResourceManager.GetObject("Dx_ArmView_2", RenlaVo.Properties.Resources.Culture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap ArmView_3 {
+            get {
+                object obj = RenlaVo.Properties.Resources.ResourceManager.GetObject("Dx_ArmView_3", RenlaVo.Properties.Resources.Culture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap ArmView_4 {
+            get {
+                object obj = RenlaVo.Properties.Resources.ResourceManager.GetObject("Dx_ArmView_4", RenlaVo.Properties.Resources.Culture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+    }
+}

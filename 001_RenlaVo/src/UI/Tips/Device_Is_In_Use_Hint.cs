@@ -1,4 +1,3 @@
-using CSkin;
 using IxviLio;
 using System;
 using System.Windows.Forms;
