@@ -1,0 +1,161 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Xml;
+using IxviLio;
+using IxviLio.Armband;
+using IxviLio.User;
+using Newtonsoft.Json;
+using PrisaVik;
+using Xunit;
+
+namespace Gateway.Tests
+{
+    public class CoreTests : IDisposable
+    {
+        readonly string folder = Path.Combine(Path.GetTempPath(), "CoreTests_" + Guid.NewGuid().ToString("N"));
+
+        public CoreTests()
+        {
+            Directory.CreateDirectory(folder);
+            // LogManager is built into the launcher too, so it is named through the field's type.
+            var log = typeof(ComUtility).GetField(nameof(ComUtility.Gateway_Log));
+            log.SetValue(null, Activator.CreateInstance(log.FieldType, folder + "/", "CoreTests"));
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(folder, true);
+        }
+
+        // A device config is created with defaults, a value is changed and saved, and reads back.
+        [Fact]
+        public void DeviceConfigSavedThenLoaded()
+        {
+            string path = Path.Combine(folder, "DeviceConfig.xml");
+            Assert.True(Config.DeviceConfigCreate(path));
+            XmlDocument config = new XmlDocument();
+            config.Load(path);
+            Assert.True(Config.WriteValue(config, "DeviceConfig/Receiver_SN", "KAT123 "));
+            Assert.True(Config.WriteValue(config, "DeviceConfig/Angle_Dif", 1.236f));
+            config.Save(path);
+
+            XmlDocument loaded = new XmlDocument();
+            loaded.Load(path);
+            string sn = null;
+            float angle = 0;
+            Assert.True(Config.ReadValue(loaded, "DeviceConfig/Receiver_SN", ref sn));
+            Assert.True(Config.ReadValue(loaded, "DeviceConfig/Angle_Dif", ref angle));
+            Assert.Equal("KAT123", sn);
+            Assert.Equal(1.24f, angle);
+            Assert.False(Config.ReadValue(loaded, "DeviceConfig/Missing", ref sn));
+        }
+
+        // An update is offered only for a strictly newer version, major before minor before revision.
+        [Fact]
+        public void VersionCompareWantsAStrictlyNewerVersion()
+        {
+            Assert.True(System_Info.Version_Compare(1, 0, 4, 1, 0, 3));
+            Assert.True(System_Info.Version_Compare(2, 0, 0, 1, 9, 9));
+            Assert.False(System_Info.Version_Compare(1, 0, 4, 1, 0, 4));
+            Assert.False(System_Info.Version_Compare(1, 0, 4, 2, 0, 0));
+        }
+
+        // Left-handed mode maps the hand away from the recommended configuration's hand; a game
+        // without one gets the right hand.
+        [Fact]
+        public void LeftHandedModeMapsTheOtherHandThanRecommended()
+        {
+            System_Info.GameList = new GameModel { SteamGame = new List<SteamGameModel> { new SteamGameModel { ID = 1 }, new SteamGameModel { ID = 2 }, new SteamGameModel { ID = 3 } } };
+            SystemInfo.newConfigurationModel = new List<NewConfigurationModel>
+            {
+                new NewConfigurationModel { ID = "1", RENRITRO_Config_OpenVR = new RENRITROConfigOpenVR { Mapping_Controller = (int)InSteamDriver.InSteamController.LeftHand } },
+                new NewConfigurationModel { ID = "2", RENRITRO_Config_OpenVR = new RENRITROConfigOpenVR { Mapping_Controller = (int)InSteamDriver.InSteamController.RightHand } },
+            };
+            foreach (string game in new[] { "Steam_1", "Steam_2", "Steam_3" })
+            {
+                Games.Left_Handed_Mode_True(game);
+            }
+            List<SteamGameModel> games = System_Info.GameList.SteamGame;
+            Assert.Equal(InSteamDriver.InSteamController.RightHand, games[0].GlobalConfig.Mapping_Controller);
+            Assert.Equal(InSteamDriver.InSteamController.LeftHand, games[1].GlobalConfig.Mapping_Controller);
+            Assert.Equal(InSteamDriver.InSteamController.RightHand, games[2].GlobalConfig.Mapping_Controller);
+            Assert.True(games[1].ControllerOptions.LeftHandedMode);
+        }
+
+        // The headset's yaw is read from its rotation: a quarter turn about the vertical axis is
+        // 90 degrees of yaw with no pitch or roll.
+        [Fact]
+        public void HeadsetQuarterTurnReadsAsNinetyDegreesOfYaw()
+        {
+            float half = (float)Math.Sqrt(0.5);
+            KATSDKInterfaceHelper.Vector3 angles = KATSDKInterfaceHelper.EulerAngles(new KATSDKInterfaceHelper.Quat(half, 0, half, 0));
+            Assert.Equal(90, angles.y / Math.PI * 180, 3);
+            Assert.Equal(0, angles.x, 3);
+            Assert.Equal(0, angles.z, 3);
+        }
+
+        // The country list cached for the account pages survives a restart; a broken cache gives an empty list.
+        [Fact]
+        public void CountryListCachedThenRead()
+        {
+            UserManager.filePathCountryInfo = Path.Combine(folder, "CountryInfo.json");
+            UserManager.CountryListModel = new List<CountryModel> { new CountryModel { countryCode = "JP", countryName = "Japan" } };
+            UserManager.CountryWrite();
+            UserManager.CountryListModel = null;
+            UserManager.CountryRead();
+            Assert.Equal("Japan", Assert.Single(UserManager.CountryListModel).countryName);
+
+            File.WriteAllText(UserManager.filePathCountryInfo, "{ broken");
+            UserManager.CountryRead();
+            Assert.Empty(UserManager.CountryListModel);
+        }
+
+        // A HUD settings file of an older version gets the new defaults of the rank and clock panels;
+        // a size out of 0.4..2 is put back to 1 and the other settings are kept.
+        [Fact]
+        public void OverlaySettingsReadResetsOldAndOutOfRangeValues()
+        {
+            OverlayHelper.filePathOverlaySettingInfo = Path.Combine(folder, "OverlaySettingInfo.json");
+            OverlaySettingModel old = new OverlaySettingModel { newOverlayVersion = 0, Todays_Rank_X = 999, Heart_Rate_Size = 5f, Heart_Rate_X = 42, Fitness_Data_Size = 1.5f };
+            File.WriteAllText(OverlayHelper.filePathOverlaySettingInfo, JsonConvert.SerializeObject(old));
+
+            new OverlayHelper().OverlaySettingInfoRead();
+
+            OverlaySettingModel read = OverlayHelper.overlaySettingModel;
+            Assert.Equal(new OverlaySettingModel().Todays_Rank_X, read.Todays_Rank_X);
+            Assert.Equal(new OverlaySettingModel().newOverlayVersion, read.newOverlayVersion);
+            Assert.Equal(1f, read.Heart_Rate_Size);
+            Assert.Equal(1.5f, read.Fitness_Data_Size);
+            Assert.Equal(42, read.Heart_Rate_X);
+        }
+
+        // Unread notices for this device (or for every device) are found, a forced one first; read,
+        // deleted and other devices' notices are not, and a mark made on a copy is kept.
+        [Fact]
+        public void UnreadMessagesAreFoundForThisDevice()
+        {
+            ComUtility.Message_File_Path = Path.Combine(folder, "Messages.json");
+            ComUtility.RENRITRODevice = ComUtility.RENRITRODeviceType.walk_c2;
+            Messages.message_notifications = new List<Messages.Message_Notification>
+            {
+                new Messages.Message_Notification { id = "1", device_type = (int)ComUtility.RENRITRODeviceType.loco },
+                new Messages.Message_Notification { id = "2", device_type = 0, is_read = true },
+                new Messages.Message_Notification { id = "3", device_type = 0 },
+                new Messages.Message_Notification { id = "4", device_type = (int)ComUtility.RENRITRODeviceType.walk_c2, forced_show = true },
+            };
+            bool forced = false;
+            Messages.Message_Notification message = default(Messages.Message_Notification);
+            Assert.True(Messages.Message_Has_Not_Read(ref forced, ref message));
+            Assert.True(forced);
+            Assert.Equal("4", message.id);
+
+            message.is_read = true;
+            Messages.Messages_Update_By_Message(message);
+            Messages.Messages_Load();
+            Assert.True(Messages.Message_Has_Not_Read(ref forced, ref message));
+            Assert.False(forced);
+            Assert.Equal("3", message.id);
+        }
+    }
+}
