@@ -87,7 +87,18 @@ namespace WebService
                 while (listener.IsListening)
                 {
                     HttpListenerContext context = listener.GetContext();
-                    ThreadPool.QueueUserWorkItem(_ => Handle(context));
+                    ThreadPool.QueueUserWorkItem(_ =>
+                    {
+                        try
+                        {
+                            Handle(context);
+                        }
+                        catch (Exception ex)
+                        {
+                            // A caller that went away (or that the listener turned down) is dropped.
+                            Console.WriteLine("Dropped: " + ex.Message);
+                        }
+                    });
                 }
             }) { IsBackground = true }.Start();
         }
