@@ -64,25 +64,25 @@ namespace MimeRio
                 label_Reconnect_Guid_title.Text = "All Done!";
                 label_Reconnect_Guid_content.Text = "Enjoy your VR locomotion adventures!";
             }
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.RENRITRO_Walk_C)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c)
             {
                 label_Reconnect_Guid_content.Text = "Click the below button to watch the Walk C installation and first use video guide. Watch it carefully to get familiar with the operation of the device.\r\nEnjoy your VR locomotion adventures!";
             }
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.RENRITRO_Loco_S)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco_s)
             {
                 label_Reconnect_Guid_content.Text = "Click the below button to watch the loco S installation and first use video guide. Watch it carefully to get familiar with the operation of the device.\r\nEnjoy your VR locomotion adventures!";
             }
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.RENRITRO_Walk_C2)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2)
             {
                 //WalkC 2
                 label_Reconnect_Guid_content.Text = "Click the below button to watch the Walk C 2 installation and first use video guide. Watch it carefully to get familiar with the operation of the device.\r\nEnjoy your VR locomotion adventures!";
             }
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.RENRITRO_Walk_C2_Core)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core)
             {
                 //WalkC 2 Core
                 label_Reconnect_Guid_content.Text = "Click the below button to watch the Walk C 2 Core installation and first use video guide. Watch it carefully to get familiar with the operation of the device.\r\nEnjoy your VR locomotion adventures!";
             }
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.RENRITRO_Walk_C2_Plus)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
             {
                 //WalkC 2 Plus
                 label_Reconnect_Guid_content.Text = "Click the below button to watch the Walk C 2 Plus Enhanced installation and first use video guide. Watch it carefully to get familiar with the operation of the device.\r\nEnjoy your VR locomotion adventures!";
@@ -152,15 +152,15 @@ namespace MimeRio
             {
                 ComUtility.DeviceConfig_File.Save(ComUtility.Device_Config_File_Path);
             }
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.RENRITRO_Loco_S)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco_s)
             {
                 ComUtility.DeviceConfig_File.Save(ComUtility.Device_Config_File_Loco_S_Path);
             }
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.RENRITRO_Walk_C)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c)
             {
                 ComUtility.DeviceConfig_File.Save(ComUtility.Device_Config_File_Walk_C_Path);
             }
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.RENRITRO_Walk_C2 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.RENRITRO_Walk_C2_Core || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.RENRITRO_Walk_C2_Plus)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
             {
                 //WalkC 2
                 ComUtility.DeviceConfig_File.Save(ComUtility.Device_Config_File_Walk_C2_Path);
@@ -211,12 +211,12 @@ namespace MimeRio
             label_watch.ForeColor = Color.White;
             // Walk C 2 variants fall through all three branches here and get their video from the
             // Click handler instead.
-            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.RENRITRO_Walk_C)
+            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c)
             {
                 Process.Start(ComUtility.RENRITRO_WALK_C_FIRST_USE_GUIDE_VIDEO_URL);
             }
             else
-            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.RENRITRO_Loco_S)
+            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco_s)
             {
                 Process.Start(ComUtility.RENRITRO_LOCO_S_FIRST_USE_GUIDE_VIDEO_URL);
             }

@@ -7,7 +7,6 @@ using Gateway;
 using System.Threading;
 using System.Runtime.InteropServices;
 using static IxviLio.ComUtility;
-using GenericHid;
 
 namespace MimeRio
 {
@@ -23,7 +22,7 @@ namespace MimeRio
             this.TopMost = true;
             try
             {
-                if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WALK_C2_CORE)
+                if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core)
                 {
                     this.BackgroundImage = Properties.Resources.bg_c2_pair;
                     this.pic_core_Treadmill.Visible = true;
@@ -36,7 +35,7 @@ namespace MimeRio
                     // device name; the Plus Enhanced branch uses 82 px.
                     this.panel_loading_animation.Location = new Point(this.panel_loading_animation.Location.X + 42, this.panel_loading_animation.Location.Y);
                 }
-                else if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WALK_C2PLUS_E)
+                else if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
                 {
                     this.BackgroundImage = Properties.Resources.bg_c2_pair;
                     this.pic_core_Treadmill.Visible = false;
@@ -136,9 +135,9 @@ namespace MimeRio
             while (Adapt_Sucess_thread)
             {
                 Thread.Sleep(Sensor_Pair_Sleep_Time);
-                if ((KATSDKInterfaceHelper.walk_c2_Count == 1 && RENRITRODevice == RENRITRODeviceType.WALK_C2) ||
-                    (KATSDKInterfaceHelper.walk_c2_core_Count == 1 && RENRITRODevice == RENRITRODeviceType.WALK_C2_CORE) ||
-                    (KATSDKInterfaceHelper.walk_c2_plus_enhanced_Count == 1 && RENRITRODevice == RENRITRODeviceType.WALK_C2PLUS_E))
+                if ((KATSDKInterfaceHelper.walk_c2_Count == 1 && RENRITRODevice == RENRITRODeviceType.walk_c2) ||
+                    (KATSDKInterfaceHelper.walk_c2_core_Count == 1 && RENRITRODevice == RENRITRODeviceType.walk_c2_core) ||
+                    (KATSDKInterfaceHelper.walk_c2_plus_enhanced_Count == 1 && RENRITRODevice == RENRITRODeviceType.walk_c2_plus_enhanced))
                 {
                     if (KATSDKInterfaceHelper.objPrisaVik.serialNumber?.Length > 0)
                     {

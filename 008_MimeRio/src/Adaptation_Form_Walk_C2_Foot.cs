@@ -203,21 +203,21 @@ namespace MimeRio
                 // swallowed, so a failed save leaves the screen closing normally.
                 try
                 {
-                    if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.LOCO_X)
+                    if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco)
                     {
                         ComUtility.DeviceConfig_File.Save(ComUtility.Device_Config_File_Path);
                     }
-                    else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.LOCO_X_S)
+                    else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco_s)
                     {
                         ComUtility.DeviceConfig_File.Save(ComUtility.Device_Config_File_Loco_S_Path);
                     }
-                    else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WALK_C)
+                    else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c)
                     {
                         ComUtility.DeviceConfig_File.Save(ComUtility.Device_Config_File_Walk_C_Path);
                     }
-                    else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WALK_C2
-                        || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WALK_C2_CORE
-                        || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WALK_C2_PLUS_ENHANCED)
+                    else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2
+                        || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core
+                        || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
                     {
                         ComUtility.DeviceConfig_File.Save(ComUtility.Device_Config_File_Walk_C2_Path);
                     }
@@ -248,15 +248,15 @@ namespace MimeRio
                         // waiting. This is how the user is made to present one foot at a time.
                         if ((KATSDKInterfaceHelper.walkC2FootList.Count == 1 
                             && KATSDKInterfaceHelper.walkC2FootList[0].serialNumber?.Length > 0 
-                            && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WALK_C2)
+                            && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2)
                             || (KATSDKInterfaceHelper.walkC2CoreFootList.Count == 1 
                             && KATSDKInterfaceHelper.walkC2CoreFootList[0].serialNumber?.Length > 0 
-                            && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WALK_C2_CORE)
+                            && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core)
                             || (KATSDKInterfaceHelper.walkC2PlusEnhancedFootList.Count == 1
                             && KATSDKInterfaceHelper.walkC2PlusEnhancedFootList[0].serialNumber?.Length > 0
-                            && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WALK_C2_PLUS_ENHANCED))
+                            && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced))
                         {
-                            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WALK_C2)
+                            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2)
                             {
                                 // TrimEnd with an empty char array trims whitespace. The result is
                                 // stored as the left serial number and compared against later in
@@ -264,7 +264,7 @@ namespace MimeRio
                                 System_Info.Serial_Number_Left = KATSDKInterfaceHelper.walkC2FootList[0].serialNumber
                                     .ToString().TrimEnd(new char[] { });
                             }
-                            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WALK_C2_PLUS_ENHANCED)
+                            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
                             {
                                 System_Info.Serial_Number_Left = KATSDKInterfaceHelper.walkC2PlusEnhancedFootList[0].serialNumber
                                     .ToString().TrimEnd(new char[] { });
@@ -284,14 +284,14 @@ namespace MimeRio
                             if (isTrue)
                             {
                                 int SD_ID = 0;
-                                bool Readid = KATSDKInterfaceHelper.ReadDeviceId(System_Info.Serial_Number_Left, ref SD_ID);
+                                bool Readid = KATSDKInterfaceHelper.ReadDeviceId(System_Info.Serial_Number_Left, out SD_ID);
                                 if (Readid && SD_ID == 2)
                                 {
                                     Thread.Sleep(sleep);
                                     if (isTrue)
                                     {
                                         Thread.Sleep(sleep);
-                                        KATSDKInterfaceHelper.GetSensorInformation(ref LFootMac, System_Info.Serial_Number_Left);
+                                        KATSDKInterfaceHelper.GetSensorInformation(out LFootMac, System_Info.Serial_Number_Left);
                                         if (S_Adaptation_Form_Waist.MacVerify(LFootMac.mac))
                                         {
                                             KATSDKInterfaceHelper.TestConsoleLine("获取左脚mac成功 sn:" + System_Info.Serial_Number_Left);
@@ -325,23 +325,23 @@ namespace MimeRio
                         if ((KATSDKInterfaceHelper.walkC2FootList.Count == 1 
                             && KATSDKInterfaceHelper.walkC2FootList[0].serialNumber?.Length > 0 
                             && KATSDKInterfaceHelper.walkC2FootList[0].serialNumber.Trim() != System_Info.Serial_Number_Left
-                            && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WALK_C2)
+                            && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2)
                             || (KATSDKInterfaceHelper.walkC2CoreFootList.Count == 1 
                             && KATSDKInterfaceHelper.walkC2CoreFootList[0].serialNumber?.Length > 0 
                             && KATSDKInterfaceHelper.walkC2CoreFootList[0].serialNumber.Trim() != System_Info.Serial_Number_Left
-                            && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WALK_C2_CORE)
+                            && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core)
                             || (KATSDKInterfaceHelper.walkC2PlusEnhancedFootList.Count == 1 
                             && KATSDKInterfaceHelper.walkC2PlusEnhancedFootList[0].serialNumber?.Length > 0 
                             && KATSDKInterfaceHelper.walkC2PlusEnhancedFootList[0].serialNumber.Trim() != System_Info.Serial_Number_Left
-                            && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WALK_C2_PLUS_ENHANCED))
+                            && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced))
                         {
-                            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WALK_C2)
+                            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2)
                             {
                                 // Unlike the left serial number, the right one is stored without
                                 // trimming. The comparison above trims only the candidate.
                                 System_Info.Serial_Number_Right = KATSDKInterfaceHelper.walkC2FootList[0].serialNumber;
                             }
-                            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WALK_C2_PLUS_ENHANCED)
+                            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
                             {
                                 System_Info.Serial_Number_Right = KATSDKInterfaceHelper.walkC2PlusEnhancedFootList[0].serialNumber;
                             }
@@ -359,13 +359,13 @@ namespace MimeRio
                             if (isTrue)
                             {
                                 int SD_ID = 0;
-                                bool Readid = KATSDKInterfaceHelper.ReadDeviceId(System_Info.Serial_Number_Right, ref SD_ID);
+                                bool Readid = KATSDKInterfaceHelper.ReadDeviceId(System_Info.Serial_Number_Right, out SD_ID);
                                 if (Readid && SD_ID == 3)
                                 {
                                     if (isTrue)
                                     {
                                         Thread.Sleep(sleep);
-                                        KATSDKInterfaceHelper.GetSensorInformation(ref RFootMac, System_Info.Serial_Number_Right);
+                                        KATSDKInterfaceHelper.GetSensorInformation(out RFootMac, System_Info.Serial_Number_Right);
                                         if (S_Adaptation_Form_Waist.MacVerify(RFootMac.mac))
                                         {
                                             Thread.Sleep(sleep);
@@ -392,7 +392,7 @@ namespace MimeRio
                                                 if (isTrue)
                                                 {
                                                     if (KATSDKInterfaceHelper.objPrisaVik.serialNumber?.Length > 0
-                                                    && KATSDKInterfaceHelper.ReadDeviceId(KATSDKInterfaceHelper.objPrisaVik.serialNumber, ref SD_ID)
+                                                    && KATSDKInterfaceHelper.ReadDeviceId(KATSDKInterfaceHelper.objPrisaVik.serialNumber, out SD_ID)
                                                     && SD_ID == 0)
                                                     {
                                                         Thread.Sleep(sleep);

@@ -43,11 +43,11 @@ namespace MimeRio
             this.parent = parent;
             InitializeComponent();
             // This records this screen as the current one. FormClosed resets it to None.
-            SystemInfo.lastForm = SystemInfo.LastForm.DeviceManagerWalkC2;
+            SystemInfo.lastForm = SystemInfo.LastForm.Device_Manager_Form;
             // The Core and Exercise kits use wider header buttons, shift the status icons, and
             // change the titles and treadmill image. The two branches differ only in text and
             // images. Any other device keeps the designer layout.
-            if (ComUtility.RENRITRODevice == RENRITRODeviceType.WalkC2_Core)
+            if (ComUtility.RENRITRODevice == RENRITRODeviceType.walk_c2_core)
             {
                 labC2Sensors.Location = new Point(0, 3);
                 ButtonC2Sensors.Width = 226;
@@ -70,7 +70,7 @@ namespace MimeRio
                 pictureBox_C2PE.Visible = false;
                 pictureBox_Logo.BackgroundImage = Resources.pic_walkc2_core;
             }
-            else if (RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2_Exercise)
+            else if (RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
             {
                 labC2Sensors.Location = new Point(0, 3);
                 ButtonC2Sensors.Width = 226;
@@ -109,7 +109,7 @@ namespace MimeRio
             Update_Timer.Interval = 30;
             Update_Timer.Tick += Update_Timer_Tick;
             Update_Timer.Enabled = true;
-            if (System_Info.language == System_Info.Language.EN)
+            if (System_Info.language == System_Info.Language.English)
             {
                 toolTip.SetToolTip(picReceiverStatus1, " Sensors may enter the sleep mode." + Environment.NewLine + " Click the main button on the direction sensor" + Environment.NewLine + " and shake the shoe sensors to wake them up." + Environment.NewLine + " Ensure the sensors are charged.");
             }
@@ -240,11 +240,11 @@ namespace MimeRio
             {
                 label_Left_Ankle_SN_Value.Text = System_Info.Serial_Number_Left;
             }
-            else if (System_Info.language == System_Info.Language.EN)
+            else if (System_Info.language == System_Info.Language.English)
             {
                 label_Left_Ankle_SN_Value.Text = "Null";
             }
-            else if (System_Info.language == System_Info.Language.TW)
+            else if (System_Info.language == System_Info.Language.Japanese)
             {
                 label_Left_Ankle_SN_Value.Text = "空白";
             }
@@ -253,11 +253,11 @@ namespace MimeRio
             {
                 label_Waist_SN_Value.Text = System_Info.Serial_Number_Waist;
             }
-            else if (System_Info.language == System_Info.Language.EN)
+            else if (System_Info.language == System_Info.Language.English)
             {
                 label_Waist_SN_Value.Text = "Null";
             }
-            else if (System_Info.language == System_Info.Language.TW)
+            else if (System_Info.language == System_Info.Language.Japanese)
             {
                 label_Waist_SN_Value.Text = "空白";
             }
@@ -266,11 +266,11 @@ namespace MimeRio
             {
                 label_Right_Ankle_SN_Value.Text = System_Info.Serial_Number_Right;
             }
-            else if (System_Info.language == System_Info.Language.EN)
+            else if (System_Info.language == System_Info.Language.English)
             {
                 label_Right_Ankle_SN_Value.Text = "Null";
             }
-            else if (System_Info.language == System_Info.Language.TW)
+            else if (System_Info.language == System_Info.Language.Japanese)
             {
                 label_Right_Ankle_SN_Value.Text = "空白";
             }
@@ -279,11 +279,11 @@ namespace MimeRio
             // it only receives a placeholder while it is blank.
             if (label_Receiver_SN_Value.Text.TrimEnd().Length == 0)
             {
-                if (System_Info.language == System_Info.Language.EN)
+                if (System_Info.language == System_Info.Language.English)
                 {
                     label_Receiver_SN_Value.Text = "Null";
                 }
-                else if (System_Info.language == System_Info.Language.TW)
+                else if (System_Info.language == System_Info.Language.Japanese)
                 {
                     label_Receiver_SN_Value.Text = "空白";
                 }
@@ -553,22 +553,22 @@ namespace MimeRio
             // is online. Otherwise the update flag is cleared, so an offline sensor is never
             // marked for an update.
             if(MotionDriver.Left_Version_Major != 0 && KATSDKInterfaceHelper.L_status == 1)
-                System_Info.L_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RENRITRO_L_SENSOR);
+                System_Info.L_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.LEFT_FOOT);
             else
                 System_Info.L_Sensor_Version_Ready_Update = false;
 
             if (MotionDriver.Right_Version_Major != 0 && KATSDKInterfaceHelper.R_status == 1)
-                System_Info.R_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RENRITRO_R_SENSOR);
+                System_Info.R_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RIGHT_FOOT);
             else
                 System_Info.R_Sensor_Version_Ready_Update = false;
 
             if (MotionDriver.Waist_Version_Major != 0 && KATSDKInterfaceHelper.Compass_status == 1)
-                System_Info.W_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RENRITRO_W_SENSOR);
+                System_Info.W_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.WAIST);
             else
                 System_Info.W_Sensor_Version_Ready_Update = false;
 
             if (MotionDriver.Receiver_Version_Major != 0 && KATSDKInterfaceHelper.Receiver_status == 1)
-                System_Info.Receiver_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RENRITRO_RECEIVER_SENSOR);
+                System_Info.Receiver_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RECEIVER);
             else
                 System_Info.Receiver_Sensor_Version_Ready_Update = false;
 
@@ -920,19 +920,19 @@ namespace MimeRio
                 Config.WriteValue(DeviceConfig_File, "DeviceConfig/R_SN", System_Info.Serial_Number_Right);
                 // Each device type has its own config path. For any type not listed here, the
                 // values are set in memory but never saved.
-                if (RENRITRODevice == ComUtility.RENRITRODeviceType.Loco_D_W_X)
+                if (RENRITRODevice == ComUtility.RENRITRODeviceType.loco)
                 {
                     DeviceConfig_File.Save(Device_Config_File_Path);
                 }
-                else if (RENRITRODevice == ComUtility.RENRITRODeviceType.Loco_D_W_X_S)
+                else if (RENRITRODevice == ComUtility.RENRITRODeviceType.loco_s)
                 {
                     DeviceConfig_File.Save(Device_Config_File_Loco_S_Path);
                 }
-                else if (RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC)
+                else if (RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c)
                 {
                     DeviceConfig_File.Save(Device_Config_File_Walk_C_Path);
                 }
-                else if (RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2_Core || RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2_Exercise || RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2_PE)
+                else if (RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced || RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
                 {
                     DeviceConfig_File.Save(Device_Config_File_Walk_C2_Path);
                 }

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using IxviLio;
 using System.Linq;
-using GenericHid;
 
 namespace MimeRio
 {
@@ -70,9 +69,9 @@ namespace MimeRio
             // since the dialog opened; checking stale lists could pass or fail wrongly. Only the
             // list for the currently selected model counts, so one foot sensor of another model
             // falls through to the "connect" warning.
-            if (( (KATSDKInterfaceHelper.walkC2FootList.Count() == 1 && ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2 )
-                || (KATSDKInterfaceHelper.walkC2CoreFootList.Count() == 1 && ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2_core)
-                || (KATSDKInterfaceHelper.walkC2PlusEnhancedFootList.Count() == 1 && ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2_plus_enhanced) )
+            if (( (KATSDKInterfaceHelper.walkC2FootList.Count() == 1 && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 )
+                || (KATSDKInterfaceHelper.walkC2CoreFootList.Count() == 1 && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core)
+                || (KATSDKInterfaceHelper.walkC2PlusEnhancedFootList.Count() == 1 && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced) )
                  //单个设备连接
                )
             {
@@ -85,9 +84,9 @@ namespace MimeRio
                 //调用通用方法。  （单个设备模式调用）
 
             }
-            else if (( (KATSDKInterfaceHelper.walkC2FootList.Count() > 1 && ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2 )
-                || (KATSDKInterfaceHelper.walkC2CoreFootList.Count() > 1 && ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2_core)
-                || (KATSDKInterfaceHelper.walkC2PlusEnhancedFootList.Count() > 1 && ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2_plus_enhanced)
+            else if (( (KATSDKInterfaceHelper.walkC2FootList.Count() > 1 && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 )
+                || (KATSDKInterfaceHelper.walkC2CoreFootList.Count() > 1 && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core)
+                || (KATSDKInterfaceHelper.walkC2PlusEnhancedFootList.Count() > 1 && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
                 ))
             {
                 MessageBox.Show("Onnection With Multiple Ankle Sensor Has Been Detected. ", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -116,9 +115,9 @@ namespace MimeRio
             KATSDKInterfaceHelper.GetDeviceConnectionStatus();
             // Same pattern as the ankle sensor, but checks the waist lists and opens the dialog
             // with Device_Type.Waist.
-            if (( (KATSDKInterfaceHelper.walkC2WaistList.Count() == 1 && ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2)
-                || (KATSDKInterfaceHelper.walkC2CoreWaistList.Count() == 1 && ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2_core)
-                || (KATSDKInterfaceHelper.walkC2PlusEnhancedWaistList.Count() == 1 && ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2_plus_enhanced))
+            if (( (KATSDKInterfaceHelper.walkC2WaistList.Count() == 1 && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2)
+                || (KATSDKInterfaceHelper.walkC2CoreWaistList.Count() == 1 && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core)
+                || (KATSDKInterfaceHelper.walkC2PlusEnhancedWaistList.Count() == 1 && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced))
                  //单个设备连接
                )
             {
@@ -127,9 +126,9 @@ namespace MimeRio
                 //调用通用方法。  （单个设备模式调用）
 
             }
-            else if (( ( KATSDKInterfaceHelper.walkC2WaistList.Count() > 1 && ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2)
-                || (KATSDKInterfaceHelper.walkC2CoreWaistList.Count() > 1 && ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2_core)
-                || (KATSDKInterfaceHelper.walkC2PlusEnhancedWaistList.Count() > 1 && ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2_plus_enhanced))
+            else if (( ( KATSDKInterfaceHelper.walkC2WaistList.Count() > 1 && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2)
+                || (KATSDKInterfaceHelper.walkC2CoreWaistList.Count() > 1 && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core)
+                || (KATSDKInterfaceHelper.walkC2PlusEnhancedWaistList.Count() > 1 && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced))
                 )
             //多个设备连接
             {
@@ -157,9 +156,9 @@ namespace MimeRio
             KATSDKInterfaceHelper.GetDeviceConnectionStatus();
             // The receiver uses per-model counters rather than lists. Unlike the sensors, the
             // third flag is always true, regardless of the checkbox.
-            if ((KATSDKInterfaceHelper.walk_c2_Count == 1 && ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2)
-                || (KATSDKInterfaceHelper.walk_c2_core_Count == 1 && ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2_core)
-                || (KATSDKInterfaceHelper.walk_c2_plus_enhanced_Count == 1 && ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2_plus_enhanced)
+            if ((KATSDKInterfaceHelper.walk_c2_Count == 1 && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2)
+                || (KATSDKInterfaceHelper.walk_c2_core_Count == 1 && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core)
+                || (KATSDKInterfaceHelper.walk_c2_plus_enhanced_Count == 1 && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
                  //单个设备连接
                )
             {
@@ -170,9 +169,9 @@ namespace MimeRio
                 //调用通用方法。  （单个设备模式调用）
 
             }
-            else if ((  ( KATSDKInterfaceHelper.walk_c2_Count > 1 && ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2)
-                || (KATSDKInterfaceHelper.walk_c2_core_Count > 1 && ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2_core)
-                || (KATSDKInterfaceHelper.walk_c2_plus_enhanced_Count > 1 && ComUtility.KATDevice == ComUtility.KATDeviceType.walk_c2_plus_enhanced)
+            else if ((  ( KATSDKInterfaceHelper.walk_c2_Count > 1 && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2)
+                || (KATSDKInterfaceHelper.walk_c2_core_Count > 1 && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core)
+                || (KATSDKInterfaceHelper.walk_c2_plus_enhanced_Count > 1 && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
                 )
                 )
             //多个设备连接

@@ -31,7 +31,7 @@ namespace MimeRio
 
             // The pid chooses which USB device ch9326_open opens. Left, Right and Ankle share one
             // pid per model because they run the same foot image.
-            if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.PririVex_ENHANCED)
+            if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2)
             {
                 if (device == Device_Type.Left)
                 {
@@ -55,7 +55,7 @@ namespace MimeRio
                     Device_Name = "RENRITRO Walk C 2";
                 }
             }
-            else if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.PririVex_Plus)
+            else if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core)
             {
                 if (device == Device_Type.Left)
                 {
@@ -78,7 +78,7 @@ namespace MimeRio
                     pid = 16183;
                 }
             }
-            else if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.PririVex_Plus_ENHANCED)
+            else if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
             {
                 if (device == Device_Type.Left)
                 {
@@ -262,15 +262,15 @@ namespace MimeRio
                 if (device == Device_Type.Receiver)
                 {
                     fre_path = "prilelio_receiver.hex";
-                    if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.PririVex_ENHANCED)
+                    if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2)
                     {
                         Resetored = 1;
                     }
-                    else if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.PririVex_Plus)
+                    else if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core)
                     {
                         Resetored = 4;
                     }
-                    else if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.PririVex_Plus_ENHANCED)
+                    else if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
                     {
                         Resetored = 4;
                     }
@@ -281,38 +281,38 @@ namespace MimeRio
                     // This refreshes the connection lists that are checked below for the number of
                     // waist units.
                     IxviLio.KATSDKInterfaceHelper.GetDeviceConnectionStatus();
-                    if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.PririVex_ENHANCED)
+                    if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2)
                     {
                         Resetored = 2;
                         // Flashing goes on only when exactly one waist unit is listed. With zero
                         // units, or more than one, the worker returns and no flag changes.
                         if (IxviLio.KATSDKInterfaceHelper.walkC2WaistList.Count == 1)
                         {
-                            byte sub_id = IxviLio.KATSDKInterfaceHelper.walkC2WaistList[0];
+                            byte sub_id = (byte)IxviLio.KATSDKInterfaceHelper.walkC2WaistList[0].deviceType;
                         }
                         else
                         {
                             return;
                         }
                     }
-                    else if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.PririVex_Plus)
+                    else if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core)
                     {
                         Resetored = 5;
                         if (IxviLio.KATSDKInterfaceHelper.walkC2CoreWaistList.Count == 1)
                         {
-                            byte sub_id = IxviLio.KATSDKInterfaceHelper.walkC2CoreWaistList[0];
+                            byte sub_id = (byte)IxviLio.KATSDKInterfaceHelper.walkC2CoreWaistList[0].deviceType;
                         }
                         else
                         {
                             return;
                         }
                     }
-                    else if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.PririVex_Plus_ENHANCED)
+                    else if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
                     {
                         Resetored = 5;
                         if (IxviLio.KATSDKInterfaceHelper.walkC2PlusEnhancedWaistList.Count == 1)
                         {
-                            byte sub_id = IxviLio.KATSDKInterfaceHelper.walkC2PlusEnhancedWaistList[0];
+                            byte sub_id = (byte)IxviLio.KATSDKInterfaceHelper.walkC2PlusEnhancedWaistList[0].deviceType;
                         }
                         else
                         {
@@ -324,38 +324,38 @@ namespace MimeRio
                 {
                     fre_path = "prilelio_foot.hex";
                     IxviLio.KATSDKInterfaceHelper.GetDeviceConnectionStatus();
-                    if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.PririVex_ENHANCED)
+                    if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2)
                     {
                         Resetored = 3;
                         // Flashing goes on only when exactly one foot unit is listed. With zero
                         // units, or more than one, the worker returns.
                         if (IxviLio.KATSDKInterfaceHelper.walkC2FootList.Count == 1)
                         {
-                            byte sub_id = IxviLio.KATSDKInterfaceHelper.walkC2FootList[0];
+                            byte sub_id = (byte)IxviLio.KATSDKInterfaceHelper.walkC2FootList[0].deviceType;
                         }
                         else
                         {
                             return;
                         }
                     }
-                    else if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.PririVex_Plus)
+                    else if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core)
                     {
                         Resetored = 6;
                         if (IxviLio.KATSDKInterfaceHelper.walkC2CoreFootList.Count == 1)
                         {
-                            byte sub_id = IxviLio.KATSDKInterfaceHelper.walkC2CoreFootList[0];
+                            byte sub_id = (byte)IxviLio.KATSDKInterfaceHelper.walkC2CoreFootList[0].deviceType;
                         }
                         else
                         {
                             return;
                         }
                     }
-                    else if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.PririVex_Plus_ENHANCED)
+                    else if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
                     {
                         Resetored = 6;
                         if (IxviLio.KATSDKInterfaceHelper.walkC2PlusEnhancedFootList.Count == 1)
                         {
-                            byte sub_id = IxviLio.KATSDKInterfaceHelper.walkC2PlusEnhancedFootList[0];
+                            byte sub_id = (byte)IxviLio.KATSDKInterfaceHelper.walkC2PlusEnhancedFootList[0].deviceType;
                         }
                         else
                         {

@@ -77,7 +77,7 @@ namespace MimeRio
 
             if (KATSDKInterfaceHelper.IsHapticModule)
             {
-                if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C2_R3 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C2_robot_R4)
+                if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
                 {
                     button_haptic.Visible = true;
                 }
@@ -294,7 +294,7 @@ namespace MimeRio
                 Gateway_Log.WriteLog(LogFile.Exception, "Vehicle Init Error:\r\n" + ex1.ToString());
             }
             // Car is the default sitting mode until something changes it.
-            SystemInfo.sittingModel.VRCharSitting = Sitting.SITTING_CAR;
+            SystemInfo.sittingModel.VRCharSitting = Sitting.AUTO;
             DeviceWalkManager_thread.Start();
             KATSDKInterfaceHelper.InitRENRITROSharedMemory();
             KATSDKInterfaceHelper.T0_VR();
@@ -305,7 +305,7 @@ namespace MimeRio
             // S3 and robot R4 use the core background and their own fixed coordinates, while all
             // other devices keep the designer layout. The Tag records which image is loaded, so it
             // is not reassigned when it is already set.
-            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C2_S3 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C2_robot_R4)
+            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
             {
                 panel1.Location = new System.Drawing.Point(122, 80);
                 if (panel1.Tag == null || (panel1.Tag != null && panel1.Tag.ToString() != "bg_walk_c2_core_main_center_robot"))
@@ -432,7 +432,7 @@ namespace MimeRio
                                             VehicleUSBHelper.sittingType = (int)Sitting.MOUNTS;
                                         }
                                     }
-                                    else if (SystemInfo.sittingModel.VRCharSitting == Sitting.SITTING_CAR)
+                                    else if (SystemInfo.sittingModel.VRCharSitting == Sitting.AUTO)
                                     {
                                         isMOUNTS = false;
                                         levle = VehicleUSBHelper.vibrateLevelStandard1;
@@ -447,9 +447,9 @@ namespace MimeRio
                                             KATSDKInterfaceHelper.VibrateConst(0f);
                                         }
                                         timeVehicle = System.DateTime.Now;
-                                        VehicleUSBHelper.sittingType = (int)Sitting.SITTING_CAR;
+                                        VehicleUSBHelper.sittingType = (int)Sitting.AUTO;
                                     }
-                                    else if (SystemInfo.sittingModel.VRCharSitting == Sitting.HELICOPTER)
+                                    else if (SystemInfo.sittingModel.VRCharSitting == Sitting.HEAVYVEHICLES)
                                     {
                                         isMOUNTS = false;
                                         levle = VehicleUSBHelper.vibrateLevelStandard2;
@@ -460,9 +460,9 @@ namespace MimeRio
                                             KATSDKInterfaceHelper.VibrateConst(0f);
                                         }
                                         timeVehicle = System.DateTime.Now;
-                                        VehicleUSBHelper.sittingType = (int)Sitting.HELICOPTER;
+                                        VehicleUSBHelper.sittingType = (int)Sitting.HEAVYVEHICLES;
                                     }
-                                    else if (SystemInfo.sittingModel.VRCharSitting == Sitting.AIRPLANE)
+                                    else if (SystemInfo.sittingModel.VRCharSitting == Sitting.AIRCRAFT)
                                     {
                                         isMOUNTS = false;
 
@@ -473,7 +473,7 @@ namespace MimeRio
                                     // vibration for the mode. Each repeat sleeps time3 + time4, so
                                     // a burst of num repeats holds up the whole loop for
                                     // num*(time3+time4) ms.
-                                    if (SystemInfo.sittingModel.VRCharSitting == Sitting.HELICOPTER)
+                                    if (SystemInfo.sittingModel.VRCharSitting == Sitting.HEAVYVEHICLES)
                                     {
                                         int rough = GetRoughTime();
 
@@ -487,7 +487,7 @@ namespace MimeRio
                                             Console.WriteLine("num=" + num);
                                             for (int i = 0; i < num; i++)
                                             {
-                                                IxviLio.KATSDKInterfaceHelper.VibrateInSeconds(GetRoughLevel(Sitting.HELICOPTER) / 1000f, IxviLio.VehicleUSBHelper.time3 / 1000f);
+                                                IxviLio.KATSDKInterfaceHelper.VibrateInSeconds(GetRoughLevel(Sitting.HEAVYVEHICLES) / 1000f, IxviLio.VehicleUSBHelper.time3 / 1000f);
                                                 Thread.Sleep(IxviLio.VehicleUSBHelper.time3 + IxviLio.VehicleUSBHelper.time4);
                                                 // timeInit is reset inside the loop, so the next
                                                 // rough interval is counted from the last repeat,
@@ -514,7 +514,7 @@ namespace MimeRio
                                         }
                                     }
 
-                                    if (SystemInfo.sittingModel.VRCharSitting == Sitting.SITTING_CAR)
+                                    if (SystemInfo.sittingModel.VRCharSitting == Sitting.AUTO)
                                     {
 
                                         int rough = GetRoughTime();
@@ -530,7 +530,7 @@ namespace MimeRio
                                             Console.WriteLine("num=" + num);
                                             for (int i = 0; i < num; i++)
                                             {
-                                                IxviLio.KATSDKInterfaceHelper.VibrateInSeconds(GetRoughLevel(Sitting.SITTING_CAR) / 1000f, IxviLio.VehicleUSBHelper.time3 / 1000f);
+                                                IxviLio.KATSDKInterfaceHelper.VibrateInSeconds(GetRoughLevel(Sitting.AUTO) / 1000f, IxviLio.VehicleUSBHelper.time3 / 1000f);
                                                 Thread.Sleep(IxviLio.VehicleUSBHelper.time3 + IxviLio.VehicleUSBHelper.time4);
                                                 timeInit = System.DateTime.Now;
                                                 Console.WriteLine("小汽车崎岖。。。。。。");
@@ -563,7 +563,7 @@ namespace MimeRio
                                     }
 
                                     //飞行器崎岖振动 变化
-                                    if (SystemInfo.sittingModel.VRCharSitting == Sitting.AIRPLANE)
+                                    if (SystemInfo.sittingModel.VRCharSitting == Sitting.AIRCRAFT)
                                     {
 
                                         int rough = GetRoughTime();
@@ -579,7 +579,7 @@ namespace MimeRio
                                             Console.WriteLine("num=" + num);
                                             for (int i = 0; i < num; i++)
                                             {
-                                                IxviLio.KATSDKInterfaceHelper.VibrateInSeconds(GetRoughLevel(Sitting.AIRPLANE) / 1000f, IxviLio.VehicleUSBHelper.time3 / 1000f);
+                                                IxviLio.KATSDKInterfaceHelper.VibrateInSeconds(GetRoughLevel(Sitting.AIRCRAFT) / 1000f, IxviLio.VehicleUSBHelper.time3 / 1000f);
                                                 Thread.Sleep(IxviLio.VehicleUSBHelper.time3 + IxviLio.VehicleUSBHelper.time4);
                                                 timeInit = System.DateTime.Now;
                                                 Console.WriteLine("飞行器崎岖。。。。。。");
@@ -600,7 +600,7 @@ namespace MimeRio
                                     }
                                     else if (SystemInfo.sittingModel.VRCharSitting != Sitting.MOUNTS)
                                     {
-                                        if (SystemInfo.sittingModel.VRCharSitting == Sitting.HELICOPTER)
+                                        if (SystemInfo.sittingModel.VRCharSitting == Sitting.HEAVYVEHICLES)
                                         {
                                             KATSDKInterfaceHelper.VibrateConst(VehicleUSBHelper.vibrateLevelDfault_z);
                                             if (VehicleUSBHelper.vibrateRugged_z != 0)
@@ -609,7 +609,7 @@ namespace MimeRio
                                                 KATSDKInterfaceHelper.VibrateConst(0f);
                                             }
                                         }
-                                        else if (SystemInfo.sittingModel.VRCharSitting == Sitting.AIRPLANE && isAIRCRAFTStart)
+                                        else if (SystemInfo.sittingModel.VRCharSitting == Sitting.AIRCRAFT && isAIRCRAFTStart)
                                         {
                                             AIRCRAFTChangeClose();
 
@@ -682,7 +682,7 @@ namespace MimeRio
                             if (c2LastSensorsStatus != SystemInfo.c2SensorsStatus)
                             {
                                 c2LastSensorsStatus = SystemInfo.c2SensorsStatus;
-                                if (SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.DEFAULT)
+                                if (SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.Connected)
                                 {
                                     KATSDKInterfaceHelper.CloseVibration();
                                 }
@@ -728,16 +728,16 @@ namespace MimeRio
             int raggedMax = 0, raggedMin = 0;
             switch (sitting)
             {
-                case Sitting.SITTING_CAR:
+                case Sitting.AUTO:
                     raggedMin = Convert.ToInt32(IxviLio.VehicleUSBHelper.vibrateRuggedMin_1 * 500 * SystemInfo.sittingModel.RRSimulation);
                     break;
                 case Sitting.MOUNTS:
                     raggedMin = Convert.ToInt32(IxviLio.VehicleUSBHelper.vibrateRuggedMin_2 * 500 * SystemInfo.sittingModel.RRSimulation);
                     break;
-                case Sitting.AIRPLANE:
+                case Sitting.AIRCRAFT:
                     raggedMin = Convert.ToInt32(IxviLio.VehicleUSBHelper.vibrateRuggedMin_3 * 500 * SystemInfo.sittingModel.RRSimulation);
                     break;
-                case Sitting.HELICOPTER:
+                case Sitting.HEAVYVEHICLES:
                     raggedMin = Convert.ToInt32(IxviLio.VehicleUSBHelper.vibrateRuggedMin * 500 *SystemInfo.sittingModel.RRSimulation);
                     break;
                 default:

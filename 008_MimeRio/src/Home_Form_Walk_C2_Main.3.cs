@@ -149,7 +149,7 @@ namespace MimeRio
 					}
 					if (!VehicleUSBHelper.comStaus)
 					{
-						if (VehicleUSBHelper.objVehicleKATModel.serialNumber?.Length > 0)
+						if (VehicleUSBHelper.objVehicleRENRITROModel.serialNumber?.Length > 0)
 						{
 							DateTime now = DateTime.Now;
 							TimeSpan timeSpan = now.Subtract(VehicleUSBHelper.timeVehiclePair);
@@ -167,7 +167,7 @@ namespace MimeRio
 								array[4] = 0;
 								array[5] = 0;
 								array[6] = 1;
-								if (KATSDKInterfaceHelper.SendHIDCommand(VehicleUSBHelper.objVehicleKATModel.serialNumber, array, array.Count(), array2, array2.Count()) && array2[0] == 31)
+								if (KATSDKInterfaceHelper.SendHIDCommand(VehicleUSBHelper.objVehicleRENRITROModel.serialNumber, array, array.Count(), array2, array2.Count()) && array2[0] == 31)
 								{
 									// The link counts as up on a status of 2 with the flag at
 									// index 8 set to 1, or on a status of 64 alone.
@@ -190,7 +190,7 @@ namespace MimeRio
 					{
 						if (usb.MyDeviceManagement.DeviceCount > 0 && usb.MyDeviceManagement._deviceList[0].DeviceIsDetected != false)
 						{
-							byte[] message = usb.Receive(VehicleUSBHelper.objVehicleKATModel.serialNumber);
+							byte[] message = usb.Receive(VehicleUSBHelper.objVehicleRENRITROModel.serialNumber);
 							usb.ParsingMessage(message);
 						}
 						else
@@ -200,7 +200,7 @@ namespace MimeRio
 							Thread.Sleep(30);
 							if (usb.MyDeviceManagement.DeviceCount > 0 && usb.MyDeviceManagement._deviceList[0].DeviceIsDetected != false)
 							{
-								byte[] message2 = usb.Receive(VehicleUSBHelper.objVehicleKATModel.serialNumber);
+								byte[] message2 = usb.Receive(VehicleUSBHelper.objVehicleRENRITROModel.serialNumber);
 								usb.ParsingMessage(message2);
 							}
 						}
@@ -279,9 +279,9 @@ namespace MimeRio
         /// <param name="show"> 是否要顯示移動視窗, true/false</param>
         private void Page_Init(bool show)
         {
-            Battery_Status_Edit(IxviLio.MotionDriver.Sensor.IMU2, IxviLio.MotionDriver.Sensor_Status.Connecting);
-            Battery_Status_Edit(IxviLio.MotionDriver.Sensor.IMU1, IxviLio.MotionDriver.Sensor_Status.None);
-            Battery_Status_Edit(IxviLio.MotionDriver.Sensor.Base, IxviLio.MotionDriver.Sensor_Status.None);
+            Battery_Status_Edit(IxviLio.MotionDriver.Sensor.Wasit, IxviLio.MotionDriver.Sensor_Status.Normal);
+            Battery_Status_Edit(IxviLio.MotionDriver.Sensor.Left, IxviLio.MotionDriver.Sensor_Status.Disconnect);
+            Battery_Status_Edit(IxviLio.MotionDriver.Sensor.Right, IxviLio.MotionDriver.Sensor_Status.Disconnect);
         }
     }
 }

@@ -24,7 +24,7 @@ namespace MimeRio
                 // back on however the tick ends, including after a logged exception.
                 Flash_Timer.Enabled = false;
                 
-                if (ComUtility.KATDevice == ComUtility.KATDeviceType.WalkCore || ComUtility.KATDevice == ComUtility.KATDeviceType.WalkCoreP)
+                if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
                 {
                     //KAT Walk Core
                     InitializeCoreLocation();
@@ -34,7 +34,7 @@ namespace MimeRio
                     return;
                 }
 
-                if (KATSDKInterfaceHelper.objPrisaVik.deviceSource == DeviceSource.Unknown && ComUtility.KATDevice != ComUtility.KATDeviceType.WalkCoreP)
+                if (KATSDKInterfaceHelper.objPrisaVik.deviceSource == 0 && ComUtility.RENRITRODevice != ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
                 {
                     DateTime end = DateTime.Now;
                     // The absolute value of the gap is used, so a system clock moved backwards
@@ -52,7 +52,7 @@ namespace MimeRio
                         // again.
                         if (!is_prilelio_firmware_time)
                         {
-                            if (((KATSDKInterfaceHelper.walk_c2_connect && ComUtility.KATDevice == ComUtility.KATDeviceType.WalkC2) || (KATSDKInterfaceHelper.walk_c2_core_connect && ComUtility.KATDevice == ComUtility.KATDeviceType.WalkCore)) && KATSDKInterfaceHelper.ReceiverVersion == -1)
+                            if (((KATSDKInterfaceHelper.walk_c2_connect && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2) || (KATSDKInterfaceHelper.walk_c2_core_connect && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core)) && KATSDKInterfaceHelper.ReceiverVersion == -1)
                             {
                                 if (!is_prilelio_firmware_time)
                                 {
@@ -147,7 +147,7 @@ namespace MimeRio
                             SystemInfo.IsChildForm = false;
                         }
                     }
-                    else if (SystemInfo.c2SensorsStatus == SystemInfo.C2SensorsStatus.Normal)
+                    else if (SystemInfo.c2SensorsStatus == SystemInfo.C2SensorsStatus.Connected)
                     {
                         // Indexes 0, 1 and 2 are read below, so at least three device entries are
                         // needed. A firmware version of 0 is treated as unreported and never
@@ -188,7 +188,7 @@ namespace MimeRio
                 // own statuses report.
                 if (KATSDKInterfaceHelper.Receiver_status == 0)
                 {
-                    Battery_Status_Edit(Sensor.Waist, Sensor_Status.Disconnect);
+                    Battery_Status_Edit(Sensor.Wasit, Sensor_Status.Disconnect);
                     Battery_Status_Edit(Sensor.Left, Sensor_Status.Disconnect);
                     Battery_Status_Edit(Sensor.Right, Sensor_Status.Disconnect);
                 }
@@ -204,7 +204,7 @@ namespace MimeRio
                     }
                     else
                     {
-                        Battery_Status_Edit(Sensor.Left, Sensor_Status.Connecting);
+                        Battery_Status_Edit(Sensor.Left, Sensor_Status.Normal);
                     }
 
                     if (KATSDKInterfaceHelper.R_status == 0)
@@ -217,20 +217,20 @@ namespace MimeRio
                     }
                     else
                     {
-                        Battery_Status_Edit(Sensor.Right, Sensor_Status.Connecting);
+                        Battery_Status_Edit(Sensor.Right, Sensor_Status.Normal);
                     }
 
                     if (KATSDKInterfaceHelper.Compass_status == 0)
                     {
-                        Battery_Status_Edit(Sensor.Waist, Sensor_Status.Disconnect);
+                        Battery_Status_Edit(Sensor.Wasit, Sensor_Status.Disconnect);
                     }
                     else if (KATSDKInterfaceHelper.Waist_Battery < 20)
                     {
-                        Battery_Status_Edit(Sensor.Waist, Sensor_Status.Low_Battery);
+                        Battery_Status_Edit(Sensor.Wasit, Sensor_Status.Low_Battery);
                     }
                     else
                     {
-                        Battery_Status_Edit(Sensor.Waist, Sensor_Status.Connecting);
+                        Battery_Status_Edit(Sensor.Wasit, Sensor_Status.Normal);
                     }
                 }
                 #endregion
@@ -283,11 +283,11 @@ namespace MimeRio
                 if (MotionDriver.Left_Version_Major != 0 && KATSDKInterfaceHelper.L_status == 1)
                 {
                     ///是否可更新
-                    L_Sensor_Version_Ready_Update = KAT_Device_Firmware_Update_Check(KAT_SENSOR_TYPE.Left_Waist);
+                    L_Sensor_Version_Ready_Update = RENRITRO_Device_Firmware_Update_Check(RENRITRO_SENSOR_TYPE.LEFT_FOOT);
 
                     // Only connected sensors with a nonzero major version are checked. A
                     // disconnected sensor is counted as not ready to update and never forces one.
-                    if (!KAT_Device_Firmware_Lowst_Version_Check(KAT_SENSOR_TYPE.Left_Waist))
+                    if (!KAT_Device_Firmware_Lowst_Version_Check(RENRITRO_SENSOR_TYPE.LEFT_FOOT))
                     {
                         Sub_is_prilelio_firmware_time = true;
                     }
@@ -302,9 +302,9 @@ namespace MimeRio
                 if (MotionDriver.Right_Version_Major != 0 && KATSDKInterfaceHelper.R_status == 1)
                 {
                     ///是否可更新
-                    R_Sensor_Version_Ready_Update = KAT_Device_Firmware_Update_Check(KAT_SENSOR_TYPE.Right);
+                    R_Sensor_Version_Ready_Update = RENRITRO_Device_Firmware_Update_Check(RENRITRO_SENSOR_TYPE.RIGHT_FOOT);
 
-                    if (!KAT_Device_Firmware_Lowst_Version_Check(KAT_SENSOR_TYPE.Right))
+                    if (!KAT_Device_Firmware_Lowst_Version_Check(RENRITRO_SENSOR_TYPE.RIGHT_FOOT))
                     {
                         Sub_is_prilelio_firmware_time = true;
                     }
@@ -319,9 +319,9 @@ namespace MimeRio
                 if (MotionDriver.Waist_Version_Major != 0 && KATSDKInterfaceHelper.Compass_status == 1)
                 {
                     ///是否可更新
-                    W_Sensor_Version_Ready_Update = KAT_Device_Firmware_Update_Check(KAT_SENSOR_TYPE.Waist_direction);
+                    W_Sensor_Version_Ready_Update = RENRITRO_Device_Firmware_Update_Check(RENRITRO_SENSOR_TYPE.WAIST);
 
-                    if (!KAT_Device_Firmware_Lowst_Version_Check(KAT_SENSOR_TYPE.Waist_direction))
+                    if (!KAT_Device_Firmware_Lowst_Version_Check(RENRITRO_SENSOR_TYPE.WAIST))
                     {
                         Sub_is_prilelio_firmware_time = true;
                     }
@@ -336,8 +336,8 @@ namespace MimeRio
                 if (MotionDriver.Receiver_Version_Major != 0 && KATSDKInterfaceHelper.Receiver_status == 1)
                 {
                     ///是否可更新
-                    Receiver_Sensor_Version_Ready_Update = KAT_Device_Firmware_Update_Check(KAT_SENSOR_TYPE.Receiver);
-                    if (!KAT_Device_Firmware_Lowst_Version_Check(KAT_SENSOR_TYPE.Receiver))
+                    Receiver_Sensor_Version_Ready_Update = RENRITRO_Device_Firmware_Update_Check(RENRITRO_SENSOR_TYPE.RECEIVER);
+                    if (!KAT_Device_Firmware_Lowst_Version_Check(RENRITRO_SENSOR_TYPE.RECEIVER))
                     {
                         Sub_is_prilelio_firmware_time = true;
                     }
@@ -379,7 +379,7 @@ namespace MimeRio
                 }
                 #endregion
 
-                if (KATSDKInterfaceHelper.IsHapticModule && (ComUtility.KATDevice == ComUtility.KATDeviceType.WalkC2 || ComUtility.KATDevice == ComUtility.KATDeviceType.WalkCoreP))
+                if (KATSDKInterfaceHelper.IsHapticModule && (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced))
                 {
                     button_haptic.Visible = true;
                 }
@@ -404,7 +404,7 @@ namespace MimeRio
                 ///檢驗是否路徑無法定位，進入方向設定。
 
                 InSteamDriver.InstallPaths VR_Install_Paths = default(InSteamDriver.InstallPaths);
-                InSteamDriver.GetVRPath(ref VR_Install_Paths);
+                InSteamDriver.GetVRPath(out VR_Install_Paths);
 
                 // A direction press held for 5 or more, while both the receiver and the waist
                 // sensor are connected, opens direction setup. If another child dialog is already
@@ -491,9 +491,9 @@ namespace MimeRio
         {
             // Waist status only shows or hides the low battery panel. The foot branches also move
             // their title label to fit the panel.
-            if (Sensor == Sensor.Waist)
+            if (Sensor == Sensor.Wasit)
             {
-                if (Status == Sensor_Status.Connecting)
+                if (Status == Sensor_Status.Normal)
                 {
                     panel_Direction_LowBarttery.Visible = false;
                 }
@@ -520,35 +520,35 @@ namespace MimeRio
                 int adjust = 0;
                 // WalkCore and WalkCoreP use a different layout, so the foot labels are shifted by
                 // these offsets. The offsets are added to every position below.
-                if (ComUtility.KATDevice == ComUtility.KATDeviceType.WalkCore || ComUtility.KATDevice == ComUtility.KATDeviceType.WalkCoreP)
+                if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
                 {
                     adjust = 79;
                 }
                 // Any sensor status other than Normal takes the last branch, which uses the
                 // shifted label position with the panel hidden, whatever Status is passed in.
-                if (Status == Sensor_Status.Connecting && SystemInfo.c2SensorsStatus == SystemInfo.C2SensorsStatus.Normal)
+                if (Status == Sensor_Status.Normal && SystemInfo.c2SensorsStatus == SystemInfo.C2SensorsStatus.Connected)
                 {
                     // Label positions are set only for en_US and zh_TW. With any other language
                     // the label keeps its current location.
-                    if (language == Language.en_US)
+                    if (language == Language.English)
                     {
                         label_Left_Foot_Title.Location = new System.Drawing.Point(49 + adjust, 281);
                     }
-                    else if (language == Language.zh_TW)
+                    else if (language == Language.Japanese)
                     {
                         label_Left_Foot_Title.Location = new System.Drawing.Point(75 + adjust, 284);
                     }
                     panel_Left_LowBarttery.Visible = false;
                 }
-                else if (Status == Sensor_Status.Low_Battery && SystemInfo.c2SensorsStatus == SystemInfo.C2SensorsStatus.Normal)
+                else if (Status == Sensor_Status.Low_Battery && SystemInfo.c2SensorsStatus == SystemInfo.C2SensorsStatus.Connected)
                 {
                     if (KATSDKInterfaceHelper.Left_Battery != 0)
                     {
-                        if (language == Language.en_US)
+                        if (language == Language.English)
                         {
                             label_Left_Foot_Title.Location = new System.Drawing.Point(29 + adjust, 281);
                         }
-                        else if (language == Language.zh_TW)
+                        else if (language == Language.Japanese)
                         {
                             label_Left_Foot_Title.Location = new System.Drawing.Point(55 + adjust, 284);
                         }
@@ -556,24 +556,24 @@ namespace MimeRio
                     }
                     else
                     {
-                        if (language == Language.en_US)
+                        if (language == Language.English)
                         {
                             label_Left_Foot_Title.Location = new System.Drawing.Point(49 + adjust, 281);
                         }
-                        else if (language == Language.zh_TW)
+                        else if (language == Language.Japanese)
                         {
                             label_Left_Foot_Title.Location = new System.Drawing.Point(75 + adjust, 284);
                         }
                         panel_Left_LowBarttery.Visible = false;
                     }
                 }
-                else if (Status == Sensor_Status.Disconnect || SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.Normal)
+                else if (Status == Sensor_Status.Disconnect || SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.Connected)
                 {
-                    if (language == Language.en_US)
+                    if (language == Language.English)
                     {
                         label_Left_Foot_Title.Location = new System.Drawing.Point(29 + adjust, 281);
                     }
-                    else if (language == Language.zh_TW)
+                    else if (language == Language.Japanese)
                     {
                         label_Left_Foot_Title.Location = new System.Drawing.Point(55 + adjust, 284);
                     }
@@ -586,32 +586,32 @@ namespace MimeRio
                
                 int adjustx = 0;
                 int adjusty = 0;
-                if (ComUtility.KATDevice == ComUtility.KATDeviceType.WalkCore || ComUtility.KATDevice == ComUtility.KATDeviceType.WalkCoreP)
+                if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
                 {
                     adjustx = 45;
                     adjusty = 7;
                 }
-                if (Status == Sensor_Status.Connecting && SystemInfo.c2SensorsStatus == SystemInfo.C2SensorsStatus.Normal)
+                if (Status == Sensor_Status.Normal && SystemInfo.c2SensorsStatus == SystemInfo.C2SensorsStatus.Connected)
                 {
-                    if (language == Language.en_US)
+                    if (language == Language.English)
                     {
                         label_Right_Foot_Title.Location = new System.Drawing.Point(59 + adjustx, 395 + adjusty);
                     }
-                    else if (language == Language.zh_TW)
+                    else if (language == Language.Japanese)
                     {
                         label_Right_Foot_Title.Location = new System.Drawing.Point(77 + adjustx, 399 + adjusty);
                     }
                     panel_Right_LowBarttery.Visible = false;
                 }
-                else if (Status == Sensor_Status.Low_Battery && SystemInfo.c2SensorsStatus == SystemInfo.C2SensorsStatus.Normal)
+                else if (Status == Sensor_Status.Low_Battery && SystemInfo.c2SensorsStatus == SystemInfo.C2SensorsStatus.Connected)
                 {
                     if (KATSDKInterfaceHelper.Right_Battery != 0)
                     {
-                        if (language == Language.en_US)
+                        if (language == Language.English)
                         {
                             label_Right_Foot_Title.Location = new System.Drawing.Point(38 + adjustx, 395 + adjusty);
                         }
-                        else if (language == Language.zh_TW)
+                        else if (language == Language.Japanese)
                         {
                             label_Right_Foot_Title.Location = new System.Drawing.Point(77 + adjustx, 399 + adjusty);
                         }
@@ -619,24 +619,24 @@ namespace MimeRio
                     }
                     else
                     {
-                        if (language == Language.en_US)
+                        if (language == Language.English)
                         {
                             label_Right_Foot_Title.Location = new System.Drawing.Point(59 + adjustx, 395 + adjusty);
                         }
-                        else if (language == Language.zh_TW)
+                        else if (language == Language.Japanese)
                         {
                             label_Right_Foot_Title.Location = new System.Drawing.Point(97 + adjustx, 399 + adjusty);
                         }
                         panel_Right_LowBarttery.Visible = false;
                     }
                 }
-                else if (Status == Sensor_Status.Disconnect || SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.Normal)
+                else if (Status == Sensor_Status.Disconnect || SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.Connected)
                 {
-                    if (language == Language.en_US)
+                    if (language == Language.English)
                     {
                         label_Right_Foot_Title.Location = new System.Drawing.Point(38 + adjustx, 395 + adjusty);
                     }
-                    else if (language == Language.zh_TW)
+                    else if (language == Language.Japanese)
                     {
                         label_Right_Foot_Title.Location = new System.Drawing.Point(77 + adjustx, 399 + adjusty);
                     }
@@ -656,7 +656,7 @@ namespace MimeRio
             InSteamDriver.Turbo_Data_Init();
 
             ///讀取SittingMode參數
-            Configs.SittingRead(ComUtility.KATDevice);
+            Configs.SittingRead(ComUtility.RENRITRODevice);
 
             ///讀取是否自動檢測更新
             Int32 iValue = 0;
@@ -682,11 +682,11 @@ namespace MimeRio
                 // resources are reapplied only when switching to zh_TW.
                 if (iValueLang == 0)
                 {
-                    language = Language.en_US;
+                    language = Language.English;
                 }
                 else if (iValueLang == 1)
                 {
-                    language = Language.zh_TW;
+                    language = Language.Japanese;
 
                     Thread.CurrentThread.CurrentUICulture = CultureInfo.GetCultureInfo(17);
                     ApplyResource();

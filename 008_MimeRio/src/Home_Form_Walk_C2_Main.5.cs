@@ -83,7 +83,7 @@ namespace MimeRio
 							KATSDKInterfaceHelper.R_status = 0;
 							KATSDKInterfaceHelper.Compass_status = 0;
 						}
-						if (!KATSDKInterfaceHelper.IsPairing && SystemInfo.c2SensorsStatus == SystemInfo.C2SensorsStatus.OK && KATSDKInterfaceHelper.objPrisaVik.deviceSource == 0)
+						if (!KATSDKInterfaceHelper.IsPairing && SystemInfo.c2SensorsStatus == SystemInfo.C2SensorsStatus.Connected && KATSDKInterfaceHelper.objPrisaVik.deviceSource == 0)
 						{
 							// The timeout grows only while connected and one sensor is weak. It
 							// resets only when the sum exceeds 200, so a middling reading leaves
@@ -161,7 +161,7 @@ namespace MimeRio
 						{
 							lock (C2FirmwareUpdaeManager.updatefirmware)
 							{
-								SystemInfo.c2SensorsStatus = SystemInfo.C2SensorsStatus.SensorProblemCan;
+								SystemInfo.c2SensorsStatus = SystemInfo.C2SensorsStatus.Unpaired;
 							}
 						}
 						else
@@ -179,14 +179,14 @@ namespace MimeRio
 										{
 											lock (C2FirmwareUpdaeManager.updatefirmware)
 											{
-												SystemInfo.c2SensorsStatus = SystemInfo.C2SensorsStatus.OK;
+												SystemInfo.c2SensorsStatus = SystemInfo.C2SensorsStatus.Connected;
 											}
 										}
 										else
 										{
 											lock (C2FirmwareUpdaeManager.updatefirmware)
 											{
-												SystemInfo.c2SensorsStatus = SystemInfo.C2SensorsStatus.BatteryOutOfPower;
+												SystemInfo.c2SensorsStatus = SystemInfo.C2SensorsStatus.Disconnected;
 											}
 										}
 									}
@@ -194,7 +194,7 @@ namespace MimeRio
 									{
 										lock (C2FirmwareUpdaeManager.updatefirmware)
 										{
-											SystemInfo.c2SensorsStatus = SystemInfo.C2SensorsStatus.SensorProblemCan;
+											SystemInfo.c2SensorsStatus = SystemInfo.C2SensorsStatus.Unpaired;
 										}
 									}
 								}
@@ -202,14 +202,14 @@ namespace MimeRio
 								{
 									lock (C2FirmwareUpdaeManager.updatefirmware)
 									{
-										SystemInfo.c2SensorsStatus = SystemInfo.C2SensorsStatus.OK;
+										SystemInfo.c2SensorsStatus = SystemInfo.C2SensorsStatus.Connected;
 									}
 								}
 								else
 								{
 									lock (C2FirmwareUpdaeManager.updatefirmware)
 									{
-										SystemInfo.c2SensorsStatus = SystemInfo.C2SensorsStatus.BatteryOutOfPower;
+										SystemInfo.c2SensorsStatus = SystemInfo.C2SensorsStatus.Disconnected;
 									}
 								}
 							}
@@ -273,7 +273,7 @@ namespace MimeRio
 											// deviceSource 0 requires active listening.
 											if ((KATSDKInterfaceHelper.objPrisaVik.deviceSource == 1 && (KATSDKInterfaceHelper.isDeviceListen || KATSDKInterfaceHelper.isDeviceBusy)) || (KATSDKInterfaceHelper.objPrisaVik.deviceSource == 0 && KATSDKInterfaceHelper.isDeviceListen))
 											{
-												KATSDKInterfaceHelper.GetWalkStatus(ref objTreadMillData, KATSDKInterfaceHelper.objPrisaVik.serialNumber);
+												KATSDKInterfaceHelper.GetWalkStatus(out objTreadMillData, KATSDKInterfaceHelper.objPrisaVik.serialNumber);
 												objextraInfo = KATSDKInterfaceHelper.GetExtraInfoC2(objTreadMillData);
 												KATSDKInterfaceHelper.Waist_Battery = Convert.ToInt32(Convert.ToSingle(objTreadMillData.deviceDatas[0].batteryLevel * 100f));
 												KATSDKInterfaceHelper.Waist_Battery_Charge = objTreadMillData.deviceDatas[0].isBatteryCharging;
@@ -379,19 +379,19 @@ namespace MimeRio
 													if (num3 > 0.0 && num3 < 1000.0 && speed > (double)speedMin && VehicleUSBHelper.comStaus && VehicleUSBHelper.isDown)
 													{
 														WalkManager.sittingTime += Convert.ToInt64(num3);
-														if (SystemInfo.sittingModel.VRCharSitting == PrisaVik.Sitting.PureChairs)
+														if (SystemInfo.sittingModel.VRCharSitting == PrisaVik.Sitting.AUTO)
 														{
 															WalkManager.compactCarUseTime += Convert.ToInt64(num3);
 														}
-														if (SystemInfo.sittingModel.VRCharSitting == PrisaVik.Sitting.ExcavatorChair)
+														if (SystemInfo.sittingModel.VRCharSitting == PrisaVik.Sitting.HEAVYVEHICLES)
 														{
 															WalkManager.heavyVehicleUseTime += Convert.ToInt64(num3);
 														}
-														if (SystemInfo.sittingModel.VRCharSitting == PrisaVik.Sitting.AircraftChair)
+														if (SystemInfo.sittingModel.VRCharSitting == PrisaVik.Sitting.AIRCRAFT)
 														{
 															WalkManager.aircraftTime += Convert.ToInt64(num3);
 														}
-														else if (SystemInfo.sittingModel.VRCharSitting == PrisaVik.Sitting.SuspensionWheel)
+														else if (SystemInfo.sittingModel.VRCharSitting == PrisaVik.Sitting.MOUNTS)
 														{
 															WalkManager.mountTime += Convert.ToInt64(num3);
 														}
@@ -458,7 +458,7 @@ namespace MimeRio
 								{
 									// While pairing, any running listen is stopped so the pairing
 									// is not disturbed.
-									if (KATSDKInterfaceHelper.KAT_DRIVER_MASTER_PROCESS.Unmanaged_Read<MasterProcesses>().processes1 > 0)
+									if (KATSDKInterfaceHelper.RENRITRO_DRIVER_MASTER_PROCESS.Unmanaged_Read<MasterProcesses>().processes1 > 0)
 									{
 										KATSDKInterfaceHelper.TestConsoleLine("配对断开");
 										StopListen();
@@ -560,7 +560,7 @@ namespace MimeRio
 					{
 						KATSDKInterfaceHelper.ObjLEDModeSet.Brightness = 5;
 					}
-					KATSDKInterfaceHelper.ObjLEDModeSet.Mode = LEDMode.Gradient;
+					KATSDKInterfaceHelper.ObjLEDModeSet.Mode = LEDMode.Constant;
 					if (KATSDKInterfaceHelper.ObjLEDModeSet.Switch)
 					{
 						int num = 0;

@@ -220,11 +220,11 @@ namespace MimeRio
             var item = obj.Take(5).ToList();
 
             //第一次只有一个脚步
-            if (obj.FindAll(p => p.isLeftWalking == false).Count() == obj.Count() - 1 && obj[0].isLeftGround)
+            if (obj.FindAll(p => p.isLeftStatic).Count() == obj.Count() - 1 && obj[0].isLeftGround)
             {
                 IsWalk = true;
             }
-            else if (obj.FindAll(p => p.isWalking == false).Count() == obj.Count() - 1 && obj[0].isRightGround)
+            else if (obj.FindAll(p => p.isRightStatic).Count() == obj.Count() - 1 && obj[0].isRightGround)
             {
                 IsWalk = true;
             }
@@ -504,7 +504,7 @@ namespace MimeRio
                 // The timer is stopped while the tick runs and started again in finally, so ticks
                 // never overlap and a thrown error still restarts it.
                 this.timerGDIWalkPaint.Enabled = false;
-                if (SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.normal)
+                if (SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.Connected)
                 {
                     panel_Left_Foot1.Visible = true;
                     panel_Left_Foot.Visible = false;
@@ -522,7 +522,7 @@ namespace MimeRio
                 this.panel_Right_Foot.Invalidate();
                 #region 左腿 左肩是由离地到不离装换点亮 → 左肩通过跟新UI界面让左腿进行更新进行点亮 → 鞋垫离开鞋垫停压初始值
                 //状态未初始化
-                if (SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.normal)
+                if (SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.Connected)
                 {
                     //异常
                     isLeftFootSlowPaint = false;
@@ -533,7 +533,7 @@ namespace MimeRio
                     isLeftFootSlowPaint = false;
                 }
                 //离地灭
-                else if (KATSDKInterfaceHelper.L_status == 0 || SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.normal)//离地去掉鞋垫
+                else if (KATSDKInterfaceHelper.L_status == 0 || SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.Connected)//离地去掉鞋垫
                 {
                     isLeftFootSlowPaint = true;
                 }
@@ -599,7 +599,7 @@ namespace MimeRio
                 }
                 #endregion
                 #region 右腿 右肩是由离地到不离装换点亮 → 左肩通过跟新UI界面让左腿进行更新进行点亮 → 鞋垫离开鞋垫停压初始值
-                if (SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.normal)
+                if (SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.Connected)
                 {
                     //异常
                     this.isRightFootSlowPaint = false;
@@ -610,7 +610,7 @@ namespace MimeRio
                     this.isRightFootSlowPaint = false;
                 }
                 //离地灭
-                else if (KATSDKInterfaceHelper.R_status == 0 || SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.normal)
+                else if (KATSDKInterfaceHelper.R_status == 0 || SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.Connected)
                 {
                     this.isRightFootSlowPaint = true;
                 }
@@ -684,7 +684,7 @@ namespace MimeRio
         private void panel_Right_Foot_Paint(object sender, PaintEventArgs e)
         {
             //判断是否使用新型穿戴
-            if (SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.normal)
+            if (SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.Connected)
             {
                 Graphics g = e.Graphics;
                 g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias; // highest quality
@@ -718,7 +718,7 @@ namespace MimeRio
                 this.isRightFootSlowPaint = false;
                 return;
             }
-            if (KATSDKInterfaceHelper.R_status == 0 || SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.normal)
+            if (KATSDKInterfaceHelper.R_status == 0 || SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.Connected)
             {
                 graphics.FillEllipse(br_Foot, -10, -10, 1, 1);
                 this.isRightFootSlowPaint = true;
@@ -753,7 +753,7 @@ namespace MimeRio
         /// <param name="e"></param>
         private void panel_Left_Foot_Paint(object sender, PaintEventArgs e)
         {
-            if (SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.normal)
+            if (SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.Connected)
             {
                 Graphics g = e.Graphics;
                 g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias; // highest quality
@@ -783,7 +783,7 @@ namespace MimeRio
                 this.isLeftFootSlowPaint = false;
                 return;
             }
-            if (KATSDKInterfaceHelper.L_status == 0 || SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.normal)
+            if (KATSDKInterfaceHelper.L_status == 0 || SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.Connected)
             {
                 graphics.FillEllipse(br_Foot, -10, -10, 1, 1);
                 this.isLeftFootSlowPaint = true;
@@ -847,7 +847,7 @@ namespace MimeRio
             }
             catch (Exception ex)
             {
-                ComUtility.Gateway_Log?.WriteLog(LogFile.LOG_ACTION_TYPE.LOG_ACTION_TYPE_ERROR, "Step_Vibration err " + ex.ToString());
+                ComUtility.Gateway_Log?.WriteLog(LogFile.Error, "Step_Vibration err " + ex.ToString());
             }
 
         }

@@ -109,7 +109,7 @@ namespace MimeRio
 							int row3 = 16;
 							switch (SystemInfo.sittingModel.VRCharSitting)
 							{
-							case Sitting.auto:
+							case Sitting.AUTO:
 								// The selected mode is tracked only through panel_AUTO.Tag, which
 								// serves as the key for the whole four-icon row.
 								if (panel_AUTO.Tag == null || (panel_AUTO.Tag != null && panel_AUTO.Tag.ToString() != "AUTO"))
@@ -140,7 +140,7 @@ namespace MimeRio
 									picAUTO_1.Visible = false;
 								}
 								break;
-							case Sitting.mounts:
+							case Sitting.MOUNTS:
 								if (panel_AUTO.Tag == null || (panel_AUTO.Tag != null && panel_AUTO.Tag.ToString() != "MOUNTS"))
 								{
 									panel_AUTO.BackgroundImage = Resources.autoOff;
@@ -167,7 +167,7 @@ namespace MimeRio
 									picAUTO_1.Visible = false;
 								}
 								break;
-							case Sitting.aircraft:
+							case Sitting.AIRCRAFT:
 								if (panel_AUTO.Tag == null || (panel_AUTO.Tag != null && panel_AUTO.Tag.ToString() != "AIRCRAFT"))
 								{
 									panel_AUTO.BackgroundImage = Resources.autoOff;
@@ -194,7 +194,7 @@ namespace MimeRio
 									picAUTO_1.Visible = false;
 								}
 								break;
-							case Sitting.heavy_vehicles:
+							case Sitting.HEAVYVEHICLES:
 								if (panel_AUTO.Tag == null || (panel_AUTO.Tag != null && panel_AUTO.Tag.ToString() != "HEAVYVEHICLES"))
 								{
 									panel_AUTO.BackgroundImage = Resources.autoOff;
@@ -280,7 +280,7 @@ namespace MimeRio
 			{
 				KATSDKInterfaceHelper.Calibration();
 				Focus();
-				new Rotation_Calibration_Form(Sensor_Type.Phantom, false).ShowDialog();
+				new Tips_Form_Environment_Fix(Sensor_Type.Phantom, false).ShowDialog();
 			}
 		}
 

@@ -79,7 +79,7 @@ namespace MimeRio
         static float speedMin = 0;
         static int getGetReceiverPairingInfoNum = -600;
         static double speed = 0;
-        public static SystemInfo.C2SensorsStatus c2LastSensorsStatus = SystemInfo.C2SensorsStatus.Calibrating;
+        public static SystemInfo.C2SensorsStatus c2LastSensorsStatus = SystemInfo.C2SensorsStatus.Connected;
         static float minSpeed = 0.015f;
 
         public static bool isConstant = true;

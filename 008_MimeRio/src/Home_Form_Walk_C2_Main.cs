@@ -78,8 +78,8 @@ namespace MimeRio
                             WalkManager.GameRecord = new GameRecordModel();
                             // "zzz" gives the local UTC offset, such as +08:00.
                             WalkManager.GameRecord.timeZone = System.DateTime.Now.ToString("zzz");
-                            WalkManager.GameRecord.deviceType = (int)ComUtility.KATDevice;
-                            WalkManager.GameRecord.deviceName = ComUtility.GetDeviceName(ComUtility.KATDevice);
+                            WalkManager.GameRecord.deviceType = (int)ComUtility.RENRITRODevice;
+                            WalkManager.GameRecord.deviceName = ComUtility.GetDeviceName(ComUtility.RENRITRODevice);
                             WalkManager.GameRecord.gameId = KATSDKInterfaceHelper.RunGameId;
                             WalkManager.GameRecord.gameName = KATSDKInterfaceHelper.RunGameName;
 
@@ -91,7 +91,7 @@ namespace MimeRio
                             InitDeviceWalkManager();
 
                             WalkManager.GameRecord.gatewayVersion = Web_Service_Api.GetSoftVersion();
-                            WalkManager.GameRecord.inSteamVersion = KATSDKVersion.Injector_Kat_Insteam_Steam_Version;
+                            WalkManager.GameRecord.inSteamVersion = KATSDKVersion.Injector_Renritro_Insteam_Steam_Version;
                             if (WalkManager.GameRecordList == null)
                             {
                                 WalkManager.GameRecordList = new List<GameRecordModel>();
@@ -279,7 +279,7 @@ namespace MimeRio
                     }
                 }
 
-                WalkManager.GameRecord.inSteamVersion = KATSDKVersion.Injector_Kat_Insteam_Steam_Version;
+                WalkManager.GameRecord.inSteamVersion = KATSDKVersion.Injector_Renritro_Insteam_Steam_Version;
 
                 // Marks pure chair use when the vehicle hub is off and the vehicle USB device is
                 // connected and down.

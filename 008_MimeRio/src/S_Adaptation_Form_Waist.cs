@@ -113,16 +113,16 @@ namespace MimeRio
                 // Needs exactly one waist sensor with a serial in the list for the selected device
                 // type. Zero sensors, or several, keep the loop polling.
                 if ((KATSDKInterfaceHelper.walkC2WaistList.Count == 1 &&
-                        KATSDKInterfaceHelper.walkC2WaistList[0].serialNumber?.Length > 0 && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2) ||
+                        KATSDKInterfaceHelper.walkC2WaistList[0].serialNumber?.Length > 0 && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2) ||
                     (KATSDKInterfaceHelper.walkC2CoreWaistList.Count == 1 &&
                         KATSDKInterfaceHelper.walkC2CoreWaistList[0].serialNumber?.Length > 0
-                        && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2Core) || 
+                        && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core) || 
                         (KATSDKInterfaceHelper.walkC2PlusEnhancedWaistList.Count == 1 &&
                         KATSDKInterfaceHelper.walkC2PlusEnhancedWaistList[0].serialNumber?.Length > 0
-                        && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2PlusEnhanced))
+                        && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced))
                 {
                     string sn = string.Empty;
-                    if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2)
+                    if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2)
                     {
                         Console.WriteLine("ystem_Info.Serial_Number_Waist=" + System_Info.Serial_Number_Waist);
                         // TrimEnd with an empty array strips trailing whitespace.
@@ -130,7 +130,7 @@ namespace MimeRio
                         sn = KATSDKInterfaceHelper.walkC2WaistList[0].serialNumber.TrimEnd(Array.Empty<char>());
 
                     }
-                    else if(ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2PlusEnhanced)
+                    else if(ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
                     {
                         System_Info.Serial_Number_Waist = KATSDKInterfaceHelper.walkC2PlusEnhancedWaistList[0].serialNumber.TrimEnd(Array.Empty<char>());
                         sn = KATSDKInterfaceHelper.walkC2PlusEnhancedWaistList[0].serialNumber.TrimEnd(Array.Empty<char>());
@@ -141,7 +141,7 @@ namespace MimeRio
                         sn = KATSDKInterfaceHelper.walkC2CoreWaistList[0].serialNumber.TrimEnd(Array.Empty<char>());
                     }
                     Console.WriteLine("sn=" + System_Info.Serial_Number_Waist);
-                    KATSDKInterfaceHelper.GetSensorInformation(ref obj, sn);
+                    KATSDKInterfaceHelper.GetSensorInformation(out obj, sn);
                     // A mac that is null, not six bytes long, or all zero skips the id write, and
                     // the next pass tries again.
                     if (MacVerify(obj.mac))
@@ -152,7 +152,7 @@ namespace MimeRio
                         {
                             int deviceID = 0;
                             Console.WriteLine("ReadDeviceId=" + sn);
-                            if (KATSDKInterfaceHelper.ReadDeviceId(sn, ref deviceID))
+                            if (KATSDKInterfaceHelper.ReadDeviceId(sn, out deviceID))
                             {
                                 if (deviceID == 1)
                                 {

@@ -39,7 +39,7 @@ namespace MimeRio
             Mac = mac;
 
             // WalkC2 gets its own placement picture. Every other device type gets the second one.
-            if(ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2)
+            if(ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2)
             {
                 pictureBox1.Visible = true;
                 pictureBox2.Visible = false;

@@ -65,7 +65,7 @@ namespace MimeRio
             // Hold isUpdate for as long as the modal dialog is open, so timer ticks during the
             // update leave the devices alone. It is cleared once ShowDialog returns.
             isUpdate = true;
-            new Update_Firmware_Sensor_Connected_Form(IxviLio.C2FirmwareUpdaeManager.C2DeviceType.WAIST, true).ShowDialog();
+            new Update_Firmware_Sensor_Connected_Form(IxviLio.C2FirmwareUpdaeManager.C2DeviceType.Waist, true).ShowDialog();
             isUpdate = false;
 
             // Pairing is cleared after the update dialog closes, whatever the outcome.
@@ -75,7 +75,7 @@ namespace MimeRio
         private void label_Direction_Update_Click(object sender, EventArgs e)
         {
             isUpdate = true;
-            new Update_Firmware_Sensor_Connected_Form(IxviLio.C2FirmwareUpdaeManager.C2DeviceType.LEFT, true).ShowDialog();
+            new Update_Firmware_Sensor_Connected_Form(IxviLio.C2FirmwareUpdaeManager.C2DeviceType.Left, true).ShowDialog();
             isUpdate = false;
 
             KATSDKInterfaceHelper.IsPairing = false;
@@ -84,7 +84,7 @@ namespace MimeRio
         private void label_Foot_Update2_Click(object sender, EventArgs e)
         {
             isUpdate = true;
-            new Update_Firmware_Sensor_Connected_Form(IxviLio.C2FirmwareUpdaeManager.C2DeviceType.RIGHT, true).ShowDialog();
+            new Update_Firmware_Sensor_Connected_Form(IxviLio.C2FirmwareUpdaeManager.C2DeviceType.Right, true).ShowDialog();
             isUpdate = false;
 
             KATSDKInterfaceHelper.IsPairing = false;
@@ -113,7 +113,7 @@ namespace MimeRio
         {
             get
             {
-                if (System_Info.language == System_Info.Language.ENG)
+                if (System_Info.language == System_Info.Language.English)
                 {
                     return "current version: V";
                 }
@@ -126,7 +126,7 @@ namespace MimeRio
         {
             get
             {
-                if (System_Info.language == System_Info.Language.ENG)
+                if (System_Info.language == System_Info.Language.English)
                 {
                     return "current version:";
                 }
@@ -139,7 +139,7 @@ namespace MimeRio
         {
             get
             {
-                if (System_Info.language == System_Info.Language.ENG)
+                if (System_Info.language == System_Info.Language.English)
                 {
                     return "The sensor works properly.";
                 }
@@ -152,7 +152,7 @@ namespace MimeRio
         {
             get
             {
-                if (System_Info.language == System_Info.Language.ENG)
+                if (System_Info.language == System_Info.Language.English)
                 {
                     return "Problems have been detected.";
                 }
@@ -195,7 +195,7 @@ namespace MimeRio
                 }
 
                 //Waist
-                if (System_Info.Serial_Number_Waist != null && System_Info.Serial_Number_Waist.Length > 0 && SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.CHARGING)
+                if (System_Info.Serial_Number_Waist != null && System_Info.Serial_Number_Waist.Length > 0 && SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.Disconnected)
                 {
                     label_WaistSN = labelSNFront + System_Info.Serial_Number_Waist;
                 }
@@ -205,7 +205,7 @@ namespace MimeRio
                 }
 
                 //Left
-                if (System_Info.Serial_Number_Left != null && System_Info.Serial_Number_Left.Length > 0 && SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.CHARGING)
+                if (System_Info.Serial_Number_Left != null && System_Info.Serial_Number_Left.Length > 0 && SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.Disconnected)
                 {
                     label_Left_Foot_SN = labelSNFront + System_Info.Serial_Number_Left;
                 }
@@ -215,7 +215,7 @@ namespace MimeRio
                 }
 
                 //Right
-                if (System_Info.Serial_Number_Right != null && System_Info.Serial_Number_Right.Length > 0 && SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.CHARGING)
+                if (System_Info.Serial_Number_Right != null && System_Info.Serial_Number_Right.Length > 0 && SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.Disconnected)
                 {
                     label_Right_Foot_SN = labelSNFront + System_Info.Serial_Number_Right;
                 }
@@ -228,8 +228,8 @@ namespace MimeRio
                 // device type. The receiver is judged only when a device of the selected type is
                 // counted.
                 if (KATSDKInterfaceHelper.walk_c2_Count > 0 && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 ||
-                    (KATSDKInterfaceHelper.walk_c2_core_Count > 0 && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2_Core) ||
-                    (KATSDKInterfaceHelper.walk_c2_plus_enhanced_Count > 0 && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2_Plus_Enhanced))
+                    (KATSDKInterfaceHelper.walk_c2_core_Count > 0 && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core) ||
+                    (KATSDKInterfaceHelper.walk_c2_plus_enhanced_Count > 0 && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced))
                 {
                     // A receiver version of -1 counts as a problem. It is the only case that shows
                     // the receiver update link.
@@ -261,7 +261,7 @@ namespace MimeRio
                 // and every sensor is reported as working. Entry 0 fills the waist version, and
                 // entries 1 and 2 fill the foot version, e.g. "current version: V12,V13". The
                 // check for more than two keeps indexes 0 to 2 in range.
-                if (SystemInfo.c2SensorsStatus == SystemInfo.C2SensorsStatus.UNKNOWN)
+                if (SystemInfo.c2SensorsStatus == SystemInfo.C2SensorsStatus.Connected)
                 {
                     if (Home_Form_Walk_C2_Main.objTreadMillData.deviceDatas?.Count() > 2)
                     {
@@ -311,7 +311,7 @@ namespace MimeRio
                             // entry exists, even if that entry belongs to another sensor. Marking
                             // the waist as faulty is stricter, as set out below.
                             label_Direction_Update.Visible = true;
-                            if (SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.UNKNOWN)
+                            if (SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.Connected)
                             {
                                 for (int i = 0; i < KATSDKInterfaceHelper.walkC2WaistList.Count(); i++)
                                 {
@@ -320,7 +320,7 @@ namespace MimeRio
                                     // A waist is marked faulty only if its serial number matches
                                     // the stored waist serial number, and only while the sensors
                                     // are not charging.
-                                    if (troubleshootInfo != null && SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.CHARGING && troubleshootInfo.SN == System_Info.Serial_Number_Waist)
+                                    if (troubleshootInfo != null && SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.Disconnected && troubleshootInfo.SN == System_Info.Serial_Number_Waist)
                                     {
                                         label_WaistStatus = problemsStr;
                                         label_WaistSN = labelSNFront + troubleshootInfo.SN;
@@ -337,12 +337,12 @@ namespace MimeRio
                         if (KATSDKInterfaceHelper.walkC2FootList.Count() > 0 && troubleshootInfos != null && troubleshootInfos?.Count() > 0)
                         {
                             label_Foot_Update2.Visible = true;
-                            if (SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.UNKNOWN)
+                            if (SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.Connected)
                             {
                                 for (int i = 0; i < KATSDKInterfaceHelper.walkC2FootList.Count(); i++)
                                 {
                                     TroubleshootInfo troubleshootInfo = troubleshootInfos.Find(a => a.SN == KATSDKInterfaceHelper.walkC2FootList[i].serialNumber);
-                                    if (troubleshootInfo != null && SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.CHARGING)
+                                    if (troubleshootInfo != null && SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.Disconnected)
                                     {
                                         // foot status
                                         if (troubleshootInfo.SN == System_Info.Serial_Number_Left)
@@ -367,19 +367,19 @@ namespace MimeRio
                             label_Foot_Update2.Visible = false;
                         }
                     }
-                    else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2_Core)
+                    else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core)
                     {
                         // Waist status
                         if (KATSDKInterfaceHelper.walkC2CoreWaistList.Count() > 0 && troubleshootInfos != null && troubleshootInfos?.Count() > 0)
                         {
                             label_Direction_Update.Visible = true;
-                            if (SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.UNKNOWN)
+                            if (SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.Connected)
                             {
                                 for (int i = 0; i < KATSDKInterfaceHelper.walkC2CoreWaistList.Count(); i++)
                                 {
                                     TroubleshootInfo troubleshootInfo = troubleshootInfos.Find(a => a.SN == KATSDKInterfaceHelper.walkC2CoreWaistList[i].serialNumber);
 
-                                    if (troubleshootInfo != null && SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.CHARGING && troubleshootInfo.SN == System_Info.Serial_Number_Waist)
+                                    if (troubleshootInfo != null && SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.Disconnected && troubleshootInfo.SN == System_Info.Serial_Number_Waist)
                                     {
                                         label_WaistStatus = problemsStr;
                                         label_WaistSN = labelSNFront + troubleshootInfo.SN;
@@ -396,12 +396,12 @@ namespace MimeRio
                         if (KATSDKInterfaceHelper.walkC2CoreFootList.Count() > 0 && troubleshootInfos != null && troubleshootInfos?.Count() > 0)
                         {
                             label_Foot_Update2.Visible = true;
-                            if (SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.UNKNOWN)
+                            if (SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.Connected)
                             {
                                 for (int i = 0; i < KATSDKInterfaceHelper.walkC2CoreFootList.Count(); i++)
                                 {
                                     TroubleshootInfo troubleshootInfo = troubleshootInfos.Find(a => a.SN == KATSDKInterfaceHelper.walkC2CoreFootList[i].serialNumber);
-                                    if (troubleshootInfo != null && SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.CHARGING)
+                                    if (troubleshootInfo != null && SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.Disconnected)
                                     {
                                         // foot status
                                         if (troubleshootInfo.SN == System_Info.Serial_Number_Left)

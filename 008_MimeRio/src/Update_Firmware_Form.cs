@@ -136,7 +136,7 @@ namespace MimeRio
             // Sensor serial numbers are shown as "Null" while the sensors are not connected, even
             // if an old serial number is still stored.
             if (System_Info.Serial_Number_Waist?.Length>0
-                && SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.NotConnected)
+                && SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.Disconnected)
             {
                 label_Direction_SN.Text = labelSNFront + System_Info.Serial_Number_Waist;
             }
@@ -145,7 +145,7 @@ namespace MimeRio
                 label_Direction_SN.Text = labelSNFront + "Null";
             }
             if (System_Info.Serial_Number_Left?.Length > 0
-                && SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.NotConnected)
+                && SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.Disconnected)
             {
                 label_Foot_SN1.Text = labelSNFront + System_Info.Serial_Number_Left;
             }
@@ -154,7 +154,7 @@ namespace MimeRio
                 label_Foot_SN1.Text = labelSNFront + "Null";
             }
             if (System_Info.Serial_Number_Right?.Length > 0
-                && SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.NotConnected)
+                && SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.Disconnected)
             {
                 label_Foot_SN2.Text = labelSNFront + System_Info.Serial_Number_Right;
             }
@@ -352,7 +352,7 @@ namespace MimeRio
         private void label_Direction_Update_Click(object sender, EventArgs e)
         {
             IsConnectedFromOpen = true;
-            new Update_Firmware_Sensor_Connected_Form(C2FirmwareUpdaeManager.C2DeviceType.Direction, false).ShowDialog();
+            new Update_Firmware_Sensor_Connected_Form(C2FirmwareUpdaeManager.C2DeviceType.Waist, false).ShowDialog();
             if (C2FirmwareUpdaeManager.IsPairState)
             {
                 this.Close();
@@ -364,7 +364,7 @@ namespace MimeRio
         private void label_Foot_Update1_Click(object sender, EventArgs e)
         {
             IsConnectedFromOpen = true;
-            new Update_Firmware_Sensor_Connected_Form(C2FirmwareUpdaeManager.C2DeviceType.Foot, false).ShowDialog();
+            new Update_Firmware_Sensor_Connected_Form(C2FirmwareUpdaeManager.C2DeviceType.Ankle, false).ShowDialog();
             if (C2FirmwareUpdaeManager.IsPairState)
             {
                 this.Close();
@@ -376,7 +376,7 @@ namespace MimeRio
         private void label_Foot_Update2_Click(object sender, EventArgs e)
         {
             IsConnectedFromOpen = true;
-            new Update_Firmware_Sensor_Connected_Form(C2FirmwareUpdaeManager.C2DeviceType.Foot, false).ShowDialog();
+            new Update_Firmware_Sensor_Connected_Form(C2FirmwareUpdaeManager.C2DeviceType.Ankle, false).ShowDialog();
             if (C2FirmwareUpdaeManager.IsPairState)
             {
                 this.Close();

@@ -15,7 +15,7 @@ namespace MimeRio
         {
             get
             {
-                if ((System_Info.Language)System_Info.language == System_Info.Language.EN)
+                if ((System_Info.Language)System_Info.language == System_Info.Language.English)
                 {
                     return "Find a toothpick or other needle-shaped object and insert it into the firmware update opening. Press it down and hold. At the same time click the button below to initiate the update." + Environment.NewLine + "Note: " +
                                         "Do not disconnect the device when UI upgrading the firmware!";
@@ -31,7 +31,7 @@ namespace MimeRio
         {
             get
             {
-                if ((System_Info.Language)System_Info.language == System_Info.Language.EN)
+                if ((System_Info.Language)System_Info.language == System_Info.Language.English)
                 {
                     return "Please prepare two toothpicks or other needleshaped objects. First insert one of them into the left firmware update opening, click and hold. Now insert the other one into the right opening and click." +
                                     "Then release both." + "Click the \"Next Step\" button below to start the firmware update";
@@ -74,7 +74,7 @@ namespace MimeRio
                 // This runs after the version branch on purpose, so on a Kit or a single-chip
                 // waist sensor the USB replug instructions replace the text set above. The Count()
                 // check keeps the [0] index from throwing on an empty list.
-                if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Kit || (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Sensor_Direction && KATSDKInterfaceHelper.walkC2WaistList.Count() > 0 && KATSDKInterfaceHelper.walkC2WaistList[0].device == C2FirmwareUpdaeManager.C2SinglechipWaistDevice)) {
+                if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 && KATSDKInterfaceHelper.walkC2WaistList.Count() > 0 && KATSDKInterfaceHelper.walkC2WaistList[0].device == C2FirmwareUpdaeManager.C2SinglechipWaistDevice)) {
                     panel_png.Visible = false;
                     panel_core_direction_png.Visible = true;
                     panel_core_foot_png.Visible = false;
@@ -89,7 +89,7 @@ namespace MimeRio
                     panel_core_foot_png.Visible = false;
                 }
             }
-            else if (deviceType == C2FirmwareUpdaeManager.C2DeviceType.Foot || deviceType == C2FirmwareUpdaeManager.C2DeviceType.LeftFoot || deviceType == C2FirmwareUpdaeManager.C2DeviceType.RightFoot)
+            else if (deviceType == C2FirmwareUpdaeManager.C2DeviceType.Ankle || deviceType == C2FirmwareUpdaeManager.C2DeviceType.Left || deviceType == C2FirmwareUpdaeManager.C2DeviceType.Right)
             {
                 if (C2FirmwareUpdaeManager.nowVersion != -1)
                 {
@@ -107,12 +107,12 @@ namespace MimeRio
                 }
                 // Same override as the waist case, for single-chip foot sensors; it must come
                 // after the version branch so its text and button label win.
-                if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Kit || (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Sensor_Direction && KATSDKInterfaceHelper.walkC2FootList.Count() > 0 && KATSDKInterfaceHelper.walkC2FootList[0].device == C2FirmwareUpdaeManager.C2SinglechipFootDevice))
+                if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 && KATSDKInterfaceHelper.walkC2FootList.Count() > 0 && KATSDKInterfaceHelper.walkC2FootList[0].device == C2FirmwareUpdaeManager.C2SinglechipFootDevice))
                 {
                     panel_png.Visible = false;
                     panel_core_direction_png.Visible = false;
                     panel_core_foot_png.Visible = true;
-                    if ((System_Info.Language)System_Info.language == System_Info.Language.EN)
+                    if ((System_Info.Language)System_Info.language == System_Info.Language.English)
                     {
                         label_confirm_content.Text = "Please unplug and replug the USB cable of the foot sensors. " + Environment.NewLine + "Click the \"Next Step\" button below to start the firmware update.";
                     }

@@ -34,12 +34,12 @@ namespace MimeRio
             this.iserr = iserr;
             switch (deviceType)
             {
-                case C2DeviceType.receiver:
+                case C2DeviceType.Receiver:
                     panel_png.BackgroundImage = Resources.c2_receiver_longPress;
                     if (iserr)
                     {
-                        if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C2_PRILELIO_Core ||
-                            ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C2_PRILELIO && KATSDKInterfaceHelper.objPrisaVik.device == C2SinglechipReceiverDevice)
+                        if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core ||
+                            ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 && KATSDKInterfaceHelper.objPrisaVik.device == C2SinglechipReceiverDevice)
                         {
                             panel_png.Visible = false;
                             panel_core_receive_png.Visible = true;
@@ -78,8 +78,8 @@ namespace MimeRio
                             // ||, so the single-chip receiver check applies only to
                             // Walk_C2_PRILELIO. Walk_C2_PRILELIO_Core always shows the core
                             // receiver image.
-                            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C2_PRILELIO_Core ||
-                            ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C2_PRILELIO && KATSDKInterfaceHelper.objPrisaVik.device == C2SinglechipReceiverDevice)
+                            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core ||
+                            ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 && KATSDKInterfaceHelper.objPrisaVik.device == C2SinglechipReceiverDevice)
                             {
                                 panel_png.Visible = false;
                                 panel_core_receive_png.Visible = true;
@@ -94,7 +94,7 @@ namespace MimeRio
                                 // On this branch, this assignment is always overwritten by the
                                 // language-specific text just below.
                                 label_confirm_content.Text = PleaseUnplug;
-                                if (System_Info.language == System_Info.Language.ENG)
+                                if (System_Info.language == System_Info.Language.English)
                                 {
                                     label_confirm_content.Text = "Do not disconnect the device until the update is completed!";
                                 }
@@ -109,8 +109,8 @@ namespace MimeRio
                         }
                         else
                         {
-                            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C2_PRILELIO_Core ||
-                            ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C2_PRILELIO && KATSDKInterfaceHelper.objPrisaVik.device == C2SinglechipReceiverDevice)
+                            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core ||
+                            ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 && KATSDKInterfaceHelper.objPrisaVik.device == C2SinglechipReceiverDevice)
                             {
                                 panel_png.Visible = false;
                                 panel_core_receive_png.Visible = true;
@@ -132,7 +132,7 @@ namespace MimeRio
                     IxviLio.C2FirmwareUpdaeManager.c2FirmwareUpdaeModel.ReceiverVersions = KATSDKInterfaceHelper.ReceiverVersion;
 
                     break;
-                case C2DeviceType.waist:
+                case C2DeviceType.Waist:
                     if (iserr)
                     {
                         label_Title_Name.Text = "Troubleshoot the sensors";
@@ -144,7 +144,7 @@ namespace MimeRio
 
                     this.panel_png.Visible = true;
                     this.panel_core_receive_png.Visible = false;
-                    if (System_Info.language == System_Info.Language.ENG)
+                    if (System_Info.language == System_Info.Language.English)
                     {
                         label_confirm_content.Text = "Take out the direction sensors out from your back support and connect it to the PC using a USB cable.";
                     }
@@ -154,9 +154,9 @@ namespace MimeRio
                     }
                     panel_png.BackgroundImage = Resources.c2_direction_usb;
                     break;
-                case C2DeviceType.walkleft:
-                case C2DeviceType.walkstand:
-                case C2DeviceType.walkright:
+                case C2DeviceType.Left:
+                case C2DeviceType.Ankle:
+                case C2DeviceType.Right:
                     if (iserr)
                     {
                         label_Title_Name.Text = "Troubleshoot the sensors";
@@ -168,7 +168,7 @@ namespace MimeRio
 
                     panel_png.Visible = true;
                     panel_core_receive_png.Visible = false;
-                    if (System_Info.language == System_Info.Language.ENG)
+                    if (System_Info.language == System_Info.Language.English)
                     {
                         label_confirm_content.Text = "Take the foot sensors out from the shoe sockets and connect one of them to the PC using a USB cable.";
                     }
@@ -202,7 +202,7 @@ namespace MimeRio
             get
             {
                 {
-                    if (System_Info.language == System_Info.Language.ENG)
+                    if (System_Info.language == System_Info.Language.English)
                     {
                         return "Start the firmware update";
 
@@ -219,9 +219,9 @@ namespace MimeRio
             get
             {
                 {
-                    if (System_Info.language == System_Info.Language.ENG)
+                    if (System_Info.language == System_Info.Language.English)
                     {
-                        if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C2_PRILELIO)
+                        if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2)
                             return "Please unplug and replug the USB cable of your RENRITRO device.Click the \"Next Step\" button below to start the firmware update.";
                         else
                             return "Please unplug and replug the USB cable of the device. Click the \"Next Step\" button below to start the firmware update.";
@@ -274,7 +274,7 @@ namespace MimeRio
             // The connection status is refreshed before the lists are read. This way the checks
             // below see the sensors as they are at click time, not as of the last timer tick.
             KATSDKInterfaceHelper.GetDeviceConnectionStatus();
-            if (deviceType == C2DeviceType.receiver)
+            if (deviceType == C2DeviceType.Receiver)
             {
                 // The timer is stopped before the modal child dialog opens. Otherwise it would
                 // keep polling devices and restyling the button while the update runs.
@@ -284,9 +284,9 @@ namespace MimeRio
                 // upgrading dialog.
                 new Update_Firmware_Upgrading_Form(deviceType, sn, label_Title_Name.Text).ShowDialog();
             }
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C2_PRILELIO)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2)
             {
-                if (deviceType == C2DeviceType.waist)
+                if (deviceType == C2DeviceType.Waist)
                 {
                     // More than one connected sensor of this kind blocks the update. The user sees
                     // a hint, and this dialog stays open so they can unplug the extra sensors and
@@ -343,9 +343,9 @@ namespace MimeRio
                 // troubleshooting path.
                 new Update_Firmware_Normal_Form(deviceType, sn, iserr).ShowDialog();
             }
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C2_PRILELIO_Core)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core)
             {
-                if (deviceType == C2DeviceType.waist)
+                if (deviceType == C2DeviceType.Waist)
                 {
                     if (KATSDKInterfaceHelper.walkC2CoreWaistList.Count() > 1)
                     {
@@ -407,11 +407,11 @@ namespace MimeRio
             KATSDKInterfaceHelper.GetDeviceConnectionStatus();
             switch (this.deviceType)
             {
-                case C2DeviceType.receiver:
+                case C2DeviceType.Receiver:
                     // For the receiver, any connected unit of the active device type counts. The
                     // Next button becomes clickable and takes the highlighted colours.
-                    if ((KATSDKInterfaceHelper.walk_c2_Count >= 1 && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C2_PRILELIO) ||
-                        (KATSDKInterfaceHelper.walk_c2_core_Count >= 1 && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C2_PRILELIO_Core))
+                    if ((KATSDKInterfaceHelper.walk_c2_Count >= 1 && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2) ||
+                        (KATSDKInterfaceHelper.walk_c2_core_Count >= 1 && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core))
                     {
                         this.Button_Next.Enabled = true;
                         this.Button_Next.BorderColor = Color.FromArgb(5, 195, 222);
@@ -427,11 +427,11 @@ namespace MimeRio
                         this.Button_Next.BackColor = Color.FromArgb(83, 97, 108);
                     }
                     break;
-                case C2DeviceType.waist:
+                case C2DeviceType.Waist:
 
                     // The device type is checked together with the list. This keeps a sensor from
                     // the other product line from enabling Next.
-                    if (KATSDKInterfaceHelper.walkC2WaistList.Count() >= 1 && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C2_PRILELIO)
+                    if (KATSDKInterfaceHelper.walkC2WaistList.Count() >= 1 && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2)
                     {
                         sn = KATSDKInterfaceHelper.walkC2WaistList[0].serialNumber;
 
@@ -448,7 +448,7 @@ namespace MimeRio
                         this.Button_Next.BackColor = Color.FromArgb(20, 71, 87);
 
                     }
-                    else if (KATSDKInterfaceHelper.walkC2CoreWaistList.Count() >= 1 && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C2_PRILELIO_Core)
+                    else if (KATSDKInterfaceHelper.walkC2CoreWaistList.Count() >= 1 && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core)
                     {
                         sn = KATSDKInterfaceHelper.walkC2CoreWaistList[0].serialNumber;
                         if (!isGetVersions)
@@ -467,11 +467,11 @@ namespace MimeRio
                         this.Button_Next.BackColor = Color.FromArgb(83, 97, 108);
                     }
                     break;
-                case C2DeviceType.walkleft:
-                case C2DeviceType.walkstand:
-                case C2DeviceType.walkright:
+                case C2DeviceType.Left:
+                case C2DeviceType.Ankle:
+                case C2DeviceType.Right:
 
-                    if (KATSDKInterfaceHelper.walkC2FootList.Count() >= 1 && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C2_PRILELIO)
+                    if (KATSDKInterfaceHelper.walkC2FootList.Count() >= 1 && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2)
                     {
                         sn = KATSDKInterfaceHelper.walkC2FootList[0].serialNumber;
                         if (!isGetVersions)
@@ -483,7 +483,7 @@ namespace MimeRio
                         this.Button_Next.BorderColor = Color.FromArgb(5, 195, 222);
                         this.Button_Next.BackColor = Color.FromArgb(20, 71, 87);
                     }
-                    else if (KATSDKInterfaceHelper.walkC2CoreFootList.Count() >= 1 && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C2_PRILELIO_Core)
+                    else if (KATSDKInterfaceHelper.walkC2CoreFootList.Count() >= 1 && ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core)
                     {
                         sn = KATSDKInterfaceHelper.walkC2CoreFootList[0].serialNumber;
                         if (!isGetVersions)

@@ -38,7 +38,7 @@ namespace MimeRio
 
 		public string strUpdateFailureButton => (IxviLio.System_Info.language == IxviLio.System_Info.Language.English) ? "Re-try" : "再試行";
 
-		private static IxviLio.C2FirmwareUpdaeManager.C2DeviceType deviceType = IxviLio.C2FirmwareUpdaeManager.C2DeviceType.HMD;
+		private static IxviLio.C2FirmwareUpdaeManager.C2DeviceType deviceType = IxviLio.C2FirmwareUpdaeManager.C2DeviceType.Receiver;
 
 		private static uint vid = 50420u;
 
@@ -154,7 +154,7 @@ namespace MimeRio
 				{
 					time1 = DateTime.Now;
 					isNewDevice = false;
-					if (deviceType == IxviLio.C2FirmwareUpdaeManager.C2DeviceType.HMD)
+					if (deviceType == IxviLio.C2FirmwareUpdaeManager.C2DeviceType.Receiver)
 					{
 						// While the receiver is flashed, the main form's timer is stopped so it
 						// does not poll the device.
@@ -178,16 +178,16 @@ namespace MimeRio
 						b2 = 1;
 					}
 					string text = null;
-					if (deviceType == IxviLio.C2FirmwareUpdaeManager.C2DeviceType.HMD)
+					if (deviceType == IxviLio.C2FirmwareUpdaeManager.C2DeviceType.Receiver)
 					{
 						text = "prilelio_receiver.hex";
-						if (IxviLio.ComUtility.RENRITRODevice == IxviLio.ComUtility.RENRITRODeviceType.Walk_C2_WaistFoot)
+						if (IxviLio.ComUtility.RENRITRODevice == IxviLio.ComUtility.RENRITRODeviceType.walk_c2)
 						{
 							pid = 12087u;
 							b = 1;
 							isNewDevice = true;
 						}
-						else if (IxviLio.ComUtility.RENRITRODevice == IxviLio.ComUtility.RENRITRODeviceType.Walk_C2_Saddle)
+						else if (IxviLio.ComUtility.RENRITRODevice == IxviLio.ComUtility.RENRITRODeviceType.walk_c2_core)
 						{
 							pid = 16183u;
 							b = 4;
@@ -202,7 +202,7 @@ namespace MimeRio
 						IxviLio.KATSDKInterfaceHelper.GetDeviceConnectionStatus();
 						time1 = DateTime.Now;
 						text = "prilelio_direction.hex";
-						if (IxviLio.ComUtility.RENRITRODevice == IxviLio.ComUtility.RENRITRODeviceType.Walk_C2_WaistFoot)
+						if (IxviLio.ComUtility.RENRITRODevice == IxviLio.ComUtility.RENRITRODeviceType.walk_c2)
 						{
 							pid = 32567u;
 							b = 2;
@@ -220,21 +220,21 @@ namespace MimeRio
 								b2 = 1;
 							}
 						}
-						else if (IxviLio.ComUtility.RENRITRODevice == IxviLio.ComUtility.RENRITRODeviceType.Walk_C2_Saddle)
+						else if (IxviLio.ComUtility.RENRITRODevice == IxviLio.ComUtility.RENRITRODeviceType.walk_c2_core)
 						{
 							b = 5;
 							b2 = 0;
 							pid = 20279u;
 						}
 					}
-					else if (deviceType == IxviLio.C2FirmwareUpdaeManager.C2DeviceType.Foot || deviceType == IxviLio.C2FirmwareUpdaeManager.C2DeviceType.LeftFoot || deviceType == IxviLio.C2FirmwareUpdaeManager.C2DeviceType.RightFoot)
+					else if (deviceType == IxviLio.C2FirmwareUpdaeManager.C2DeviceType.Ankle || deviceType == IxviLio.C2FirmwareUpdaeManager.C2DeviceType.Left || deviceType == IxviLio.C2FirmwareUpdaeManager.C2DeviceType.Right)
 					{
 						time1 = DateTime.Now;
 						Thread.Sleep(1000);
 						IxviLio.KATSDKInterfaceHelper.GetDeviceConnectionStatus();
 						time1 = DateTime.Now;
 						text = "prilelio_foot.hex";
-						if (IxviLio.ComUtility.RENRITRODevice == IxviLio.ComUtility.RENRITRODeviceType.Walk_C2_WaistFoot)
+						if (IxviLio.ComUtility.RENRITRODevice == IxviLio.ComUtility.RENRITRODeviceType.walk_c2)
 						{
 							pid = 28471u;
 							b = 3;
@@ -252,7 +252,7 @@ namespace MimeRio
 								b2 = 1;
 							}
 						}
-						else if (IxviLio.ComUtility.RENRITRODevice == IxviLio.ComUtility.RENRITRODeviceType.Walk_C2_Saddle)
+						else if (IxviLio.ComUtility.RENRITRODevice == IxviLio.ComUtility.RENRITRODeviceType.walk_c2_core)
 						{
 							pid = 24375u;
 							b = 6;
@@ -308,7 +308,7 @@ namespace MimeRio
 						}
 					}
 					Thread.Sleep(100);
-					if (deviceType == IxviLio.C2FirmwareUpdaeManager.C2DeviceType.HMD)
+					if (deviceType == IxviLio.C2FirmwareUpdaeManager.C2DeviceType.Receiver)
 					{
 						Home_Form_Walk_C2_Main.is_prilelio_firmware_time = true;
 						// The saved pairing must be at least 19 bytes long. Its first byte is
@@ -332,7 +332,7 @@ namespace MimeRio
 				Flash_timer.Enabled = false;
 				if (!update)
 				{
-					if (deviceType == IxviLio.C2FirmwareUpdaeManager.C2DeviceType.HMD)
+					if (deviceType == IxviLio.C2FirmwareUpdaeManager.C2DeviceType.Receiver)
 					{
 						label_confirm_content.Text = strUpdatingStart;
 					}
@@ -344,7 +344,7 @@ namespace MimeRio
 						// is shown. This only applies to WaistFoot sensors that are not the
 						// single-chip kind, under the default title. In every other case the start
 						// text stays.
-						if (duration.TotalMilliseconds >= 5000.0 && label_Title_Name.Text == "Firmware Update" && IxviLio.ComUtility.RENRITRODevice == IxviLio.ComUtility.RENRITRODeviceType.Walk_C2_WaistFoot)
+						if (duration.TotalMilliseconds >= 5000.0 && label_Title_Name.Text == "Firmware Update" && IxviLio.ComUtility.RENRITRODevice == IxviLio.ComUtility.RENRITRODeviceType.walk_c2)
 						{
 							if (isNewDevice)
 							{
@@ -387,7 +387,7 @@ namespace MimeRio
 					int num = 0;
 					switch (deviceType)
 					{
-					case IxviLio.C2FirmwareUpdaeManager.C2DeviceType.HMD:
+					case IxviLio.C2FirmwareUpdaeManager.C2DeviceType.Receiver:
 						// An empty or null serial falls back to the connected device's serial
 						// number.
 						sn = ((sn?.Length > 0) ? sn : IxviLio.KATSDKInterfaceHelper.objPrisaVik.serialNumber);
@@ -471,9 +471,9 @@ namespace MimeRio
 							Flash_timer.Enabled = false;
 						}
 						break;
-					case IxviLio.C2FirmwareUpdaeManager.C2DeviceType.LeftFoot:
-					case IxviLio.C2FirmwareUpdaeManager.C2DeviceType.RightFoot:
-					case IxviLio.C2FirmwareUpdaeManager.C2DeviceType.Foot:
+					case IxviLio.C2FirmwareUpdaeManager.C2DeviceType.Left:
+					case IxviLio.C2FirmwareUpdaeManager.C2DeviceType.Right:
+					case IxviLio.C2FirmwareUpdaeManager.C2DeviceType.Ankle:
 						Thread.Sleep(500);
 						num = IxviLio.C2FirmwareUpdaeManager.Get_Version(sn);
 						if (num == -1)
