@@ -16,7 +16,7 @@ namespace IxviLio
     {
 
         /// <summary>
-        /// Numeric values are explicit and skip 5 and 6, so a device type stored or passed as a
+        /// Numeric values are explicit and skip 6, so a device type stored or passed as a
         /// number keeps its meaning only if these values stay unchanged.
         /// </summary>
         public enum RENRITRODeviceType
@@ -26,6 +26,7 @@ namespace IxviLio
             loco_s = 2,
             walk_c = 3,
             walk_c2 = 4,
+            walk_mini = 5,
             Armband = 7,
             walk_c2_core = 8,
             walk_c2_plus_enhanced = 9

@@ -58,7 +58,7 @@ namespace MimeRio
             InitializeComponent();
             // Only the Walk Mini hides the watch button. Every other device type keeps it visible,
             // and its text defaults to the resource string when no branch matches.
-            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.RENRITRO_Walk_Mini)
+            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_mini)
             {
                 Button_watch.Visible = false;
                 label_Reconnect_Guid_title.Text = "All Done!";
@@ -148,7 +148,7 @@ namespace MimeRio
             Config.WriteValue(ComUtility.DeviceConfig_File, "DeviceConfig/R_SN", System_Info.Serial_Number_Right);
             // Only the listed device types call Save. For any other type, the values are set on
             // the in-memory config object but the file is not written.
-            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.RENRITRO_Walk_Mini)
+            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_mini)
             {
                 ComUtility.DeviceConfig_File.Save(ComUtility.Device_Config_File_Path);
             }
@@ -221,7 +221,7 @@ namespace MimeRio
                 Process.Start(ComUtility.RENRITRO_LOCO_S_FIRST_USE_GUIDE_VIDEO_URL);
             }
             else
-            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.RENRITRO_Walk_Mini)
+            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_mini)
             {
                 Process.Start(ComUtility.RENRITRO_HELP_URL);
             }
