@@ -14,19 +14,19 @@ namespace ZalmeTro
         public Adaptation_Form_AllDone()
         {
             InitializeComponent();
-            // Fitting-service devices hide the video button; the watch handler still opens the
+            // The Walk Mini hides the video button; the watch handler still opens the
             // help page for that type.
-            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C_Dex_Fitting_Service_ready)
+            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_mini)
             {
                 Button_watch.Visible = false;
                 label_Reconnect_Guid_title.Text = "All Done!";
                 label_Reconnect_Guid_content.Text = "Enjoy your VR locomotion adventures!";
             }
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC_Dx)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c)
             {
                 label_Reconnect_Guid_content.Text = "Click the below button to watch the Walk C installation and first use video guide. Watch it carefully to get familiar with the operation of the device.\r\nEnjoy your VR locomotion adventures!";
             }
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.LocoS_Dx)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco_s)
             {
                 label_Reconnect_Guid_content.Text = "Click the below button to watch the loco S installation and first use video guide. Watch it carefully to get familiar with the operation of the device.\r\nEnjoy your VR locomotion adventures!";
             }
@@ -94,7 +94,7 @@ namespace ZalmeTro
         /// </summary>
         private void label_Next_MouseDown(object sender, MouseEventArgs e)
         {
-            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC_Dx)
+            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c)
             {
                 MotionDriver.Interface_Set_ALGORITHM_AIR(2, 1);
                 MotionDriver.Interface_Set_ALGORITHM_AIR(3, 1);
@@ -113,15 +113,15 @@ namespace ZalmeTro
             Config.WriteValue(ComUtility.DeviceConfig_File, "DeviceConfig/L_SN", System_Info.Serial_Number_Left);
             Config.WriteValue(ComUtility.DeviceConfig_File, "DeviceConfig/R_SN", System_Info.Serial_Number_Right);
 
-            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C_Dex_Fitting_Service_ready)
+            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_mini)
             {
                 ComUtility.DeviceConfig_File.Save(ComUtility.Device_Config_File_Path);
             }
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.LocoS_Dx)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco_s)
             {
                 ComUtility.DeviceConfig_File.Save(ComUtility.Device_Config_File_Loco_S_Path);
             }
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC_Dx)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c)
             {
                 ComUtility.DeviceConfig_File.Save(ComUtility.Device_Config_File_Walk_C_Path);
             }
@@ -169,15 +169,15 @@ namespace ZalmeTro
             label_watch.ForeColor = Color.White;
             // Opens the guide for the current device type in the default handler; other types do
             // nothing.
-            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC_Dx)
+            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c)
             {
                 System.Diagnostics.Process.Start(ComUtility.RENRITRO_WALK_C_FIRST_USE_GUIDE_VIDEO_URL);
             }
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.LocoS_Dx)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco_s)
             {
                 System.Diagnostics.Process.Start(ComUtility.RENRITRO_LOCO_S_FIRST_USE_GUIDE_VIDEO_URL);
             }
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C_Dex_Fitting_Service_ready)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_mini)
             {
                 System.Diagnostics.Process.Start(ComUtility.RENRITRO_HELP_URL);
             }

@@ -36,7 +36,7 @@ namespace ZalmeTro
         public Device_Manager_Form_Walk_C(Form parent)
         {
             this.parent = parent;
-            SystemInfo.lastForm = SystemInfo.LastForm.Device_Manager_Walk_C;
+            SystemInfo.lastForm = SystemInfo.LastForm.Device_Manager_Form;
             InitializeComponent();
             SN_Load();
             Battery_Status_Update();
@@ -68,11 +68,11 @@ namespace ZalmeTro
         {
             if (label_Left_Ankle_SN_Value.Text.TrimEnd().Length == 0)
             {
-                if (System_Info.language == System_Info.Language.ENG)
+                if (System_Info.language == System_Info.Language.English)
                 {
                     label_Left_Ankle_SN_Value.Text = "Null";
                 }
-                else if (System_Info.language == System_Info.Language.CHT)
+                else if (System_Info.language == System_Info.Language.Japanese)
                 {
                     label_Left_Ankle_SN_Value.Text = "空白";
                 }
@@ -80,11 +80,11 @@ namespace ZalmeTro
 
             if (label_Right_Ankle_SN_Value.Text.TrimEnd().Length == 0)
             {
-                if (System_Info.language == System_Info.Language.ENG)
+                if (System_Info.language == System_Info.Language.English)
                 {
                     label_Right_Ankle_SN_Value.Text = "Null";
                 }
-                else if (System_Info.language == System_Info.Language.CHT)
+                else if (System_Info.language == System_Info.Language.Japanese)
                 {
                     label_Right_Ankle_SN_Value.Text = "空白";
                 }
@@ -92,11 +92,11 @@ namespace ZalmeTro
 
             if (label_Receiver_SN_Value.Text.TrimEnd().Length == 0)
             {
-                if (System_Info.language == System_Info.Language.ENG)
+                if (System_Info.language == System_Info.Language.English)
                 {
                     label_Receiver_SN_Value.Text = "Null";
                 }
-                else if (System_Info.language == System_Info.Language.CHT)
+                else if (System_Info.language == System_Info.Language.Japanese)
                 {
                     label_Receiver_SN_Value.Text = "空白";
                 }
@@ -152,19 +152,19 @@ namespace ZalmeTro
                 // says so.
                 if (MotionDriver.Interface_Hid_Check_Receive_Sensor() || KATSDKInterfaceHelper.walk_c_connect)
                 {
-                    Battery_Status_Edit(MotionDriver.Sensor.Receiver, MotionDriver.Sensor_Status.Connected);
+                    Battery_Status_Edit(MotionDriver.Sensor.Receiver, MotionDriver.Sensor_Status.Normal);
                     label_Receiver_SN_Value.Text = System_Info.Serial_Number_Receiver;
                 }
                 else
                 {
-                    Battery_Status_Edit(MotionDriver.Sensor.Receiver, MotionDriver.Sensor_Status.Not_Detected);
-                    if (System_Info.language == System_Info.Language.ENG)
+                    Battery_Status_Edit(MotionDriver.Sensor.Receiver, MotionDriver.Sensor_Status.Disconnect);
+                    if (System_Info.language == System_Info.Language.English)
                     {
                         label_Left_Ankle_SN_Value.Text = "Null";
                         label_Right_Ankle_SN_Value.Text = "Null";
                         label_Receiver_SN_Value.Text = "Null";
                     }
-                    else if (System_Info.language == System_Info.Language.CHT)
+                    else if (System_Info.language == System_Info.Language.Japanese)
                     {
                         label_Left_Ankle_SN_Value.Text = "空白";
                         label_Right_Ankle_SN_Value.Text = "空白";
@@ -180,19 +180,19 @@ namespace ZalmeTro
             if (KATSDKInterfaceHelper.Receiver_status == 0)
             {
                 panel_Left_Foot_Status.BackgroundImage = ComUtility.L_Imu_Disconnect_Walk_C;
-                Battery_Status_Edit(MotionDriver.Sensor.Left_KAT, MotionDriver.Sensor_Status.Not_Detected);
+                Battery_Status_Edit(MotionDriver.Sensor.Left, MotionDriver.Sensor_Status.Disconnect);
                 panel_Left_ankle_battery.Visible = false;
                 panel_Right_Foot_Status.BackgroundImage = ComUtility.R_Imu_Disconnect_Walk_C;
-                Battery_Status_Edit(MotionDriver.Sensor.Right_KAT, MotionDriver.Sensor_Status.Not_Detected);
+                Battery_Status_Edit(MotionDriver.Sensor.Right, MotionDriver.Sensor_Status.Disconnect);
                 panel_Right_ankle_battery.Visible = false;
                 panel_Waist_Status.BackgroundImage = ComUtility.Hall_Disconnect;
-                Battery_Status_Edit(MotionDriver.Sensor.KAT_Walk_C, MotionDriver.Sensor_Status.Not_Detected);
-                if (System_Info.language == System_Info.Language.ENG)
+                Battery_Status_Edit(MotionDriver.Sensor.Wasit, MotionDriver.Sensor_Status.Disconnect);
+                if (System_Info.language == System_Info.Language.English)
                 {
                     label_Left_Ankle_SN_Value.Text = "Null";
                     label_Right_Ankle_SN_Value.Text = "Null";
                 }
-                else if (System_Info.language == System_Info.Language.CHT)
+                else if (System_Info.language == System_Info.Language.Japanese)
                 {
                     label_Left_Ankle_SN_Value.Text = "空白";
                     label_Right_Ankle_SN_Value.Text = "空白";
@@ -216,7 +216,7 @@ namespace ZalmeTro
                 if (KATSDKInterfaceHelper.L_status == 0)
                 {
                     panel_Left_Foot_Status.BackgroundImage = ComUtility.L_Imu_Disconnect_Walk_C;
-                    Battery_Status_Edit(MotionDriver.Sensor.Left_KAT, MotionDriver.Sensor_Status.Not_Detected);
+                    Battery_Status_Edit(MotionDriver.Sensor.Left, MotionDriver.Sensor_Status.Disconnect);
                     panel_Left_ankle_battery.Visible = false;
 
                     if (System_Info.Serial_Number_Left?.Length > 0)
@@ -239,7 +239,7 @@ namespace ZalmeTro
                     if (KATSDKInterfaceHelper.Left_Battery < 20)
                     {
                         panel_Left_Foot_Status.BackgroundImage = ComUtility.L_Imu_Battery_Low_Walk_C;
-                        Battery_Status_Edit(MotionDriver.Sensor.Left_KAT, MotionDriver.Sensor_Status.Connected_But_Low_Battery);
+                        Battery_Status_Edit(MotionDriver.Sensor.Left, MotionDriver.Sensor_Status.Low_Battery);
                         Left_Ankle_Battery_Value.ForeColor = Color.Red;
                         // Multiply before dividing so integer division keeps precision. For
                         // example, 57% gives 21 * 57 / 100 = 1197 / 100 = 11 px, while 57 / 100 *
@@ -250,7 +250,7 @@ namespace ZalmeTro
                     else
                     {
                         panel_Left_Foot_Status.BackgroundImage = ComUtility.L_Imu_Normal_Walk_C;
-                        Battery_Status_Edit(MotionDriver.Sensor.Left_KAT, MotionDriver.Sensor_Status.Connected);
+                        Battery_Status_Edit(MotionDriver.Sensor.Left, MotionDriver.Sensor_Status.Normal);
                         Left_Ankle_Battery_Value.ForeColor = Color.FromArgb(5, 195, 222);
                         Left_Ankle_Battery_Value.Size = new Size((Battery_Max_Length * KATSDKInterfaceHelper.Left_Battery / 100), Left_Ankle_Battery_Value.Size.Height);
                     }
@@ -291,7 +291,7 @@ namespace ZalmeTro
                 if (KATSDKInterfaceHelper.R_status == 0)
                 {
                     panel_Right_Foot_Status.BackgroundImage = ComUtility.R_Imu_Disconnect_Walk_C;
-                    Battery_Status_Edit(MotionDriver.Sensor.Right_KAT, MotionDriver.Sensor_Status.Not_Detected);
+                    Battery_Status_Edit(MotionDriver.Sensor.Right, MotionDriver.Sensor_Status.Disconnect);
                     panel_Right_ankle_battery.Visible = false;
                     if (System_Info.Serial_Number_Right?.Length > 0)
                     {
@@ -314,14 +314,14 @@ namespace ZalmeTro
                     if (KATSDKInterfaceHelper.Right_Battery < 20)
                     {
                         panel_Right_Foot_Status.BackgroundImage = ComUtility.R_Imu_Battery_Low_Walk_C;
-                        Battery_Status_Edit(MotionDriver.Sensor.Right_KAT, MotionDriver.Sensor_Status.Connected_But_Low_Battery);
+                        Battery_Status_Edit(MotionDriver.Sensor.Right, MotionDriver.Sensor_Status.Low_Battery);
                         Right_Ankle_Battery_Value.ForeColor = Color.Red;
                         Right_Ankle_Battery_Value.Size = new Size((Battery_Max_Length * KATSDKInterfaceHelper.Right_Battery / 100), Right_Ankle_Battery_Value.Size.Height);
                     }
                     else
                     {
                         panel_Right_Foot_Status.BackgroundImage = ComUtility.R_Imu_Normal_Walk_C;
-                        Battery_Status_Edit(MotionDriver.Sensor.Right_KAT, MotionDriver.Sensor_Status.Connected);
+                        Battery_Status_Edit(MotionDriver.Sensor.Right, MotionDriver.Sensor_Status.Normal);
                         Right_Ankle_Battery_Value.ForeColor = Color.FromArgb(5, 195, 222);
                         Right_Ankle_Battery_Value.Size = new Size((Battery_Max_Length * KATSDKInterfaceHelper.Right_Battery / 100), Right_Ankle_Battery_Value.Size.Height);
                     }
@@ -363,7 +363,7 @@ namespace ZalmeTro
         {
             if (MotionDriver.Left_Version_Major != 0 && KATSDKInterfaceHelper.L_status == 1)
             {
-                System_Info.L_Sensor_Version_Ready_Update = System_Info.KAT_Device_Firmware_Update_Check(System_Info.KAT_SENSOR_TYPE.LEFT);
+                System_Info.L_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.LEFT_FOOT);
             }
             else
             {
@@ -372,7 +372,7 @@ namespace ZalmeTro
 
             if (MotionDriver.Right_Version_Major != 0 && KATSDKInterfaceHelper.R_status == 1)
             {
-                System_Info.R_Sensor_Version_Ready_Update = System_Info.KAT_Device_Firmware_Update_Check(System_Info.KAT_SENSOR_TYPE.RIGHT);
+                System_Info.R_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RIGHT_FOOT);
             }
             else
             {
@@ -381,7 +381,7 @@ namespace ZalmeTro
 
             if (MotionDriver.Waist_Version_Major != 0 && KATSDKInterfaceHelper.Compass_status == 1)
             {
-                System_Info.W_Sensor_Version_Ready_Update = System_Info.KAT_Device_Firmware_Update_Check(System_Info.KAT_SENSOR_TYPE.COMPASS);
+                System_Info.W_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.WAIST);
             }
             else
             {
@@ -390,7 +390,7 @@ namespace ZalmeTro
 
             if (MotionDriver.Receiver_Version_Major != 0 && KATSDKInterfaceHelper.Receiver_status == 1)
             {
-                System_Info.Receiver_Sensor_Version_Ready_Update = System_Info.KAT_Device_Firmware_Update_Check(System_Info.KAT_SENSOR_TYPE.RECEIVER);
+                System_Info.Receiver_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RECEIVER);
             }
             else
             {
@@ -482,86 +482,86 @@ namespace ZalmeTro
         /// </summary>
         private void Battery_Status_Edit(MotionDriver.Sensor Sensor, MotionDriver.Sensor_Status Status)
         {
-            if (Sensor == MotionDriver.Sensor.Left_KAT)
+            if (Sensor == MotionDriver.Sensor.Left)
             {
-                if (Status == MotionDriver.Sensor_Status.Connected)
+                if (Status == MotionDriver.Sensor_Status.Normal)
                 {
                     label_Left_Ankle_Status.ForeColor = Color.FromArgb(5, 195, 222);
 
-                    if (System_Info.language == System_Info.Language.ENG)
+                    if (System_Info.language == System_Info.Language.English)
                     {
                         label_Left_Ankle_Status.Text = "Connected";
                     }
-                    else if (System_Info.language == System_Info.Language.CHT)
+                    else if (System_Info.language == System_Info.Language.Japanese)
                     {
                         label_Left_Ankle_Status.Text = "接続済み";
                     }
                 }
-                else if (Status == MotionDriver.Sensor_Status.Connected_But_Low_Battery)
+                else if (Status == MotionDriver.Sensor_Status.Low_Battery)
                 {
                     label_Left_Ankle_Status.ForeColor = Color.Red;
 
-                    if (System_Info.language == System_Info.Language.ENG)
+                    if (System_Info.language == System_Info.Language.English)
                     {
                         label_Left_Ankle_Status.Text = "Low battery";
                     }
-                    else if (System_Info.language == System_Info.Language.CHT)
+                    else if (System_Info.language == System_Info.Language.Japanese)
                     {
                         label_Left_Ankle_Status.Text = "低バッテリー";
                     }
                 }
-                else if (Status == MotionDriver.Sensor_Status.Not_Detected)
+                else if (Status == MotionDriver.Sensor_Status.Disconnect)
                 {
                     label_Left_Ankle_Status.ForeColor = Color.Goldenrod;
 
-                    if (System_Info.language == System_Info.Language.ENG)
+                    if (System_Info.language == System_Info.Language.English)
                     {
                         label_Left_Ankle_Status.Text = "Not detected";
                     }
-                    else if (System_Info.language == System_Info.Language.CHT)
+                    else if (System_Info.language == System_Info.Language.Japanese)
                     {
                         label_Left_Ankle_Status.Text = "接続されていません";
                     }
                 }
 
             }
-            else if (Sensor == MotionDriver.Sensor.Right_KAT)
+            else if (Sensor == MotionDriver.Sensor.Right)
             {
-                if (Status == MotionDriver.Sensor_Status.Connected)
+                if (Status == MotionDriver.Sensor_Status.Normal)
                 {
                     label_Right_Ankle_Status.ForeColor = Color.FromArgb(5, 195, 222);
 
-                    if (System_Info.language == System_Info.Language.ENG)
+                    if (System_Info.language == System_Info.Language.English)
                     {
                         label_Right_Ankle_Status.Text = "Connected";
                     }
-                    else if (System_Info.language == System_Info.Language.CHT)
+                    else if (System_Info.language == System_Info.Language.Japanese)
                     {
                         label_Right_Ankle_Status.Text = "接続済み";
                     }
                 }
-                else if (Status == MotionDriver.Sensor_Status.Connected_But_Low_Battery)
+                else if (Status == MotionDriver.Sensor_Status.Low_Battery)
                 {
                     label_Right_Ankle_Status.ForeColor = Color.Red;
 
-                    if (System_Info.language == System_Info.Language.ENG)
+                    if (System_Info.language == System_Info.Language.English)
                     {
                         label_Right_Ankle_Status.Text = "Low battery";
                     }
-                    else if (System_Info.language == System_Info.Language.CHT)
+                    else if (System_Info.language == System_Info.Language.Japanese)
                     {
                         label_Right_Ankle_Status.Text = "低バッテリー";
                     }
                 }
-                else if (Status == MotionDriver.Sensor_Status.Not_Detected)
+                else if (Status == MotionDriver.Sensor_Status.Disconnect)
                 {
                     label_Right_Ankle_Status.ForeColor = Color.Goldenrod;
 
-                    if (System_Info.language == System_Info.Language.ENG)
+                    if (System_Info.language == System_Info.Language.English)
                     {
                         label_Right_Ankle_Status.Text = "Not detected";
                     }
-                    else if (System_Info.language == System_Info.Language.CHT)
+                    else if (System_Info.language == System_Info.Language.Japanese)
                     {
                         label_Right_Ankle_Status.Text = "接続されていません";
                     }
@@ -572,41 +572,41 @@ namespace ZalmeTro
             {
                 // Only the receiver label is handled here. The waist sensor has no status label of
                 // its own, so its calls change nothing visible.
-                if (Status == MotionDriver.Sensor_Status.Connected)
+                if (Status == MotionDriver.Sensor_Status.Normal)
                 {
                     label_Receiver_Status.ForeColor = Color.FromArgb(5, 195, 222);
 
-                    if (System_Info.language == System_Info.Language.ENG)
+                    if (System_Info.language == System_Info.Language.English)
                     {
                         label_Receiver_Status.Text = "Connected";
                     }
-                    else if (System_Info.language == System_Info.Language.CHT)
+                    else if (System_Info.language == System_Info.Language.Japanese)
                     {
                         label_Receiver_Status.Text = "接続済み";
                     }
                 }
-                else if (Status == MotionDriver.Sensor_Status.Connected_But_Low_Battery)
+                else if (Status == MotionDriver.Sensor_Status.Low_Battery)
                 {
                     label_Receiver_Status.ForeColor = Color.Red;
 
-                    if (System_Info.language == System_Info.Language.ENG)
+                    if (System_Info.language == System_Info.Language.English)
                     {
                         label_Receiver_Status.Text = "Low battery";
                     }
-                    else if (System_Info.language == System_Info.Language.CHT)
+                    else if (System_Info.language == System_Info.Language.Japanese)
                     {
                         label_Receiver_Status.Text = "接続されていません";
                     }
                 }
-                else if (Status == MotionDriver.Sensor_Status.Not_Detected)
+                else if (Status == MotionDriver.Sensor_Status.Disconnect)
                 {
                     label_Receiver_Status.ForeColor = Color.Goldenrod;
 
-                    if (System_Info.language == System_Info.Language.ENG)
+                    if (System_Info.language == System_Info.Language.English)
                     {
                         label_Receiver_Status.Text = "Not detected";
                     }
-                    else if (System_Info.language == System_Info.Language.CHT)
+                    else if (System_Info.language == System_Info.Language.Japanese)
                     {
                         label_Receiver_Status.Text = "接続されていません";
                     }

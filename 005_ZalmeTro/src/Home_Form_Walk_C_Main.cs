@@ -113,8 +113,8 @@ namespace ZalmeTro
                         {
                             WalkManager.GameRecord = new PrisaVik.GameRecordModel();
                             WalkManager.GameRecord.timeZone = DateTime.Now.ToString("zzz");
-                            WalkManager.GameRecord.deviceType = (int)ComUtility.KATDevice;
-                            WalkManager.GameRecord.deviceName = ComUtility.GetDeviceName(ComUtility.KATDevice);
+                            WalkManager.GameRecord.deviceType = (int)ComUtility.RENRITRODevice;
+                            WalkManager.GameRecord.deviceName = ComUtility.GetDeviceName(ComUtility.RENRITRODevice);
                             WalkManager.GameRecord.gameId = KATSDKInterfaceHelper.RunGameId;
                             WalkManager.GameRecord.gameName = KATSDKInterfaceHelper.RunGameName;
                             // UpdateDeviceWalkManager runs before InitDeviceWalkManager. The
@@ -126,7 +126,7 @@ namespace ZalmeTro
                             UpdateDeviceWalkManager();
                             InitDeviceWalkManager();
                             WalkManager.GameRecord.gatewayVersion = Web_Service_Api.GetSoftVersion();
-                            WalkManager.GameRecord.inSteamVersion = KATSDKVersion.Injector_Kat_Insteam_Steam_Version;
+                            WalkManager.GameRecord.inSteamVersion = KATSDKVersion.Injector_Renritro_Insteam_Steam_Version;
                             if (WalkManager.GameRecordList == null)
                                 WalkManager.GameRecordList = new List<GameRecordModel>();
                             WalkManager.GameRecordList.Add(WalkManager.GameRecord);
@@ -274,7 +274,7 @@ namespace ZalmeTro
                         WalkManager.GameRecord.HMD = KATSDKInterfaceHelper.hmdName;
                     }                                           
                 }
-                WalkManager.GameRecord.inSteamVersion = KATSDKVersion.Injector_Kat_Insteam_Steam_Version;
+                WalkManager.GameRecord.inSteamVersion = KATSDKVersion.Injector_Renritro_Insteam_Steam_Version;
                 // isPureChair only ever goes from 0 to 1 here and is never cleared. Once set
                 // during a record, it stays set.
                 if (WalkManager.GameRecord.isPureChair == 0)
@@ -428,7 +428,7 @@ namespace ZalmeTro
         public Home_Form_Walk_C_Main()
         {
             KATSDKInterfaceHelper.firstStartStartListen = true;
-            ComUtility.KATDevice = ComUtility.KATDeviceType.WalkC;
+            ComUtility.RENRITRODevice = ComUtility.RENRITRODeviceType.walk_c;
 
             // This runs before AllThread is set and before the form is built, so the listen and
             // busy flags are already known when the threads start.
@@ -440,15 +440,15 @@ namespace ZalmeTro
             // one.
             if (!File.Exists(ComUtility.Device_Config_File_Walk_C_Path))
             {
-                ComUtility.Gateway_Log.WriteLog(LogFile.type.error, "Decive Config Walk C Not Found");
+                ComUtility.Gateway_Log.WriteLog(LogFile.Trace, "Decive Config Walk C Not Found");
                 Config.DeviceConfig_Walk_C_Create(ComUtility.Device_Config_File_Walk_C_Path);
-                ComUtility.Gateway_Log.WriteLog(LogFile.type.error, "Device Create Config Walk C Sucess");
+                ComUtility.Gateway_Log.WriteLog(LogFile.Trace, "Device Create Config Walk C Sucess");
             }
             if (!File.Exists(ComUtility.Language_Config_File_Path))
             {
-                ComUtility.Gateway_Log.WriteLog(LogFile.type.error, "Language Config Not Found");
+                ComUtility.Gateway_Log.WriteLog(LogFile.Trace, "Language Config Not Found");
                 Config.LanguageConfigCreate(ComUtility.Language_Config_File_Path);
-                ComUtility.Gateway_Log.WriteLog(LogFile.type.error, "Language Create Config Sucess");
+                ComUtility.Gateway_Log.WriteLog(LogFile.Trace, "Language Create Config Sucess");
             }
             // Each config is loaded and then backed up. If loading fails, the backup is restored
             // and loaded again. If even that throws, the outer catch rebuilds both configs from
@@ -464,8 +464,8 @@ namespace ZalmeTro
                 }
                 catch (Exception ex)
                 {
-                    ComUtility.Gateway_Log.WriteLog(LogFile.type.check, "Device_Config_File_Walk_C_Path load Error:\r\n" + ex.ToString());
-                    ComUtility.Gateway_Log.WriteLog(LogFile.type.error, "Device_Config_File_Walk_C_Path Restore");
+                    ComUtility.Gateway_Log.WriteLog(LogFile.Error, "Device_Config_File_Walk_C_Path load Error:\r\n" + ex.ToString());
+                    ComUtility.Gateway_Log.WriteLog(LogFile.Trace, "Device_Config_File_Walk_C_Path Restore");
                     Config.Config_Restore(ComUtility.Backup_Config_Device_Config_File_Walk_C_Path, ComUtility.Device_Config_File_Walk_C_Path);
                     ComUtility.DeviceConfig_File.Load(ComUtility.Device_Config_File_Walk_C_Path);
                 }
@@ -476,17 +476,17 @@ namespace ZalmeTro
                 }
                 catch (Exception ex)
                 {
-                    ComUtility.Gateway_Log.WriteLog(LogFile.type.check, "Language_Config_File_Path load Error:\r\n" + ex.ToString());
-                    ComUtility.Gateway_Log.WriteLog(LogFile.type.error, "Language_Config_File_Path Restore");
+                    ComUtility.Gateway_Log.WriteLog(LogFile.Error, "Language_Config_File_Path load Error:\r\n" + ex.ToString());
+                    ComUtility.Gateway_Log.WriteLog(LogFile.Trace, "Language_Config_File_Path Restore");
                     Config.Config_Restore(ComUtility.Backup_Language_Config_File_Path, ComUtility.Language_Config_File_Path);
                     ComUtility.Language_File.Load(ComUtility.Language_Config_File_Path);
                 }
                 Config_Load();
-                ComUtility.Gateway_Log.WriteLog(LogFile.type.error, "Config load sucess");
+                ComUtility.Gateway_Log.WriteLog(LogFile.Trace, "Config load sucess");
             }
             catch (Exception ex)
             {
-                ComUtility.Gateway_Log.WriteLog(LogFile.type.check, "Config load Erro,will reset all configs :\r\n" + ex.ToString());
+                ComUtility.Gateway_Log.WriteLog(LogFile.Error, "Config load Erro,will reset all configs :\r\n" + ex.ToString());
                 Config.DeviceConfig_Walk_C_Create(ComUtility.Device_Config_File_Walk_C_Path);
                 Config.LanguageConfigCreate(ComUtility.Language_Config_File_Path);
                 ComUtility.DeviceConfig_File.Load(ComUtility.Device_Config_File_Walk_C_Path);
@@ -495,26 +495,26 @@ namespace ZalmeTro
             }
             // The game info files are seeded from local copies only when they are missing.
             // Existing files are never overwritten here.
-            if (!File.Exists(ComUtility.KAT_Game_File_Path))
+            if (!File.Exists(ComUtility.RENRITRO_Game_File_Path))
             {
-                if (File.Exists(ComUtility.Local_KAT_Info_File_Path))
+                if (File.Exists(ComUtility.Local_RENRITRO_Info_File_Path))
                 {
-                    File.Copy(ComUtility.Local_KAT_Info_File_Path, ComUtility.KAT_Game_File_Path, true);
+                    File.Copy(ComUtility.Local_RENRITRO_Info_File_Path, ComUtility.RENRITRO_Game_File_Path, true);
                 }
                 else
                 {
-                    ComUtility.Gateway_Log.WriteLog(LogFile.type.check, "Local_KAT_Info_File_Path Not Found!!");
+                    ComUtility.Gateway_Log.WriteLog(LogFile.Error, "Local_KAT_Info_File_Path Not Found!!");
                 }
             }
-            if (!File.Exists(ComUtility.KAT_Xinput_Game_File_Path))
+            if (!File.Exists(ComUtility.RENRITRO_Xinput_Game_File_Path))
             {
-                if (File.Exists(ComUtility.Local_KAT_Xinput_Game_File_Path))
+                if (File.Exists(ComUtility.Local_RENRITRO_Xinput_Game_File_Path))
                 {
-                    File.Copy(ComUtility.Local_KAT_Xinput_Game_File_Path, ComUtility.KAT_Xinput_Game_File_Path, true);
+                    File.Copy(ComUtility.Local_RENRITRO_Xinput_Game_File_Path, ComUtility.RENRITRO_Xinput_Game_File_Path, true);
                 }
                 else
                 {
-                    ComUtility.Gateway_Log.WriteLog(LogFile.type.check, "Local_KAT_Xinput_Game_File_Path Not Found!!");
+                    ComUtility.Gateway_Log.WriteLog(LogFile.Error, "Local_KAT_Xinput_Game_File_Path Not Found!!");
                 }
             }
             try
@@ -525,15 +525,15 @@ namespace ZalmeTro
                     // code 0.
                     if (!SteamApi.Get_Game_And_Id_Json(SteamApi.Steam_Api_GetAppList, ComUtility.Steam_Info_File_Path, false))
                     {
-                        ComUtility.Gateway_Log.WriteLog(LogFile.type.check, "Local_Steam_Info_File_Path Not Found!!");
+                        ComUtility.Gateway_Log.WriteLog(LogFile.Error, "Local_Steam_Info_File_Path Not Found!!");
                         Environment.Exit(0);
                     }
                     Games.Game_Info_Backup(ComUtility.Steam_Info_File_Path, ComUtility.Backup_Steam_Info_File_Path);
                 }
                 catch (Exception ex)
                 {
-                    ComUtility.Gateway_Log.WriteLog(LogFile.type.check, "Steam_Info_File_Path load Error:\r\n" + ex.ToString());
-                    ComUtility.Gateway_Log.WriteLog(LogFile.type.error, "Steam_Info_File_Path Restore");
+                    ComUtility.Gateway_Log.WriteLog(LogFile.Error, "Steam_Info_File_Path load Error:\r\n" + ex.ToString());
+                    ComUtility.Gateway_Log.WriteLog(LogFile.Trace, "Steam_Info_File_Path Restore");
                     Games.Game_Info_Restore(ComUtility.Backup_Steam_Info_File_Path, ComUtility.Steam_Info_File_Path);
                     // On the restore path the result of the second fetch is ignored. A failure
                     // then surfaces through the later steps or through the outer catch.
@@ -546,35 +546,35 @@ namespace ZalmeTro
                 }
                 catch (Exception ex)
                 {
-                    ComUtility.Gateway_Log.WriteLog(LogFile.type.check, "Local_Game_File_Path load Error:\r\n" + ex.ToString());
-                    ComUtility.Gateway_Log.WriteLog(LogFile.type.error, "Local_Game_File_Path Restore");
+                    ComUtility.Gateway_Log.WriteLog(LogFile.Error, "Local_Game_File_Path load Error:\r\n" + ex.ToString());
+                    ComUtility.Gateway_Log.WriteLog(LogFile.Trace, "Local_Game_File_Path Restore");
                     Games.Game_Info_Restore(ComUtility.Backup_Local_Game_File_Path, ComUtility.Local_Game_File_Path);
                     Games.Load_Game_From_Json();
                 }
                 try
                 {
-                    Games.Synchronise_KAT_And_Local();
-                    Games.Game_Info_Backup(ComUtility.KAT_Game_File_Path, ComUtility.Backup_KAT_Game_File_Path);
+                    Games.Synchronise_RENRITRO_And_Local();
+                    Games.Game_Info_Backup(ComUtility.RENRITRO_Game_File_Path, ComUtility.Backup_RENRITRO_Game_File_Path);
                 }
                 catch (Exception ex)
                 {
-                    ComUtility.Gateway_Log.WriteLog(LogFile.type.check, "KAT_Game_File_Path load Error:\r\n" + ex.ToString());
-                    ComUtility.Gateway_Log.WriteLog(LogFile.type.error, "KAT_Game_File_Path Restore");
-                    Games.Game_Info_Restore(ComUtility.Backup_KAT_Game_File_Path, ComUtility.KAT_Game_File_Path);
-                    Games.Synchronise_KAT_And_Local();
+                    ComUtility.Gateway_Log.WriteLog(LogFile.Error, "KAT_Game_File_Path load Error:\r\n" + ex.ToString());
+                    ComUtility.Gateway_Log.WriteLog(LogFile.Trace, "KAT_Game_File_Path Restore");
+                    Games.Game_Info_Restore(ComUtility.Backup_RENRITRO_Game_File_Path, ComUtility.RENRITRO_Game_File_Path);
+                    Games.Synchronise_RENRITRO_And_Local();
                 }
             }
             catch (Exception ex)
             {
-                ComUtility.Gateway_Log.WriteLog(LogFile.type.check, "Game info restor Erro,will reset all Game info :\r\n" + ex.ToString());
+                ComUtility.Gateway_Log.WriteLog(LogFile.Error, "Game info restor Erro,will reset all Game info :\r\n" + ex.ToString());
                 Games.Clear_All_Game_Info();
                 if (!SteamApi.Get_Game_And_Id_Json(SteamApi.Steam_Api_GetAppList, ComUtility.Steam_Info_File_Path, false))
                 {
-                    ComUtility.Gateway_Log.WriteLog(LogFile.type.check, "Local_Steam_Info_File_Path Not Found!!");
+                    ComUtility.Gateway_Log.WriteLog(LogFile.Error, "Local_Steam_Info_File_Path Not Found!!");
                     Environment.Exit(0);
                 }
                 Games.Load_Game_From_Json();
-                Games.Synchronise_KAT_And_Local();
+                Games.Synchronise_RENRITRO_And_Local();
             }
             // The packaged firmware files always overwrite the working copies at startup. A
             // missing source file throws here, outside any try.
@@ -588,12 +588,12 @@ namespace ZalmeTro
             // Status_Form_Shown, once the form is visible.
             Flash_Timer.Interval = 30;
             Flash_Timer.Tick += new System.EventHandler(Flash_Timer_Tick);
-            ComUtility.Gateway_Log.WriteLog(LogFile.type.error, "5.Vexo Synchronise Thread Start");
+            ComUtility.Gateway_Log.WriteLog(LogFile.Trace, "5.Vexo Synchronise Thread Start");
             PC_VR_Dashboard_Synchronise_timer.Interval = 100;
             PC_VR_Dashboard_Synchronise_timer.Tick += new System.EventHandler(PC_VR_Dashboard_Synchronise_timer_Tick);
             PC_VR_Dashboard_Synchronise_timer.Enabled = true;
-            ComUtility.Gateway_Log.WriteLog(LogFile.type.error, "7.PC VR_Dashboard Synchronise Thread Start");
-            ComUtility.Gateway_Log.WriteLog(LogFile.type.error, "8.inSteam Update Check Thread Start");
+            ComUtility.Gateway_Log.WriteLog(LogFile.Trace, "7.PC VR_Dashboard Synchronise Thread Start");
+            ComUtility.Gateway_Log.WriteLog(LogFile.Trace, "8.inSteam Update Check Thread Start");
             Rotation_Calibration_Timer.Interval = 100;
             Rotation_Calibration_Timer.Tick += new System.EventHandler(Rotation_Calibration_Timer_Tick);
             Rotation_Calibration_Timer.Enabled = true;
@@ -610,20 +610,20 @@ namespace ZalmeTro
             // If any worker thread fails to start, the error is logged and the process exits.
             try
             {
-                Receiver_HID_thread.Start(); ComUtility.Gateway_Log.WriteLog(LogFile.type.error, "Walk C Receiver Hid Thread Start");
-                Receiver_Update_thread.Start(); ComUtility.Gateway_Log.WriteLog(LogFile.type.error, "Walk C Receiver Thread Start");
+                Receiver_HID_thread.Start(); ComUtility.Gateway_Log.WriteLog(LogFile.Trace, "Walk C Receiver Hid Thread Start");
+                Receiver_Update_thread.Start(); ComUtility.Gateway_Log.WriteLog(LogFile.Trace, "Walk C Receiver Thread Start");
                 DeviceWalkManager_thread.Start();
                 UIUpdateTime = DateTime.Now;
             }
             catch (Exception ex)
             {
-                ComUtility.Gateway_Log.WriteLog(LogFile.type.check, "Walk C Sensor Thread Start Error:\r\n" + ex.ToString());
+                ComUtility.Gateway_Log.WriteLog(LogFile.Error, "Walk C Sensor Thread Start Error:\r\n" + ex.ToString());
                 Environment.Exit(0);
             }
             // The isNotMinimize and minimized_Time members are referenced here.
             isNotMinimize = true;
             minimized_Time = DateTime.Now;
-            KATSDKInterfaceHelper.InitKATSharedMemory();
+            KATSDKInterfaceHelper.InitRENRITROSharedMemory();
         }
 
         private void ToolTip_Draw(System.Object sender, DrawToolTipEventArgs e)
@@ -659,7 +659,7 @@ namespace ZalmeTro
                     // A raised Calibration_Flag means new offsets arrived for this serial number.
                     // They are saved to the device config, and then the flag is cleared so they
                     // are applied only once.
-                    KATCalibrationConfigHelper.GetCalibrationConfig(KATSDKInterfaceHelper.objPrisaVik.serialNumber, ref calibrationConfig);
+                    KATCalibrationConfigHelper.GetCalibrationConfig(KATSDKInterfaceHelper.objPrisaVik.serialNumber, out calibrationConfig);
                     if (calibrationConfig.Calibration_Flag)
                     {
                         Config.WriteValue(ComUtility.DeviceConfig_File, "DeviceConfig/L_Pitch_Dif", calibrationConfig.T_L_Pitch_Calibration);
@@ -783,9 +783,9 @@ namespace ZalmeTro
         /// </summary>
         private void Page_Init(bool show)
         {
-            Battery_Status_Edit(MotionDriver.Sensor.All, MotionDriver.Sensor_Status.Good, show);
-            Battery_Status_Edit(MotionDriver.Sensor.Left_Foot, MotionDriver.Sensor_Status.Empty, show);
-            Battery_Status_Edit(MotionDriver.Sensor.Right_Foot, MotionDriver.Sensor_Status.Empty, show);
+            Battery_Status_Edit(MotionDriver.Sensor.Receiver, MotionDriver.Sensor_Status.Normal, show);
+            Battery_Status_Edit(MotionDriver.Sensor.Left, MotionDriver.Sensor_Status.Disconnect, show);
+            Battery_Status_Edit(MotionDriver.Sensor.Right, MotionDriver.Sensor_Status.Disconnect, show);
         }
 
         /// <summary>
@@ -802,7 +802,7 @@ namespace ZalmeTro
                 // 如果开启并配对，则不检查
                 if ((KATSDKInterfaceHelper.Receiver_status == 1 && (KATSDKInterfaceHelper.L_status == 1 || KATSDKInterfaceHelper.R_status == 1)))
                 {
-                    SystemInfo.c2SensorsStatus = SystemInfo.C2SensorsStatus.normal;
+                    SystemInfo.c2SensorsStatus = SystemInfo.C2SensorsStatus.Connected;
 
                 }
                 else
@@ -810,49 +810,49 @@ namespace ZalmeTro
                     // 未连接的情况
                     if (System_Info.Serial_Number_Left?.Length > 0)
                     {
-                        SystemInfo.c2SensorsStatus = SystemInfo.C2SensorsStatus.Sensors_Disconnected;
+                        SystemInfo.c2SensorsStatus = SystemInfo.C2SensorsStatus.Disconnected;
                     }
                     else
                     {
-                         SystemInfo.c2SensorsStatus = SystemInfo.C2SensorsStatus.Sensor_not_matched;
+                         SystemInfo.c2SensorsStatus = SystemInfo.C2SensorsStatus.Unpaired;
                     }
                 }
                 
                 if (KATSDKInterfaceHelper.Receiver_status == 0)
                 {
-                    Battery_Status_Edit(MotionDriver.Sensor.Left_Foot, MotionDriver.Sensor_Status.Empty);
-                    Battery_Status_Edit(MotionDriver.Sensor.Right_Foot, MotionDriver.Sensor_Status.Empty);
+                    Battery_Status_Edit(MotionDriver.Sensor.Left, MotionDriver.Sensor_Status.Disconnect);
+                    Battery_Status_Edit(MotionDriver.Sensor.Right, MotionDriver.Sensor_Status.Disconnect);
                 }
                 else
                 {
                     if (KATSDKInterfaceHelper.L_status == 0)
                     {
-                        Battery_Status_Edit(MotionDriver.Sensor.Left_Foot, MotionDriver.Sensor_Status.Empty);
+                        Battery_Status_Edit(MotionDriver.Sensor.Left, MotionDriver.Sensor_Status.Disconnect);
                     }
                     else
                     {
                         if (KATSDKInterfaceHelper.Left_Battery < 20)
                         {
-                            Battery_Status_Edit(MotionDriver.Sensor.Left_Foot, MotionDriver.Sensor_Status.Low);
+                            Battery_Status_Edit(MotionDriver.Sensor.Left, MotionDriver.Sensor_Status.Low_Battery);
                         }
                         else
                         {
-                            Battery_Status_Edit(MotionDriver.Sensor.Left_Foot, MotionDriver.Sensor_Status.Good);
+                            Battery_Status_Edit(MotionDriver.Sensor.Left, MotionDriver.Sensor_Status.Normal);
                         }
                     }
                     if (KATSDKInterfaceHelper.R_status == 0)
                     {
-                        Battery_Status_Edit(MotionDriver.Sensor.Right_Foot, MotionDriver.Sensor_Status.Empty);
+                        Battery_Status_Edit(MotionDriver.Sensor.Right, MotionDriver.Sensor_Status.Disconnect);
                     }
                     else
                     {
                         if (KATSDKInterfaceHelper.Right_Battery < 20)
                         {
-                            Battery_Status_Edit(MotionDriver.Sensor.Right_Foot, MotionDriver.Sensor_Status.Low);
+                            Battery_Status_Edit(MotionDriver.Sensor.Right, MotionDriver.Sensor_Status.Low_Battery);
                         }
                         else
                         {
-                            Battery_Status_Edit(MotionDriver.Sensor.Right_Foot, MotionDriver.Sensor_Status.Good);
+                            Battery_Status_Edit(MotionDriver.Sensor.Right, MotionDriver.Sensor_Status.Normal);
                         }
                     }
                 }
@@ -941,8 +941,8 @@ namespace ZalmeTro
                 if (MotionDriver.Left_Version_Major != 0 && KATSDKInterfaceHelper.L_status == 1)
                 {
 
-                    System_Info.L_Sensor_Version_Ready_Update = System_Info.KAT_Device_Firmware_Update_Check(System_Info.KAT_SENSOR_TYPE.KAT_Walk_C_Left);
-                    if (!System_Info.KAT_Device_Firmware_Lowst_Version_Check(System_Info.KAT_SENSOR_TYPE.KAT_Walk_C_Left))
+                    System_Info.L_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.LEFT_FOOT);
+                    if (!System_Info.KAT_Device_Firmware_Lowst_Version_Check(System_Info.RENRITRO_SENSOR_TYPE.LEFT_FOOT))
                     {
                         Version_Not = true;
                     }
@@ -953,8 +953,8 @@ namespace ZalmeTro
                 }
                 if (MotionDriver.Right_Version_Major != 0 && KATSDKInterfaceHelper.R_status == 1)
                 {
-                    System_Info.R_Sensor_Version_Ready_Update = System_Info.KAT_Device_Firmware_Update_Check(System_Info.KAT_SENSOR_TYPE.KAT_Walk_C_Right);
-                    if (!System_Info.KAT_Device_Firmware_Lowst_Version_Check(System_Info.KAT_SENSOR_TYPE.KAT_Walk_C_Right))
+                    System_Info.R_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RIGHT_FOOT);
+                    if (!System_Info.KAT_Device_Firmware_Lowst_Version_Check(System_Info.RENRITRO_SENSOR_TYPE.RIGHT_FOOT))
                     {
                         Version_Not = true;
                     }
@@ -965,8 +965,8 @@ namespace ZalmeTro
                 }
                 if (MotionDriver.Waist_Version_Major != 0 && KATSDKInterfaceHelper.Compass_status == 1)
                 {
-                    System_Info.W_Sensor_Version_Ready_Update = System_Info.KAT_Device_Firmware_Update_Check(System_Info.KAT_SENSOR_TYPE.KAT_Walk_C_Waist);
-                    if (!System_Info.KAT_Device_Firmware_Lowst_Version_Check(System_Info.KAT_SENSOR_TYPE.KAT_Walk_C_Waist))
+                    System_Info.W_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.WAIST);
+                    if (!System_Info.KAT_Device_Firmware_Lowst_Version_Check(System_Info.RENRITRO_SENSOR_TYPE.WAIST))
                     {
                         Version_Not = true;
                     }
@@ -977,8 +977,8 @@ namespace ZalmeTro
                 }
                 if (MotionDriver.Receiver_Version_Major != 0 && KATSDKInterfaceHelper.Receiver_status == 1)
                 {
-                    System_Info.Receiver_Sensor_Version_Ready_Update = System_Info.KAT_Device_Firmware_Update_Check(System_Info.KAT_SENSOR_TYPE.KAT_Walk_C_Receiver);
-                    if (!System_Info.KAT_Device_Firmware_Lowst_Version_Check(System_Info.KAT_SENSOR_TYPE.KAT_Walk_C_Receiver))
+                    System_Info.Receiver_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RECEIVER);
+                    if (!System_Info.KAT_Device_Firmware_Lowst_Version_Check(System_Info.RENRITRO_SENSOR_TYPE.RECEIVER))
                     {
                         Version_Not = true;
                     }
@@ -1053,7 +1053,7 @@ namespace ZalmeTro
             }
             catch (Exception ex)
             {
-                ComUtility.Gateway_Log.WriteLog(LogFile.type.check, "Home_Form_Walk_C  Flash_Timer_Tick Error:\r\n" + ex.ToString());
+                ComUtility.Gateway_Log.WriteLog(LogFile.Error, "Home_Form_Walk_C  Flash_Timer_Tick Error:\r\n" + ex.ToString());
             }
         }
 
@@ -1066,10 +1066,10 @@ namespace ZalmeTro
         {
             switch (Sensor)
             {
-                case MotionDriver.Sensor.Left_Foot:
+                case MotionDriver.Sensor.Left:
                     switch (Status)
                     {
-                        case MotionDriver.Sensor_Status.Good:
+                        case MotionDriver.Sensor_Status.Normal:
                             if (System_Info.language == System_Info.Language.English)
                             {
                                 label_Left_Foot_Title.Location = new Point(80, 253);
@@ -1085,7 +1085,7 @@ namespace ZalmeTro
                             label_L_Pitch.Visible = true;
                             label_L_Roll.Visible = true;
                             break;
-                        case MotionDriver.Sensor_Status.Low:
+                        case MotionDriver.Sensor_Status.Low_Battery:
                             if (System_Info.language == System_Info.Language.English)
                             {
                                 label_Left_Foot_Title.Location = new Point(13, 253);
@@ -1101,7 +1101,7 @@ namespace ZalmeTro
                             label_L_Pitch.Visible = true;
                             label_L_Roll.Visible = true;
                             break;
-                        case MotionDriver.Sensor_Status.Empty:
+                        case MotionDriver.Sensor_Status.Disconnect:
                             if (System_Info.language == System_Info.Language.English)
                             {
                                 label_Left_Foot_Title.Location = new Point(80, 253);
@@ -1119,10 +1119,10 @@ namespace ZalmeTro
                             break;
                     }
                     break;
-                case MotionDriver.Sensor.Right_Foot:
+                case MotionDriver.Sensor.Right:
                     switch (Status)
                     {
-                        case MotionDriver.Sensor_Status.Good:
+                        case MotionDriver.Sensor_Status.Normal:
                             if (System_Info.language == System_Info.Language.English)
                             {
                                 label_Right_Foot_Title.Location = new Point(67, 358);
@@ -1138,7 +1138,7 @@ namespace ZalmeTro
                             label_R_Pitch.Visible = true;
                             label_R_Roll.Visible = true;
                             break;
-                        case MotionDriver.Sensor_Status.Low:
+                        case MotionDriver.Sensor_Status.Low_Battery:
                             if (System_Info.language == System_Info.Language.English)
                             {
                                 label_Right_Foot_Title.Location = new Point(0, 358);
@@ -1154,7 +1154,7 @@ namespace ZalmeTro
                             label_R_Pitch.Visible = true;
                             label_R_Roll.Visible = true;
                             break;
-                        case MotionDriver.Sensor_Status.Empty:
+                        case MotionDriver.Sensor_Status.Disconnect:
                             if (System_Info.language == System_Info.Language.English)
                             {
                                 label_Right_Foot_Title.Location = new Point(67, 358);
@@ -1183,11 +1183,11 @@ namespace ZalmeTro
         {
             InSteamDriver.Turbo_Data_Init();
             {
-                if (ComUtility.KATDevice == ComUtility.KATDeviceType.WalkC)
+                if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c)
                 {
                     try
                     {
-                        Config.HapticRead(ComUtility.KATDevice);
+                        Config.HapticRead(ComUtility.RENRITRODevice);
                     }
                     catch (Exception) { }
                 }
@@ -1331,7 +1331,7 @@ namespace ZalmeTro
                                 {
                                     UIUpdateTime = DateTime.Now;
                                     KATSDKInterfaceHelper.objTrackedDeviceData = KATSDKInterfaceHelper.Get_PRILELIOStatus();
-                                    KATSDKInterfaceHelper.GetWalkStatus(ref objTreadMillData, KATSDKInterfaceHelper.objPrisaVik.serialNumber);
+                                    KATSDKInterfaceHelper.GetWalkStatus(out objTreadMillData, KATSDKInterfaceHelper.objPrisaVik.serialNumber);
                                     objextraInfoWalkC = KATSDKInterfaceHelper.GetExtraInfoLoco(objTreadMillData);
                                     KATSDKInterfaceHelper.Compass_status = objextraInfoWalkC.Compass_Status;
                                     KATSDKInterfaceHelper.L_status = objextraInfoWalkC.L_Status;
@@ -1408,7 +1408,7 @@ namespace ZalmeTro
                                         }
                                         else if (speed > 12)
                                         {
-                                            ComUtility.Gateway_Log?.WriteLog(LogFile.type.check, "speed err speed=" + speed);
+                                            ComUtility.Gateway_Log?.WriteLog(LogFile.Error, "speed err speed=" + speed);
                                         }
 
                                     }
@@ -1432,7 +1432,7 @@ namespace ZalmeTro
                             KATSDKInterfaceHelper.Receiver_status = 0;
                             // While disconnected, it only tries to listen again when the master
                             // process count in shared memory is above 0.
-                            if (KATSDKInterfaceHelper.KAT_DRIVER_MASTER_PROCESS.Unmanaged_Read<KATSDKInterfaceHelper.MasterProcesses>().processes1 > 0)
+                            if (KATSDKInterfaceHelper.RENRITRO_DRIVER_MASTER_PROCESS.Unmanaged_Read<KATSDKInterfaceHelper.MasterProcesses>().processes1 > 0)
                             {
                                 if ((!KATSDKInterfaceHelper.isDeviceListen && !KATSDKInterfaceHelper.isDeviceBusy) || (KATSDKInterfaceHelper.objPrisaVik.deviceSource == 0))
                                 {
@@ -1521,16 +1521,16 @@ namespace ZalmeTro
                             catch (Exception ex)
                             {
                                 NextFile.Delete();
-                                ComUtility.Gateway_Log.WriteLog(LogFile.type.check, NextFile.Name + " Upload Fail:\r\n" + ex.ToString());
+                                ComUtility.Gateway_Log.WriteLog(LogFile.Error, NextFile.Name + " Upload Fail:\r\n" + ex.ToString());
                             }
                             if (Upload_Result)
                             {
                                 NextFile.Delete();
-                                ComUtility.Gateway_Log.WriteLog(LogFile.type.error, NextFile.Name + " Upload Sucess");
+                                ComUtility.Gateway_Log.WriteLog(LogFile.Trace, NextFile.Name + " Upload Sucess");
                             }
                             else
                             {
-                                ComUtility.Gateway_Log.WriteLog(LogFile.type.check, NextFile.Name + " Upload Fail:\r\n" + errMsg);
+                                ComUtility.Gateway_Log.WriteLog(LogFile.Error, NextFile.Name + " Upload Fail:\r\n" + errMsg);
                             }
                         }
                     }
@@ -1684,7 +1684,7 @@ namespace ZalmeTro
             {
                 KATSDKInterfaceHelper.MasterProcesses mp = default(KATSDKInterfaceHelper.MasterProcesses);
                 mp.processes1 = 0;
-                KATSDKInterfaceHelper.KAT_DRIVER_MASTER_PROCESS.Unmanaged_Write<KATSDKInterfaceHelper.MasterProcesses>(mp);
+                KATSDKInterfaceHelper.RENRITRO_DRIVER_MASTER_PROCESS.Unmanaged_Write<KATSDKInterfaceHelper.MasterProcesses>(mp);
             }
             try
             {

@@ -65,14 +65,14 @@ namespace ObraRo
                 label_Sensor_Sn.Text = "SN: " + KATSDKInterfaceHelper.serialNumber;
                 // This writes shared status that other code can read, so this form also updates it
                 // while it is open.
-                SystemInfo.c2SensorsStatus = SystemInfo.C2SensorsStatus.sensor1Connected;
+                SystemInfo.c2SensorsStatus = SystemInfo.C2SensorsStatus.Connected;
                 label_Vehicle_Kit.Text = "[Connected]";
                 picReceiverStatus.BackgroundImage = ObraRo.Properties.Resources.c2_Sensors_Connected;
             }
             else
             {
                 label_Sensor_Sn.Text = "SN: Null";
-                SystemInfo.c2SensorsStatus = SystemInfo.C2SensorsStatus.sensor1Disconnected;
+                SystemInfo.c2SensorsStatus = SystemInfo.C2SensorsStatus.Disconnected;
                 label_Vehicle_Kit.Text = "[Disconnected]";
                 picReceiverStatus.BackgroundImage = ObraRo.Properties.Resources.c2_Sensors_Disconnected;
             }
@@ -110,7 +110,7 @@ namespace ObraRo
             {
                 int xOffset;
                 int yOffset;
-                if (SystemInformation.NativeMouseButtonsSwapped)
+                if (SystemInformation.MouseButtonsSwapped)
                 {
                     // Both branches compute the same offset, so swapped mouse buttons make no
                     // difference here. The offset is negative, so adding it to the screen cursor

@@ -188,14 +188,14 @@ namespace ObraRo
                             {
                                 // Device type is the base device code, plus one when the small
                                 // controller is connected, so both setups share a numbering.
-                                WalkManager.GameRecord.deviceType = (int)IxviLio.ComUtility.KATDevice + 1;
+                                WalkManager.GameRecord.deviceType = (int)IxviLio.ComUtility.RENRITRODevice + 1;
                             }
                             else
                             {
-                                WalkManager.GameRecord.deviceType = (int)IxviLio.ComUtility.KATDevice;
+                                WalkManager.GameRecord.deviceType = (int)IxviLio.ComUtility.RENRITRODevice;
                             }
 
-                            WalkManager.GameRecord.deviceName = Web_Service_Api.GetDeviceName(IxviLio.ComUtility.KATDevice);
+                            WalkManager.GameRecord.deviceName = ComUtility.GetDeviceName(IxviLio.ComUtility.RENRITRODevice);
 
                             WalkManager.GameRecord.gameId = KATSDKInterfaceHelper.RunGameId;
                             WalkManager.GameRecord.gameName = KATSDKInterfaceHelper.RunGameName;
@@ -209,7 +209,7 @@ namespace ObraRo
 
                             WalkManager.GameRecord.gatewayVersion = AutoUpdateHelper.CompareVersions(IxviLio.System_Info.Version_Major.ToString() + "." + IxviLio.System_Info.Version_Minor.ToString() + "." + IxviLio.System_Info.Version_Revision.ToString(), AutoUpdateHelper.GrayVersions);
 
-                            WalkManager.GameRecord.inSteamVersion = KATSDKVersion.Injector_Kat_Insteam_Steam_Version;
+                            WalkManager.GameRecord.inSteamVersion = KATSDKVersion.Injector_Renritro_Insteam_Steam_Version;
 
                             if (WalkManager.GameRecordList == null)
                             {
@@ -348,10 +348,10 @@ namespace ObraRo
                 WalkManager.GameRecord.receiverSn = IxviLio.System_Info.Serial_Number_Receiver;
                 // The user id is only attached for a logged-in user with a non-empty id. Otherwise
                 // any earlier value is left unchanged.
-                if (SystemInfo.userInfo != null && SystemInfo.userInfo.userId?.Length > 0 && SystemInfo.userInfo.IsLogin)
+                if (IxviLio.User.UserManager.userInfo != null && IxviLio.User.UserManager.userInfo.userId?.Length > 0 && IxviLio.User.UserManager.userInfo.IsLogin)
                 {
 
-                    WalkManager.GameRecord.userId = SystemInfo.userInfo.userId;
+                    WalkManager.GameRecord.userId = IxviLio.User.UserManager.userInfo.userId;
 
                 }
                 WalkManager.GameRecord.deviceId = ComUtility.MD5Encrypt(IxviLio.SystemInfo.GetDeviceId());
@@ -372,7 +372,7 @@ namespace ObraRo
                         WalkManager.GameRecord.HMD = KATSDKInterfaceHelper.hmdName;
                     }
                 }
-                WalkManager.GameRecord.inSteamVersion = KATSDKVersion.Injector_Kat_Insteam_Steam_Version;
+                WalkManager.GameRecord.inSteamVersion = KATSDKVersion.Injector_Renritro_Insteam_Steam_Version;
 
                 //判断是否是纯座椅游戏
                 if (WalkManager.GameRecord.isPureChair == 0)
@@ -551,7 +551,7 @@ namespace ObraRo
         /// </summary>
         public Home_Form_Mini_Main()
         {
-            IxviLio.ComUtility.KATDevice = IxviLio.ComUtility.KATDeviceType.WalkMini;
+            IxviLio.ComUtility.RENRITRODevice = IxviLio.ComUtility.RENRITRODeviceType.walk_mini;
 
             IxviLio.SystemInfo.AllThread = true;
 
@@ -559,7 +559,7 @@ namespace ObraRo
             KATSDKInterfaceHelper.yawCorrection = 0;
 
             //加载触感类型配置
-            Configs.HapicRead(ComUtility.KATDevice);
+            Configs.HapicRead(ComUtility.RENRITRODevice);
 
             Control.CheckForIllegalCrossThreadCalls = false;
 
@@ -568,7 +568,7 @@ namespace ObraRo
             toolTip.Draw += new DrawToolTipEventHandler(toolTip_Draw);
             try
             {
-                IxviLio.Config.HapticRead(IxviLio.ComUtility.KATDevice);
+                IxviLio.Config.HapticRead(IxviLio.ComUtility.RENRITRODevice);
             }
             catch (Exception)
             {
@@ -693,11 +693,11 @@ namespace ObraRo
 
             // Seeds the game files from the bundled copies only when they are missing, so user
             // edits are never overwritten.
-            if (!File.Exists(IxviLio.ComUtility.KAT_Game_File_Path))
+            if (!File.Exists(IxviLio.ComUtility.RENRITRO_Game_File_Path))
             {
-                if (File.Exists(IxviLio.ComUtility.Local_KAT_Info_File_Path))
+                if (File.Exists(IxviLio.ComUtility.Local_RENRITRO_Info_File_Path))
                 {
-                    File.Copy(IxviLio.ComUtility.Local_KAT_Info_File_Path, IxviLio.ComUtility.KAT_Game_File_Path, true);
+                    File.Copy(IxviLio.ComUtility.Local_RENRITRO_Info_File_Path, IxviLio.ComUtility.RENRITRO_Game_File_Path, true);
                 }
                 else
                 {
@@ -705,11 +705,11 @@ namespace ObraRo
 
                 }
             }
-            if (!File.Exists(IxviLio.ComUtility.KAT_Xinput_Game_File_Path))
+            if (!File.Exists(IxviLio.ComUtility.RENRITRO_Xinput_Game_File_Path))
             {
-                if (File.Exists(IxviLio.ComUtility.Local_KAT_Xinput_Game_File_Path))
+                if (File.Exists(IxviLio.ComUtility.Local_RENRITRO_Xinput_Game_File_Path))
                 {
-                    File.Copy(IxviLio.ComUtility.Local_KAT_Xinput_Game_File_Path, IxviLio.ComUtility.KAT_Xinput_Game_File_Path, true);
+                    File.Copy(IxviLio.ComUtility.Local_RENRITRO_Xinput_Game_File_Path, IxviLio.ComUtility.RENRITRO_Xinput_Game_File_Path, true);
                 }
                 else
                 {
@@ -760,10 +760,10 @@ namespace ObraRo
                 }
                 try
                 {
-                    IxviLio.Games.Synchronise_KAT_And_Local();
+                    IxviLio.Games.Synchronise_RENRITRO_And_Local();
 
 
-                    IxviLio.Games.Game_Info_Backup(IxviLio.ComUtility.KAT_Game_File_Path, IxviLio.ComUtility.Backup_KAT_Game_File_Path);
+                    IxviLio.Games.Game_Info_Backup(IxviLio.ComUtility.RENRITRO_Game_File_Path, IxviLio.ComUtility.Backup_RENRITRO_Game_File_Path);
 
                 }
                 catch (Exception e)
@@ -772,14 +772,14 @@ namespace ObraRo
                     IxviLio.ComUtility.Gateway_Log.WriteLog(LogFile.Error, "KAT_Game_File_Path load Error:\r\n" + e.ToString());
 
                     IxviLio.ComUtility.Gateway_Log.WriteLog(LogFile.WalkGame, "KAT_Game_File_Path Restore");
-                    IxviLio.Games.Game_Info_Restore(IxviLio.ComUtility.Backup_KAT_Game_File_Path, IxviLio.ComUtility.KAT_Game_File_Path);
-                    IxviLio.Games.Synchronise_KAT_And_Local();
+                    IxviLio.Games.Game_Info_Restore(IxviLio.ComUtility.Backup_RENRITRO_Game_File_Path, IxviLio.ComUtility.RENRITRO_Game_File_Path);
+                    IxviLio.Games.Synchronise_RENRITRO_And_Local();
                 }
                 try
                 {
                     IxviLio.Games.Load_KAT_Xinput_Games_From_Json();
 
-                    IxviLio.Games.Game_Info_Backup(IxviLio.ComUtility.KAT_Xinput_Game_File_Path, IxviLio.ComUtility.Backup_KAT_Xinput_Game_File_Path);
+                    IxviLio.Games.Game_Info_Backup(IxviLio.ComUtility.RENRITRO_Xinput_Game_File_Path, IxviLio.ComUtility.Backup_RENRITRO_Xinput_Game_File_Path);
 
                 }
                 catch (Exception e)
@@ -788,7 +788,7 @@ namespace ObraRo
                     IxviLio.ComUtility.Gateway_Log.WriteLog(LogFile.Error, "KAT_Xinput_Game_File_Path load Error:\r\n" + e.ToString());
 
                     IxviLio.ComUtility.Gateway_Log.WriteLog(LogFile.WalkGame, "KAT_Xinput_Game_File_Path Restore");
-                    IxviLio.Games.Game_Info_Restore(IxviLio.ComUtility.Backup_KAT_Xinput_Game_File_Path, IxviLio.ComUtility.KAT_Xinput_Game_File_Path);
+                    IxviLio.Games.Game_Info_Restore(IxviLio.ComUtility.Backup_RENRITRO_Xinput_Game_File_Path, IxviLio.ComUtility.RENRITRO_Xinput_Game_File_Path);
                     IxviLio.Games.Load_KAT_Xinput_Games_From_Json();
                 }
             }
@@ -803,7 +803,7 @@ namespace ObraRo
 
                 }
                 IxviLio.Games.Load_Game_From_Json();
-                IxviLio.Games.Synchronise_KAT_And_Local();
+                IxviLio.Games.Synchronise_RENRITRO_And_Local();
             }
 
 
@@ -896,11 +896,11 @@ namespace ObraRo
 
                 if (KATSDKInterfaceHelper.serialNumber?.Length > 0)
                 {
-                    IxviLio.SystemInfo.c2SensorsStatus = SystemInfo.C2SensorsStatus.none;
+                    IxviLio.SystemInfo.c2SensorsStatus = SystemInfo.C2SensorsStatus.Connected;
                 }
                 else
                 {
-                    IxviLio.SystemInfo.c2SensorsStatus = SystemInfo.C2SensorsStatus.off;
+                    IxviLio.SystemInfo.c2SensorsStatus = SystemInfo.C2SensorsStatus.Disconnected;
                 }
 
 
@@ -945,11 +945,11 @@ namespace ObraRo
                 if (language_Value_Write_And_Read == 0)
                 {
 
-                    IxviLio.System_Info.language = (IxviLio.System_Info.Language)IxviLio.System_Info.Language.ENGLISH;
+                    IxviLio.System_Info.language = (IxviLio.System_Info.Language)IxviLio.System_Info.Language.English;
                 }
                 else if (language_Value_Write_And_Read == 1)
                 {
-                    IxviLio.System_Info.language = (IxviLio.System_Info.Language)IxviLio.System_Info.Language.简体中文;
+                    IxviLio.System_Info.language = (IxviLio.System_Info.Language)IxviLio.System_Info.Language.Japanese;
                     System.Threading.Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.GetCultureInfo((int)System.Globalization.CultureTypes.SpecificCultures);
                     ApplyResource();
                 }
@@ -1021,20 +1021,20 @@ namespace ObraRo
                         KATSDKInterfaceHelper.SetAsPrimeTreadMill(KATSDKInterfaceHelper.serialNumber);  //需要步态 监控必须写入 这个SN，不然会导致其他设备 影响调用
 
                         //读取设备配置信息
-                        if (KATSDKInterfaceHelper.KAT_DRIVER_CONFIG_SN == null)
+                        if (KATSDKInterfaceHelper.RENRITRO_DRIVER_CONFIG_SN == null)
                         {
                             if (KATSDKInterfaceHelper.serialNumber?.Length > 0)
                             {
                                 KATSDKInterfaceHelper.inputCalibration = new RENRITROSharedMemory<KATInputCalibration>($"KAT_CALIBRATIONDATA_{KATSDKInterfaceHelper.serialNumber}");
-                                KATSDKInterfaceHelper.KAT_DRIVER_CONFIG_SN = new RENRITROSharedMemory<KAT_DRIVER_CONFIG_Model>($"KAT_DRIVER_CONFIG_{KATSDKInterfaceHelper.serialNumber}");
-                                KATSDKInterfaceHelper.KATGameConfig_State = new RENRITROSharedMemory<KATGameConfigExpansion>($"KAT_Game_Config_Expansion_{KATSDKInterfaceHelper.objPrisaVik.serialNumber}");
-                                KATSDKInterfaceHelper.KATGameGlobalConfig_State = new RENRITROSharedMemory<KATGameGlobalConfig>($"KAT_Game_Global_Config_{KATSDKInterfaceHelper.objPrisaVik.serialNumber}");
+                                KATSDKInterfaceHelper.RENRITRO_DRIVER_CONFIG_SN = new RENRITROSharedMemory<RENRITRO_DRIVER_CONFIG_Model>($"KAT_DRIVER_CONFIG_{KATSDKInterfaceHelper.serialNumber}");
+                                KATSDKInterfaceHelper.RENRITROGameConfig_State = new RENRITROSharedMemory<RENRITROGameConfigExpansion>($"KAT_Game_Config_Expansion_{KATSDKInterfaceHelper.objPrisaVik.serialNumber}");
+                                KATSDKInterfaceHelper.RENRITROGameGlobalConfig_State = new RENRITROSharedMemory<RENRITROGameGlobalConfig>($"KAT_Game_Global_Config_{KATSDKInterfaceHelper.objPrisaVik.serialNumber}");
 
 
                                 KATSDKInterfaceHelper.DRIVER_CONFIG_To_VR();
                                 //读取并配置DRIVER/Game 配置信息
-                                KATSDKInterfaceHelper.KATGameConfig_ToVR();
-                                KATSDKInterfaceHelper.KATGameGlobalConfig_ToVR();
+                                KATSDKInterfaceHelper.RENRITROGameConfig_ToVR();
+                                KATSDKInterfaceHelper.RENRITROGameGlobalConfig_ToVR();
                             }
                         }
                     }
@@ -1116,7 +1116,7 @@ namespace ObraRo
 
                                         {
 
-                                            KATSDKInterfaceHelper.GetWalkStatus(ref objTreadMillData, KATSDKInterfaceHelper.serialNumber);
+                                            KATSDKInterfaceHelper.GetWalkStatus(out objTreadMillData, KATSDKInterfaceHelper.serialNumber);
                                             objextraInfo = KATSDKInterfaceHelper.GetExtraInfoMini(objTreadMillData);
 
                                             // deviceDatas is indexed as waist 0, left 1, right 2,
@@ -1305,7 +1305,7 @@ namespace ObraRo
                                     // processes1 holds the process id that owns listening. A
                                     // nonzero value means a listener is registered, so it is
                                     // cleared on unplug or while pairing.
-                                    if (KATSDKInterfaceHelper.KAT_DRIVER_MASTER_PROCESS.Unmanaged_Read<KATSDKInterfaceHelper.MasterProcesses>().processes1 > 0 )
+                                    if (KATSDKInterfaceHelper.RENRITRO_DRIVER_MASTER_PROCESS.Unmanaged_Read<KATSDKInterfaceHelper.MasterProcesses>().processes1 > 0 )
                                     {
                                         KATSDKInterfaceHelper.TestConsoleLine("设备拔出断开监听");
                                         //断开监听
@@ -1324,7 +1324,7 @@ namespace ObraRo
                         else
                         {
                             System_Info.IsSteamVRStatus = false;
-                            if (KATSDKInterfaceHelper.KAT_DRIVER_MASTER_PROCESS.Unmanaged_Read<KATSDKInterfaceHelper.MasterProcesses>().processes1 > 0)
+                            if (KATSDKInterfaceHelper.RENRITRO_DRIVER_MASTER_PROCESS.Unmanaged_Read<KATSDKInterfaceHelper.MasterProcesses>().processes1 > 0)
                             {
                                 KATSDKInterfaceHelper.TestConsoleLine("配对断开");
                                 //断开监听
@@ -1364,7 +1364,7 @@ namespace ObraRo
                 KATSDKInterfaceHelper.TestConsoleLine(KATSDKInterfaceHelper.serialNumber + " StartListen");
                 KATSDKInterfaceHelper.MasterProcesses mpkg = new KATSDKInterfaceHelper.MasterProcesses();
                 mpkg.processes1 = 0;
-                KATSDKInterfaceHelper.KAT_DRIVER_MASTER_PROCESS.Unmanaged_Write(mpkg);
+                KATSDKInterfaceHelper.RENRITRO_DRIVER_MASTER_PROCESS.Unmanaged_Write(mpkg);
 
                 KATSDKInterfaceHelper.TestConsoleLine(KATSDKInterfaceHelper.serialNumber + " StopListen");
                 KATSDKInterfaceHelper.StopListen(KATSDKInterfaceHelper.serialNumber);
@@ -1386,7 +1386,7 @@ namespace ObraRo
 
 
                 KATSDKInterfaceHelper.INPUT_CONFIG_To_VR();
-                KATSDKInterfaceHelper.KATConfigurationFileInfo_ToVR();
+                KATSDKInterfaceHelper.RENRITROConfigurationFileInfo_ToVR();
                 KATSDKInterfaceHelper.KAT_VIBATE_SDK = new RENRITRO_Helper.RENRITRO_MemoryMap($"KAT_VIBATE_SDK_CONFIG_{KATSDKInterfaceHelper.serialNumber}", 1024);
                 KATSDKInterfaceHelper.Minis_Haptic_To_VR();
 
@@ -1394,7 +1394,7 @@ namespace ObraRo
                 KATSDKInterfaceHelper.TestConsoleLine(KATSDKInterfaceHelper.serialNumber + " StartListen");
                 KATSDKInterfaceHelper.MasterProcesses mpkg = new KATSDKInterfaceHelper.MasterProcesses();
                 mpkg.processes1 = (uint)System.Diagnostics.Process.GetCurrentProcess().Id;
-                KATSDKInterfaceHelper.KAT_DRIVER_MASTER_PROCESS.Unmanaged_Write(mpkg);
+                KATSDKInterfaceHelper.RENRITRO_DRIVER_MASTER_PROCESS.Unmanaged_Write(mpkg);
 
                 //开始监听
                 KATSDKInterfaceHelper.StartListen(KATSDKInterfaceHelper.serialNumber);
@@ -1670,7 +1670,7 @@ namespace ObraRo
             {
                 KATSDKInterfaceHelper.MasterProcesses mpkg = new KATSDKInterfaceHelper.MasterProcesses();
                 mpkg.processes1 = 0;
-                KATSDKInterfaceHelper.KAT_DRIVER_MASTER_PROCESS.Unmanaged_Write(mpkg);
+                KATSDKInterfaceHelper.RENRITRO_DRIVER_MASTER_PROCESS.Unmanaged_Write(mpkg);
             }
 
             try
