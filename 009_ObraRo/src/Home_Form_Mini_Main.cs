@@ -51,7 +51,7 @@ namespace ObraRo
         /// <summary>
         /// VR Data
         /// </summary>
-        public static PRILELIOStatus objPRILELIOStatus = new PRILELIOStatus();
+        public static KATVRHMDDevice objPRILELIOStatus = new KATVRHMDDevice();
 
        
         static bool IsBtn = false;
