@@ -112,6 +112,13 @@ namespace IxviLio
                 }
             }
         }
+        public static string OK
+        {
+            get
+            {
+                return "OK";
+            }
+        }
         public static string Hint
         {
             get

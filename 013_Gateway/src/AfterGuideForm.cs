@@ -197,44 +197,44 @@ namespace Gateway
                         // A device is taken silently only when exactly one of the expected type is
                         // attached; zero or several of that type fall through to the fallback
                         // branch.
-                        if (RENRITRODeviceType == RENRITRODeviceType.LOCO && KATSDKInterfaceHelper.loco_Count == 1)
+                        if (RENRITRODeviceType == RENRITRODeviceType.loco && KATSDKInterfaceHelper.loco_Count == 1)
                         {
-                            ComUtility.RENRITRODevice = RENRITRODeviceType.LOCO;
+                            ComUtility.RENRITRODevice = RENRITRODeviceType.loco;
                             adaptation_loading_timer.Enabled = false;
                             DialogResult = DialogResult.OK;
                             Close();
                         }
-                        else if (RENRITRODeviceType == RENRITRODeviceType.LOCO_S && KATSDKInterfaceHelper.loco_s_Count == 1)
+                        else if (RENRITRODeviceType == RENRITRODeviceType.loco_s && KATSDKInterfaceHelper.loco_s_Count == 1)
                         {
-                            ComUtility.RENRITRODevice = RENRITRODeviceType.LOCO_S;
+                            ComUtility.RENRITRODevice = RENRITRODeviceType.loco_s;
                             adaptation_loading_timer.Enabled = false;
                             DialogResult = DialogResult.OK;
                             Close();
                         }
-                        else if (RENRITRODeviceType == RENRITRODeviceType.WALK_C && KATSDKInterfaceHelper.walk_c_Count == 1)
+                        else if (RENRITRODeviceType == RENRITRODeviceType.walk_c && KATSDKInterfaceHelper.walk_c_Count == 1)
                         {
-                            ComUtility.RENRITRODevice = RENRITRODeviceType.WALK_C;
+                            ComUtility.RENRITRODevice = RENRITRODeviceType.walk_c;
                             adaptation_loading_timer.Enabled = false;
                             DialogResult = DialogResult.OK;
                             Close();
                         }
-                        else if (RENRITRODeviceType == RENRITRODeviceType.WALK_C2 && KATSDKInterfaceHelper.walk_c2_Count == 1)
+                        else if (RENRITRODeviceType == RENRITRODeviceType.walk_c2 && KATSDKInterfaceHelper.walk_c2_Count == 1)
                         {
-                            ComUtility.RENRITRODevice = RENRITRODeviceType.WALK_C2;
+                            ComUtility.RENRITRODevice = RENRITRODeviceType.walk_c2;
                             adaptation_loading_timer.Enabled = false;
                             DialogResult = DialogResult.OK;
                             Close();
                         }
-                        else if (RENRITRODeviceType == RENRITRODeviceType.WALK_C2_Core && KATSDKInterfaceHelper.walk_c2_core_Count == 1)
+                        else if (RENRITRODeviceType == RENRITRODeviceType.walk_c2_core && KATSDKInterfaceHelper.walk_c2_core_Count == 1)
                         {
-                            ComUtility.RENRITRODevice = RENRITRODeviceType.WALK_C2_Core;
+                            ComUtility.RENRITRODevice = RENRITRODeviceType.walk_c2_core;
                             adaptation_loading_timer.Enabled = false;
                             DialogResult = DialogResult.OK;
                             Close();
                         }
-                        else if (RENRITRODeviceType == RENRITRODeviceType.WALK_C2_Plus_Enhanced && KATSDKInterfaceHelper.walk_c2_plus_enhanced_Count == 1)
+                        else if (RENRITRODeviceType == RENRITRODeviceType.walk_c2_plus_enhanced && KATSDKInterfaceHelper.walk_c2_plus_enhanced_Count == 1)
                         {
-                            ComUtility.RENRITRODevice = RENRITRODeviceType.WALK_C2_Plus_Enhanced;
+                            ComUtility.RENRITRODevice = RENRITRODeviceType.walk_c2_plus_enhanced;
                             adaptation_loading_timer.Enabled = false;
                             DialogResult = DialogResult.OK;
                             Close();
@@ -244,38 +244,38 @@ namespace Gateway
                             adaptation_loading_timer.Enabled = false;
                             // This local shadows the field of the same name, so the field holding
                             // the expected type keeps its value.
-                            RENRITRODeviceType RENRITRODeviceType = RENRITRODeviceType.WALK_C2;
+                            RENRITRODeviceType RENRITRODeviceType = RENRITRODeviceType.walk_c2;
                             // The checks run in a fixed order and each later match overwrites the
                             // earlier one, so the last connected type in this list wins; with
                             // nothing matched WALK_C2 stays as the default.
                             if (KATSDKInterfaceHelper.loco_Count > 0)
                             {
-                                RENRITRODeviceType = RENRITRODeviceType.LOCO;
+                                RENRITRODeviceType = RENRITRODeviceType.loco;
                             }
 
                             if (KATSDKInterfaceHelper.loco_s_Count > 0)
                             {
-                                RENRITRODeviceType = RENRITRODeviceType.LOCO_S;
+                                RENRITRODeviceType = RENRITRODeviceType.loco_s;
                             }
 
                             if (KATSDKInterfaceHelper.walk_c_Count > 0)
                             {
-                                RENRITRODeviceType = RENRITRODeviceType.WALK_C;
+                                RENRITRODeviceType = RENRITRODeviceType.walk_c;
                             }
 
                             if (KATSDKInterfaceHelper.walk_c2_Count > 0)
                             {
-                                RENRITRODeviceType = RENRITRODeviceType.WALK_C2;
+                                RENRITRODeviceType = RENRITRODeviceType.walk_c2;
                             }
 
                             if (KATSDKInterfaceHelper.walk_c2_core_Count > 0)
                             {
-                                RENRITRODeviceType = RENRITRODeviceType.WALK_C2_Core;
+                                RENRITRODeviceType = RENRITRODeviceType.walk_c2_core;
                             }
 
                             if (KATSDKInterfaceHelper.walk_c2_plus_enhanced_Count > 0)
                             {
-                                RENRITRODeviceType = RENRITRODeviceType.WALK_C2_Plus_Enhanced;
+                                RENRITRODeviceType = RENRITRODeviceType.walk_c2_plus_enhanced;
                             }
                             KATSDKInterfaceHelper.typeNum = 1;
                             // Yes, unlike OK, tells the caller a different type was picked; the
@@ -410,7 +410,7 @@ namespace Gateway
         {
             // typeNum comes from the label Tag, falling back to 0 when no Tag has been set.
             KATSDKInterfaceHelper.typeNum = ((Label)sender).Tag != null ? Convert.ToInt32(((Label)sender).Tag) : 0;
-            ComUtility.RENRITRODevice = RENRITRODeviceType.LOCO;
+            ComUtility.RENRITRODevice = RENRITRODeviceType.loco;
             adaptation_loading_timer.Enabled = false;
             DialogResult = DialogResult.OK;
             Close();
@@ -429,7 +429,7 @@ namespace Gateway
         private void button_loco_s_MouseDown(object sender, MouseEventArgs e)
         {
             KATSDKInterfaceHelper.typeNum = ((Label)sender).Tag != null ? Convert.ToInt32(((Label)sender).Tag) : 0;
-            ComUtility.RENRITRODevice = RENRITRODeviceType.LOCO_S;
+            ComUtility.RENRITRODevice = RENRITRODeviceType.loco_s;
             adaptation_loading_timer.Enabled = false;
             DialogResult = DialogResult.OK;
             Close();
@@ -448,7 +448,7 @@ namespace Gateway
         private void button_walk_c_MouseDown(object sender, MouseEventArgs e)
         {
             KATSDKInterfaceHelper.typeNum = ((Label)sender).Tag != null ? Convert.ToInt32(((Label)sender).Tag) : 0;
-            ComUtility.RENRITRODevice = RENRITRODeviceType.WALK_C;
+            ComUtility.RENRITRODevice = RENRITRODeviceType.walk_c;
             adaptation_loading_timer.Enabled = false;
             DialogResult = DialogResult.OK;
             Close();
@@ -457,7 +457,7 @@ namespace Gateway
         private void button_walk_c2_MouseDown(object sender, MouseEventArgs e)
         {
             KATSDKInterfaceHelper.typeNum = ((Label)sender).Tag != null ? Convert.ToInt32(((Label)sender).Tag) : 0;
-            ComUtility.RENRITRODevice = RENRITRODeviceType.WALK_C2;
+            ComUtility.RENRITRODevice = RENRITRODeviceType.walk_c2;
             adaptation_loading_timer.Enabled = false;
             DialogResult = DialogResult.OK;
             Close();

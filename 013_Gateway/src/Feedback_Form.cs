@@ -56,15 +56,15 @@ namespace Gateway
             {
                 // The service's device codes are 1, 2 and 3; any other device is sent as 0.
                 int deviceType = 0;
-                if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C)
+                if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c)
                 {
                     deviceType = 1;
                 }
-                else if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C2)
+                else if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2)
                 {
                     deviceType = 2;
                 }
-                else if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.RENRITRO_Locomotion)
+                else if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco)
                 {
                     deviceType = 3;
                 }

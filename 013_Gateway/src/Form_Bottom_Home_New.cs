@@ -66,18 +66,18 @@ namespace Gateway
 
             int logo_left_padd = 0;
 
-            if (ComUtility.RENRITRODevice == RENRITRODeviceType.WalkC2 || ComUtility.RENRITRODevice == RENRITRODeviceType.LocoS ||
-                ComUtility.RENRITRODevice == RENRITRODeviceType.WalkC || ComUtility.RENRITRODevice == RENRITRODeviceType.WalkC2Core || ComUtility.RENRITRODevice == RENRITRODeviceType.WalkC2PlusE)
+            if (ComUtility.RENRITRODevice == RENRITRODeviceType.walk_c2 || ComUtility.RENRITRODevice == RENRITRODeviceType.loco_s ||
+                ComUtility.RENRITRODevice == RENRITRODeviceType.walk_c || ComUtility.RENRITRODevice == RENRITRODeviceType.walk_c2_core || ComUtility.RENRITRODevice == RENRITRODeviceType.walk_c2_plus_enhanced)
             {
                 switch (SystemInfo.c2SensorsStatus)
                 {
-                    case SystemInfo.C2SensorsStatus.ReceiverConnected:
+                    case SystemInfo.C2SensorsStatus.Connected:
                         logo_left_padd = 0;
                         break;
-                    case SystemInfo.C2SensorsStatus.ReceiverDisconnected:
+                    case SystemInfo.C2SensorsStatus.Disconnected:
                         logo_left_padd = 10;
                         break;
-                    case SystemInfo.C2SensorsStatus.ReceiverUnpaired:
+                    case SystemInfo.C2SensorsStatus.Unpaired:
                         logo_left_padd = -3;
                         break;
                     default:
@@ -94,7 +94,7 @@ namespace Gateway
 
             if (pictureBox_devices_show.Visible == false)
             {
-                if (KATSDKInterfaceHelper.loco_connect && ComUtility.RENRITRODevice != RENRITRODeviceType.Loco)
+                if (KATSDKInterfaceHelper.loco_connect && ComUtility.RENRITRODevice != RENRITRODeviceType.loco)
                 {
                     pictureBox_logo_loco.Location = logo_position;
                     pictureBox_logo_loco.Visible = true;
@@ -104,7 +104,7 @@ namespace Gateway
                     Devices_Number++;
                 }
 
-                if (KATSDKInterfaceHelper.loco_s_connect && ComUtility.RENRITRODevice != RENRITRODeviceType.LocoS)
+                if (KATSDKInterfaceHelper.loco_s_connect && ComUtility.RENRITRODevice != RENRITRODeviceType.loco_s)
                 {
                     pictureBox_logo_loco_s.Location = logo_position;
                     pictureBox_logo_loco_s.Visible = true;
@@ -112,7 +112,7 @@ namespace Gateway
                     Devices_Number++;
                 }
 
-                if (KATSDKInterfaceHelper.walk_c_connect && ComUtility.RENRITRODevice != RENRITRODeviceType.WalkC)
+                if (KATSDKInterfaceHelper.walk_c_connect && ComUtility.RENRITRODevice != RENRITRODeviceType.walk_c)
                 {
                     pictureBox_logo_walk_c.Location = logo_position;
                     pictureBox_logo_walk_c.Visible = true;
@@ -120,7 +120,7 @@ namespace Gateway
                     Devices_Number++;
                 }
 
-                if (KATSDKInterfaceHelper.walk_c2_connect && ComUtility.RENRITRODevice != RENRITRODeviceType.WalkC2)
+                if (KATSDKInterfaceHelper.walk_c2_connect && ComUtility.RENRITRODevice != RENRITRODeviceType.walk_c2)
                 {
                     pictureBox_logo_walk_c2.Location = logo_position;
                     pictureBox_logo_walk_c2.Visible = true;
@@ -128,7 +128,7 @@ namespace Gateway
                     Devices_Number++;
                 }
 
-                if (KATSDKInterfaceHelper.walk_c2_core_connect && ComUtility.RENRITRODevice != RENRITRODeviceType.WalkC2Core)
+                if (KATSDKInterfaceHelper.walk_c2_core_connect && ComUtility.RENRITRODevice != RENRITRODeviceType.walk_c2_core)
                 {
                     pictureBox_logo_walk_c2_core.Location = logo_position;
                     pictureBox_logo_walk_c2_core.Visible = true;
@@ -136,7 +136,7 @@ namespace Gateway
                     Devices_Number++;
                 }
 
-                if (KATSDKInterfaceHelper.walk_c2_plus_enhanced_connect && ComUtility.RENRITRODevice != RENRITRODeviceType.WalkC2PlusE)
+                if (KATSDKInterfaceHelper.walk_c2_plus_enhanced_connect && ComUtility.RENRITRODevice != RENRITRODeviceType.walk_c2_plus_enhanced)
                 {
                     pictureBox_logo_walk_c2e.Location = logo_position;
                     pictureBox_logo_walk_c2e.Visible = true;
@@ -179,32 +179,32 @@ namespace Gateway
             label_Status.Visible = false;
             switch (renriTroDeviceType)
             {
-                case RENRITRODeviceType.Loco:
+                case RENRITRODeviceType.loco:
                     label_step.Text = "RENRITRO loco";
                     pictureBox_Logo.BackgroundImage = Gateway.Properties.Resources.pic_loco;
                     label_Status.Visible = true;
                     OpenForm(new Controller_Option_Bottom_Form_LocoS(true), panel_Bottom_1);
                     break;
-                case RENRITRODeviceType.WalkC:
+                case RENRITRODeviceType.walk_c:
                     label_step.Text = "RENRITRO Walk C";
                     pictureBox_Logo.BackgroundImage = Gateway.Properties.Resources.pic_walkc;
                     label_Status.Visible = true;
                     OpenForm(new Controller_Option_Bottom_Form_Walk_C(true), panel_Bottom_1);
                     break;
-                case RENRITRODeviceType.LocoS:
+                case RENRITRODeviceType.loco_s:
                     label_step.Text = "RENRITRO loco S";
                     pictureBox_Logo.BackgroundImage = Gateway.Properties.Resources.pic_locos;
                     label_Status.Visible = true;
                     OpenForm(new Controller_Option_Bottom_Form_LocoS(true), panel_Bottom_1);
                     break;
-                case RENRITRODeviceType.WalkC2:
+                case RENRITRODeviceType.walk_c2:
                     label_step.Text = "RENRITRO Walk C 2";
                     pictureBox_Logo.BackgroundImage = Gateway.Properties.Resources.pic_walkc2;
                     picReceiverStatus.Visible = true;
                     label_Status.Visible = true;
                     OpenForm(new Controller_Option_Bottom_Form_Walk_C2(true), panel_Bottom_1);
                     break;
-                case RENRITRODeviceType.WalkC2Core:
+                case RENRITRODeviceType.walk_c2_core:
                     // The Core and 2+ E names are longer, so the label is widened to 200 so they
                     // fit.
                     label_step.Width = 200;
@@ -214,7 +214,7 @@ namespace Gateway
                     OpenForm(new Controller_Option_Bottom_Form_Walk_C2(true), panel_Bottom_1);
                     label_Status.Visible = true;
                     break;
-                case RENRITRODeviceType.WalkC2PlusE:
+                case RENRITRODeviceType.walk_c2_plus_enhanced:
                     label_step.Width = 200;
                     label_step.Text = "RENRITRO Walk C 2+ E";
                     // 2+ E uses the Core picture in this bar.
@@ -248,7 +248,7 @@ namespace Gateway
         /// </summary>
         private void picReceiverStatus1ShowHint()
         {
-            if (ComUtility.RENRITRODevice == RENRITRODeviceType.WalkC2 || ComUtility.RENRITRODevice == RENRITRODeviceType.WalkC2Core || ComUtility.RENRITRODevice == RENRITRODeviceType.WalkC2PlusE)
+            if (ComUtility.RENRITRODevice == RENRITRODeviceType.walk_c2 || ComUtility.RENRITRODevice == RENRITRODeviceType.walk_c2_core || ComUtility.RENRITRODevice == RENRITRODeviceType.walk_c2_plus_enhanced)
             {
                 Button_Receiver_Hint.Size = new Size(685, 35);
                 if (isshowHint)
@@ -303,11 +303,11 @@ namespace Gateway
         /// </summary>
         private void Sensors_Status_Update()
         {
-            if (ComUtility.RENRITRODevice == RENRITRODeviceType.Loco)
+            if (ComUtility.RENRITRODevice == RENRITRODeviceType.loco)
             {
                 if (MotionDriver.Left_Version_Major != 0 && KATSDKInterfaceHelper.L_status == 1)
                 {
-                    System_Info.L_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.LEFT);
+                    System_Info.L_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.LEFT_FOOT);
                 }
                 else
                 {
@@ -316,7 +316,7 @@ namespace Gateway
 
                 if (MotionDriver.Right_Version_Major != 0 && KATSDKInterfaceHelper.R_status == 1)
                 {
-                    System_Info.R_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RIGHT);
+                    System_Info.R_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RIGHT_FOOT);
                 }
                 else
                 {
@@ -341,11 +341,11 @@ namespace Gateway
                     System_Info.Receiver_Sensor_Version_Ready_Update = false;
                 }
             }
-            else if (ComUtility.RENRITRODevice == RENRITRODeviceType.WalkC)
+            else if (ComUtility.RENRITRODevice == RENRITRODeviceType.walk_c)
             {
                 if (MotionDriver.Left_Version_Major != 0 && Walk_C_Param.Walk_C_Driver.L_status == 1)
                 {
-                    System_Info.L_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.LEFT);
+                    System_Info.L_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.LEFT_FOOT);
                 }
                 else
                 {
@@ -354,7 +354,7 @@ namespace Gateway
 
                 if (MotionDriver.Right_Version_Major != 0 && Walk_C_Param.Walk_C_Driver.R_status == 1)
                 {
-                    System_Info.R_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RIGHT);
+                    System_Info.R_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RIGHT_FOOT);
                 }
                 else
                 {
@@ -379,11 +379,11 @@ namespace Gateway
                     System_Info.Receiver_Sensor_Version_Ready_Update = false;
                 }
             }
-            else if (ComUtility.RENRITRODevice == RENRITRODeviceType.LocoS)
+            else if (ComUtility.RENRITRODevice == RENRITRODeviceType.loco_s)
             {
                 if (MotionDriver.Left_Version_Major != 0 && KATSDKInterfaceHelper.L_status == 1)
                 {
-                    System_Info.L_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.LEFT);
+                    System_Info.L_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.LEFT_FOOT);
                 }
                 else
                 {
@@ -392,7 +392,7 @@ namespace Gateway
 
                 if (MotionDriver.Right_Version_Major != 0 && KATSDKInterfaceHelper.R_status == 1)
                 {
-                    System_Info.R_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RIGHT);
+                    System_Info.R_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RIGHT_FOOT);
                 }
                 else
                 {
@@ -452,7 +452,7 @@ namespace Gateway
                 // below uses the base coordinates.
                 int reciverpadd = 38;
 
-                if (ComUtility.RENRITRODevice == RENRITRODeviceType.WalkC2Core || ComUtility.RENRITRODevice == RENRITRODeviceType.WalkC2PlusE)
+                if (ComUtility.RENRITRODevice == RENRITRODeviceType.walk_c2_core || ComUtility.RENRITRODevice == RENRITRODeviceType.walk_c2_plus_enhanced)
                 {
                     reciverpadd = 0;
 
@@ -472,12 +472,12 @@ namespace Gateway
                 }
 
 
-                if (ComUtility.RENRITRODevice == RENRITRODeviceType.WalkC2 ||
-                    ComUtility.RENRITRODevice == RENRITRODeviceType.WalkC ||
-                    ComUtility.RENRITRODevice == RENRITRODeviceType.LocoS ||
-                    ComUtility.RENRITRODevice == RENRITRODeviceType.WalkC2Core ||
-                    ComUtility.RENRITRODevice == RENRITRODeviceType.Loco ||
-                    ComUtility.RENRITRODevice == RENRITRODeviceType.WalkC2PlusE)
+                if (ComUtility.RENRITRODevice == RENRITRODeviceType.walk_c2 ||
+                    ComUtility.RENRITRODevice == RENRITRODeviceType.walk_c ||
+                    ComUtility.RENRITRODevice == RENRITRODeviceType.loco_s ||
+                    ComUtility.RENRITRODevice == RENRITRODeviceType.walk_c2_core ||
+                    ComUtility.RENRITRODevice == RENRITRODeviceType.loco ||
+                    ComUtility.RENRITRODevice == RENRITRODeviceType.walk_c2_plus_enhanced)
                 {
                     // The state-specific arrow X values (340, 350, 337) make up for the different
                     // widths of the status texts.
@@ -485,7 +485,7 @@ namespace Gateway
 
                     switch (SystemInfo.c2SensorsStatus)
                     {
-                        case SystemInfo.C2SensorsStatus.ReceiverConnected:
+                        case SystemInfo.C2SensorsStatus.Connected:
                             label_Status.Text = "[Connected]";
                             picReceiverStatus.Visible = true;
                             picReceiverStatus1.Visible = false;
@@ -493,7 +493,7 @@ namespace Gateway
                             pictureBox_devices_show.Location = new Point(340 + reciverpadd, 0);
                             Button_Receiver_Hint.Visible = false;
                             break;
-                        case SystemInfo.C2SensorsStatus.ReceiverDisconnected:
+                        case SystemInfo.C2SensorsStatus.Disconnected:
                             label_Status.Text = "[Disconnected]";
                             picReceiverStatus.Visible = false;
                             picReceiverStatus1.Visible = true;
@@ -501,7 +501,7 @@ namespace Gateway
                             pictureBox_devices_show.Location = new Point(350 + reciverpadd, 0);
                             picReceiverStatus1ShowHint();
                             break;
-                        case SystemInfo.C2SensorsStatus.ReceiverUnpaired:
+                        case SystemInfo.C2SensorsStatus.Unpaired:
                             label_Status.Text = "[" + TranslateHelper.SensorManagerUnpaired + "]";
                             picReceiverStatus.Visible = false;
                             picReceiverStatus1.Visible = false;
@@ -587,27 +587,27 @@ namespace Gateway
             Panel_Device_Manager.BorderColor = Color.FromArgb(5, 195, 222);
             label_Button_Device_Manager.ForeColor = Color.White;
 
-            if (ComUtility.RENRITRODevice == RENRITRODeviceType.Loco)
+            if (ComUtility.RENRITRODevice == RENRITRODeviceType.loco)
             {
                 new PluginHelper().LoadPlugInForm(SystemInfo.formParent, "NorveRio.Device_Manager_Form,NorveRio.dll", ParameterType.Full);
             }
-            else if (ComUtility.RENRITRODevice == RENRITRODeviceType.WalkC)
+            else if (ComUtility.RENRITRODevice == RENRITRODeviceType.walk_c)
             {
                 new PluginHelper().LoadPlugInForm(SystemInfo.formParent, "ZalmeTro.Device_Manager_Form_Walk_C,ZalmeTro.dll", ParameterType.Full);
             }
-            else if (ComUtility.RENRITRODevice == RENRITRODeviceType.LocoS)
+            else if (ComUtility.RENRITRODevice == RENRITRODeviceType.loco_s)
             {
                 new PluginHelper().LoadPlugInForm(SystemInfo.formParent, "RENRITRO_LocoS_Dx.Device_Manager_Form_Loco_S,RENRITRO_LocoS_Dx.dll", ParameterType.Full);
             }
-            else if (ComUtility.RENRITRODevice == RENRITRODeviceType.WalkC2)
+            else if (ComUtility.RENRITRODevice == RENRITRODeviceType.walk_c2)
             {
                 new PluginHelper().LoadPlugInForm(SystemInfo.formParent, "MimeRio.Device_Manager_Form_Walk_C2,MimeRio.dll", ParameterType.Full);
             }
-            else if (ComUtility.RENRITRODevice == RENRITRODeviceType.WalkC2Core)
+            else if (ComUtility.RENRITRODevice == RENRITRODeviceType.walk_c2_core)
             {
                 new PluginHelper().LoadPlugInForm(SystemInfo.formParent, "MimeRio.Device_Manager_Form_Walk_C2,MimeRio.dll", ParameterType.Full);
             }
-            else if (ComUtility.RENRITRODevice == RENRITRODeviceType.WalkC2PlusE)
+            else if (ComUtility.RENRITRODevice == RENRITRODeviceType.walk_c2_plus_enhanced)
             {
                 new PluginHelper().LoadPlugInForm(SystemInfo.formParent, "MimeRio.Device_Manager_Form_Walk_C2,MimeRio.dll", ParameterType.Full);
             }
@@ -637,7 +637,7 @@ namespace Gateway
         /// </summary>
         private void panel_Left_MouseEnter(object sender, EventArgs e)
         {
-            if (ComUtility.RENRITRODevice == RENRITRODeviceType.Loco)
+            if (ComUtility.RENRITRODevice == RENRITRODeviceType.loco)
             {
                 if (KATSDKInterfaceHelper.loco_s_connect || KATSDKInterfaceHelper.walk_c_connect || KATSDKInterfaceHelper.walk_c2_connect || KATSDKInterfaceHelper.walk_c2_core_connect || KATSDKInterfaceHelper.walk_c2_plus_enhanced_connect)
                 {
@@ -653,7 +653,7 @@ namespace Gateway
                     pictureBox_devices_hide.Visible = false;
                 }
             }
-            else if (ComUtility.RENRITRODevice == RENRITRODeviceType.LocoS)
+            else if (ComUtility.RENRITRODevice == RENRITRODeviceType.loco_s)
             {
                 if (KATSDKInterfaceHelper.loco_connect || KATSDKInterfaceHelper.walk_c_connect || KATSDKInterfaceHelper.walk_c2_connect || KATSDKInterfaceHelper.walk_c2_core_connect || KATSDKInterfaceHelper.walk_c2_plus_enhanced_connect)
                 {
@@ -669,7 +669,7 @@ namespace Gateway
                     pictureBox_devices_hide.Visible = false;
                 }
             }
-            else if (ComUtility.RENRITRODevice == RENRITRODeviceType.WalkC)
+            else if (ComUtility.RENRITRODevice == RENRITRODeviceType.walk_c)
             {
                 if (KATSDKInterfaceHelper.loco_connect || KATSDKInterfaceHelper.loco_s_connect || KATSDKInterfaceHelper.walk_c2_connect || KATSDKInterfaceHelper.walk_c2_core_connect || KATSDKInterfaceHelper.walk_c2_plus_enhanced_connect)
                 {
@@ -685,7 +685,7 @@ namespace Gateway
                     pictureBox_devices_hide.Visible = false;
                 }
             }
-            else if (ComUtility.RENRITRODevice == RENRITRODeviceType.WalkC2)
+            else if (ComUtility.RENRITRODevice == RENRITRODeviceType.walk_c2)
             {
                 if (KATSDKInterfaceHelper.loco_connect || KATSDKInterfaceHelper.loco_s_connect || KATSDKInterfaceHelper.walk_c_connect || KATSDKInterfaceHelper.walk_c2_core_connect || KATSDKInterfaceHelper.walk_c2_plus_enhanced_connect)
                 {
@@ -701,7 +701,7 @@ namespace Gateway
                     pictureBox_devices_hide.Visible = false;
                 }
             }
-            else if (ComUtility.RENRITRODevice == RENRITRODeviceType.WalkC2Core)
+            else if (ComUtility.RENRITRODevice == RENRITRODeviceType.walk_c2_core)
             {
                 // The Walk C 2 Core branch does not check walk_c2_plus_enhanced_connect, so a
                 // connected 2+ E alone does not bring up the arrow here.
@@ -719,7 +719,7 @@ namespace Gateway
                     pictureBox_devices_hide.Visible = false;
                 }
             }
-            else if (ComUtility.RENRITRODevice == RENRITRODeviceType.WalkC2PlusE)
+            else if (ComUtility.RENRITRODevice == RENRITRODeviceType.walk_c2_plus_enhanced)
             {
                 if (KATSDKInterfaceHelper.loco_connect || KATSDKInterfaceHelper.loco_s_connect || KATSDKInterfaceHelper.walk_c_connect || KATSDKInterfaceHelper.walk_c2_connect || KATSDKInterfaceHelper.walk_c2_core_connect)
                 {
@@ -776,7 +776,7 @@ namespace Gateway
         private void pictureBox_logo_loco_Click(object sender, EventArgs e)
         {
             this.Focus();
-            ComUtility.RENRITRO_Gateway_Restart(RENRITRODeviceType.Loco);
+            ComUtility.RENRITRO_Gateway_Restart(RENRITRODeviceType.loco);
 
             new Shadow_Form(Shadow_Form.PopupWindow.Device_Switching).ShowDialog();
         }
@@ -784,7 +784,7 @@ namespace Gateway
         private void pictureBox_logo_loco_s_Click(object sender, EventArgs e)
         {
             this.Focus();
-            ComUtility.RENRITRO_Gateway_Restart(RENRITRODeviceType.LocoS);
+            ComUtility.RENRITRO_Gateway_Restart(RENRITRODeviceType.loco_s);
 
             new Shadow_Form(Shadow_Form.PopupWindow.Device_Switching).ShowDialog();
         }
@@ -792,7 +792,7 @@ namespace Gateway
         private void pictureBox_logo_walk_c_Click(object sender, EventArgs e)
         {
             this.Focus();
-            ComUtility.RENRITRO_Gateway_Restart(RENRITRODeviceType.WalkC);
+            ComUtility.RENRITRO_Gateway_Restart(RENRITRODeviceType.walk_c);
 
             new Shadow_Form(Shadow_Form.PopupWindow.Device_Switching).ShowDialog();
         }
@@ -800,21 +800,21 @@ namespace Gateway
         private void pictureBox_logo_walk_c2_Click(object sender, EventArgs e)
         {
             this.Focus();
-            ComUtility.RENRITRO_Gateway_Restart(RENRITRODeviceType.WalkC2);
+            ComUtility.RENRITRO_Gateway_Restart(RENRITRODeviceType.walk_c2);
 
             new Shadow_Form(Shadow_Form.PopupWindow.Device_Switching).ShowDialog();
         }
         private void pictureBox_walk_c2e_Click(object sender, EventArgs e)
         {
             this.Focus();
-            ComUtility.RENRITRO_Gateway_Restart(RENRITRODeviceType.WalkC2PlusE);
+            ComUtility.RENRITRO_Gateway_Restart(RENRITRODeviceType.walk_c2_plus_enhanced);
 
             new Shadow_Form(Shadow_Form.PopupWindow.Device_Switching).ShowDialog();
         }
         private void pictureBox_logo_walk_c2_core_Click(object sender, EventArgs e)
         {
             this.Focus();
-            ComUtility.RENRITRO_Gateway_Restart(RENRITRODeviceType.WalkC2Core);
+            ComUtility.RENRITRO_Gateway_Restart(RENRITRODeviceType.walk_c2_core);
 
             new Shadow_Form(Shadow_Form.PopupWindow.Device_Switching).ShowDialog();
         }

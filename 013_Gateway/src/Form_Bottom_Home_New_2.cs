@@ -50,7 +50,7 @@ namespace Gateway
                 // embedded form, but the timers still start.
                 switch (renriTroDeviceType)
                 {
-                    case ComUtility.RENRITRODeviceType.Locomotion:
+                    case ComUtility.RENRITRODeviceType.loco:
 
                         label_step.Text = "RENRITRO loco";
                         pictureBox_Logo.BackgroundImage = Properties.Resources.pic_loco;
@@ -60,7 +60,7 @@ namespace Gateway
                         OpenForm(new LocoS_Bottom_Form(true), panel_Bottom_1);
 
                         break;
-                    case ComUtility.RENRITRODeviceType.Walk_C:
+                    case ComUtility.RENRITRODeviceType.walk_c:
 
                         label_step.Text = "RENRITRO Walk C";
                         pictureBox_Logo.BackgroundImage = Properties.Resources.pic_walkc;
@@ -70,7 +70,7 @@ namespace Gateway
                         OpenForm(new Walk_C_Bottom_Form(true), panel_Bottom_1);
 
                         break;
-                    case ComUtility.RENRITRODeviceType.Locomotion_S:
+                    case ComUtility.RENRITRODeviceType.loco_s:
 
                         label_step.Text = "RENRITRO loco S";
                         pictureBox_Logo.BackgroundImage = Properties.Resources.pic_locos;
@@ -80,7 +80,7 @@ namespace Gateway
                         OpenForm(new LocoS_Bottom_Form(true), panel_Bottom_1);
 
                         break;
-                    case ComUtility.RENRITRODeviceType.Walk_C_2:
+                    case ComUtility.RENRITRODeviceType.walk_c2:
 
                         label_step.Text = "RENRITRO Walk C 2";
                         pictureBox_Logo.BackgroundImage = Properties.Resources.pic_walkc2;
@@ -91,7 +91,7 @@ namespace Gateway
                         OpenForm(new Walk_C2_Bottom_Form(true), panel_Bottom_1);
 
                         break;
-                    case ComUtility.RENRITRODeviceType.Walk_C_2_Core:
+                    case ComUtility.RENRITRODeviceType.walk_c2_core:
 
                         // The longer model names need a wider label than the designer size.
                         label_step.Width = 200;
@@ -105,7 +105,7 @@ namespace Gateway
 
                         break;
                     
-                    case ComUtility.RENRITRODeviceType.Walk_C_2_PLUS_ENHANCED:
+                    case ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced:
                         label_step.Width = 200;
                         label_step.Text = "RENRITRO Walk C 2+E";
                         pictureBox_Logo.BackgroundImage = Properties.Resources.pic_walkc2PE;
@@ -150,7 +150,7 @@ namespace Gateway
         /// </summary>
         private void picReceiverStatus1ShowHint()
         {
-            if(ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C_2 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C_2_Core || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C_2_PLUS_ENHANCED)
+            if(ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
             {
                 Button_Receiver_Hint.Size = new System.Drawing.Size(685, 35);
                 if (isshowHint)
@@ -208,12 +208,12 @@ namespace Gateway
         /// </summary>
         private void Sensors_Status_Update()
         {
-            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Locomotion)
+            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco)
             {
                 //Left
                 if (MotionDriver.Left_Version_Major != 0 && KATSDKInterfaceHelper.L_status == 1)
                 {
-                    System_Info.L_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.Left);
+                    System_Info.L_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.LEFT_FOOT);
                 }
                 else
                 {
@@ -222,7 +222,7 @@ namespace Gateway
                 //Right
                 if (MotionDriver.Right_Version_Major != 0 && KATSDKInterfaceHelper.R_status == 1)
                 {
-                    System_Info.R_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.Right);
+                    System_Info.R_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RIGHT_FOOT);
                 }
                 else
                 {
@@ -231,7 +231,7 @@ namespace Gateway
                 //Waist
                 if (MotionDriver.Waist_Version_Major != 0 && KATSDKInterfaceHelper.Compass_status == 1)
                 {
-                    System_Info.W_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.Waist);
+                    System_Info.W_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.WAIST);
                 }
                 else
                 {
@@ -240,19 +240,19 @@ namespace Gateway
                 //Receiver
                 if (MotionDriver.Receiver_Version_Major != 0 && KATSDKInterfaceHelper.Receiver_status == 1)
                 {
-                    System_Info.Receiver_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.Receiver);
+                    System_Info.Receiver_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RECEIVER);
                 }
                 else
                 {
                     System_Info.Receiver_Sensor_Version_Ready_Update = false;
                 }
             }
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c)
             {
                 //Left
                 if (MotionDriver.Left_Version_Major != 0 && Walk_C_Param.Walk_C_Driver.L_status == 1)
                 {
-                    System_Info.L_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.Left);
+                    System_Info.L_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.LEFT_FOOT);
                 }
                 else
                 {
@@ -261,7 +261,7 @@ namespace Gateway
                 //Right
                 if (MotionDriver.Right_Version_Major != 0 && Walk_C_Param.Walk_C_Driver.R_status == 1)
                 {
-                    System_Info.R_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.Right);
+                    System_Info.R_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RIGHT_FOOT);
                 }
                 else
                 {
@@ -270,7 +270,7 @@ namespace Gateway
                 //Waist
                 if (MotionDriver.Waist_Version_Major != 0 && Walk_C_Param.Walk_C_Driver.Compass_status == 1)
                 {
-                    System_Info.W_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.Waist);
+                    System_Info.W_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.WAIST);
                 }
                 else
                 {
@@ -279,19 +279,19 @@ namespace Gateway
                 //Receiver
                 if (MotionDriver.Receiver_Version_Major != 0 && Walk_C_Param.Walk_C_Driver.Receiver_status == 1)
                 {
-                    System_Info.Receiver_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.Receiver);
+                    System_Info.Receiver_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RECEIVER);
                 }
                 else
                 {
                     System_Info.Receiver_Sensor_Version_Ready_Update = false;
                 }
             }
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Locomotion_S)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco_s)
             {
                 //Left
                 if (MotionDriver.Left_Version_Major != 0 && KATSDKInterfaceHelper.L_status == 1)
                 {
-                    System_Info.L_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.Left);
+                    System_Info.L_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.LEFT_FOOT);
                 }
                 else
                 {
@@ -300,7 +300,7 @@ namespace Gateway
                 //Right
                 if (MotionDriver.Right_Version_Major != 0 && KATSDKInterfaceHelper.R_status == 1)
                 {
-                    System_Info.R_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.Right);
+                    System_Info.R_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RIGHT_FOOT);
                 }
                 else
                 {
@@ -309,7 +309,7 @@ namespace Gateway
                 //Waist
                 if (MotionDriver.Waist_Version_Major != 0 && KATSDKInterfaceHelper.Compass_status == 1)
                 {
-                    System_Info.W_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.Waist);
+                    System_Info.W_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.WAIST);
                 }
                 else
                 {
@@ -318,7 +318,7 @@ namespace Gateway
                 //Receiver
                 if (MotionDriver.Receiver_Version_Major != 0 && KATSDKInterfaceHelper.Receiver_status == 1)
                 {
-                    System_Info.Receiver_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.Receiver);
+                    System_Info.Receiver_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RECEIVER);
                 }
                 else
                 {
@@ -358,7 +358,7 @@ namespace Gateway
                 // literal numbers.
                 int o = 38;
 
-                if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C_2_Core || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C_2_PLUS_ENHANCED)
+                if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
                 {
                     o = 0;
                     picReceiverStatus.Location = new Point(219 + o, 7);
@@ -375,12 +375,12 @@ namespace Gateway
                     label_Status.Location = new Point(242, 8);
                 }
 
-                if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C_2 || 
-                    ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C || 
-                    ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Locomotion_S || 
-                    ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C_2_Core || 
-                    ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Locomotion ||
-                    ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C_2_PLUS_ENHANCED)
+                if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || 
+                    ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c || 
+                    ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco_s || 
+                    ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || 
+                    ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco ||
+                    ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
                 {
                     panel_Left.Width = 390 + o;
                     // The arrow's x position depends on the width of the status text. It is 340
@@ -482,27 +482,27 @@ namespace Gateway
             // Opens the device manager plugin for the active model. It is named as a
             // "Type,Assembly" string. All three Walk C 2 variants share one plugin form, and an
             // unlisted model opens nothing.
-            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Locomotion)
+            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco)
             {
                 new RENRITRO_Helper.PluginHelper().LoadPlugInForm(IxviLio.SystemInfo.formParent, "NorveRio.Device_Manager_Form,NorveRio.dll", RENRITRO_Helper.ParameterType.None, null, true);
             }
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c)
             {
                 new RENRITRO_Helper.PluginHelper().LoadPlugInForm(IxviLio.SystemInfo.formParent, "ZalmeTro.Device_Manager_Form_Walk_C,ZalmeTro.dll", RENRITRO_Helper.ParameterType.None, null, true);
             }
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Locomotion_S)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco_s)
             {
                 new RENRITRO_Helper.PluginHelper().LoadPlugInForm(IxviLio.SystemInfo.formParent, "RENRITRO_LocoS_Dx.Device_Manager_Form_Loco_S,RENRITRO_LocoS_Dx.dll", RENRITRO_Helper.ParameterType.None, null, true);
             }
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C_2)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2)
             {
                 new RENRITRO_Helper.PluginHelper().LoadPlugInForm(IxviLio.SystemInfo.formParent, "MimeRio.Device_Manager_Form_Walk_C2,MimeRio.dll", RENRITRO_Helper.ParameterType.None, null, true);
             }
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C_2_Core)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core)
             {
                 new RENRITRO_Helper.PluginHelper().LoadPlugInForm(IxviLio.SystemInfo.formParent, "MimeRio.Device_Manager_Form_Walk_C2,MimeRio.dll", RENRITRO_Helper.ParameterType.None, null, true);
             }
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C_2_PLUS_ENHANCED)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
             {
                 new RENRITRO_Helper.PluginHelper().LoadPlugInForm(IxviLio.SystemInfo.formParent, "MimeRio.Device_Manager_Form_Walk_C2,MimeRio.dll", RENRITRO_Helper.ParameterType.None, null, true);
             }
@@ -564,7 +564,7 @@ namespace Gateway
 
             // Locomotion is absent from this list, so it takes the else branch and starts 100 px
             // further left.
-            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C_2 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Locomotion_S || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C  || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C_2_Core || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C_2_PLUS_ENHANCED)
+            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco_s || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c  || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
             {
                 switch ((SystemInfo.C2SensorsStatus)SystemInfo.c2SensorsStatus)
                 {
@@ -597,7 +597,7 @@ namespace Gateway
             {
                 // The active device is never offered as a switch target. Each logo shown advances
                 // hide_p by its own width, and i counts how many were shown.
-                if (KATSDKInterfaceHelper.loco_connect && ComUtility.RENRITRODevice != ComUtility.RENRITRODeviceType.Locomotion)
+                if (KATSDKInterfaceHelper.loco_connect && ComUtility.RENRITRODevice != ComUtility.RENRITRODeviceType.loco)
                 {
                     pictureBox_logo_loco.Location = hide_p;
                     pictureBox_logo_loco.Visible = true;
@@ -605,7 +605,7 @@ namespace Gateway
                     i++;
                 }
 
-                if (KATSDKInterfaceHelper.loco_s_connect && ComUtility.RENRITRODevice != ComUtility.RENRITRODeviceType.Locomotion_S)
+                if (KATSDKInterfaceHelper.loco_s_connect && ComUtility.RENRITRODevice != ComUtility.RENRITRODeviceType.loco_s)
                 {
                     pictureBox_logo_loco_s.Location = hide_p;
                     pictureBox_logo_loco_s.Visible = true;
@@ -613,7 +613,7 @@ namespace Gateway
                     i++;
                 }
 
-                if (KATSDKInterfaceHelper.walk_c_connect && ComUtility.RENRITRODevice != ComUtility.RENRITRODeviceType.Walk_C)
+                if (KATSDKInterfaceHelper.walk_c_connect && ComUtility.RENRITRODevice != ComUtility.RENRITRODeviceType.walk_c)
                 {
                     pictureBox_logo_walk_c.Location = hide_p;
                     pictureBox_logo_walk_c.Visible = true;
@@ -621,7 +621,7 @@ namespace Gateway
                     i++;
                 }
 
-                if (KATSDKInterfaceHelper.walk_c2_connect && ComUtility.RENRITRODevice != ComUtility.RENRITRODeviceType.Walk_C_2)
+                if (KATSDKInterfaceHelper.walk_c2_connect && ComUtility.RENRITRODevice != ComUtility.RENRITRODeviceType.walk_c2)
                 {
                     pictureBox_logo_walk_c2.Location = hide_p;
                     pictureBox_logo_walk_c2.Visible = true;
@@ -629,7 +629,7 @@ namespace Gateway
                     i++;
                 }
 
-                if (KATSDKInterfaceHelper.walk_c2_core_connect && ComUtility.RENRITRODevice != ComUtility.RENRITRODeviceType.Walk_C_2_Core)
+                if (KATSDKInterfaceHelper.walk_c2_core_connect && ComUtility.RENRITRODevice != ComUtility.RENRITRODeviceType.walk_c2_core)
                 {
                     pictureBox_logo_walk_c2_core.Location = hide_p;
                     pictureBox_logo_walk_c2_core.Visible = true;
@@ -637,7 +637,7 @@ namespace Gateway
                     i++;
                 }
 
-                if (KATSDKInterfaceHelper.walk_c2_plus_enhanced_connect && ComUtility.RENRITRODevice != ComUtility.RENRITRODeviceType.Walk_C_2_PLUS_ENHANCED)
+                if (KATSDKInterfaceHelper.walk_c2_plus_enhanced_connect && ComUtility.RENRITRODevice != ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
                 {
                     pictureBox_logo_walk_c2e.Location = hide_p;
                     pictureBox_logo_walk_c2e.Visible = true;
@@ -673,7 +673,7 @@ namespace Gateway
                 return;
             }
 
-            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Locomotion)
+            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco)
             {
                 if (KATSDKInterfaceHelper.loco_s_connect || KATSDKInterfaceHelper.walk_c_connect || KATSDKInterfaceHelper.walk_c2_connect || KATSDKInterfaceHelper.walk_c2_core_connect || KATSDKInterfaceHelper.walk_c2_plus_enhanced_connect)
                 {
@@ -689,7 +689,7 @@ namespace Gateway
                     pictureBox_devices_hide.Visible = false;
                 }
             }
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Locomotion_S)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco_s)
             {
                 if (KATSDKInterfaceHelper.loco_connect || KATSDKInterfaceHelper.walk_c_connect || KATSDKInterfaceHelper.walk_c2_connect || KATSDKInterfaceHelper.walk_c2_core_connect || KATSDKInterfaceHelper.walk_c2_plus_enhanced_connect)
                 {
@@ -705,7 +705,7 @@ namespace Gateway
                     pictureBox_devices_hide.Visible = false;
                 }
             }
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c)
             {
                 if (KATSDKInterfaceHelper.loco_connect || KATSDKInterfaceHelper.loco_s_connect || KATSDKInterfaceHelper.walk_c2_connect || KATSDKInterfaceHelper.walk_c2_core_connect || KATSDKInterfaceHelper.walk_c2_plus_enhanced_connect)
                 {
@@ -721,7 +721,7 @@ namespace Gateway
                     pictureBox_devices_hide.Visible = false;
                 }
             }
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C_2)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2)
             {
                 if (KATSDKInterfaceHelper.loco_connect || KATSDKInterfaceHelper.loco_s_connect || KATSDKInterfaceHelper.walk_c_connect || KATSDKInterfaceHelper.walk_c2_core_connect || KATSDKInterfaceHelper.walk_c2_plus_enhanced_connect)
                 {
@@ -737,7 +737,7 @@ namespace Gateway
                     pictureBox_devices_hide.Visible = false;
                 }
             }
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C_2_Core)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core)
             {
                 if (KATSDKInterfaceHelper.loco_connect || KATSDKInterfaceHelper.loco_s_connect || KATSDKInterfaceHelper.walk_c_connect || KATSDKInterfaceHelper.walk_c2_connect || KATSDKInterfaceHelper.walk_c2_plus_enhanced_connect)
                 {
@@ -753,7 +753,7 @@ namespace Gateway
                     pictureBox_devices_hide.Visible = false;
                 }
             }
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C_2_PLUS_ENHANCED)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
             {
                 if (KATSDKInterfaceHelper.loco_connect || KATSDKInterfaceHelper.loco_s_connect || KATSDKInterfaceHelper.walk_c_connect || KATSDKInterfaceHelper.walk_c2_connect || KATSDKInterfaceHelper.walk_c2_core_connect)
                 {
@@ -811,7 +811,7 @@ namespace Gateway
             // device switching
             this.Focus();
            
-            ComUtility.RENRITRO_Gateway_Restart(ComUtility.RENRITRODeviceType.Locomotion);
+            ComUtility.RENRITRO_Gateway_Restart(ComUtility.RENRITRODeviceType.loco);
 
             new Shadow_Form(Shadow_Form.PopupWindow.Device_Switching).ShowDialog();
         }
@@ -820,7 +820,7 @@ namespace Gateway
         {
             // device switching
             this.Focus();
-            ComUtility.RENRITRO_Gateway_Restart(ComUtility.RENRITRODeviceType.Locomotion_S);
+            ComUtility.RENRITRO_Gateway_Restart(ComUtility.RENRITRODeviceType.loco_s);
             new Shadow_Form(Shadow_Form.PopupWindow.Device_Switching).ShowDialog();
         }
 
@@ -829,7 +829,7 @@ namespace Gateway
             // device switching
             this.Focus();
             
-            ComUtility.RENRITRO_Gateway_Restart(ComUtility.RENRITRODeviceType.Walk_C);
+            ComUtility.RENRITRO_Gateway_Restart(ComUtility.RENRITRODeviceType.walk_c);
 
             new Shadow_Form(Shadow_Form.PopupWindow.Device_Switching).ShowDialog();
         }
@@ -839,7 +839,7 @@ namespace Gateway
             // device switching
             this.Focus();
            
-            ComUtility.RENRITRO_Gateway_Restart(ComUtility.RENRITRODeviceType.Walk_C_2);
+            ComUtility.RENRITRO_Gateway_Restart(ComUtility.RENRITRODeviceType.walk_c2);
 
             new Shadow_Form(Shadow_Form.PopupWindow.Device_Switching).ShowDialog();
         }
@@ -848,7 +848,7 @@ namespace Gateway
         {
             // device switching
             this.Focus();
-            ComUtility.RENRITRO_Gateway_Restart(ComUtility.RENRITRODeviceType.Walk_C_2_PLUS_ENHANCED);
+            ComUtility.RENRITRO_Gateway_Restart(ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced);
             new Shadow_Form(Shadow_Form.PopupWindow.Device_Switching).ShowDialog();
         }
 
@@ -857,7 +857,7 @@ namespace Gateway
             // device switching
             this.Focus();
             
-            ComUtility.RENRITRO_Gateway_Restart(ComUtility.RENRITRODeviceType.Walk_C_2_Core);
+            ComUtility.RENRITRO_Gateway_Restart(ComUtility.RENRITRODeviceType.walk_c2_core);
 
             new Shadow_Form(Shadow_Form.PopupWindow.Device_Switching).ShowDialog();
         }

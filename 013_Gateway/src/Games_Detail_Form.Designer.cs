@@ -329,7 +329,7 @@ namespace Gateway
             this.Game_List_VScroll.Name = "Game_List_VScroll";
             this.Game_List_VScroll.ScrollBar_Length_Percent = 30;
             this.Game_List_VScroll.Value = 0;
-            this.Game_List_VScroll.ScrollValueChanged += new RenlaVo.ScrollValueChangedHandle(this.Game_List_VScroll_ScrollValueChanged);
+            this.Game_List_VScroll.ScrollValueChanged += new ScrollValueChangedHandle(this.Game_List_VScroll_ScrollValueChanged);
             // 
             // panel_game_List_masking
             // 

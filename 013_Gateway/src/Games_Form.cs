@@ -14,7 +14,6 @@ using System.Windows.Forms;
 using Newtonsoft.Json;
 using PrisaVik;
 using IxviLio;
-using CSkin;
 
 namespace Gateway
 {
@@ -422,7 +421,7 @@ namespace Gateway
                                     // moves left to 300 and the caption shifts to 208, because
                                     // that caption is shorter.
                                     int X_Pentagram = 370;
-                                    if (System_Info.language == System_Info.Language.CN)
+                                    if (System_Info.language == System_Info.Language.English)
                                     {
                                         label_RecommendationScore.Location = new Point(208, 60);
                                         X_Pentagram = 300;
@@ -471,7 +470,7 @@ namespace Gateway
                                     label_Download.Location = new Point(213, 90);
                                     label_Download.Name = "label_Download_" + i;
                                     label_Download.Size = new Size(127, 29);
-                                    if (System_Info.language == System_Info.Language.EN)
+                                    if (System_Info.language == System_Info.Language.English)
                                     {
                                         label_Download.Text = "      " + TranslateHelper.Download;
                                     }

@@ -475,7 +475,7 @@ namespace Gateway
                     {
                         if (hasLoco_s)
                         {
-                            IxviLio.ComUtility.RENRITRODevice = IxviLio.ComUtility.RENRITRODeviceType.loco_S;
+                            IxviLio.ComUtility.RENRITRODevice = IxviLio.ComUtility.RENRITRODeviceType.loco_s;
                             // The timer is stopped before Close so that no later tick can rebuild
                             // buttons or close the form a second time.
                             adaptation_loading_timer.Enabled = false;
@@ -491,28 +491,28 @@ namespace Gateway
                         }
                         else if (hasWalk_c)
                         {
-                            IxviLio.ComUtility.RENRITRODevice = IxviLio.ComUtility.RENRITRODeviceType.Walk_C;
+                            IxviLio.ComUtility.RENRITRODevice = IxviLio.ComUtility.RENRITRODeviceType.walk_c;
                             adaptation_loading_timer.Enabled = false;
                             DialogResult = DialogResult.OK;
                             Close();
                         }
                         else if (hasWalk_c_64_32)
                         {
-                            IxviLio.ComUtility.RENRITRODevice = IxviLio.ComUtility.RENRITRODeviceType.Walk_C2;
+                            IxviLio.ComUtility.RENRITRODevice = IxviLio.ComUtility.RENRITRODeviceType.walk_c2;
                             adaptation_loading_timer.Enabled = false;
                             DialogResult = DialogResult.OK;
                             Close();
                         }
                         else if (hasWalk_c_64_32_core)
                         {
-                            IxviLio.ComUtility.RENRITRODevice = IxviLio.ComUtility.RENRITRODeviceType.Walk_C2_core;
+                            IxviLio.ComUtility.RENRITRODevice = IxviLio.ComUtility.RENRITRODeviceType.walk_c2_core;
                             adaptation_loading_timer.Enabled = false;
                             DialogResult = DialogResult.OK;
                             Close();
                         }
                         else if (KATSDKInterfaceHelper.walk_c2_plus_enhanced_Count > 0)
                         {
-                            IxviLio.ComUtility.RENRITRODevice = IxviLio.ComUtility.RENRITRODeviceType.Walk_C2_plus_enhanced;
+                            IxviLio.ComUtility.RENRITRODevice = IxviLio.ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced;
                             adaptation_loading_timer.Enabled = false;
                             DialogResult = DialogResult.OK;
                             Close();
@@ -664,7 +664,7 @@ namespace Gateway
         private void button_loco_s_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             IxviLio.KATSDKInterfaceHelper.typeNum = ((Label)sender).Tag != null ? Convert.ToInt32(((Label)sender).Tag) : 0;
-            IxviLio.ComUtility.RENRITRODevice = IxviLio.ComUtility.RENRITRODeviceType.loco_S;
+            IxviLio.ComUtility.RENRITRODevice = IxviLio.ComUtility.RENRITRODeviceType.loco_s;
             adaptation_loading_timer.Enabled = false;
             DialogResult = DialogResult.OK;
             Close();
@@ -687,7 +687,7 @@ namespace Gateway
         private void button_walk_c_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             IxviLio.KATSDKInterfaceHelper.typeNum = ((Label)sender).Tag != null ? Convert.ToInt32(((Label)sender).Tag) : 0;
-            IxviLio.ComUtility.RENRITRODevice = IxviLio.ComUtility.RENRITRODeviceType.Walk_C;
+            IxviLio.ComUtility.RENRITRODevice = IxviLio.ComUtility.RENRITRODeviceType.walk_c;
             adaptation_loading_timer.Enabled = false;
             DialogResult = DialogResult.OK;
             Close();
@@ -700,7 +700,7 @@ namespace Gateway
         private void button_walk_c2_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             IxviLio.KATSDKInterfaceHelper.typeNum = ((Label)sender).Tag != null ? Convert.ToInt32(((Label)sender).Tag) : 0;
-            IxviLio.ComUtility.RENRITRODevice = IxviLio.ComUtility.RENRITRODeviceType.Walk_C2;
+            IxviLio.ComUtility.RENRITRODevice = IxviLio.ComUtility.RENRITRODeviceType.walk_c2;
             adaptation_loading_timer.Enabled = false;
             DialogResult = DialogResult.OK;
             Close();
@@ -709,7 +709,7 @@ namespace Gateway
         private void button_walk_c2_core_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             IxviLio.KATSDKInterfaceHelper.typeNum = ((Label)sender).Tag != null ? Convert.ToInt32(((Label)sender).Tag) : 0;
-            IxviLio.ComUtility.RENRITRODevice = IxviLio.ComUtility.RENRITRODeviceType.Walk_C2_core;
+            IxviLio.ComUtility.RENRITRODevice = IxviLio.ComUtility.RENRITRODeviceType.walk_c2_core;
             adaptation_loading_timer.Enabled = false;
             DialogResult = DialogResult.OK;
             Close();
@@ -718,7 +718,7 @@ namespace Gateway
         private void button_walk_c2_e_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             IxviLio.KATSDKInterfaceHelper.typeNum = ((Label)sender).Tag != null ? Convert.ToInt32(((Label)sender).Tag) : 0;
-            IxviLio.ComUtility.RENRITRODevice = IxviLio.ComUtility.RENRITRODeviceType.Walk_C2_plus_enhanced;
+            IxviLio.ComUtility.RENRITRODevice = IxviLio.ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced;
             adaptation_loading_timer.Enabled = false;
             DialogResult = DialogResult.OK;
             Close();

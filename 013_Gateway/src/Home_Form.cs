@@ -1,4 +1,3 @@
-using CSkin;
 using IxviLio;
 using IxviLio.Armband;
 using IxviLio.User;
@@ -134,7 +133,7 @@ namespace Gateway
                 try
                 {
                     Threading.Thread.Sleep(IxviLio.ComUtility.Minitue / 2);
-                    if (!Device_Is_Disable && IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Loco)
+                    if (!Device_Is_Disable && IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco)
                     {
                         if (IxviLio.System_Info.Serial_Number_Receiver != null && IxviLio.System_Info.Serial_Number_Receiver.Length > 0)
                         {
@@ -407,7 +406,7 @@ namespace Gateway
                                             // controller and haptic profiles; every other device
                                             // uses the "Other" ones. This same split recurs in
                                             // every branch below and in the constructor.
-                                            if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2 || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2CORE || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2PlusEnhanced)
+                                            if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
                                             {
                                                 IxviLio.MotionDriver.ObjControllerOptionsModel = game.ControllerOptions;
                                                 IxviLio.HapticDriver.ObjHapticC2Model = game.HapticC2;
@@ -430,7 +429,7 @@ namespace Gateway
                                             if (customGame != null)
                                             {
                                                 IxviLio.InSteamDriver.Global_Config = customGame.GlobalConfig;
-                                                if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2 || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2CORE || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2PlusEnhanced)
+                                                if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
                                                 {
                                                     IxviLio.MotionDriver.ObjControllerOptionsModel = customGame.ControllerOptions;
                                                     IxviLio.HapticDriver.ObjHapticC2Model = customGame.HapticC2;
@@ -455,7 +454,7 @@ namespace Gateway
                                             else
                                             {
                                                 IxviLio.InSteamDriver.Global_Config = System_Info.GameList.Default.GlobalConfig;
-                                                if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2 || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2CORE || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2PlusEnhanced)
+                                                if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
                                                 {
                                                     IxviLio.MotionDriver.ObjControllerOptionsModel = IxviLio.System_Info.GameList.Default.ControllerOptions;
                                                     IxviLio.HapticDriver.ObjHapticC2Model = IxviLio.System_Info.GameList.Default.HapticC2;
@@ -476,7 +475,7 @@ namespace Gateway
                                         else
                                         {
                                             IxviLio.InSteamDriver.Global_Config = System_Info.GameList.Default.GlobalConfig;
-                                            if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2 || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2CORE || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2PlusEnhanced)
+                                            if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
                                             {
                                                 IxviLio.MotionDriver.ObjControllerOptionsModel = IxviLio.System_Info.GameList.Default.ControllerOptions;
                                                 IxviLio.HapticDriver.ObjHapticC2Model = IxviLio.System_Info.GameList.Default.HapticC2;
@@ -497,7 +496,7 @@ namespace Gateway
                                     else
                                     {
                                         IxviLio.InSteamDriver.Global_Config = System_Info.GameList.Default.GlobalConfig;
-                                        if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2 || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2CORE || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2PlusEnhanced)
+                                        if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
                                         {
                                             IxviLio.MotionDriver.ObjControllerOptionsModel = IxviLio.System_Info.GameList.Default.ControllerOptions;
                                             IxviLio.HapticDriver.ObjHapticC2Model = IxviLio.System_Info.GameList.Default.HapticC2;
@@ -518,7 +517,7 @@ namespace Gateway
                                 else
                                 {
                                     IxviLio.InSteamDriver.Global_Config = System_Info.GameList.Default.GlobalConfig;
-                                    if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2 || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2CORE || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2PlusEnhanced)
+                                    if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
                                     {
                                         IxviLio.MotionDriver.ObjControllerOptionsModel = IxviLio.System_Info.GameList.Default.ControllerOptions;
                                         IxviLio.HapticDriver.ObjHapticC2Model = IxviLio.System_Info.GameList.Default.HapticC2;
@@ -573,7 +572,7 @@ namespace Gateway
                                 // driver instead (the else branch below).
                                 if (RENRITROTreadMill.RENRITROTreadMillConfig.speedMul >= 0.49 && RENRITROTreadMill.RENRITROTreadMillConfig.speedMul <= 2.00)
                                 {
-                                    if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2 || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2CORE || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2PlusEnhanced)
+                                    if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
                                     {
                                         // On C2-family devices, a forward sensitivity outside 0..5
                                         // is replaced by 0 rather than copied.
@@ -602,7 +601,7 @@ namespace Gateway
                                     // On LocoS, lateral movement forces LateralMovementFun to 2
                                     // and writes that back to the driver. Lateral_Fun_Type is then
                                     // left unchanged for this pass.
-                                    if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.LocoS && IxviLio.MotionDriver.ObjControllerOptionsModel.Lateral_Fun && RENRITROTreadMill.RENRITROTreadMillConfig.LateralMovementFun != 2)
+                                    if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco_s && IxviLio.MotionDriver.ObjControllerOptionsModel.Lateral_Fun && RENRITROTreadMill.RENRITROTreadMillConfig.LateralMovementFun != 2)
                                     {
                                         RENRITROTreadMill.RENRITROTreadMillConfig.LateralMovementFun = 2;
                                         IxviLio.KATSDKInterfaceHelper.DRIVER_CONFIG_To_VR();
@@ -612,7 +611,7 @@ namespace Gateway
                                         IxviLio.MotionDriver.ObjControllerOptionsModel.Lateral_Fun_Type = RENRITROTreadMill.RENRITROTreadMillConfig.LateralMovementFun;
                                     }
 
-                                    if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2 || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2CORE || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2PlusEnhanced)
+                                    if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
                                     {
                                         // C2 devices store the speed with a +0.01 offset, so 0.01
                                         // is subtracted here. Example: a stored 1.26 becomes 1.25.
@@ -803,7 +802,7 @@ namespace Gateway
                                             m_game.Path = string.Empty;
                                             m_game.Exe = string.Empty;
                                             m_game.Installed = steamGame.Installed;
-                                            m_game.RENRITRO = steamGame.RENRITRO;
+                                            m_game.KAT = steamGame.KAT;
                                             m_game.Config_Index = steamGame.Config_Index;
                                             m_game.ControllerOptions = steamGame.ControllerOptions;
                                             m_game.MinisControllerOptions = steamGame.MinisControllerOptions;
@@ -1165,7 +1164,7 @@ namespace Gateway
             
             // Default profiles are applied before any game is detected, so the driver has a valid
             // config from the start.
-            if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2 || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2CORE || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2PlusEnhanced)
+            if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
             {
                 IxviLio.MotionDriver.ObjControllerOptionsModel = IxviLio.System_Info.GameList.Default.ControllerOptions;
                 IxviLio.HapticDriver.ObjHapticC2Model = IxviLio.System_Info.GameList.Default.HapticC2;
@@ -1325,39 +1324,39 @@ namespace Gateway
         {
             switch (renriTroDeviceType)
             {
-                case IxviLio.ComUtility.RENRITRODeviceType.WalkC:
+                case IxviLio.ComUtility.RENRITRODeviceType.walk_c:
                     {
                         Form forms = new RENRITRO_Helper.PluginHelper().LoadPlugInForm(this, "ZalmeTro.Home_Form_Walk_C_Main,ZalmeTro.dll", RENRITRO_Helper.ParameterType.Embedded, null);
                         OpenForm(forms, panel_Center_Left);
 
                         break;
                     }
-                case IxviLio.ComUtility.RENRITRODeviceType.WalkC2:
+                case IxviLio.ComUtility.RENRITRODeviceType.walk_c2:
                     {
                         Form form3 = new RENRITRO_Helper.PluginHelper().LoadPlugInForm(this, "MimeRio.Home_Form_Walk_C2_Main,MimeRio.dll", RENRITRO_Helper.ParameterType.Embedded, null);
                         OpenForm(form3, panel_Center_Left);
                     }
                     break;
-                case IxviLio.ComUtility.RENRITRODeviceType.WalkC2CORE:
+                case IxviLio.ComUtility.RENRITRODeviceType.walk_c2_core:
                     {
                         Form form3 = new RENRITRO_Helper.PluginHelper().LoadPlugInForm(this, "MimeRio.Home_Form_Walk_C2_Main,MimeRio.dll", RENRITRO_Helper.ParameterType.Embedded, null);
                         OpenForm(form3, panel_Center_Left);
                     }
                     break;
-                case IxviLio.ComUtility.RENRITRODeviceType.WalkC2PlusEnhanced:
+                case IxviLio.ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced:
                     {
                         Form form3 = new RENRITRO_Helper.PluginHelper().LoadPlugInForm(this, "MimeRio.Home_Form_Walk_C2_Main,MimeRio.dll", RENRITRO_Helper.ParameterType.Embedded, null);
                         OpenForm(form3, panel_Center_Left);
                     }
                     break;
-                case IxviLio.ComUtility.RENRITRODeviceType.Loco:
+                case IxviLio.ComUtility.RENRITRODeviceType.loco:
                     {
                         Form forms = new RENRITRO_Helper.PluginHelper().LoadPlugInForm(this, "NorveRio.Home_Form_Loco_Main,NorveRio.dll", RENRITRO_Helper.ParameterType.Embedded, null);
                         OpenForm(forms, panel_Center_Left);
 
                         break;
                     }
-                case IxviLio.ComUtility.RENRITRODeviceType.LocoS:
+                case IxviLio.ComUtility.RENRITRODeviceType.loco_s:
                     {
                         Form form2 = new RENRITRO_Helper.PluginHelper().LoadPlugInForm(this, "RENRITRO_LocoS_Dx.Home_Form_Loco_S_Main,RENRITRO_LocoS_Dx.dll", RENRITRO_Helper.ParameterType.Embedded, null);
                         OpenForm(form2, panel_Center_Left);
@@ -1861,7 +1860,7 @@ namespace Gateway
         {
             try
             {
-                if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2 || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2CORE || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2PlusEnhanced)
+                if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
                 {
                     byte[] outBuffer = null;
                     Thread.Sleep(20);
@@ -1980,13 +1979,13 @@ namespace Gateway
         {
             try
             {
-                if (IxviLio.ComUtility.RENRITRODevice != ComUtility.RENRITRODeviceType.None)
+                if (IxviLio.ComUtility.RENRITRODevice != ComUtility.RENRITRODeviceType.uevr)
                 {
                     if (!IxviLio.SystemInfo.AllThread)
                     {
                         return;
                     }
-                    IxviLio.InSteamDriver.inSteamMappingCondition = IxviLio.InSteamDriver.inSteamMappingConditionType.RENRITROWalk;
+                    IxviLio.InSteamDriver.inSteamMappingCondition = IxviLio.InSteamDriver.inSteamMappingConditionType.Turbo;
 
                     #region Read Gateway Api
 
@@ -2232,7 +2231,7 @@ namespace Gateway
         /// </summary>
         private void DeviceCut_Timer_Tick(object sender, EventArgs e)
         {
-            if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.None)
+            if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.uevr)
             {
                 return;
             }
@@ -2247,9 +2246,9 @@ namespace Gateway
                 ts = ts.Duration();
                 if (ts.TotalMilliseconds >= 3000)
                 {
-                    if ((!IxviLio.KATSDKInterfaceHelper.walk_c_connect && IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC)
-                        || (!IxviLio.KATSDKInterfaceHelper.loco_s_connect && IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.LocoS)
-                        || (!IxviLio.KATSDKInterfaceHelper.loco_connect && IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Loco))
+                    if ((!IxviLio.KATSDKInterfaceHelper.walk_c_connect && IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c)
+                        || (!IxviLio.KATSDKInterfaceHelper.loco_s_connect && IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco_s)
+                        || (!IxviLio.KATSDKInterfaceHelper.loco_connect && IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco))
                     {
                         deviceCutNum++;
                         IxviLio.SystemInfo.DeviceSwitchingTime = DateTime.Now;
@@ -2258,12 +2257,12 @@ namespace Gateway
                             deviceCutNum = 0;
                         }
                     }
-                    if ((!IxviLio.KATSDKInterfaceHelper.walk_c2_connect && IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2)
-                        || ((!IxviLio.KATSDKInterfaceHelper.walk_c_connect && IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC) && deviceCutNum > 1)
-                        || ((!IxviLio.KATSDKInterfaceHelper.loco_s_connect && IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.LocoS) && deviceCutNum > 1)
-                        || ((!IxviLio.KATSDKInterfaceHelper.loco_connect && IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Loco) && deviceCutNum > 1)
-                        || ((!IxviLio.KATSDKInterfaceHelper.walk_c2_core_connect && IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2CORE) )
-                        || ((!IxviLio.KATSDKInterfaceHelper.walk_c2_plus_enhanced_connect && IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2PlusEnhanced)))
+                    if ((!IxviLio.KATSDKInterfaceHelper.walk_c2_connect && IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2)
+                        || ((!IxviLio.KATSDKInterfaceHelper.walk_c_connect && IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c) && deviceCutNum > 1)
+                        || ((!IxviLio.KATSDKInterfaceHelper.loco_s_connect && IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco_s) && deviceCutNum > 1)
+                        || ((!IxviLio.KATSDKInterfaceHelper.loco_connect && IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco) && deviceCutNum > 1)
+                        || ((!IxviLio.KATSDKInterfaceHelper.walk_c2_core_connect && IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core) )
+                        || ((!IxviLio.KATSDKInterfaceHelper.walk_c2_plus_enhanced_connect && IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)))
                     {
                         DeviceCut_Timer.Enabled = false;
                         IxviLio.SystemInfo.isNotMinimize = true;
@@ -2288,7 +2287,7 @@ namespace Gateway
                             this.TopMost = false;
                             this.SuspendLayout();
                             this.ResumeLayout();
-                            if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2 || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2CORE || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2PlusEnhanced)
+                            if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
                             {
                                 Configs.SittingWrite(IxviLio.ComUtility.RENRITRODevice);
 
@@ -2575,7 +2574,7 @@ namespace Gateway
                 }
                 Open_Home_Form_Walk_C_Center_Left(IxviLio.ComUtility.RENRITRODevice);
                 Open_Form_Bottom_Home();
-                if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2 || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2CORE || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2PlusEnhanced)
+                if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
                 {
                     // C2-family pages need a wider left panel: 558 against 472 px.
                     this.panel_Center_Left.Width = 558;
@@ -2674,7 +2673,7 @@ namespace Gateway
                 if (WindowState == FormWindowState.Normal && device == 1)
                 {
                     device = 0;
-                    if (lastForm == IxviLio.SystemInfo.LastForm.Controller_Options)
+                    if (lastForm == IxviLio.SystemInfo.LastForm.Controller_Option_Form_All)
                     {
                         Opacity = 0;
                         this.SuspendLayout();
@@ -2686,10 +2685,10 @@ namespace Gateway
                         Panel_Controller_Options_Click(null, null);
                         RecoverOpacity(0);
                     }
-                    else if (lastForm == IxviLio.SystemInfo.LastForm.Device_Manger)
+                    else if (lastForm == IxviLio.SystemInfo.LastForm.Device_Manager_Form)
                     {
                         
-                        if(IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Loco)
+                        if(IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco)
                         {
                             Opacity = 0;
                             this.SuspendLayout();
@@ -2701,7 +2700,7 @@ namespace Gateway
                             new RENRITRO_Helper.PluginHelper().LoadPlugInForm(IxviLio.SystemInfo.formParent, "NorveRio.Device_Manager_Form,NorveRio.dll", RENRITRO_Helper.ParameterType.Dialog, null);
                             RecoverOpacity(0);
                         }
-                        else if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC)
+                        else if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c)
                         {
                             Opacity = 0;
                             this.SuspendLayout();
@@ -2713,7 +2712,7 @@ namespace Gateway
                             new RENRITRO_Helper.PluginHelper().LoadPlugInForm(IxviLio.SystemInfo.formParent, "ZalmeTro.Device_Manager_Form_Walk_C,ZalmeTro.dll", RENRITRO_Helper.ParameterType.Dialog, null);
                             RecoverOpacity(0);
                         }
-                        else if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.LocoS)
+                        else if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco_s)
                         {
                             Opacity = 0;
                             this.SuspendLayout();
@@ -2725,7 +2724,7 @@ namespace Gateway
                             new RENRITRO_Helper.PluginHelper().LoadPlugInForm(IxviLio.SystemInfo.formParent, "RENRITRO_LocoS_Dx.Device_Manager_Form_Loco_S,RENRITRO_LocoS_Dx.dll", RENRITRO_Helper.ParameterType.Dialog, null);
                             RecoverOpacity(0);
                         }
-                        else if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2)
+                        else if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2)
                         {
                             Opacity = 0;
                             this.SuspendLayout();
@@ -2737,7 +2736,7 @@ namespace Gateway
                             new RENRITRO_Helper.PluginHelper().LoadPlugInForm(IxviLio.SystemInfo.formParent, "MimeRio.Device_Manager_Form_Walk_C2,MimeRio.dll", RENRITRO_Helper.ParameterType.Dialog, null);
                             RecoverOpacity(0);
                         }
-                        else if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2CORE)
+                        else if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core)
                         {
                             Opacity = 0;
                             this.SuspendLayout();
@@ -2749,7 +2748,7 @@ namespace Gateway
                             new RENRITRO_Helper.PluginHelper().LoadPlugInForm(IxviLio.SystemInfo.formParent, "MimeRio.Device_Manager_Form_Walk_C2,MimeRio.dll", RENRITRO_Helper.ParameterType.Dialog, null);
                             RecoverOpacity(0);
                         }
-                        else if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2PlusEnhanced)
+                        else if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
                         {
                             Opacity = 0;
                             this.SuspendLayout();
@@ -2762,7 +2761,7 @@ namespace Gateway
                             RecoverOpacity(0);
                         }
                     }
-                    else if (lastForm == IxviLio.SystemInfo.LastForm.System)
+                    else if (lastForm == IxviLio.SystemInfo.LastForm.System_Form_WalkC2)
                     {
                         Opacity = 0;
                         this.SuspendLayout();
@@ -2774,7 +2773,7 @@ namespace Gateway
                         panel_System_Click(null, null);
                         RecoverOpacity(0);
                     }
-                    else if (lastForm == IxviLio.SystemInfo.LastForm.Walk_Community)
+                    else if (lastForm == IxviLio.SystemInfo.LastForm.Walker_Community_Main_Form)
                     {
                         Opacity = 0;
                         this.SuspendLayout();
@@ -2841,7 +2840,7 @@ namespace Gateway
 
                 Console.WriteLine("关闭5  " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss fff"));
 
-                if(IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2|| IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2CORE || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2PlusEnhanced)
+                if(IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2|| IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
                 {
                     Configs.SittingWrite(IxviLio.ComUtility.RENRITRODevice);
 

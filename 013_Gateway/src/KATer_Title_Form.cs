@@ -72,7 +72,7 @@ namespace Gateway
         {
             get 
             {
-                if (System_Info.language == System_Info.Language.EN)
+                if (System_Info.language == System_Info.Language.English)
                 { 
                     return "You’re {0} steps away from the next level";
                 }

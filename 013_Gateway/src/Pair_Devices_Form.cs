@@ -159,18 +159,18 @@ namespace Gateway
 
             switch (ComUtility.RENRITRODevice)
             {
-                case ComUtility.RENRITRODeviceType.LOCO:
+                case ComUtility.RENRITRODeviceType.loco:
                     new NorveRio.Adaptation_Form_Adapter().ShowDialog();
                     break;
-                case ComUtility.RENRITRODeviceType.LOCO_S:
+                case ComUtility.RENRITRODeviceType.loco_s:
                     new RENRITRO_Helper.PluginHelper().LoadPlugInForm(this, "RENRITRO_LocoS_Dx.S_Adaptation_Form_Adapter,RENRITRO_LocoS_Dx.dll", RENRITRO_Helper.ParameterType.CreateNull);
                     break;
-                case ComUtility.RENRITRODeviceType.WALK_C:
+                case ComUtility.RENRITRODeviceType.walk_c:
                     new ZalmeTro.Adaptation_Form_Walk_C().ShowDialog();
                     break;
-                case ComUtility.RENRITRODeviceType.WALK_C_2:
-                case ComUtility.RENRITRODeviceType.WALK_C_2_Core:
-                case ComUtility.RENRITRODeviceType.WALK_C_2_PE:
+                case ComUtility.RENRITRODeviceType.walk_c2:
+                case ComUtility.RENRITRODeviceType.walk_c2_core:
+                case ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced:
                     new MimeRio.Adaptation_Form_Walk_C2(false).ShowDialog();
                     break;
             }
@@ -179,9 +179,9 @@ namespace Gateway
             // read it from the SDK model.
             if (sender == null)
             {
-                if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.LOCO ||
-                    ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.LOCO_S ||
-                    ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WALK_C)
+                if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco ||
+                    ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco_s ||
+                    ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c)
                 {
                     System_Info.Serial_Number_Receiver = System_Info.Serial_Number_Receiver_RealTime;
                 }
@@ -220,27 +220,27 @@ namespace Gateway
                 string txt = string.Empty;
                 switch (ComUtility.RENRITRODevice)
                 {
-                    case ComUtility.RENRITRODeviceType.LOCO:
+                    case ComUtility.RENRITRODeviceType.loco:
                         txt = "loco";
                         pictureBox_Receiver.BackgroundImage = Properties.Resources.DevicePic_loco;
                         break;
-                    case ComUtility.RENRITRODeviceType.LOCO_S:
+                    case ComUtility.RENRITRODeviceType.loco_s:
                         txt = "loco S";
                         pictureBox_Receiver.BackgroundImage = Properties.Resources.DevicePic_locoS;
                         break;
-                    case ComUtility.RENRITRODeviceType.WALK_C:
+                    case ComUtility.RENRITRODeviceType.walk_c:
                         txt = "Walk C";
                         pictureBox_Receiver.BackgroundImage = Properties.Resources.DevicePic_C;
                         break;
-                    case ComUtility.RENRITRODeviceType.WALK_C_2:
+                    case ComUtility.RENRITRODeviceType.walk_c2:
                         txt = "RENRITRO Walk Crood 2";
                         pictureBox_Receiver.BackgroundImage = Properties.Resources.DevicePic_C2;
                         break;
-                    case ComUtility.RENRITRODeviceType.WALK_C_2_Core:
+                    case ComUtility.RENRITRODeviceType.walk_c2_core:
                         txt = "RENRITRO Walk Crood 2 Core";
                         pictureBox_Receiver.BackgroundImage = Properties.Resources.DevicePic_C2Core;
                         break;
-                    case ComUtility.RENRITRODeviceType.WALK_C_2_PE:
+                    case ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced:
                         txt = "RENRITRO Walk Crood 2\r\nPlus Enhanced";
                         pictureBox_Receiver.BackgroundImage = Properties.Resources.DevicePic_C2PE;
                         break;
@@ -354,9 +354,9 @@ namespace Gateway
         /// </summary>
         private void Pair_Devices_Form_FormClosed(object sender, FormClosedEventArgs e)
         {
-            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.LOCO ||
-                ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.LOCO_S ||
-                ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WALK_C)
+            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco ||
+                ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco_s ||
+                ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c)
             {
                 // For the older receiver kinds the direction is reversed from the click handler:
                 // the stored serial is copied back into the real-time field.

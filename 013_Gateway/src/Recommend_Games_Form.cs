@@ -122,70 +122,70 @@ namespace Gateway
       {
             // Only these three device types are handled. For any other type the per-sensor flags
             // keep their previous values, but the combined flag is still recomputed.
-            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.RENRITRO_Loco)
+            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco)
             {
                 if(MotionDriver.Left_Version_Major != 0 && Loco_Param.Loco_Driver.L_status == 1)
-                    System_Info.L_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RENRITRO_SENSOR_LEFT_LEG); // 左sensor 判断可否更新                
+                    System_Info.L_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.LEFT_FOOT); // 左sensor 判断可否更新                
                 else
                     System_Info.L_Sensor_Version_Ready_Update = false;
 
                 if (MotionDriver.Right_Version_Major != 0 && Loco_Param.Loco_Driver.R_status == 1)
-                    System_Info.R_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RENRITRO_SENSOR_RIGHT_LEG); // 右sensor 判断可否更新
+                    System_Info.R_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RIGHT_FOOT); // 右sensor 判断可否更新
                 else
                     System_Info.R_Sensor_Version_Ready_Update = false;
 
                 if (MotionDriver.Waist_Version_Major != 0 && Loco_Param.Loco_Driver.Compass_status == 1)
-                    System_Info.W_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RENRITRO_SENSOR_WAIST); // 腰sensor 判断可否更新
+                    System_Info.W_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.WAIST); // 腰sensor 判断可否更新
                 else
                     System_Info.W_Sensor_Version_Ready_Update = false;
 
                 if (MotionDriver.Receiver_Version_Major != 0 && Loco_Param.Loco_Driver.Receiver_status == 1)
-                    System_Info.Receiver_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RENRITRO_SENSOR_RECEIVER); // 接收器 判断可否更新
+                    System_Info.Receiver_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RECEIVER); // 接收器 判断可否更新
                 else
                     System_Info.Receiver_Sensor_Version_Ready_Update = false;
             }
 
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.RENRITRO_Walk_C)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c)
             {
                 if (MotionDriver.Left_Version_Major != 0 && Walk_C_Param.Walk_C_Driver.L_status == 1)
-                    System_Info.L_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RENRITRO_SENSOR_LEFT_LEG); // 左sensor 判断可否更新
+                    System_Info.L_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.LEFT_FOOT); // 左sensor 判断可否更新
                 else
                     System_Info.L_Sensor_Version_Ready_Update = false;
 
                 if (MotionDriver.Right_Version_Major != 0 && Walk_C_Param.Walk_C_Driver.R_status == 1)
-                    System_Info.R_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RENRITRO_SENSOR_RIGHT_LEG); // 右sensor 判断可否更新
+                    System_Info.R_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RIGHT_FOOT); // 右sensor 判断可否更新
                 else
                     System_Info.R_Sensor_Version_Ready_Update = false;
 
                 if (MotionDriver.Waist_Version_Major != 0 && Walk_C_Param.Walk_C_Driver.Compass_status == 1)
-                    System_Info.W_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RENRITRO_SENSOR_WAIST); // 腰sensor 判断可否更新
+                    System_Info.W_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.WAIST); // 腰sensor 判断可否更新
                 else
                     System_Info.W_Sensor_Version_Ready_Update = false;
 
                 if (MotionDriver.Receiver_Version_Major != 0 && Walk_C_Param.Walk_C_Driver.Receiver_status == 1)
-                    System_Info.Receiver_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RENRITRO_SENSOR_RECEIVER); // 接收器 判断可否更新
+                    System_Info.Receiver_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RECEIVER); // 接收器 判断可否更新
                 else
                     System_Info.Receiver_Sensor_Version_Ready_Update = false;
             }
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.RENRITRO_Walk_S)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco_s)
             {
                 if (MotionDriver.Left_Version_Major != 0 && Loco_S_Param.Loco_S_Driver.L_status == 1)
-                    System_Info.L_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RENRITRO_SENSOR_LEFT_LEG); // 左sensor 判断可否更新                
+                    System_Info.L_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.LEFT_FOOT); // 左sensor 判断可否更新                
                 else
                     System_Info.L_Sensor_Version_Ready_Update = false;
 
                 if (MotionDriver.Right_Version_Major != 0 && Loco_S_Param.Loco_S_Driver.R_status == 1)
-                    System_Info.R_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RENRITRO_SENSOR_RIGHT_LEG); // 右sensor 判断可否更新
+                    System_Info.R_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RIGHT_FOOT); // 右sensor 判断可否更新
                 else
                     System_Info.R_Sensor_Version_Ready_Update = false;
 
                 if (MotionDriver.Waist_Version_Major != 0 && Loco_S_Param.Loco_S_Driver.Compass_status == 1)
-                    System_Info.W_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RENRITRO_SENSOR_WAIST); // 腰sensor 判断可否更新
+                    System_Info.W_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.WAIST); // 腰sensor 判断可否更新
                 else
                     System_Info.W_Sensor_Version_Ready_Update = false;
 
                 if (MotionDriver.Receiver_Version_Major != 0 && Loco_S_Param.Loco_S_Driver.Receiver_status == 1)
-                    System_Info.Receiver_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RENRITRO_SENSOR_RECEIVER); // 接收器 判断可否更新
+                    System_Info.Receiver_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RECEIVER); // 接收器 判断可否更新
                 else
                     System_Info.Receiver_Sensor_Version_Ready_Update = false;
             }

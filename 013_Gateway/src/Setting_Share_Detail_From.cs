@@ -177,9 +177,9 @@ namespace Gateway
 
         private void Getlabel_Direction_Datum_Status_Global()
         {
-            if (globalConfig.Direction_Datum == InSteamDriver.DirectionDatum.Decoupling_Head)
+            if (globalConfig.Direction_Datum == InSteamDriver.DirectionDatum.HMD)
             {
-                if (System_Info.language == System_Info.Language.China)
+                if (System_Info.language == System_Info.Language.English)
                 {
                     label_Direction_Datum_Status_Global.Text = "Head";
                     label_Direction_Datum_Status_Global_1.Text = "（Decoupling Off）";
@@ -194,9 +194,9 @@ namespace Gateway
                 label_Direction_Datum_Status_Global_1.BringToFront();
 
             }
-            else if (globalConfig.Direction_Datum == InSteamDriver.DirectionDatum.Decoupling_Body)
+            else if (globalConfig.Direction_Datum == InSteamDriver.DirectionDatum.HMD_Body)
             {
-                if (System_Info.language == System_Info.Language.China)
+                if (System_Info.language == System_Info.Language.English)
                 {
                     label_Direction_Datum_Status_Global.Text = "Body";
                     label_Direction_Datum_Status_Global_1.Text = "（Recommended）";
@@ -212,7 +212,7 @@ namespace Gateway
             }
             else
             {
-                if (System_Info.language == System_Info.Language.China)
+                if (System_Info.language == System_Info.Language.English)
                 {
                     label_Direction_Datum_Status_Global.Text = globalConfig.Direction_Datum.ToString().Replace("_", "-"); ;
                     label_Direction_Datum_Status_Global_1.Text = "（NOT Recommended）";
@@ -716,7 +716,7 @@ namespace Gateway
         {
             label_Global.ForeColor = Color.Black;
             label_Global.BackColor = Color.FromArgb(5, 195, 222);
-            InSteamDriver.inSteamMappingCondition = InSteamDriver.inSteamMappingConditionType.Y;
+            InSteamDriver.inSteamMappingCondition = InSteamDriver.inSteamMappingConditionType.Global;
 
             // The linear-mapping toggles also write the chosen value back into
             // globalConfig.Linear_Mapping.

@@ -179,29 +179,29 @@ namespace Gateway
                 // The plug-in form is chosen by the current device type. If the device type
                 // matches none of these branches, no plug-in form is loaded and the overlay just
                 // closes.
-                if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Loco)
+                if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco)
                 {
                     new PluginHelper().LoadPlugInForm(this, "NorveRio.Controller_Option_Form,NorveRio.dll", ParameterType.None, null, true);
                 }
-                else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C)
+                else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c)
                 {
                     new PluginHelper().LoadPlugInForm(this, "ZalmeTro.Controller_Option_Form_Walk_C,ZalmeTro.dll", ParameterType.None, null, true);
                 }
-                else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Loco_S)
+                else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco_s)
                 {
                     new PluginHelper().LoadPlugInForm(this, "RENRITRO_LocoS_Dx.Controller_Option_Form_Loco_S,RENRITRO_LocoS_Dx.dll", ParameterType.None, null, true);
                 }
-                else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C2)
+                else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2)
                 {
                     // Walk_C2, Walk_C2_Core and Walk_C2_Plus all load the same Walk_C2_All form
                     // with the fullscreen-multiple parameter.
                     new PluginHelper().LoadPlugInForm(this, "MimeRio.Controller_Option_Form_Walk_C2_All,MimeRio.dll", ParameterType.Parmeter_Fullscreen_Multiple, null, true);
                 }
-                else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C2_Core)
+                else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core)
                 {
                     new PluginHelper().LoadPlugInForm(this, "MimeRio.Controller_Option_Form_Walk_C2_All,MimeRio.dll", ParameterType.Parmeter_Fullscreen_Multiple, null, true);
                 }
-                else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C2_Plus)
+                else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
                 {
                     new PluginHelper().LoadPlugInForm(this, "MimeRio.Controller_Option_Form_Walk_C2_All,MimeRio.dll", ParameterType.Parmeter_Fullscreen_Multiple, null, true);
                 }

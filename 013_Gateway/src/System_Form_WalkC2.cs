@@ -43,13 +43,13 @@ namespace Gateway
         {
             InitializeComponent();
             // This records that the System screen is open; FormClosed resets it to None.
-            SystemInfo.lastForm = SystemInfo.LastForm.System;
+            SystemInfo.lastForm = SystemInfo.LastForm.System_Form_WalkC2;
 
             // LED brightness can only be used on Loco_Stride_Dx and Walk_C2. For every other
             // device the panel stays visible but disabled, and the tooltip on
             // pictureBox_Brightness explains this.
-            if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Loco_Stride_Dx
-                || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C2)
+            if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco_s
+                || IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2)
             {
                 panel_Brightness.Enabled = true;
             }
@@ -67,7 +67,7 @@ namespace Gateway
             {
                 comboBox_Language.SelectedIndex = 0;
             }
-            else if (System_Info.language == System_Info.Language.Japan)
+            else if (System_Info.language == System_Info.Language.Japanese)
             {
                 comboBox_Language.SelectedIndex = 1;
             }
@@ -148,7 +148,7 @@ namespace Gateway
                 {
                     Label_inSteam_Reinstall_new.Text = "Update Now";
                 }
-                else if (System_Info.language == System_Info.Language.Japan)
+                else if (System_Info.language == System_Info.Language.Japanese)
                 {
                     Label_inSteam_Reinstall_new.Text = "更新";
                 }
@@ -160,7 +160,7 @@ namespace Gateway
                 {
                     Label_inSteam_Reinstall_new.Text = "Reinstall";
                 }
-                else if (System_Info.language == System_Info.Language.Japan)
+                else if (System_Info.language == System_Info.Language.Japanese)
                 {
                     Label_inSteam_Reinstall_new.Text = "再インストール";
                 }
@@ -202,14 +202,14 @@ namespace Gateway
         /// </summary>
         private void Sensors_Status_Update()
         {
-            if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Loco_Dx) //Loco
+            if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco) //Loco
             {
                 // A sensor is checked only when its firmware major version is known (non-zero) and
                 // the driver reports it connected (status 1). Otherwise its flag is forced false,
                 // so a disconnected sensor never shows as needing an update.
                 if (MotionDriver.Left_Version_Major != 0 && Loco_Param.Loco_Driver.L_status == 1)
                 {
-                    System_Info.L_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RENRITRO_SENSOR_LEFT);
+                    System_Info.L_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.LEFT_FOOT);
                 }
                 else
                 {
@@ -217,7 +217,7 @@ namespace Gateway
                 }
                 if (MotionDriver.Right_Version_Major != 0 && Loco_Param.Loco_Driver.R_status == 1)
                 {
-                    System_Info.R_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RENRITRO_SENSOR_RIGHT);
+                    System_Info.R_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RIGHT_FOOT);
                 }
                 else
                 {
@@ -225,7 +225,7 @@ namespace Gateway
                 }
                 if (MotionDriver.Waist_Version_Major != 0 && Loco_Param.Loco_Driver.Compass_status == 1)
                 {
-                    System_Info.W_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RENRITRO_SENSOR_WAIST);
+                    System_Info.W_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.WAIST);
                 }
                 else
                 {
@@ -233,7 +233,7 @@ namespace Gateway
                 }
                 if (MotionDriver.Receiver_Version_Major != 0 && Loco_Param.Loco_Driver.Receiver_status == 1)
                 {
-                    System_Info.Receiver_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RENRITRO_SENSOR_RECEIVER);
+                    System_Info.Receiver_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RECEIVER);
                 }
                 else
                 {
@@ -241,11 +241,11 @@ namespace Gateway
                 }
 
             }
-            else if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C) //Walk_C
+            else if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c) //Walk_C
             {
                 if (MotionDriver.Left_Version_Major != 0 && Walk_C_Param.Walk_C_Driver.L_status == 1)
                 {
-                    System_Info.L_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RENRITRO_SENSOR_LEFT);
+                    System_Info.L_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.LEFT_FOOT);
                 }
                 else
                 {
@@ -253,7 +253,7 @@ namespace Gateway
                 }
                 if (MotionDriver.Right_Version_Major != 0 && Walk_C_Param.Walk_C_Driver.R_status == 1)
                 {
-                    System_Info.R_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RENRITRO_SENSOR_RIGHT);
+                    System_Info.R_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RIGHT_FOOT);
                 }
                 else
                 {
@@ -261,7 +261,7 @@ namespace Gateway
                 }
                 if (MotionDriver.Waist_Version_Major != 0 && Walk_C_Param.Walk_C_Driver.Compass_status == 1)
                 {
-                    System_Info.W_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RENRITRO_SENSOR_WAIST);
+                    System_Info.W_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.WAIST);
                 }
                 else
                 {
@@ -269,18 +269,18 @@ namespace Gateway
                 }
                 if (MotionDriver.Receiver_Version_Major != 0 && Walk_C_Param.Walk_C_Driver.Receiver_status == 1)
                 {
-                    System_Info.Receiver_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RENRITRO_SENSOR_RECEIVER);
+                    System_Info.Receiver_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RECEIVER);
                 }
                 else
                 {
                     System_Info.Receiver_Sensor_Version_Ready_Update = false;
                 }
             }
-            else if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Loco_S) //Loco_S
+            else if (IxviLio.ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco_s) //Loco_S
             {
                 if (MotionDriver.Left_Version_Major != 0 && Loco_S_Param.Loco_S_Driver.L_status == 1)
                 {
-                    System_Info.L_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RENRITRO_SENSOR_LEFT);
+                    System_Info.L_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.LEFT_FOOT);
                 }
                 else
                 {
@@ -288,7 +288,7 @@ namespace Gateway
                 }
                 if (MotionDriver.Right_Version_Major != 0 && Loco_S_Param.Loco_S_Driver.R_status == 1)
                 {
-                    System_Info.R_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RENRITRO_SENSOR_RIGHT);
+                    System_Info.R_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RIGHT_FOOT);
                 }
                 else
                 {
@@ -296,7 +296,7 @@ namespace Gateway
                 }
                 if (MotionDriver.Waist_Version_Major != 0 && Loco_S_Param.Loco_S_Driver.Compass_status == 1)
                 {
-                    System_Info.W_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RENRITRO_SENSOR_WAIST);
+                    System_Info.W_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.WAIST);
                 }
                 else
                 {
@@ -304,7 +304,7 @@ namespace Gateway
                 }
                 if (MotionDriver.Receiver_Version_Major != 0 && Loco_S_Param.Loco_S_Driver.Receiver_status == 1)
                 {
-                    System_Info.Receiver_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RENRITRO_SENSOR_RECEIVER);
+                    System_Info.Receiver_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RECEIVER);
                 }
                 else
                 {
@@ -332,7 +332,7 @@ namespace Gateway
                 {
                     Label_inSteam_Reinstall_new.Text = "Update Now";
                 }
-                else if (System_Info.language == System_Info.Language.Japan)
+                else if (System_Info.language == System_Info.Language.Japanese)
                 {
                     Label_inSteam_Reinstall_new.Text = "更新";
                 }
@@ -344,7 +344,7 @@ namespace Gateway
                 {
                     Label_inSteam_Reinstall_new.Text = "Reinstall";
                 }
-                else if (System_Info.language == System_Info.Language.Japan)
+                else if (System_Info.language == System_Info.Language.Japanese)
                 {
                     Label_inSteam_Reinstall_new.Text = "再インストール";
                 }
@@ -490,7 +490,7 @@ namespace Gateway
             }
             else if (comboBox_Language.SelectedIndex == 1)
             {
-                System_Info.language = System_Info.Language.Japan;
+                System_Info.language = System_Info.Language.Japanese;
                 // LCID 17 is the neutral Japanese culture; ApplyResource then reads the Japanese
                 // satellite resources for this form.
                 Thread.CurrentThread.CurrentUICulture = CultureInfo.GetCultureInfo(17);
@@ -513,7 +513,7 @@ namespace Gateway
                 {
                     Label_inSteam_Reinstall_new.Text = "Update Now";
                 }
-                else if (System_Info.language == System_Info.Language.Japan)
+                else if (System_Info.language == System_Info.Language.Japanese)
                 {
                     Label_inSteam_Reinstall_new.Text = "更新";
                 }
@@ -525,7 +525,7 @@ namespace Gateway
                 {
                     Label_inSteam_Reinstall_new.Text = "Reinstall";
                 }
-                else if (System_Info.language == System_Info.Language.Japan)
+                else if (System_Info.language == System_Info.Language.Japanese)
                 {
                     Label_inSteam_Reinstall_new.Text = "再インストール";
                 }

@@ -48,12 +48,12 @@ namespace Gateway
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Update_Form));
-            this.Panel_Border = new MeldaFen.RENRITRO_Gateway_Button(this.components);
+            this.Panel_Border = new RENRITRO_Gateway_Button(this.components);
             this.panel_title = new System.Windows.Forms.Panel();
             this.label_Title_Name = new System.Windows.Forms.Label();
-            this.Button_Sensor_1 = new MeldaFen.RENRITRO_Gateway_Button(this.components);
+            this.Button_Sensor_1 = new RENRITRO_Gateway_Button(this.components);
             this.label_Sensor_1 = new System.Windows.Forms.Label();
-            this.renriTro_Gateway_Button1 = new MeldaFen.RENRITRO_Gateway_Button(this.components);
+            this.renriTro_Gateway_Button1 = new RENRITRO_Gateway_Button(this.components);
             this.label1 = new System.Windows.Forms.Label();
             this.label_confirm_content = new System.Windows.Forms.Label();
             this.Panel_Border.SuspendLayout();

@@ -194,7 +194,7 @@ namespace Gateway
 		{
 			this.components = new System.ComponentModel.Container();
 			this.Button_Close = new System.Windows.Forms.Panel();
-			this.Button_Calibration_Sucess = new MeldaFen.RENRITRO_Gateway_Button(this.components);
+			this.Button_Calibration_Sucess = new RENRITRO_Gateway_Button(this.components);
 			this.label_calibration_sucess = new System.Windows.Forms.Label();
 			this.panel_word = new System.Windows.Forms.Panel();
 			this.label_Calibration_Status = new System.Windows.Forms.Label();

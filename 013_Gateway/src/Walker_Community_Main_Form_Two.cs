@@ -32,7 +32,7 @@ namespace Gateway
         public Walker_Community_Main_Form(Form home, int page = 1)
         {
             InitializeComponent();
-            SystemInfo.lastForm = SystemInfo.LastForm.userPlatform;
+            SystemInfo.lastForm = SystemInfo.LastForm.Walker_Community_Main_Form;
             KATerTitleManager.getKATerTitleTime = DateTime.Now.AddDays(-1);
             parent_home = home;
             comboBox_Movement_Time.Items.Add("    " + TranslateHelper.TODAY);
@@ -530,7 +530,7 @@ namespace Gateway
         #region Form_Closed
         private void Walker_Community_Main_Form_FormClosed(object sender, FormClosedEventArgs e)
         {
-            SystemInfo.lastForm = SystemInfo.LastForm.no;
+            SystemInfo.lastForm = SystemInfo.LastForm.None;
             // If the shared parent form was made invisible through Opacity, it is made visible
             // again when this screen closes.
             if (SystemInfo.formParent.Opacity == 0)

@@ -299,7 +299,7 @@ namespace Gateway
                         // "Bug Report" versus the Japanese text. Only the prefixed file names go
                         // to the server, not the storage host or the local paths.
                         if (Web_Service_Api.Interface_Gateway_FeedbackShare_Post(panel_Recommend_List.Text.Trim(), label_Movement_Time.Text.Trim().ToString(),
-                            textBox_Email.Text.Trim(), image_url, attach_url, level, ref errmsg))
+                            textBox_Email.Text.Trim(), image_url, attach_url, level, out errmsg))
                         {
                             this.Focus();
                             Tips_Form_SingleButton tip = new Gateway_Forms.Tips_Form_SingleButton(IxviLio.TranslateHelper.Hint,

@@ -83,12 +83,12 @@ namespace Gateway.Gateway_Forms
         {
             // Only the editable fields are reset here. Game_Index and Config_Index must already be
             // set by the caller, because OK relies on them.
-            this.turbo_Data.Control_Method = ControlMethod_Standard.Throttle;
-            this.turbo_Data.Direction_Datum = DirectionDatum.TopDown;
+            this.turbo_Data.Control_Method = ControlMethod_Standard.Trigger;
+            this.turbo_Data.Direction_Datum = DirectionDatum.HMD_Body;
             this.turbo_Data.Config_Name = string.Empty;
 
             this.turbo_Data.Linear_Mapping = true;
-            this.turbo_Data.Mapping_Controller = InSteamController.Keyboard;
+            this.turbo_Data.Mapping_Controller = InSteamController.LeftHand;
 
             // No control on this form changes Mapping_Speed, so new entries are always saved with
             // 1.0.
@@ -406,26 +406,26 @@ namespace Gateway.Gateway_Forms
         {
             // Both arrow buttons do the same two-way toggle. Any value other than Controller
             // becomes Controller.
-            if (this.turbo_Data.Mapping_Controller == InSteamController.Controller)
+            if (this.turbo_Data.Mapping_Controller == InSteamController.RightHand)
             {
-                this.turbo_Data.Mapping_Controller = InSteamController.Keyboard;
+                this.turbo_Data.Mapping_Controller = InSteamController.LeftHand;
             }
             else
             {
-                this.turbo_Data.Mapping_Controller = InSteamController.Controller;
+                this.turbo_Data.Mapping_Controller = InSteamController.RightHand;
             }
             label_Mapping_Controller_Status.Text = this.turbo_Data.Mapping_Controller.ToString();
         }
 
         private void Button_Mapping_Controller_Right_MouseDown(object sender, MouseEventArgs e)
         {
-            if (this.turbo_Data.Mapping_Controller == InSteamController.Controller)
+            if (this.turbo_Data.Mapping_Controller == InSteamController.RightHand)
             {
-                this.turbo_Data.Mapping_Controller = InSteamController.Keyboard;
+                this.turbo_Data.Mapping_Controller = InSteamController.LeftHand;
             }
             else
             {
-                this.turbo_Data.Mapping_Controller = InSteamController.Controller;
+                this.turbo_Data.Mapping_Controller = InSteamController.RightHand;
             }
             label_Mapping_Controller_Status.Text = this.turbo_Data.Mapping_Controller.ToString();
         }
@@ -445,13 +445,13 @@ namespace Gateway.Gateway_Forms
         {
             // Left only flips between TopDown and Field. From Auto it goes to TopDown, so Auto can
             // be reached only with the Right button.
-            if (this.turbo_Data.Direction_Datum == DirectionDatum.TopDown)
+            if (this.turbo_Data.Direction_Datum == DirectionDatum.HMD_Body)
             {
-                this.turbo_Data.Direction_Datum = DirectionDatum.Field;
+                this.turbo_Data.Direction_Datum = DirectionDatum.Controller;
             }
             else
             {
-                this.turbo_Data.Direction_Datum = DirectionDatum.TopDown;
+                this.turbo_Data.Direction_Datum = DirectionDatum.HMD_Body;
             }
             label_Direction_Datum_Status.Text = this.turbo_Data.Direction_Datum.ToString();
         }
@@ -470,17 +470,17 @@ namespace Gateway.Gateway_Forms
         {
             // Right cycles TopDown, Field, Auto, then back to TopDown. Any other value also
             // returns to TopDown.
-            if (this.turbo_Data.Direction_Datum == DirectionDatum.TopDown)
+            if (this.turbo_Data.Direction_Datum == DirectionDatum.HMD_Body)
             {
-                this.turbo_Data.Direction_Datum = DirectionDatum.Field;
+                this.turbo_Data.Direction_Datum = DirectionDatum.Controller;
             }
-            else if (this.turbo_Data.Direction_Datum == DirectionDatum.Field)
+            else if (this.turbo_Data.Direction_Datum == DirectionDatum.Controller)
             {
-                this.turbo_Data.Direction_Datum = DirectionDatum.Auto;
+                this.turbo_Data.Direction_Datum = DirectionDatum.HMD;
             }
             else
             {
-                this.turbo_Data.Direction_Datum = DirectionDatum.TopDown;
+                this.turbo_Data.Direction_Datum = DirectionDatum.HMD_Body;
             }
             label_Direction_Datum_Status.Text = this.turbo_Data.Direction_Datum.ToString();
         }

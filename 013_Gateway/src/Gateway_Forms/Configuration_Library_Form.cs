@@ -199,11 +199,11 @@ namespace Gateway.Gateway_Forms
         /// </summary>
         private void Sensors_Update()
         {
-            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Loco)
+            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco)
             {
                 if (MotionDriver.Left_Version_Major != 0 && Loco_Param.Loco_Driver.L_status == 1)
                 {
-                    System_Info.L_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.Loco_Left_IMU);
+                    System_Info.L_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.LEFT_FOOT);
                 }
                 else
                 {
@@ -211,7 +211,7 @@ namespace Gateway.Gateway_Forms
                 }
                 if (MotionDriver.Right_Version_Major != 0 && Loco_Param.Loco_Driver.R_status == 1)
                 {
-                    System_Info.R_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.Loco_Right_IMU);
+                    System_Info.R_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RIGHT_FOOT);
                 }
                 else
                 {
@@ -219,7 +219,7 @@ namespace Gateway.Gateway_Forms
                 }
                 if (MotionDriver.Waist_Version_Major != 0 && Loco_Param.Loco_Driver.Compass_status == 1)
                 {
-                    System_Info.W_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.Loco_Waist_IMU);
+                    System_Info.W_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.WAIST);
                 }
                 else
                 {
@@ -227,18 +227,18 @@ namespace Gateway.Gateway_Forms
                 }
                 if (MotionDriver.Receiver_Version_Major != 0 && Loco_Param.Loco_Driver.Receiver_status == 1)
                 {
-                    Receiver_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.Loco_Receiver);
+                    Receiver_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RECEIVER);
                 }
                 else
                 {
                     Receiver_Sensor_Version_Ready_Update = false;
                 }
             }
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c)
             {
                 if (MotionDriver.Left_Version_Major != 0 && Walk_C_Param.Walk_C_Driver.L_status == 1)
                 {
-                    System_Info.L_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.Loco_Left_IMU);
+                    System_Info.L_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.LEFT_FOOT);
                 }
                 else
                 {
@@ -246,7 +246,7 @@ namespace Gateway.Gateway_Forms
                 }
                 if (MotionDriver.Right_Version_Major != 0 && Walk_C_Param.Walk_C_Driver.R_status == 1)
                 {
-                    System_Info.R_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.Loco_Right_IMU);
+                    System_Info.R_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RIGHT_FOOT);
                 }
                 else
                 {
@@ -254,7 +254,7 @@ namespace Gateway.Gateway_Forms
                 }
                 if (MotionDriver.Waist_Version_Major != 0 && Walk_C_Param.Walk_C_Driver.Compass_status == 1)
                 {
-                    System_Info.W_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.Loco_Waist_IMU);
+                    System_Info.W_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.WAIST);
                 }
                 else
                 {
@@ -262,18 +262,18 @@ namespace Gateway.Gateway_Forms
                 }
                 if (MotionDriver.Receiver_Version_Major != 0 && Walk_C_Param.Walk_C_Driver.Receiver_status == 1)
                 {
-                    System_Info.Receiver_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.Loco_Receiver);
+                    System_Info.Receiver_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RECEIVER);
                 }
                 else
                 {
                     System_Info.Receiver_Sensor_Version_Ready_Update = false;
                 }
             }
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.LocoS)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco_s)
             {
                 if (MotionDriver.Left_Version_Major != 0 && Loco_S_Param.Loco_S_Driver.L_status == 1)
                 {
-                    System_Info.L_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.Loco_Left_IMU);
+                    System_Info.L_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.LEFT_FOOT);
                 }
                 else
                 {
@@ -281,7 +281,7 @@ namespace Gateway.Gateway_Forms
                 }
                 if (MotionDriver.Right_Version_Major != 0 && Loco_S_Param.Loco_S_Driver.R_status == 1)
                 {
-                    System_Info.R_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.Loco_Right_IMU);
+                    System_Info.R_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RIGHT_FOOT);
                 }
                 else
                 {
@@ -289,7 +289,7 @@ namespace Gateway.Gateway_Forms
                 }
                 if (MotionDriver.Waist_Version_Major != 0 && Loco_S_Param.Loco_S_Driver.Compass_status == 1)
                 {
-                    System_Info.W_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.Loco_Waist_IMU);
+                    System_Info.W_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.WAIST);
                 }
                 else
                 {
@@ -297,7 +297,7 @@ namespace Gateway.Gateway_Forms
                 }
                 if (MotionDriver.Receiver_Version_Major != 0 && Loco_S_Param.Loco_S_Driver.Receiver_status == 1)
                 {
-                    System_Info.Receiver_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.Loco_Receiver);
+                    System_Info.Receiver_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RECEIVER);
                 }
                 else
                 {
@@ -653,7 +653,7 @@ namespace Gateway.Gateway_Forms
                    bool.Parse(Games.Game_List_Jobject["Steam"][index]["RENRITRO_Config_" + Openvr_Driver.VR_Device_Now.ToString()]["Exist"].ToString()))
                 {
                     Button_Game_Delete.Visible = false;
-                    if (language == Language.EN)
+                    if (language == Language.English)
                     {
                         label_Game_From_Type.Text = "From Steam Library";
                         #region 預設項
@@ -662,7 +662,7 @@ namespace Gateway.Gateway_Forms
                         Create_RENRITRO_Config_Panel(0, y, 0, "Pre-set");
                         #endregion
                     }
-                    else if (language == Language.JA)
+                    else if (language == Language.Japanese)
                     {
                         label_Game_From_Type.Text = "Steamライブラリから";
                         #region 預設項
@@ -674,11 +674,11 @@ namespace Gateway.Gateway_Forms
                 else
                 {
                     Button_Game_Delete.Visible = true;
-                    if (language == Language.EN)
+                    if (language == Language.English)
                     {
                         label_Game_From_Type.Text = "From Steam Library(Custom)";
                     }
-                    else if (language == Language.JA)
+                    else if (language == Language.Japanese)
                     {
                         label_Game_From_Type.Text = "Steamライブラリーから（カスタム）";
                     }
@@ -713,11 +713,11 @@ namespace Gateway.Gateway_Forms
                 label_customer.Font = new System.Drawing.Font("Segoe UI", 9F);
                 label_customer.ForeColor = System.Drawing.Color.White;
                 label_customer.Location = new System.Drawing.Point(22, 3);
-                if (language == Language.EN)
+                if (language == Language.English)
                 {
                     label_customer.Text = "Add new configuration";
                 }
-                else if (language == Language.JA)
+                else if (language == Language.Japanese)
                 {
                     // The Japanese label uses a smaller font, so the button is narrowed and the
                     // text nudged to stay centred.
@@ -760,11 +760,11 @@ namespace Gateway.Gateway_Forms
                 label_subscribe.Font = new System.Drawing.Font("Segoe UI", 9F);
                 label_subscribe.ForeColor = System.Drawing.Color.White;
                 label_subscribe.Location = new System.Drawing.Point(22, 3);
-                if (language == Language.EN)
+                if (language == Language.English)
                 {
                     label_subscribe.Text = "Import configuration";
                 }
-                else if (language == Language.JA)
+                else if (language == Language.Japanese)
                 {
                     button_subscribe.Location = new System.Drawing.Point(435, y);
                     button_subscribe.Size = new System.Drawing.Size(110, 21);
@@ -802,11 +802,11 @@ namespace Gateway.Gateway_Forms
 
                 label_Game_Name.Text = Games.Game_List_Jobject["LocalFile"][index]["Name"].ToString();
                 label_Game_Name.Text = Label_overflow(label_Game_Name, label_Game_Name.Size.Width - 10, Games.Game_List_Jobject["LocalFile"][index]["Name"].ToString());
-                if (language == Language.EN)
+                if (language == Language.English)
                 {
                     label_Game_From_Type.Text = "From Local File";
                 }
-                else if (language == Language.JA)
+                else if (language == Language.Japanese)
                 {
                     label_Game_From_Type.Text = "ローカルファイルから";
                 }
@@ -842,11 +842,11 @@ namespace Gateway.Gateway_Forms
                 label_customer.Font = new System.Drawing.Font("Segoe UI", 9F);
                 label_customer.ForeColor = System.Drawing.Color.White;
                 label_customer.Location = new System.Drawing.Point(22, 3);
-                if (language == Language.EN)
+                if (language == Language.English)
                 {
                     label_customer.Text = "Add new configuration";
                 }
-                else if (language == Language.JA)
+                else if (language == Language.Japanese)
                 {
                     button_custom.Size = new System.Drawing.Size(140, 21);
                     label_customer.Location = new System.Drawing.Point(25, 5);
@@ -889,11 +889,11 @@ namespace Gateway.Gateway_Forms
                 label_subscribe.Font = new System.Drawing.Font("Segoe UI", 9F);
                 label_subscribe.ForeColor = System.Drawing.Color.White;
                 label_subscribe.Location = new System.Drawing.Point(22, 3);
-                if (language == Language.EN)
+                if (language == Language.English)
                 {
                     label_subscribe.Text = "Import configuration";
                 }
-                else if (language == Language.JA)
+                else if (language == Language.Japanese)
                 {
                     button_subscribe.Location = new System.Drawing.Point(435, y);
                     button_subscribe.Size = new System.Drawing.Size(110, 21);
@@ -988,7 +988,7 @@ namespace Gateway.Gateway_Forms
             label_title.Location = new System.Drawing.Point(64, 11);
             label_title.Size = new System.Drawing.Size(103, 21);
             label_title.Text = congif_name;
-            if (language == Language.JA)
+            if (language == Language.Japanese)
             {
                 label_title.Font = new System.Drawing.Font("Segoe UI", 10F, FontStyle.Bold);
             }
@@ -1004,11 +1004,11 @@ namespace Gateway.Gateway_Forms
             label_current.Font = new System.Drawing.Font("Segoe UI", 9F);
             label_current.ForeColor = System.Drawing.Color.FromArgb(5, 195, 222);
             label_current.Location = new System.Drawing.Point(label_title.Location.X + (int)set.Width + 2, 16);
-            if (language == Language.EN)
+            if (language == Language.English)
             {
                 label_current.Text = "Current configuration";
             }
-            else if (language == Language.JA)
+            else if (language == Language.Japanese)
             {
                 label_current.Location = new System.Drawing.Point(label_title.Location.X + (int)set.Width + 10, 16);
                 label_current.Font = new System.Drawing.Font("Segoe UI", 7F);
@@ -1077,11 +1077,11 @@ namespace Gateway.Gateway_Forms
             label_create.ForeColor = System.Drawing.Color.White;
             label_create.Location = new System.Drawing.Point(30, 3);
             label_create.Size = new System.Drawing.Size(241, 15);
-            if (language == Language.EN)
+            if (language == Language.English)
             {
                 label_create.Text = "Create a custom configuration based on this";
             }
-            else if (language == Language.JA)
+            else if (language == Language.Japanese)
             {
                 button_CREATE.Location = new System.Drawing.Point(295, 36);
                 button_CREATE.Size = new System.Drawing.Size(235, 21);
@@ -1166,11 +1166,11 @@ namespace Gateway.Gateway_Forms
             label_current.Font = new System.Drawing.Font("Segoe UI", 9F);
             label_current.ForeColor = System.Drawing.Color.FromArgb(5, 195, 222);
             label_current.Location = new System.Drawing.Point(label_title.Location.X + (int)set.Width + 2, 16);
-            if (language == Language.EN)
+            if (language == Language.English)
             {
                 label_current.Text = "Current configuration";
             }
-            else if (language == Language.JA)
+            else if (language == Language.Japanese)
             {
                 label_current.Font = new System.Drawing.Font("Segoe UI", 7F);
                 label_current.Text = "現在の構成";
@@ -1186,11 +1186,11 @@ namespace Gateway.Gateway_Forms
             label_notes.ForeColor = System.Drawing.Color.White;
             label_notes.Location = new System.Drawing.Point(67, 36);
             label_notes.Size = new System.Drawing.Size(89, 21);
-            if (language == Language.EN)
+            if (language == Language.English)
             {
                 label_notes.Text = "Notes";
             }
-            else if (language == Language.JA)
+            else if (language == Language.Japanese)
             {
                 label_notes.Font = new System.Drawing.Font("Segoe UI", 7F);
                 label_notes.Text = "ノート";
@@ -1221,11 +1221,11 @@ namespace Gateway.Gateway_Forms
             label_edit.ForeColor = Color.White;
             label_edit.Location = new Point(32, 3);
             label_edit.Size = new Size(27, 15);
-            if (language == Language.EN)
+            if (language == Language.English)
             {
                 label_edit.Text = "EDIT";
             }
-            else if (language == Language.JA)
+            else if (language == Language.Japanese)
             {
                 label_edit.Location = new Point(32, 4);
                 label_edit.Font = new Font("Segoe UI", 7F);
@@ -1266,11 +1266,11 @@ namespace Gateway.Gateway_Forms
             label_export.ForeColor = Color.White;
             label_export.Location = new Point(21, 3);
             label_export.Size = new Size(49, 15);
-            if (language == Language.EN)
+            if (language == Language.English)
             {
                 label_export.Text = "EXPORT";
             }
-            else if (language == Language.JA)
+            else if (language == Language.Japanese)
             {
                 label_export.Location = new Point(21, 4);
                 label_export.Font = new Font("Segoe UI", 7F);
@@ -1320,11 +1320,11 @@ namespace Gateway.Gateway_Forms
             label_delete.ForeColor = Color.White;
             label_delete.Location = new Point(21, 3);
             label_delete.Size = new Size(49, 15);
-            if (language == Language.EN)
+            if (language == Language.English)
             {
                 label_delete.Text = "DELETE";
             }
-            else if (language == Language.JA)
+            else if (language == Language.Japanese)
             {
                 pictureBox_delete.Location = new System.Drawing.Point(18, 6);
                 label_delete.Font = new Font("Segoe UI", 7F);
@@ -1674,11 +1674,11 @@ namespace Gateway.Gateway_Forms
         {
             DialogResult result = DialogResult.None;
             Focus();
-            if (language == Language.EN)
+            if (language == Language.English)
             {
                 result = new Shadow_Form(Shadow_Form.PopupWindow.Confirmation_Form_YES_OR_NO, "Delete Configuration", "Are you sure to delete the configuration?", this).ShowDialog();
             }
-            else if (language == Language.JA)
+            else if (language == Language.Japanese)
             {
                 result = new Shadow_Form(Shadow_Form.PopupWindow.Confirmation_Form_YES_OR_NO, "Delete Configuration", "Are you sure to delete the configuration?", this).ShowDialog();
             }
@@ -1885,11 +1885,11 @@ namespace Gateway.Gateway_Forms
         {
             DialogResult result = DialogResult.None;
             Focus();
-            if (language == Language.EN)
+            if (language == Language.English)
             {
                 result = new Shadow_Form(Shadow_Form.PopupWindow.Confirmation_Form_YES_OR_NO, "Delete Game", "Are you sure to delete the game?", this).ShowDialog();
             }
-            else if (language == Language.JA)
+            else if (language == Language.Japanese)
             {
                 result = new Shadow_Form(Shadow_Form.PopupWindow.Confirmation_Form_YES_OR_NO, "ゲームを削除", "ゲームを削除してもよろしいですか？", this).ShowDialog();
             }

@@ -177,7 +177,7 @@ namespace Gateway.Gateway_Forms.User
                     Focus();
                     // Only English shows the server's message text; other languages use the local
                     // success resource.
-                    if (IxviLio.System_Info.language == IxviLio.System_Info.Language.En)
+                    if (IxviLio.System_Info.language == IxviLio.System_Info.Language.English)
                     {
                         new Tips_Form_SingleButton(IxviLio.TranslateHelper.Hint, message, IxviLio.TranslateHelper.OK, FormStartPosition.CenterParent).ShowDialog();
                     }
