@@ -802,7 +802,7 @@ namespace Gateway
                                             m_game.Path = string.Empty;
                                             m_game.Exe = string.Empty;
                                             m_game.Installed = steamGame.Installed;
-                                            m_game.KAT = steamGame.KAT;
+                                            m_game.RENRITRO = steamGame.RENRITRO;
                                             m_game.Config_Index = steamGame.Config_Index;
                                             m_game.ControllerOptions = steamGame.ControllerOptions;
                                             m_game.MinisControllerOptions = steamGame.MinisControllerOptions;
