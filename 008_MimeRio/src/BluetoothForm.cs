@@ -61,7 +61,6 @@ namespace MimeRio
             // 
             // button_Clear
             // 
-            this.button_Clear.ForeColor = System.Drawing.Color.FromArgb(28, 28, 28);
             this.button_Clear.Location = new System.Drawing.Point(15, 45);
             this.button_Clear.Name = "button_Clear";
             this.button_Clear.Size = new System.Drawing.Size(106, 30);

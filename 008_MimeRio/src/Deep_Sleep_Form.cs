@@ -44,7 +44,6 @@ namespace MimeRio
             // 
             // button_Ankle_Sleep
             // 
-            this.button_Ankle_Sleep.ForeColor = System.Drawing.Color.FromArgb(28, 28, 28);
             this.button_Ankle_Sleep.Location = new System.Drawing.Point(15, 12);
             this.button_Ankle_Sleep.Name = "button_Ankle_Sleep";
             this.button_Ankle_Sleep.Size = new System.Drawing.Size(150, 30);
@@ -54,7 +53,6 @@ namespace MimeRio
             // 
             // button_Waist_Sleep
             // 
-            this.button_Waist_Sleep.ForeColor = System.Drawing.Color.FromArgb(28, 28, 28);
             this.button_Waist_Sleep.Location = new System.Drawing.Point(15, 52);
             this.button_Waist_Sleep.Name = "button_Waist_Sleep";
             this.button_Waist_Sleep.Size = new System.Drawing.Size(150, 30);
