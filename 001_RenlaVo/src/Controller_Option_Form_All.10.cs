@@ -258,9 +258,9 @@ namespace RenlaVo
 			}
 			catch (Exception exception)
 			{
-				// Any failure from deleting or reloading is only logged as a warning, and the
+				// Any failure from deleting or reloading is only logged in the error log, and the
 				// window stays as it is.
-				ComUtility.Gateway_Log?.WriteLog(LogFile.LogsType.Warn, "File Delete Error: \r\n\r\n\r\n" + exception.ToString());
+				ComUtility.Gateway_Log?.WriteLog(LogFile.Error, "File Delete Error: \r\n\r\n\r\n" + exception.ToString());
 			}
 		}
 
@@ -319,8 +319,8 @@ namespace RenlaVo
 			Button_Walk_Default.BackColor = Color.FromArgb(25, 5, 195, 222);
 			label_Walk_Default.ForeColor = Color.FromArgb(14, 117, 138);
 			// Steam games take their per-game recommended values. Every other game gets fixed
-			// defaults: VR controller mapping, smooth turning, fixed speed, no sprint source, and
-			// jump enabled.
+			// defaults: left-hand controller, trackpad touch, constant speed, no sprint source, and
+			// jump on the left trigger.
 			if (Current_Select_Game.Split('_')[0] == "Steam")
 			{
 				Global_Data global_Data = new Global_Data();
@@ -335,11 +335,11 @@ namespace RenlaVo
 			}
 			else
 			{
-				globalConfig.Mapping_Controller = InSteamController.VR_Controller;
-				globalConfig.Control_MethodTwo = ControlMethod_StandardTwo.SmoothContinuousTurning;
-				globalConfig.Walk_Speed_Type = Walk_Speed_Type_Standard.Fixed;
-				globalConfig.Sprint_Source = Sprint_Source_Standard.No;
-				globalConfig.Jump_Source = ControlMethod_Jump.Yes;
+				globalConfig.Mapping_Controller = InSteamController.LeftHand;
+				globalConfig.Control_MethodTwo = ControlMethod_StandardTwo.Trackpad_touch;
+				globalConfig.Walk_Speed_Type = Walk_Speed_Type_Standard.ConstantSpeedMovement;
+				globalConfig.Sprint_Source = Sprint_Source_Standard.No_sprint;
+				globalConfig.Jump_Source = ControlMethod_Jump.Left_trigger;
 			}
 			// Settings are pushed to the driver before the window is redrawn, so the display
 			// matches what was sent.

@@ -69,7 +69,7 @@ namespace RenlaVo
             Button_Sitting.BorderSize = 0;
             Button_Haptics.BorderSize = 0;
 
-            SystemInfo.lastForm = SystemInfo.LastForm.All;
+            SystemInfo.lastForm = SystemInfo.LastForm.Controller_Option_Form_All;
 
             // Current_Select_Game is read as "Kind_ID_..." split on '_'; fewer than two parts
             // cannot name a game, so it falls back to the default entry "Default_-1_DEFAULT".
@@ -316,11 +316,11 @@ namespace RenlaVo
             maskSittingLayer_all.Size = new Size(panel_Sitting.Size.Width - 4, 430);
             panel_Sitting.Controls.Add(maskSittingLayer_all);
             maskSittingLayer_all.BringToFront();
-            if ((ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2Core || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2PE) && !VehicleUSBHelper.walk_c2_Vehicle_connect)
+            if ((ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced) && !VehicleUSBHelper.walk_c2_Vehicle_connect)
             {
                 maskSittingLayer_all.Visible = true;
             }
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2Core || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2PE)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
             {
                 maskSittingLayer_all.Visible = false;
             }
@@ -337,7 +337,7 @@ namespace RenlaVo
             comboBox_Sort.Items.Add("    Recently Played");
             // Sort combo indexes follow the three items added just above: 0 is Name, 1 is Most
             // Played, 2 is Recently Played. An unknown sort type falls back to Name.
-            if (Games.controllerOptionModel.GamesSort == Games.SortType.Alphabet)
+            if (Games.controllerOptionModel.GamesSort == Games.SortType.Name)
             {
                 comboBox_Sort.SelectedIndex = 0;
             }
@@ -367,18 +367,18 @@ namespace RenlaVo
             // Only PublicLoco, WalkS and WalkC embed a device-specific controller page in
             // panel_other_controller. The two Walk variants call OSCHandle before the page is
             // opened.
-            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.PublicLoco)
+            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco)
             {
                 Controller_Option_Loco_Form page = new Controller_Option_Loco_Form();
                 OpenForm(page, panel_other_controller);
             }
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkS)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco_s)
             {
                 frm_locos = new Controller_Option_Form_Loco_S_New();
                 frm_locos.OSCHandle();
                 OpenForm(frm_locos, panel_other_controller);
             }
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c)
             {
                 frm = new Controller_Option_Form_Walk_C();
                 frm.OSCHandle();
@@ -458,31 +458,31 @@ namespace RenlaVo
             // together with the disconnected-state tooltip.
             switch (ComUtility.RENRITRODevice)
             {
-                case ComUtility.RENRITRODeviceType.PublicLoco:
+                case ComUtility.RENRITRODeviceType.loco:
                     label_step.Text = "RENRITRO loco";
                     pictureBox_Logo.BackgroundImage = global::RenlaVo.Properties.Resources.pic_loco;
                     label_Status.Visible = true;
                     OpenForm(new LocoS_Bottom_Form(false), panel_Bottom_1);
                     break;
-                case ComUtility.RENRITRODeviceType.WalkC:
+                case ComUtility.RENRITRODeviceType.walk_c:
                     label_step.Text = "RENRITRO Walk C";
                     pictureBox_Logo.BackgroundImage = global::RenlaVo.Properties.Resources.pic_walkc;
                     label_Status.Visible = true;
                     OpenForm(new Walk_C_Bottom_Form(false), panel_Bottom_1);
                     break;
-                case ComUtility.RENRITRODeviceType.WalkS:
+                case ComUtility.RENRITRODeviceType.loco_s:
                     label_step.Text = "RENRITRO loco S";
                     pictureBox_Logo.BackgroundImage = global::RenlaVo.Properties.Resources.pic_locos;
                     label_Status.Visible = true;
                     OpenForm(new LocoS_Bottom_Form(false), panel_Bottom_1);
                     break;
-                case ComUtility.RENRITRODeviceType.WalkC2:
+                case ComUtility.RENRITRODeviceType.walk_c2:
                     label_step.Text = "RENRITRO Walk C 2";
                     pictureBox_Logo.BackgroundImage = global::RenlaVo.Properties.Resources.pic_walkc2;
                     picReceiverStatus.Visible = true;
                     label_Status.Visible = true;
                     break;
-                case ComUtility.RENRITRODeviceType.WalkC2Core:
+                case ComUtility.RENRITRODeviceType.walk_c2_core:
                     // The Core and +E titles are longer, so the label is widened to 200 px to fit
                     // them.
                     label_step.Width = 200;
@@ -491,7 +491,7 @@ namespace RenlaVo
                     picReceiverStatus.Visible = true;
                     label_Status.Visible = true;
                     break;
-                case ComUtility.RENRITRODeviceType.WalkC2PE:
+                case ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced:
                     label_step.Width = 200;
                     label_step.Text = "RENRITRO Walk C 2+E";
                     pictureBox_Logo.BackgroundImage = global::RenlaVo.Properties.Resources.pic_walkc2PE;
@@ -499,7 +499,7 @@ namespace RenlaVo
                     label_Status.Visible = true;
                     break;
             }
-            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2Core || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.WalkC2PE)
+            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
             {
                 toolTip.SetToolTip(picReceiverStatus1, IxviLio.TranslateHelper.DeviceStatusIndicatorDisconnected);
                 toolTip.OwnerDraw = true;

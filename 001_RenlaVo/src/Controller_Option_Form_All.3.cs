@@ -101,10 +101,10 @@ namespace RenlaVo
 						if (steamgame != null)
 						{
 							InSteamDriver.Global_Config = steamgame.GlobalConfig;
-							// Only these three kits take ControllerOptions and HapticC2. Every
+							// Only the three Walk C2 types take ControllerOptions and HapticC2. Every
 							// other device type gets the Other* variants, and each branch below
 							// repeats this split.
-							if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.RENRITRO_VR_Racing_Kit || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.RENRITRO_VR_Play_Kit || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.RENRITRO_VR_Play_Kit_Haptic_Feedback)
+							if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
 							{
 								MotionDriver.ObjControllerOptionsModel = steamgame.ControllerOptions;
 								HapticDriver.ObjHapticC2Model = steamgame.HapticC2;
@@ -131,7 +131,7 @@ namespace RenlaVo
 							if (customGame != null)
 							{
 								InSteamDriver.Global_Config = customGame.GlobalConfig;
-								if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.RENRITRO_VR_Racing_Kit || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.RENRITRO_VR_Play_Kit || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.RENRITRO_VR_Play_Kit_Haptic_Feedback)
+								if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
 								{
 									MotionDriver.ObjControllerOptionsModel = customGame.ControllerOptions;
 									HapticDriver.ObjHapticC2Model = customGame.HapticC2;
@@ -154,7 +154,7 @@ namespace RenlaVo
 							else
 							{
 								InSteamDriver.Global_Config = System_Info.GameList.Default.GlobalConfig;
-								if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.RENRITRO_VR_Racing_Kit || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.RENRITRO_VR_Play_Kit || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.RENRITRO_VR_Play_Kit_Haptic_Feedback)
+								if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
 								{
 									MotionDriver.ObjControllerOptionsModel = System_Info.GameList.Default.ControllerOptions;
 									HapticDriver.ObjHapticC2Model = System_Info.GameList.Default.HapticC2;
@@ -178,7 +178,7 @@ namespace RenlaVo
 						else
 						{
 							InSteamDriver.Global_Config = System_Info.GameList.Default.GlobalConfig;
-							if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.RENRITRO_VR_Racing_Kit || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.RENRITRO_VR_Play_Kit || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.RENRITRO_VR_Play_Kit_Haptic_Feedback)
+							if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
 							{
 								MotionDriver.ObjControllerOptionsModel = System_Info.GameList.Default.ControllerOptions;
 								HapticDriver.ObjHapticC2Model = System_Info.GameList.Default.HapticC2;
@@ -199,7 +199,7 @@ namespace RenlaVo
 					else
 					{
 						InSteamDriver.Global_Config = System_Info.GameList.Default.GlobalConfig;
-						if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.RENRITRO_VR_Racing_Kit || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.RENRITRO_VR_Play_Kit || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.RENRITRO_VR_Play_Kit_Haptic_Feedback)
+						if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
 						{
 							MotionDriver.ObjControllerOptionsModel = System_Info.GameList.Default.ControllerOptions;
 							HapticDriver.ObjHapticC2Model = System_Info.GameList.Default.HapticC2;
@@ -233,7 +233,7 @@ namespace RenlaVo
 					// No running game is known, so the default profile is pushed. RunGameName and
 					// RunGameId are cleared after the sends, unlike in the branch above.
 					InSteamDriver.Global_Config = System_Info.GameList.Default.GlobalConfig;
-					if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.RENRITRO_VR_Racing_Kit || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.RENRITRO_VR_Play_Kit || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.RENRITRO_VR_Play_Kit_Haptic_Feedback)
+					if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
 					{
 						MotionDriver.ObjControllerOptionsModel = System_Info.GameList.Default.ControllerOptions;
 						HapticDriver.ObjHapticC2Model = System_Info.GameList.Default.HapticC2;

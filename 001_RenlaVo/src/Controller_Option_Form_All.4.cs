@@ -56,7 +56,7 @@ namespace RenlaVo
 					foreach (IxviLio.SteamGameModel item in System_Info.GameList.SteamGame)
 					{
 						int num3 = 0;
-						// Ten years back is the "never played" start time, so under LastPlay games
+						// Ten years back is the "never played" start time, so under RecentlyPlayed games
 						// with no record sort below every game that has one.
 						DateTime gameStartTime = DateTime.Now.AddYears(-10);
 						if (IxviLio.Games.statisticsModel != null)
@@ -118,7 +118,7 @@ namespace RenlaVo
 							}
 						}
 						// The running game is stamped with the current time, so it always sorts
-						// first under LastPlay whatever its records say.
+						// first under RecentlyPlayed whatever its records say.
 						if (IxviLio.KATSDKInterfaceHelper.RunGameId == item.ID.ToString())
 						{
 							gameStartTime = DateTime.Now;
@@ -221,11 +221,11 @@ namespace RenlaVo
 				{
 					list = list.OrderBy((GameSortModel s) => s.Name).ToList();
 				}
-				else if (IxviLio.Games.controllerOptionModel.GamesSort == IxviLio.Games.SortType.Steps)
+				else if (IxviLio.Games.controllerOptionModel.GamesSort == IxviLio.Games.SortType.MostPlayed)
 				{
 					list = list.OrderByDescending((GameSortModel s) => s.TotalSteps).ToList();
 				}
-				else if (IxviLio.Games.controllerOptionModel.GamesSort == IxviLio.Games.SortType.LastPlay)
+				else if (IxviLio.Games.controllerOptionModel.GamesSort == IxviLio.Games.SortType.RecentlyPlayed)
 				{
 					list = list.OrderByDescending((GameSortModel s) => s.GameStartTime).ToList();
 				}
@@ -423,8 +423,8 @@ namespace RenlaVo
 				{
 					label_Title.Text = "Profile: " + Current_Select_Game.Split('_')[2];
 				}
-				// The statistics type is cleared first so the recalculation starts from no data.
-				IxviLio.Games.statisticsType = IxviLio.Games.StatisticsType.NullData;
+				// The statistics type goes back to Session first, the type a new page starts with.
+				IxviLio.Games.statisticsType = IxviLio.Games.StatisticsType.Session;
 				StatisticsCalculateText();
 				ConfigurationInit();
 				SkipPage(initTab);

@@ -340,7 +340,7 @@ namespace RenlaVo
                 if (tag.Split('_')[0] == "Steam")
                 {
                     SteamGameModel model = System_Info.GameList.SteamGame.Find(a => a.ID == int.Parse(ID));
-                    if (RENRITRODevice == ComUtility.RENRITRODeviceType.KATC2SA || RENRITRODevice == ComUtility.RENRITRODeviceType.KATC2SE || RENRITRODevice == ComUtility.RENRITRODeviceType.KATC2WC)
+                    if (RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced || RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core)
                     {
                         controllerOptionsModel = model?.ControllerOptions; hapticC2Model = model?.HapticC2;
                     }
@@ -353,7 +353,7 @@ namespace RenlaVo
                 else if (tag.Split('_')[0] == "LocalFile")
                 {
                     CustomGameModel model = System_Info.GameList.CustomGame.Find(a => a.ID == ID);
-                    if (RENRITRODevice == ComUtility.RENRITRODeviceType.KATC2SA || RENRITRODevice == ComUtility.RENRITRODeviceType.KATC2SE || RENRITRODevice == ComUtility.RENRITRODeviceType.KATC2WC)
+                    if (RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced || RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core)
                     {
                         controllerOptionsModel = model?.ControllerOptions; hapticC2Model = model?.HapticC2;
                     }
@@ -365,7 +365,7 @@ namespace RenlaVo
                 }
                 else if (tag.Split('_')[0] == "Default")
                 {
-                    if (RENRITRODevice == ComUtility.RENRITRODeviceType.KATC2SA || RENRITRODevice == ComUtility.RENRITRODeviceType.KATC2SE || RENRITRODevice == ComUtility.RENRITRODeviceType.KATC2WC)
+                    if (RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced || RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core)
                     {
                         controllerOptionsModel = System_Info.GameList.Default.ControllerOptions;
                         hapticC2Model = System_Info.GameList.Default.HapticC2;
@@ -396,7 +396,7 @@ namespace RenlaVo
             lock (KATSDKInterfaceHelper.objConfigToVR)
             {
                 //行走滑块设置
-                if (RENRITRODevice == ComUtility.RENRITRODeviceType.KATC2SA || RENRITRODevice == ComUtility.RENRITRODeviceType.KATC2SE || RENRITRODevice == ComUtility.RENRITRODeviceType.KATC2WC)
+                if (RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced || RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core)
                 {
                     if (Mapping_Speed_Scroll.Value != controllerOptionsModel.Motion_Mapping_Speed * 10)
                     {
@@ -527,7 +527,7 @@ namespace RenlaVo
                 VRCharSittingSelect();
 
                 //设置优先情况，滑块更新前更新状态
-                if (RENRITRODevice == ComUtility.RENRITRODeviceType.KATC2SA || RENRITRODevice == ComUtility.RENRITRODeviceType.KATC2SE || RENRITRODevice == ComUtility.RENRITRODeviceType.KATC2WC)
+                if (RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced || RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core)
                 {
                     if (controllerOptionsModel.Follow_Recommended_Settings == false)
                     {
@@ -808,7 +808,7 @@ namespace RenlaVo
         /// </summary>
         private void Controller_Enable()
         {//控制器设置
-            if (RENRITRODevice == ComUtility.RENRITRODeviceType.KATC2SA || RENRITRODevice == ComUtility.RENRITRODeviceType.KATC2SE || RENRITRODevice == ComUtility.RENRITRODeviceType.KATC2WC)
+            if (RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced || RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core)
             {
                 panel_Controller_masking.Visible = true;
                 panel_other_controller.Visible = false;
@@ -867,7 +867,7 @@ namespace RenlaVo
             //非C2使用的特效设置菜单
             panel_ohter_Haptics.Visible = false;
             //遮罩层
-            if (RENRITRODevice == ComUtility.RENRITRODeviceType.KATC2SA || RENRITRODevice == ComUtility.RENRITRODeviceType.KATC2WC)
+            if (RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core)
             {
                 maskLayeHaptics.Visible = false;
             }

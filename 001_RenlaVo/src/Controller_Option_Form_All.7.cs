@@ -460,7 +460,7 @@ namespace RenlaVo
         void insteam_Global_ON()
         {
             // The InSteam mapping is set to apply to the global profile when saved.
-            InSteamDriver.inSteamMappingCondition = InSteamDriver.inSteamMappingConditionType.IfSavedApplyToGlobal;
+            InSteamDriver.inSteamMappingCondition = InSteamDriver.inSteamMappingConditionType.Global;
         }
 
         /// <summary>
@@ -706,7 +706,7 @@ namespace RenlaVo
                     // null model.
                     SteamGameModel model = System_Info.GameList.SteamGame.Find(a => a.ID == int.Parse(id));
                     gameShare.SteamGame = model;
-                    gameShare.Type = ShareType.Steam;
+                    gameShare.Type = ShareType.SteamGame;
 
                     Game_Set_Share_Form form = new Game_Set_Share_Form(gameShare);
                     form.ShowDialog();

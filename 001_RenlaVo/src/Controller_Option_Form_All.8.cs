@@ -93,7 +93,7 @@ namespace RenlaVo
 			{
 			    // The sitting overlay hides only on device types 4, 8 or 9 while the vehicle is
 			    // connected. On every other device type it always covers the section.
-			    if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Device_4 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Device_8 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Device_9)
+			    if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
 			    {
 			        // 设备是4、8、9的情况下，connect状态为true则不显示，否则显示
 			        if (!VehicleUSBHelper.walk_c2_Vehicle_connect)
@@ -176,7 +176,7 @@ namespace RenlaVo
 				}
 			    
 			    // 如果设备不是4、9则显示遮罩层，否则不显示
-			    if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Device_4 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Device_9)
+			    if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
 			    {
 			        maskLayeHaptics.Visible = false;
 			    }
@@ -573,8 +573,8 @@ namespace RenlaVo
 				// Fields that should not count as unsaved changes are copied from the file model
 				// first: the direction datum and every recommended-settings flag. This keeps them
 				// out of the JSON comparison.
-				customGameModel2.GlobalConfig.Direction_Datum = InSteamDriver.DirectionDatum.Headset;
-				customGameModel.GlobalConfig.Direction_Datum = InSteamDriver.DirectionDatum.Headset;
+				customGameModel2.GlobalConfig.Direction_Datum = InSteamDriver.DirectionDatum.HMD;
+				customGameModel.GlobalConfig.Direction_Datum = InSteamDriver.DirectionDatum.HMD;
 				customGameModel2.ControllerOptions.Follow_Recommended_Settings = customGameModel.ControllerOptions.Follow_Recommended_Settings;
 				customGameModel2.MinisControllerOptions.Follow_Recommended_Settings = customGameModel.MinisControllerOptions.Follow_Recommended_Settings;
 				customGameModel2.OtherControllerOptions.Follow_Recommended_Settings = customGameModel.OtherControllerOptions.Follow_Recommended_Settings;
@@ -591,7 +591,7 @@ namespace RenlaVo
 				// Device types 4, 8 and 9 compare ControllerOptions, and other devices compare
 				// OtherControllerOptions. Sensitivity and cruise speed are always taken from the
 				// file.
-				if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Device_4 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Device_8 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Device_9)
+				if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
 				{
 					customGameModel2.ControllerOptions.CCS_Sensitivity = customGameModel.ControllerOptions.CCS_Sensitivity;
 					customGameModel2.ControllerOptions.CruiseSpeed = customGameModel.ControllerOptions.CruiseSpeed;
@@ -618,7 +618,7 @@ namespace RenlaVo
 				{
 					customGameModel2.HapticC2.Haptic_Module_by_VR_Controller_Level = customGameModel.HapticC2.Haptic_Module_by_VR_Controller_Level;
 				}
-				if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Device_4 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Device_8 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Device_9)
+				if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
 				{
 					if (JsonConvert.SerializeObject(customGameModel.HapticC2, Formatting.Indented, settings) != JsonConvert.SerializeObject(customGameModel2.HapticC2, Formatting.Indented, settings))
 					{
@@ -775,7 +775,7 @@ namespace RenlaVo
 				// Both branches reset dx to 0, so the icon ends up at the same spot on every
 				// device.
 				int dx = 38;
-				if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Device_8)
+				if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core)
 				{
 				    dx = 0;
 				    picReceiverStatus.Location = new Point(219 + dx, 7);
@@ -792,17 +792,17 @@ namespace RenlaVo
 				    label_Status.Location = new Point(242, 8);
 				}
 				
-			    if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Device_4 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Device_3 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Device_2 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Device_8 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Device_9)
+			    if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco_s || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
 				{
 					switch (SystemInfo.c2SensorsStatus)
 					{
-					case SystemInfo.C2SensorsStatus.Connect:
+					case SystemInfo.C2SensorsStatus.Connected:
 						label_Status.Text = "[Connected]";
 						picReceiverStatus.Visible = true;
 						picReceiverStatus1.Visible = false;
 						picReceiverStatus2.Visible = false;
 						break;
-					case SystemInfo.C2SensorsStatus.Disconnect:
+					case SystemInfo.C2SensorsStatus.Disconnected:
 						label_Status.Text = "[Disconnected]";
 						picReceiverStatus.Visible = false;
 						picReceiverStatus1.Visible = true;

@@ -26,13 +26,13 @@ namespace RenlaVo
             // Loco and Loco_S read status from KATSDKInterfaceHelper, while Walk_C reads it from
             // Walk_C_Param.Walk_C_Driver. The version fields come from MotionDriver in all three
             // branches.
-            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Loco)
+            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco)
             {
                 // A major version of 0 is treated as "no version reported", so no update check
                 // runs for that sensor.
                 if (MotionDriver.Left_Version_Major != 0 && KATSDKInterfaceHelper.L_status == 1)
                 {
-                    L_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(RENRITRO_SENSOR_TYPE.L);
+                    L_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(RENRITRO_SENSOR_TYPE.LEFT_FOOT);
                 }
                 else
                 {
@@ -41,7 +41,7 @@ namespace RenlaVo
 
                 if (MotionDriver.Right_Version_Major != 0 && KATSDKInterfaceHelper.R_status == 1)
                 {
-                    R_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(RENRITRO_SENSOR_TYPE.R);
+                    R_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(RENRITRO_SENSOR_TYPE.RIGHT_FOOT);
                 }
                 else
                 {
@@ -50,7 +50,7 @@ namespace RenlaVo
 
                 if (MotionDriver.Waist_Version_Major != 0 && KATSDKInterfaceHelper.Compass_status == 1)
                 {
-                    W_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(RENRITRO_SENSOR_TYPE.W);
+                    W_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(RENRITRO_SENSOR_TYPE.WAIST);
                 }
                 else
                 {
@@ -59,18 +59,18 @@ namespace RenlaVo
 
                 if (MotionDriver.Receiver_Version_Major != 0 && KATSDKInterfaceHelper.Receiver_status == 1)
                 {
-                    Receiver_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(RENRITRO_SENSOR_TYPE.BTR);
+                    Receiver_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(RENRITRO_SENSOR_TYPE.RECEIVER);
                 }
                 else
                 {
                     Receiver_Sensor_Version_Ready_Update = false;
                 }
             }
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c)
             {
                 if (MotionDriver.Left_Version_Major != 0 && Walk_C_Param.Walk_C_Driver.L_status == 1)
                 {
-                    L_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(RENRITRO_SENSOR_TYPE.L);
+                    L_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(RENRITRO_SENSOR_TYPE.LEFT_FOOT);
                 }
                 else
                 {
@@ -79,7 +79,7 @@ namespace RenlaVo
 
                 if (MotionDriver.Right_Version_Major != 0 && Walk_C_Param.Walk_C_Driver.R_status == 1)
                 {
-                    R_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(RENRITRO_SENSOR_TYPE.R);
+                    R_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(RENRITRO_SENSOR_TYPE.RIGHT_FOOT);
                 }
                 else
                 {
@@ -88,7 +88,7 @@ namespace RenlaVo
 
                 if (MotionDriver.Waist_Version_Major != 0 && Walk_C_Param.Walk_C_Driver.Compass_status == 1)
                 {
-                    W_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(RENRITRO_SENSOR_TYPE.W);
+                    W_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(RENRITRO_SENSOR_TYPE.WAIST);
                 }
                 else
                 {
@@ -97,18 +97,18 @@ namespace RenlaVo
 
                 if (MotionDriver.Receiver_Version_Major != 0 && Walk_C_Param.Walk_C_Driver.Receiver_status == 1)
                 {
-                    Receiver_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(RENRITRO_SENSOR_TYPE.BTR);
+                    Receiver_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(RENRITRO_SENSOR_TYPE.RECEIVER);
                 }
                 else
                 {
                     Receiver_Sensor_Version_Ready_Update = false;
                 }
             }
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Loco_S)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco_s)
             {
                 if (MotionDriver.Left_Version_Major != 0 && KATSDKInterfaceHelper.L_status == 1)
                 {
-                    L_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(RENRITRO_SENSOR_TYPE.L);
+                    L_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(RENRITRO_SENSOR_TYPE.LEFT_FOOT);
                 }
                 else
                 {
@@ -117,7 +117,7 @@ namespace RenlaVo
 
                 if (MotionDriver.Right_Version_Major != 0 && KATSDKInterfaceHelper.R_status == 1)
                 {
-                    R_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(RENRITRO_SENSOR_TYPE.R);
+                    R_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(RENRITRO_SENSOR_TYPE.RIGHT_FOOT);
                 }
                 else
                 {
@@ -126,7 +126,7 @@ namespace RenlaVo
 
                 if (MotionDriver.Waist_Version_Major != 0 && KATSDKInterfaceHelper.Compass_status == 1)
                 {
-                    W_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(RENRITRO_SENSOR_TYPE.W);
+                    W_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(RENRITRO_SENSOR_TYPE.WAIST);
                 }
                 else
                 {
@@ -135,7 +135,7 @@ namespace RenlaVo
 
                 if (MotionDriver.Receiver_Version_Major != 0 && KATSDKInterfaceHelper.Receiver_status == 1)
                 {
-                    Receiver_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(RENRITRO_SENSOR_TYPE.BTR);
+                    Receiver_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(RENRITRO_SENSOR_TYPE.RECEIVER);
                 }
                 else
                 {
@@ -180,27 +180,27 @@ namespace RenlaVo
             // open nothing.
             PluginHelper plugin = new PluginHelper();
 
-            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Loco)
+            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco)
             {
                 plugin.LoadPlugInForm(this, "NorveRio.Device_Manager_Form,NorveRio.dll", RENRITRO_Helper.ParameterType.NONE, null);
             }
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c)
             {
                 plugin.LoadPlugInForm(this, "ZalmeTro.Device_Manager_Form_Walk_C,ZalmeTro.dll", RENRITRO_Helper.ParameterType.NONE, null);
             }
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Loco_S)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco_s)
             {
                 plugin.LoadPlugInForm(this, "RENRITRO_LocoS_Dx.Device_Manager_Form_Loco_S,RENRITRO_LocoS_Dx.dll", RENRITRO_Helper.ParameterType.NONE, null);
             }
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C2)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2)
             {
                 plugin.LoadPlugInForm(this, "MimeRio.Device_Manager_Form_Walk_C2,MimeRio.dll", RENRITRO_Helper.ParameterType.NONE, null);
             }
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.RENRITRO_Explorer)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core)
             {
                 plugin.LoadPlugInForm(this, "MimeRio.Device_Manager_Form_Walk_C2,MimeRio.dll", RENRITRO_Helper.ParameterType.NONE, null);
             }
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_VIP)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
             {
                 plugin.LoadPlugInForm(this, "MimeRio.Device_Manager_Form_Walk_C2,MimeRio.dll", RENRITRO_Helper.ParameterType.NONE, null);
             }
@@ -281,19 +281,19 @@ namespace RenlaVo
             {
                 label_Orlginal_Trackpad.Text = comboBox_Orlginal_Trackpad.SelectedItem.ToString();
 
-                // Index 0 maps to NONE, 1 to TOUCHPAD and 2 to THUMBSTICK, so the combo item order
+                // Index 0 maps to ControllerSecondary, 1 to ControllerPriority and 2 to Disable, so the combo item order
                 // must match. Any other index leaves the model unchanged but still pushes it.
                 if (comboBox_Orlginal_Trackpad.SelectedIndex == 0)
                 {
-                    controllerOptionsModel.OrlginalTrackpad = OrlginalTrackpadType.NONE;
+                    controllerOptionsModel.OrlginalTrackpad = OrlginalTrackpadType.ControllerSecondary;
                 }
                 else if (comboBox_Orlginal_Trackpad.SelectedIndex == 1)
                 {
-                    controllerOptionsModel.OrlginalTrackpad = OrlginalTrackpadType.TOUCHPAD;
+                    controllerOptionsModel.OrlginalTrackpad = OrlginalTrackpadType.ControllerPriority;
                 }
                 else if (comboBox_Orlginal_Trackpad.SelectedIndex == 2)
                 {
-                    controllerOptionsModel.OrlginalTrackpad = OrlginalTrackpadType.THUMBSTICK;
+                    controllerOptionsModel.OrlginalTrackpad = OrlginalTrackpadType.Disable;
                 }
 
                 KATSDKInterfaceHelper.DRIVER_CONFIG_SN_OrlginalTrackpad();
@@ -356,24 +356,24 @@ namespace RenlaVo
         }
 
         /// <summary>
-        /// Only Walk_C2, RENRITRO_Explorer and Walk_VIP store and push the sprint threshold. For
+        /// Only the three Walk C2 types store and push the sprint threshold. For
         /// every other device the scroll moves, but the model and driver are left unchanged.
         /// </summary>
         private void Sprint_Threshold_Scroll_ScrollValueChanged(object sender, ScrollValueChangedEventArgs e)
         {
             lock (KATSDKInterfaceHelper.objConfigToVR)
             {
-                if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C2)
+                if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2)
                 {
                     controllerOptionsModel.SprintThreshold = Convert.ToSingle(e.Message);
                     KATSDKInterfaceHelper.DRIVER_CONFIG_SN_SprintThreshold();
                 }
-                else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.RENRITRO_Explorer)
+                else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core)
                 {
                     controllerOptionsModel.SprintThreshold = Convert.ToSingle(e.Message);
                     KATSDKInterfaceHelper.DRIVER_CONFIG_SN_SprintThreshold();
                 }
-                else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_VIP)
+                else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
                 {
                     controllerOptionsModel.SprintThreshold = Convert.ToSingle(e.Message);
                     KATSDKInterfaceHelper.DRIVER_CONFIG_SN_SprintThreshold();
@@ -609,7 +609,7 @@ namespace RenlaVo
             {
                 // On Walk_C, Loco_S and Loco, sensitivity changes are ignored here. The method
                 // returns before the model is written or pushed.
-                if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Loco_S || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Loco)
+                if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco_s || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco)
                 {
                     return;
                 }
@@ -708,11 +708,11 @@ namespace RenlaVo
                 // config.
                 if (comboBox_Walk_Controller_Source.SelectedIndex == 0)
                 {
-                    globalConfig.Mapping_Controller = InSteamController.VIVE_PAD;
+                    globalConfig.Mapping_Controller = InSteamController.LeftHand;
                 }
                 else if (comboBox_Walk_Controller_Source.SelectedIndex == 1)
                 {
-                    globalConfig.Mapping_Controller = InSteamController.VIVE_WAND;
+                    globalConfig.Mapping_Controller = InSteamController.RightHand;
                 }
 
                 KATSDKInterfaceHelper.RENRITRO_INPUT_CONFIG_Hand();

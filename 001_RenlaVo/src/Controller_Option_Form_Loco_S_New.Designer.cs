@@ -270,15 +270,15 @@ namespace RenlaVo
 				label_Orlginal_Trackpad.Text = comboBox_Orlginal_Trackpad.SelectedItem.ToString();
 				if (comboBox_Orlginal_Trackpad.SelectedIndex == 0)
 				{
-					Controller_Option_Form_All.controllerOptionsModel.OrlginalTrackpad = OrlginalTrackpadType.Close;
+					Controller_Option_Form_All.controllerOptionsModel.OrlginalTrackpad = OrlginalTrackpadType.ControllerSecondary;
 				}
 				else if (comboBox_Orlginal_Trackpad.SelectedIndex == 1)
 				{
-					Controller_Option_Form_All.controllerOptionsModel.OrlginalTrackpad = OrlginalTrackpadType.Light;
+					Controller_Option_Form_All.controllerOptionsModel.OrlginalTrackpad = OrlginalTrackpadType.ControllerPriority;
 				}
 				else if (comboBox_Orlginal_Trackpad.SelectedIndex == 2)
 				{
-					Controller_Option_Form_All.controllerOptionsModel.OrlginalTrackpad = OrlginalTrackpadType.Open;
+					Controller_Option_Form_All.controllerOptionsModel.OrlginalTrackpad = OrlginalTrackpadType.Disable;
 				}
 				IxviLio.KATSDKInterfaceHelper.DRIVER_CONFIG_SN_OrlginalTrackpad();
 			}

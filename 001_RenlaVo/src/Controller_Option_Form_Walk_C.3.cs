@@ -312,11 +312,11 @@ namespace RenlaVo {
                 // screen.
                 this.label_Orlginal_Trackpad.Text = this.comboBox_Orlginal_Trackpad.SelectedItem.ToString();
                 if (this.comboBox_Orlginal_Trackpad.SelectedIndex == 0)
-                    Controller_Option_Form_All.controllerOptionsModel.OrlginalTrackpad = OrlginalTrackpadType.None;
+                    Controller_Option_Form_All.controllerOptionsModel.OrlginalTrackpad = OrlginalTrackpadType.ControllerSecondary;
                 else if (this.comboBox_Orlginal_Trackpad.SelectedIndex == 1)
-                    Controller_Option_Form_All.controllerOptionsModel.OrlginalTrackpad = OrlginalTrackpadType.North;
+                    Controller_Option_Form_All.controllerOptionsModel.OrlginalTrackpad = OrlginalTrackpadType.ControllerPriority;
                 else if (this.comboBox_Orlginal_Trackpad.SelectedIndex == 2)
-                    Controller_Option_Form_All.controllerOptionsModel.OrlginalTrackpad = OrlginalTrackpadType.South;
+                    Controller_Option_Form_All.controllerOptionsModel.OrlginalTrackpad = OrlginalTrackpadType.Disable;
                 KATSDKInterfaceHelper.DRIVER_CONFIG_SN_OrlginalTrackpad();
             }
         }

@@ -1982,11 +1982,11 @@ namespace RenlaVo
 
                 if (comboBox_Orlginal_Trackpad.SelectedIndex == 0)
                 {
-                    Controller_Option_Form_All.controllerOptionsModel.OrlginalTrackpad = OrlginalTrackpadType.Controller_Secondary;
+                    Controller_Option_Form_All.controllerOptionsModel.OrlginalTrackpad = OrlginalTrackpadType.ControllerSecondary;
                 }
                 else if (comboBox_Orlginal_Trackpad.SelectedIndex == 1)
                 {
-                    Controller_Option_Form_All.controllerOptionsModel.OrlginalTrackpad = OrlginalTrackpadType.Controller_Priority;
+                    Controller_Option_Form_All.controllerOptionsModel.OrlginalTrackpad = OrlginalTrackpadType.ControllerPriority;
                 }
                 else if (comboBox_Orlginal_Trackpad.SelectedIndex == 2)
                 {

@@ -92,7 +92,7 @@ namespace RenlaVo
         {
             // A major version of 0 means the version is unknown. A status of 1 is required to add
             // the device. Either condition on its own leaves the device out.
-            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Loco)
+            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco)
             {
                 if (MotionDriver.Receiver_Version_Major != 0 && Loco_Param.Loco_Driver.Receiver_status == 1)
                 {
@@ -123,7 +123,7 @@ namespace RenlaVo
                     }
                 }
             }
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c)
             {
                 if (MotionDriver.Receiver_Version_Major != 0 && Walk_C_Param.Walk_C_Driver.Receiver_status == 1)
                 {
@@ -196,7 +196,7 @@ namespace RenlaVo
                     }
                 }
             }
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Loco_S)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco_s)
             {
                 if (MotionDriver.Receiver_Version_Major != 0 && Loco_S_Param.Loco_S_Driver.Receiver_status == 1)
                 {
@@ -290,7 +290,7 @@ namespace RenlaVo
                         Flash_timer.Enabled = false;
                         Firmware_Update_thread.Abort();
                         device = devices_ready_update[Update_Index];
-                        if ((ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Loco) || (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Loco_S))
+                        if ((ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco) || (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco_s))
                         {
                             if (device == Device_Type.Left)
                             {
@@ -309,7 +309,7 @@ namespace RenlaVo
                                 Device_Name = "receiver";
                             }
                         }
-                        else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C)
+                        else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c)
                         {
                             if (device == Device_Type.Left)
                             {
@@ -384,14 +384,14 @@ namespace RenlaVo
         {
             while (true)
             {
-                if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Loco)
+                if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco)
                 {
                     if (device == Device_Type.Left)
                     {
                         if (USB_Connect)
                         {
                             MotionDriver.Updating = true;
-                            if (MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.RENRITRO_Ankle, ComUtility.Firmware_file_ankle_Loco, ComUtility.Firmware_file_ankle_Loco_release) == 0)
+                            if (MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.Loco_Ankle, ComUtility.Firmware_file_ankle_Loco, ComUtility.Firmware_file_ankle_Loco_release) == 0)
                             {
                                 MotionDriver.Updating = false;
                                 Update_Sucess = true;
@@ -432,7 +432,7 @@ namespace RenlaVo
                         if (USB_Connect)
                         {
                             MotionDriver.Updating = true;
-                            if (MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.RENRITRO_Ankle, ComUtility.Firmware_file_ankle_Loco, ComUtility.Firmware_file_ankle_Loco_release) == 0)
+                            if (MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.Loco_Ankle, ComUtility.Firmware_file_ankle_Loco, ComUtility.Firmware_file_ankle_Loco_release) == 0)
                             {
                                 MotionDriver.Updating = false;
                                 Update_Sucess = true;
@@ -474,7 +474,7 @@ namespace RenlaVo
                         if (USB_Connect)
                         {
                             MotionDriver.Updating = true;
-                            if (MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.RENRITRO_Hall, ComUtility.Firmware_file_waist_Loco, ComUtility.Firmware_file_waist_Loco_release) == 0)
+                            if (MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.Loco_Waist, ComUtility.Firmware_file_waist_Loco, ComUtility.Firmware_file_waist_Loco_release) == 0)
                             {
                                 MotionDriver.Updating = false;
                                 Update_Sucess = true;
@@ -499,7 +499,7 @@ namespace RenlaVo
                         if (USB_Connect)
                         {
                             MotionDriver.Updating = true;
-                            if (MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.RENRITRO_Receiver, ComUtility.Firmware_file_receiver_Loco, ComUtility.Firmware_file_receiver_Loco_release) == 0)
+                            if (MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.Loco_Receiver, ComUtility.Firmware_file_receiver_Loco, ComUtility.Firmware_file_receiver_Loco_release) == 0)
                             {
                                 MotionDriver.Updating = false;
                                 Update_Sucess = true;
@@ -520,7 +520,7 @@ namespace RenlaVo
                         }
                     }
                 }
-                else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C)
+                else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c)
                 {
                     if (device == Device_Type.Left)
                     {
@@ -534,7 +534,7 @@ namespace RenlaVo
                             if (foot_sensor_type == 1)
                             {
                                 MotionDriver.Updating = true;
-                                if (MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.RENRITRO_WalkC_Foot_Sensor, ComUtility.Firmware_file_foot_Walk_C, ComUtility.Firmware_file_foot_Walk_C_release) == 0)
+                                if (MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.Walk_C_Foot, ComUtility.Firmware_file_foot_Walk_C, ComUtility.Firmware_file_foot_Walk_C_release) == 0)
                                 {
                                     MotionDriver.Updating = false;
                                     Update_Sucess = true;
@@ -549,7 +549,7 @@ namespace RenlaVo
                             else if (foot_sensor_type == 2)
                             {
                                 MotionDriver.Updating = true;
-                                if (MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.RENRITRO_WalkC_Foot_Sensor, ComUtility.Firmware_file_foot_Walk_C_V2, ComUtility.Firmware_file_foot_Walk_C_release_V2) == 0)
+                                if (MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.Walk_C_Foot, ComUtility.Firmware_file_foot_Walk_C_V2, ComUtility.Firmware_file_foot_Walk_C_release_V2) == 0)
                                 {
                                     MotionDriver.Updating = false;
                                     Update_Sucess = true;
@@ -591,7 +591,7 @@ namespace RenlaVo
                             if (foot_sensor_type == 1)
                             {
                                 MotionDriver.Updating = true;
-                                if (MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.RENRITRO_WalkC_Foot_Sensor, ComUtility.Firmware_file_foot_Walk_C, ComUtility.Firmware_file_foot_Walk_C_release) == 0)
+                                if (MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.Walk_C_Foot, ComUtility.Firmware_file_foot_Walk_C, ComUtility.Firmware_file_foot_Walk_C_release) == 0)
                                 {
                                     MotionDriver.Updating = false;
                                     Update_Sucess = true;
@@ -606,7 +606,7 @@ namespace RenlaVo
                             else if (foot_sensor_type == 2)
                             {
                                 MotionDriver.Updating = true;
-                                if (MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.RENRITRO_WalkC_Foot_Sensor, ComUtility.Firmware_file_foot_Walk_C_V2, ComUtility.Firmware_file_foot_Walk_C_release_V2) == 0)
+                                if (MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.Walk_C_Foot, ComUtility.Firmware_file_foot_Walk_C_V2, ComUtility.Firmware_file_foot_Walk_C_release_V2) == 0)
                                 {
                                     MotionDriver.Updating = false;
                                     Update_Sucess = true;
@@ -650,7 +650,7 @@ namespace RenlaVo
                             if (hall_sensor_type == 1)
                             {
                                 MotionDriver.Updating = true;
-                                if (MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.RENRITRO_WalkC_Hall_Sensor, ComUtility.Firmware_file_hall_Walk_C, ComUtility.Firmware_file_hall_Walk_C_release) == 0)
+                                if (MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.Walk_C_Hall, ComUtility.Firmware_file_hall_Walk_C, ComUtility.Firmware_file_hall_Walk_C_release) == 0)
                                 {
                                     MotionDriver.Updating = false;
                                     Update_Sucess = true;
@@ -665,7 +665,7 @@ namespace RenlaVo
                             else if (hall_sensor_type == 2)
                             {
                                 MotionDriver.Updating = true;
-                                if (MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.RENRITRO_WalkC_Hall_Sensor, ComUtility.Firmware_file_hall_Walk_C_V2, ComUtility.Firmware_file_hall_Walk_C_release_V2) == 0)
+                                if (MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.Walk_C_Hall, ComUtility.Firmware_file_hall_Walk_C_V2, ComUtility.Firmware_file_hall_Walk_C_release_V2) == 0)
                                 {
                                     MotionDriver.Updating = false;
                                     Update_Sucess = true;
@@ -694,7 +694,7 @@ namespace RenlaVo
                             if (receiver_sensor_type == 1)
                             {
                                 MotionDriver.Updating = true;
-                                if (MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.RENRITRO_WalkC_Receiver_Sensor, ComUtility.Firmware_file_receiver_Walk_C, ComUtility.Firmware_file_receiver_Walk_C_release) == 0)
+                                if (MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.Walk_C_Receiver, ComUtility.Firmware_file_receiver_Walk_C, ComUtility.Firmware_file_receiver_Walk_C_release) == 0)
                                 {
                                     MotionDriver.Updating = false;
                                     Update_Sucess = true;
@@ -709,7 +709,7 @@ namespace RenlaVo
                             else if (receiver_sensor_type == 2)
                             {
                                 MotionDriver.Updating = true;
-                                if (MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.RENRITRO_WalkC_Receiver_Sensor, ComUtility.Firmware_file_receiver_Walk_C_V2, ComUtility.Firmware_file_receiver_Walk_C_release_V2) == 0)
+                                if (MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.Walk_C_Receiver, ComUtility.Firmware_file_receiver_Walk_C_V2, ComUtility.Firmware_file_receiver_Walk_C_release_V2) == 0)
                                 {
                                     MotionDriver.Updating = false;
                                     Update_Sucess = true;
@@ -731,14 +731,14 @@ namespace RenlaVo
                         }
                     }
                 }
-                else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Loco_S)
+                else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco_s)
                 {
                     if (device == Device_Type.Left)
                     {
                         if (USB_Connect)
                         {
                             MotionDriver.Updating = true;
-                            if (MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.RENRITRO_S_Ankle, ComUtility.Firmware_file_ankle_Loco_S, ComUtility.Firmware_file_ankle_Loco_S_release) == 0)
+                            if (MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.Loco_S_Ankle, ComUtility.Firmware_file_ankle_Loco_S, ComUtility.Firmware_file_ankle_Loco_S_release) == 0)
                             {
                                 MotionDriver.Updating = false;
                                 Update_Sucess = true;
@@ -776,7 +776,7 @@ namespace RenlaVo
                         if (USB_Connect)
                         {
                             MotionDriver.Updating = true;
-                            if (MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.RENRITRO_S_Ankle, ComUtility.Firmware_file_ankle_Loco_S, ComUtility.Firmware_file_ankle_Loco_S_release) == 0)
+                            if (MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.Loco_S_Ankle, ComUtility.Firmware_file_ankle_Loco_S, ComUtility.Firmware_file_ankle_Loco_S_release) == 0)
                             {
                                 MotionDriver.Updating = false;
                                 Update_Sucess = true;
@@ -816,7 +816,7 @@ namespace RenlaVo
                         if (USB_Connect)
                         {
                             MotionDriver.Updating = true;
-                            if (MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.RENRITRO_S_Hall, ComUtility.Firmware_file_waist_Loco_S, ComUtility.Firmware_file_waist_Loco_S_release) == 0)
+                            if (MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.Loco_S_Waist, ComUtility.Firmware_file_waist_Loco_S, ComUtility.Firmware_file_waist_Loco_S_release) == 0)
                             {
                                 MotionDriver.Updating = false;
                                 Update_Sucess = true;
@@ -841,7 +841,7 @@ namespace RenlaVo
                         if (USB_Connect)
                         {
                             MotionDriver.Updating = true;
-                            if (MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.RENRITRO_S_Receiver, ComUtility.Firmware_file_receiver_Loco_S, ComUtility.Firmware_file_receiver_Loco_S_release) == 0)
+                            if (MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.Loco_S_Receiver, ComUtility.Firmware_file_receiver_Loco_S, ComUtility.Firmware_file_receiver_Loco_S_release) == 0)
                             {
                                 MotionDriver.Updating = false;
                                 Update_Sucess = true;
@@ -924,7 +924,7 @@ namespace RenlaVo
                 // The list is never empty here when the constructor has closed on an empty list.
                 // Otherwise First would throw.
                 device = devices_ready_update.First();
-                if ((ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Loco) || (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Loco_S))
+                if ((ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco) || (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco_s))
                 {
                     if (device == Device_Type.Left)
                     {
@@ -943,7 +943,7 @@ namespace RenlaVo
                         Device_Name = "receiver";
                     }
                 }
-                else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Walk_C)
+                else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c)
                 {
                     if (device == Device_Type.Left)
                     {

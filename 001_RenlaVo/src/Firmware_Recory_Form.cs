@@ -14,19 +14,19 @@ namespace RenlaVo
             // Replaces the designer texts with labels for the connected model. If the device type
             // matches none of these three branches, the designer defaults stay: Ankle Sensor,
             // Waist Sensor and Receiver.
-            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.RENRITRO_Emulator)
+            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco)
             {
                 label_Sensor_1.Text = "Ankle Sensor";
                 label_Sensor_2.Text = "Waist Sensor";
                 label_Sensor_3.Text = "Receiver";
             }
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.RENRITRO_Walk_C)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c)
             {
                 label_Sensor_1.Text = "Foot Sensor";
                 label_Sensor_2.Text = "Angle Sensor";
                 label_Sensor_3.Text = "RENRITRO Walk C";
             }
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.KDP)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco_s)
             {
                 label_Sensor_1.Text = "Ankle Sensor";
                 label_Sensor_2.Text = "Waist Sensor";

@@ -93,10 +93,10 @@ namespace RenlaVo
             }
 
 
-            // Loco10 and 3pro share names and ids. Walk C uses foot wording and its own ids for
+            // loco and loco_s share names and ids. Walk C uses foot wording and its own ids for
             // Waist and Receiver. For any other product the name and id stay as they were, so
             // moduleId stays empty.
-            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.RENRITRO_Loco10 || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.RENRITRO_3pro)
+            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco_s)
             {
                 if (device == Device_Type.Left)
                 {
@@ -124,7 +124,7 @@ namespace RenlaVo
                     moduleId = "080203";
                 }
             }
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.RENRITRO_Walk_C)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c)
             {
                 if (device == Device_Type.Left)
                 {
@@ -263,7 +263,7 @@ namespace RenlaVo
             {
                 lock (ComUtility.obj_firmware_lock)
                 {
-                    if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.RENRITRO_Loco10)
+                    if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco)
                     {
                         if(device == Device_Type.Left)
                         {
@@ -281,7 +281,7 @@ namespace RenlaVo
                                 MotionDriver.Updating = true;
                                 // A return value of 0 means success. Any other value is treated as
                                 // failure.
-                                if (0 == MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.ANKLE_L, ComUtility.Firmware_file_ankle_Loco, ComUtility.Firmware_file_ankle_Loco_release))
+                                if (0 == MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.Loco_Ankle, ComUtility.Firmware_file_ankle_Loco, ComUtility.Firmware_file_ankle_Loco_release))
                                 {
                                     MotionDriver.Updating = false;
                                     Update_Sucess = true;
@@ -316,7 +316,7 @@ namespace RenlaVo
                                 MotionDriver.Updating = true;
                                 // The Right and Ankle devices also flash through ANKLE_L with the
                                 // same ankle files as Left.
-                                if (0 == MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.ANKLE_L, ComUtility.Firmware_file_ankle_Loco, ComUtility.Firmware_file_ankle_Loco_release))
+                                if (0 == MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.Loco_Ankle, ComUtility.Firmware_file_ankle_Loco, ComUtility.Firmware_file_ankle_Loco_release))
                                 {
                                     MotionDriver.Updating = false;
                                     Update_Sucess = true;
@@ -344,7 +344,7 @@ namespace RenlaVo
                             else
                             {
                                 MotionDriver.Updating = true;
-                                if (0 == MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.WAIST, ComUtility.Firmware_file_waist_Loco, ComUtility.Firmware_file_waist_Loco_release))
+                                if (0 == MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.Loco_Waist, ComUtility.Firmware_file_waist_Loco, ComUtility.Firmware_file_waist_Loco_release))
                                 {
                                     MotionDriver.Updating = false;
                                     Update_Sucess = true;
@@ -374,7 +374,7 @@ namespace RenlaVo
                             else
                             {
                                 MotionDriver.Updating = true;
-                                if (0 == MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.ANKLE_L, ComUtility.Firmware_file_ankle_Loco, ComUtility.Firmware_file_ankle_Loco_release))
+                                if (0 == MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.Loco_Ankle, ComUtility.Firmware_file_ankle_Loco, ComUtility.Firmware_file_ankle_Loco_release))
                                 {
                                     MotionDriver.Updating = false;
                                     Update_Sucess = true;
@@ -402,7 +402,7 @@ namespace RenlaVo
                             else
                             {
                                 MotionDriver.Updating = true;
-                                if (0 == MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.RECEIVER, ComUtility.Firmware_file_receiver_Loco, ComUtility.Firmware_file_receiver_Loco_release))
+                                if (0 == MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.Loco_Receiver, ComUtility.Firmware_file_receiver_Loco, ComUtility.Firmware_file_receiver_Loco_release))
                                 {
                                     MotionDriver.Updating = false;
                                     Update_Sucess = true;
@@ -420,7 +420,7 @@ namespace RenlaVo
                         }
 
                     }
-                    else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.RENRITRO_Walk_C)
+                    else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c)
                     {
                         if (device == Device_Type.Left)
                         {
@@ -440,7 +440,7 @@ namespace RenlaVo
                                     //老版本
                                     case 1:
                                         MotionDriver.Updating = true;
-                                        if (0 == MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.ANKLE_L_C, ComUtility.Firmware_file_foot_Walk_C, ComUtility.Firmware_file_foot_Walk_C_release))
+                                        if (0 == MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.Walk_C_Foot, ComUtility.Firmware_file_foot_Walk_C, ComUtility.Firmware_file_foot_Walk_C_release))
                                         {
                                             MotionDriver.Updating = false;
                                             Update_Sucess = true;
@@ -460,7 +460,7 @@ namespace RenlaVo
                                     case 2:
 
                                         MotionDriver.Updating = true;
-                                        if (0 == MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.ANKLE_L_C, ComUtility.Firmware_file_foot_Walk_C_V2, ComUtility.Firmware_file_foot_Walk_C_release_V2))
+                                        if (0 == MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.Walk_C_Foot, ComUtility.Firmware_file_foot_Walk_C_V2, ComUtility.Firmware_file_foot_Walk_C_release_V2))
                                         {
                                             MotionDriver.Updating = false;
                                             Update_Sucess = true;
@@ -503,7 +503,7 @@ namespace RenlaVo
                                     //老版本
                                     case 1:
                                         MotionDriver.Updating = true;
-                                        if (0 == MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.ANKLE_L_C, ComUtility.Firmware_file_foot_Walk_C, ComUtility.Firmware_file_foot_Walk_C_release))
+                                        if (0 == MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.Walk_C_Foot, ComUtility.Firmware_file_foot_Walk_C, ComUtility.Firmware_file_foot_Walk_C_release))
                                         {
                                             MotionDriver.Updating = false;
                                             Update_Sucess = true;
@@ -521,7 +521,7 @@ namespace RenlaVo
                                     case 2:
 
                                         MotionDriver.Updating = true;
-                                        if (0 == MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.ANKLE_L_C, ComUtility.Firmware_file_foot_Walk_C_V2, ComUtility.Firmware_file_foot_Walk_C_release_V2))
+                                        if (0 == MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.Walk_C_Foot, ComUtility.Firmware_file_foot_Walk_C_V2, ComUtility.Firmware_file_foot_Walk_C_release_V2))
                                         {
                                             MotionDriver.Updating = false;
                                             Update_Sucess = true;
@@ -564,7 +564,7 @@ namespace RenlaVo
                                     //老版本
                                     case 1:
                                         MotionDriver.Updating = true;
-                                        if (0 == MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.WAIST_C, ComUtility.Firmware_file_hall_Walk_C, ComUtility.Firmware_file_hall_Walk_C_release))
+                                        if (0 == MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.Walk_C_Hall, ComUtility.Firmware_file_hall_Walk_C, ComUtility.Firmware_file_hall_Walk_C_release))
                                         {
                                             MotionDriver.Updating = false;
                                             Update_Sucess = true;
@@ -582,7 +582,7 @@ namespace RenlaVo
                                     case 2:
 
                                         MotionDriver.Updating = true;
-                                        if (0 == MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.WAIST_C, ComUtility.Firmware_file_hall_Walk_C_V2, ComUtility.Firmware_file_hall_Walk_C_release_V2))
+                                        if (0 == MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.Walk_C_Hall, ComUtility.Firmware_file_hall_Walk_C_V2, ComUtility.Firmware_file_hall_Walk_C_release_V2))
                                         {
                                             MotionDriver.Updating = false;
                                             Update_Sucess = true;
@@ -623,7 +623,7 @@ namespace RenlaVo
                                     //老版本
                                     case 1:
                                         MotionDriver.Updating = true;
-                                        if (0 == MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.ANKLE_L_C, ComUtility.Firmware_file_foot_Walk_C, ComUtility.Firmware_file_foot_Walk_C_release))
+                                        if (0 == MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.Walk_C_Foot, ComUtility.Firmware_file_foot_Walk_C, ComUtility.Firmware_file_foot_Walk_C_release))
                                         {
                                             MotionDriver.Updating = false;
                                             Update_Sucess = true;
@@ -641,7 +641,7 @@ namespace RenlaVo
                                     case 2:
 
                                         MotionDriver.Updating = true;
-                                        if (0 == MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.ANKLE_L_C, ComUtility.Firmware_file_foot_Walk_C_V2, ComUtility.Firmware_file_foot_Walk_C_release_V2))
+                                        if (0 == MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.Walk_C_Foot, ComUtility.Firmware_file_foot_Walk_C_V2, ComUtility.Firmware_file_foot_Walk_C_release_V2))
                                         {
                                             MotionDriver.Updating = false;
                                             Update_Sucess = true;
@@ -683,7 +683,7 @@ namespace RenlaVo
                                     //老版本
                                     case 1:
                                         MotionDriver.Updating = true;
-                                        if (0 == MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.RECEIVER_C, ComUtility.Firmware_file_receiver_Walk_C, ComUtility.Firmware_file_receiver_Walk_C_release))
+                                        if (0 == MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.Walk_C_Receiver, ComUtility.Firmware_file_receiver_Walk_C, ComUtility.Firmware_file_receiver_Walk_C_release))
                                         {
                                             MotionDriver.Updating = false;
                                             Update_Sucess = true;
@@ -701,7 +701,7 @@ namespace RenlaVo
                                     case 2:
 
                                         MotionDriver.Updating = true;
-                                        if (0 == MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.RECEIVER_C, ComUtility.Firmware_file_receiver_Walk_C_V2, ComUtility.Firmware_file_receiver_Walk_C_release_V2))
+                                        if (0 == MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.Walk_C_Receiver, ComUtility.Firmware_file_receiver_Walk_C_V2, ComUtility.Firmware_file_receiver_Walk_C_release_V2))
                                         {
                                             MotionDriver.Updating = false;
                                             Update_Sucess = true;
@@ -727,13 +727,13 @@ namespace RenlaVo
 
 
                     }
-                    else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.RENRITRO_3pro)
+                    else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco_s)
                     {
                         if (device == Device_Type.Left)
                         {
                             if (!USB_Connect)
                             {
-                                // 3pro uses the S_ detection calls and the _S firmware files.
+                                // loco_s uses the S_ detection calls and the _S firmware files.
                                 if (0 < MotionDriver.S_Ankles_Count_Get()) 
                                 {
                                     USB_Connect = true;
@@ -742,7 +742,7 @@ namespace RenlaVo
                             else
                             {
                                 MotionDriver.Updating = true;
-                                if (0 == MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.ANKLE_L_S, ComUtility.Firmware_file_ankle_Loco_S, ComUtility.Firmware_file_ankle_Loco_S_release))
+                                if (0 == MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.Loco_S_Ankle, ComUtility.Firmware_file_ankle_Loco_S, ComUtility.Firmware_file_ankle_Loco_S_release))
                                 {
                                     MotionDriver.Updating = false;
                                     Update_Sucess = true;
@@ -771,7 +771,7 @@ namespace RenlaVo
                             else
                             {
                                 MotionDriver.Updating = true;
-                                if (0 == MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.ANKLE_L_S, ComUtility.Firmware_file_ankle_Loco_S, ComUtility.Firmware_file_ankle_Loco_S_release))
+                                if (0 == MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.Loco_S_Ankle, ComUtility.Firmware_file_ankle_Loco_S, ComUtility.Firmware_file_ankle_Loco_S_release))
                                 {
                                     MotionDriver.Updating = false;
                                     Update_Sucess = true;
@@ -800,7 +800,7 @@ namespace RenlaVo
                             else
                             {
                                 MotionDriver.Updating = true;
-                                if (0 == MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.WAIST_S, ComUtility.Firmware_file_waist_Loco_S, ComUtility.Firmware_file_waist_Loco_S_release))
+                                if (0 == MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.Loco_S_Waist, ComUtility.Firmware_file_waist_Loco_S, ComUtility.Firmware_file_waist_Loco_S_release))
                                 {
                                     MotionDriver.Updating = false;
                                     Update_Sucess = true;
@@ -831,7 +831,7 @@ namespace RenlaVo
                             else
                             {
                                 MotionDriver.Updating = true;
-                                if (0 == MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.ANKLE_L_S, ComUtility.Firmware_file_ankle_Loco_S, ComUtility.Firmware_file_ankle_Loco_S_release))
+                                if (0 == MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.Loco_S_Ankle, ComUtility.Firmware_file_ankle_Loco_S, ComUtility.Firmware_file_ankle_Loco_S_release))
                                 {
                                     MotionDriver.Updating = false;
                                     Update_Sucess = true;
@@ -859,7 +859,7 @@ namespace RenlaVo
                             else
                             {
                                 MotionDriver.Updating = true;
-                                if (0 == MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.RECEIVER_S, ComUtility.Firmware_file_receiver_Loco_S, ComUtility.Firmware_file_receiver_Loco_S_release))
+                                if (0 == MotionDriver.Firmware_Update(MotionDriver.RENRITRO_Firmware_Device.Loco_S_Receiver, ComUtility.Firmware_file_receiver_Loco_S, ComUtility.Firmware_file_receiver_Loco_S_release))
                                 {
                                     MotionDriver.Updating = false;
                                     Update_Sucess = true;

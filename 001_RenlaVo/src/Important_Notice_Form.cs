@@ -59,7 +59,7 @@ namespace RenlaVo
         {
             get
             {
-                if (System_Info.language == System_Info.Language.En)
+                if (System_Info.language == System_Info.Language.English)
                 {
                     return "Installing, please wait...";
                 }
@@ -73,7 +73,7 @@ namespace RenlaVo
         {
             get 
             { 
-                if(System_Info.language == System_Info.Language.En)
+                if(System_Info.language == System_Info.Language.English)
                 {
                     return "Gateway installed into your headset.";
                 }
@@ -89,7 +89,7 @@ namespace RenlaVo
         {
             get 
             {
-                if (System_Info.language == System_Info.Language.En)
+                if (System_Info.language == System_Info.Language.English)
                 {
                     return "Installation failed, please connect your standalone headset to the PC via a USB-C cable (Do not keep any other andriod devices such as a smart phone connected to your PC at the same time) and select to install Gateway into it, do not disconnect the device during installation.";
                 }
@@ -285,7 +285,7 @@ namespace RenlaVo
                                                 pictureBox_Hint.Visible = false;
 
                                                 label_Title_Name.Text = "Important Notice";
-                                                if (System_Info.language == System_Info.Language.En)
+                                                if (System_Info.language == System_Info.Language.English)
                                                 {
                                                     label_Yes.Text = "Confirm";
                                                 }

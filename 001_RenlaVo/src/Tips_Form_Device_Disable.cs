@@ -12,7 +12,7 @@ namespace RenlaVo
             InitializeComponent();
             // Text is chosen from ComUtility.RENRITRODevice at construction. Any other device type
             // keeps the designer's loco title and message.
-            if (ComUtility.RENRITRODevice == IxviLio.ComUtility.RENRITRODeviceType.RENRITRO_Loco)
+            if (ComUtility.RENRITRODevice == IxviLio.ComUtility.RENRITRODeviceType.loco)
             {
                 label_Title_Name.Text = "RENRITRO loco";
                 // Left-aligned for the three-line exchange message. The other branches set
@@ -21,19 +21,19 @@ namespace RenlaVo
                 label_confirm_content.Text = "Your original RENRITRO loco has been exchanged to the new loco S.\r\n" +
                     "Please connect the new loco S and enjoy your new locomotion adventures!\r\nThank you for your support!";
             }
-            else if (ComUtility.RENRITRODevice == IxviLio.ComUtility.RENRITRODeviceType.RENRITRO_Loco_S)
+            else if (ComUtility.RENRITRODevice == IxviLio.ComUtility.RENRITRODeviceType.loco_s)
             {
                 label_Title_Name.Text = "RENRITRO loco S";
                 label_confirm_content.TextAlign = ContentAlignment.MiddleCenter;
                 label_confirm_content.Text =  "The device cannot be used."+ Environment.NewLine + "Click OK to exit.";
             }
-            else if (ComUtility.RENRITRODevice == IxviLio.ComUtility.RENRITRODeviceType.RENRITRO_Walk_C)
+            else if (ComUtility.RENRITRODevice == IxviLio.ComUtility.RENRITRODeviceType.walk_c)
             {
                 label_Title_Name.Text = "RENRITRO Walk C";
                 label_confirm_content.TextAlign = ContentAlignment.MiddleCenter;
                 label_confirm_content.Text =  "The device cannot be used." + Environment.NewLine + "Click OK to exit.";
             }
-            else if (ComUtility.RENRITRODevice == IxviLio.ComUtility.RENRITRODeviceType.RENRITRO_Walk_Cooder2)
+            else if (ComUtility.RENRITRODevice == IxviLio.ComUtility.RENRITRODeviceType.walk_c2)
             {
                 label_Title_Name.Text = "RENRITRO Walk Cooder2";
                 label_confirm_content.TextAlign = ContentAlignment.MiddleCenter;

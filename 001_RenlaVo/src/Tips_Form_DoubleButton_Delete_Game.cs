@@ -32,7 +32,7 @@ namespace RenlaVo
         {
             InitializeComponent();
 
-            if (IxviLio.System_Info.language == IxviLio.System_Info.Language.ja)
+            if (IxviLio.System_Info.language == IxviLio.System_Info.Language.Japanese)
             {
                 if (buttonContent_No == "No")
                 {

@@ -119,9 +119,9 @@ namespace RenlaVo
         private void Battery_Status_Update()
         {
             // Battery panels are shown only while the receiver status is nonzero and
-            // c2SensorsStatus is Unknown. Any other sensor status hides all three, whatever the
+            // c2SensorsStatus is Connected. Any other sensor status hides all three, whatever the
             // per-sensor state.
-            if (KATSDKInterfaceHelper.Receiver_status == 0 || SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.Unknown)
+            if (KATSDKInterfaceHelper.Receiver_status == 0 || SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.Connected)
             {
                 panel_Left_ankle_battery.Visible = false;
                 panel_Right_ankle_battery.Visible = false;
@@ -130,7 +130,7 @@ namespace RenlaVo
             else
             {
                 #region 左脚传感器
-                if (KATSDKInterfaceHelper.L_status == 0 || SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.Unknown)
+                if (KATSDKInterfaceHelper.L_status == 0 || SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.Connected)
                 {
                     panel_Left_ankle_battery.Visible = false;
                 }
@@ -207,7 +207,7 @@ namespace RenlaVo
                 #endregion
 
                 #region 右脚传感器
-                if (KATSDKInterfaceHelper.R_status == 0 || SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.Unknown)
+                if (KATSDKInterfaceHelper.R_status == 0 || SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.Connected)
                 {
                     panel_Right_ankle_battery.Visible = false;
                 }
@@ -270,7 +270,7 @@ namespace RenlaVo
                 #endregion
 
                 #region 腰部传感器
-                if (KATSDKInterfaceHelper.Compass_status == 0 || SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.Unknown)
+                if (KATSDKInterfaceHelper.Compass_status == 0 || SystemInfo.c2SensorsStatus != SystemInfo.C2SensorsStatus.Connected)
                 {
                     panel_Waist_battery.Visible = false;
                 }
@@ -333,9 +333,9 @@ namespace RenlaVo
             }
 
             #region 传感器状态
-            // Injured status overrides every per-sensor state and shows all three sensors as
+            // Unpaired status overrides every per-sensor state and shows all three sensors as
             // unpaired.
-            if (SystemInfo.C2SensorsStatus.Injured == SystemInfo.c2SensorsStatus)
+            if (SystemInfo.C2SensorsStatus.Unpaired == SystemInfo.c2SensorsStatus)
             {
                 // Tag holds the name of the image currently shown. Reassigning BackgroundImage
                 // only when the name differs avoids repainting every 30 ms.
@@ -360,8 +360,8 @@ namespace RenlaVo
             else
             {
                 // Connected is shown only when L_status is exactly 1 and the overall status is
-                // Unknown. Any other value shows disconnected.
-                if (KATSDKInterfaceHelper.L_status == 1 && SystemInfo.c2SensorsStatus == SystemInfo.C2SensorsStatus.Unknown)
+                // Connected. Any other value shows disconnected.
+                if (KATSDKInterfaceHelper.L_status == 1 && SystemInfo.c2SensorsStatus == SystemInfo.C2SensorsStatus.Connected)
                 {
                     if (pictureBox_Left_Foot_Status.Tag == null || (pictureBox_Left_Foot_Status.Tag != null && pictureBox_Left_Foot_Status.Tag.ToString() != "c2_Sensors_Connected"))
                     {
@@ -379,7 +379,7 @@ namespace RenlaVo
                 }
 
                 // Same rule as the left foot, using R_status.
-                if (KATSDKInterfaceHelper.R_status == 1 && SystemInfo.c2SensorsStatus == SystemInfo.C2SensorsStatus.Unknown)
+                if (KATSDKInterfaceHelper.R_status == 1 && SystemInfo.c2SensorsStatus == SystemInfo.C2SensorsStatus.Connected)
                 {
                     if (pictureBox_Right_Foot_Status.Tag == null || (pictureBox_Right_Foot_Status.Tag != null && pictureBox_Right_Foot_Status.Tag.ToString() != "c2_Sensors_Connected"))
                     {
@@ -398,7 +398,7 @@ namespace RenlaVo
 
                 // The waist sensor's state comes from Compass_status, using the same rule as the
                 // feet.
-                if (KATSDKInterfaceHelper.Compass_status == 1 && SystemInfo.c2SensorsStatus == SystemInfo.C2SensorsStatus.Unknown)
+                if (KATSDKInterfaceHelper.Compass_status == 1 && SystemInfo.c2SensorsStatus == SystemInfo.C2SensorsStatus.Connected)
                 {
                     if (pictureBoxDirection_Status.Tag == null || (pictureBoxDirection_Status.Tag != null && pictureBoxDirection_Status.Tag.ToString() != "c2_Sensors_Connected"))
                     {

@@ -1000,7 +1000,7 @@ namespace IxviLio
             steamGameModel.ID = Steam_ID;
             steamGameModel.Name = Game_Name;
             steamGameModel.Installed = 0;
-            steamGameModel.KAT = 0;
+            steamGameModel.RENRITRO = 0;
             steamGameModel.Config_Index = 1;
             if (System_Info.GameList.SteamGame == null)
             {
@@ -1019,7 +1019,7 @@ namespace IxviLio
             localFile.Name = Game_Name;
             localFile.Exe = SafeName;
             localFile.Installed = 0;
-            localFile.KAT = 0;
+            localFile.RENRITRO = 0;
             localFile.Config_Index = 1;
             if (System_Info.GameList.CustomGame == null)
             {
@@ -1733,7 +1733,7 @@ namespace IxviLio
                                 newCustomGame.Path = string.Empty;
                                 newCustomGame.Exe = string.Empty;
                                 newCustomGame.Installed = System_Info.GameList.SteamGame[i].Installed;
-                                newCustomGame.KAT = System_Info.GameList.SteamGame[i].KAT;
+                                newCustomGame.RENRITRO = System_Info.GameList.SteamGame[i].RENRITRO;
                                 newCustomGame.Config_Index = System_Info.GameList.SteamGame[i].Config_Index;
                                 newCustomGame.ControllerOptions = System_Info.GameList.SteamGame[i].ControllerOptions;
                                 newCustomGame.MinisControllerOptions = System_Info.GameList.SteamGame[i].MinisControllerOptions;
@@ -2129,7 +2129,7 @@ namespace IxviLio
                         customGameModel.Path = string.Empty;
                         customGameModel.Exe = string.Empty;
                         customGameModel.Installed = game.Installed;
-                        customGameModel.KAT = game.KAT;
+                        customGameModel.RENRITRO = game.RENRITRO;
                         customGameModel.Config_Index = game.Config_Index;
                         ControllerOptionsModel newControllerModel = new ControllerOptionsModel();
                         FollowRecommendedSettingsManager.ControllerRecommendedSettings(Current_Select_Game, newControllerModel);
@@ -2174,7 +2174,7 @@ namespace IxviLio
                     customGameModel.Path = game.Path;
                     customGameModel.Exe = game.Exe;
                     customGameModel.Installed = game.Installed;
-                    customGameModel.KAT = game.KAT;
+                    customGameModel.RENRITRO = game.RENRITRO;
                     customGameModel.Config_Index = game.Config_Index;
                     ControllerOptionsModel newControllerModel = new ControllerOptionsModel();
                     FollowRecommendedSettingsManager.ControllerRecommendedSettings(Current_Select_Game, newControllerModel);
@@ -2210,7 +2210,7 @@ namespace IxviLio
                 customGameModel.Path = System_Info.GameList.Default.Path;
                 customGameModel.Exe = System_Info.GameList.Default.Exe;
                 customGameModel.Installed = System_Info.GameList.Default.Installed;
-                customGameModel.KAT = System_Info.GameList.Default.KAT;
+                customGameModel.RENRITRO = System_Info.GameList.Default.RENRITRO;
                 customGameModel.Config_Index = System_Info.GameList.Default.Config_Index;
                 ControllerOptionsModel newControllerModel = new ControllerOptionsModel();
                 FollowRecommendedSettingsManager.ControllerRecommendedSettings(Current_Select_Game, newControllerModel);

@@ -10,7 +10,7 @@ namespace IxviLio
         public int ID { get; set; }
         public string Name { get; set; }
         public int Installed { get; set; }
-        public int KAT { get; set; }
+        public int RENRITRO { get; set; }
         public int Config_Index { get; set; }
         public string GameConfigFile { get; set; }
         public int Page { get; set; }
@@ -55,7 +55,7 @@ namespace IxviLio
         public string Path { get; set; }
         public string Exe { get; set; }
         public int Installed { get; set; }
-        public int KAT { get; set; }
+        public int RENRITRO { get; set; }
         public int Config_Index { get; set; }
         public string GameConfigFile { get; set; }
         public int Page { get; set; }

@@ -86,7 +86,7 @@ namespace IxviLio
                         itme.ID = System_Info.vrchatoscid;
                         itme.Name = "VRCHAT OSC";
                         itme.Installed = 0;
-                        itme.KAT = 1;
+                        itme.RENRITRO = 1;
 
                         itme.MinisControllerOptions.Forward_Sensitivity = 10;
 

@@ -158,7 +158,7 @@ namespace RenlaVo.Overlay
             }
 
             // These are midnight bounds for the selected day. A record is counted when
-            // TodayDateTime ≤ created_date < NexdayDateTime.
+            // TodayDateTime ≤ its start time < NexdayDateTime.
             DateTime TodayDateTime = Convert.ToDateTime(dateTime.ToString("yyyy-MM-dd"));
             DateTime NexdayDateTime = Convert.ToDateTime(dateTime.AddDays(1).ToString("yyyy-MM-dd"));
 
@@ -189,8 +189,8 @@ namespace RenlaVo.Overlay
                 }
             }
 
-            var todayList = records.Where(a => (a.created_date >= TodayDateTime && a.created_date < NexdayDateTime)).ToList();
-            var localGameRecordListdate = localGameRecordList.Where(a => (a.created_date >= TodayDateTime && a.created_date < NexdayDateTime)).ToList();
+            var todayList = records.Where(a => (Convert.ToDateTime(a.gameStartTime) >= TodayDateTime && Convert.ToDateTime(a.gameStartTime) < NexdayDateTime)).ToList();
+            var localGameRecordListdate = localGameRecordList.Where(a => (Convert.ToDateTime(a.gameStartTime) >= TodayDateTime && Convert.ToDateTime(a.gameStartTime) < NexdayDateTime)).ToList();
 
             int totalStepCount = todayList.Sum(a => a.stepCount);
             int totalStepCount2 = localGameRecordListdate.Sum(a => a.stepCount);

@@ -98,9 +98,9 @@ namespace RenlaVo.Overlay
                 // off.
                 fromHeartRateImgX = (5f * OverlayHelper.overlaySettingModel.Device_Status_Size + widthScale_HeartRate + 2f * OverlayHelper.overlaySettingModel.Device_Status_Size + _battery_img_No.Width * OverlayHelper.overlaySettingModel.Device_Status_Size * 1.3f / 4f);
             }
-            // The direction sensor is never drawn for the UnderWater device type, even when
+            // The direction sensor is never drawn for the walk_c device type, even when
             // Direction_Visible is set.
-            if (OverlayHelper.overlaySettingModel.Direction_Visible && ComUtility.RENRITRODevice != ComUtility.RENRITRODeviceType.UnderWater)
+            if (OverlayHelper.overlaySettingModel.Direction_Visible && ComUtility.RENRITRODevice != ComUtility.RENRITRODeviceType.walk_c)
             {
                 var widthScale_Compass = _device_Status_Image2.Width * OverlayHelper.overlaySettingModel.Device_Status_Size / 4f;
                 var heightScale_Compass = _device_Status_Image2.Height * OverlayHelper.overlaySettingModel.Device_Status_Size / 4f;

@@ -304,7 +304,7 @@ namespace RenlaVo.Overlay
             }
             catch (Exception ee)
             {
-                ComUtility.Gateway_Log?.WriteLog(LogFile.LogType.Error, "Overlay_Form_Two err " + ee.ToString());
+                ComUtility.Gateway_Log?.WriteLog(LogFile.Error, "Overlay_Form_Two err " + ee.ToString());
             }
         }
 

@@ -22,7 +22,7 @@ namespace RenlaVo.UI.Overlay
         {
             InitializeComponent();
 
-            if (ComUtility.RENRITRODevice == IxviLio.ComUtility.RENRITRODeviceType.S3G)
+            if (ComUtility.RENRITRODevice == IxviLio.ComUtility.RENRITRODeviceType.walk_c)
             {
                 label_Direction_Text.Visible = false;
                 renriTro_Toggle_Direction.Visible = false;

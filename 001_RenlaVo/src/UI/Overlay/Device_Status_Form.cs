@@ -12,7 +12,7 @@ namespace RenlaVo.UI.Overlay
         public Device_Status_Form()
         {
             InitializeComponent();
-            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.Fightcamp)
+            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c)
             {
                 label_Direction_Text.Visible = false;
                 renriTro_Toggle_Direction.Visible = false;
