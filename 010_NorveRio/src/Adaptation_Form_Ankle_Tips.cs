@@ -70,7 +70,7 @@ namespace NorveRio
 
             Adaptation_Form_Ankle_Tips.FlushMemory();
 
-            Form Adaptation_Form_AllDone = new Adaptation_Form_AllDone();
+            Form Adaptation_Form_AllDone = new ZalmeTro.Adaptation_Form_AllDone();
             // ShowDialog blocks until the completion screen closes, so this handler returns only
             // after that.
             Adaptation_Form_AllDone.ShowDialog();

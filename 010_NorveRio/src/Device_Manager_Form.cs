@@ -49,7 +49,7 @@ namespace NorveRio
             this.parent = parent;
             // This screen registers itself as the current one here. FormClosed resets the value to
             // 0.
-            SystemInfo.lastForm = SystemInfo.LastForm.Device;
+            SystemInfo.lastForm = SystemInfo.LastForm.Device_Manager_Form;
             // InitializeComponent must run before the first refresh, because every refresh writes
             // to designer-created controls. The three direct calls fill the screen before the
             // first tick, so it never shows designer defaults.
@@ -88,7 +88,7 @@ namespace NorveRio
                 {
                     label_Left_Ankle_SN_Value.Text = "Null";
                 }
-                else if (System_Info.language == Language.Chinese)
+                else if (System_Info.language == Language.Japanese)
                 {
                     label_Left_Ankle_SN_Value.Text = "空白";
                 }
@@ -100,7 +100,7 @@ namespace NorveRio
                 {
                     label_Waist_SN_Value.Text = "Null";
                 }
-                else if (System_Info.language == Language.Chinese)
+                else if (System_Info.language == Language.Japanese)
                 {
                     label_Waist_SN_Value.Text = "空白";
                 }
@@ -112,7 +112,7 @@ namespace NorveRio
                 {
                     label_Right_Ankle_SN_Value.Text = "Null";
                 }
-                else if (System_Info.language == Language.Chinese)
+                else if (System_Info.language == Language.Japanese)
                 {
                     label_Right_Ankle_SN_Value.Text = "空白";
                 }
@@ -124,7 +124,7 @@ namespace NorveRio
                 {
                     label_Receiver_SN_Value.Text = "Null";
                 }
-                else if (System_Info.language == Language.Chinese)
+                else if (System_Info.language == Language.Japanese)
                 {
                     label_Receiver_SN_Value.Text = "空白";
                 }
@@ -175,13 +175,13 @@ namespace NorveRio
                 //离线状态下电池和角标都为无连接状态，且sn显示为空
                 if (KATSDKInterfaceHelper.Receiver_status == 1 || KATSDKInterfaceHelper.loco_connect)
                 {
-                    Battery_Status_Edit(MotionDriver.Sensor.RECEIVER_BRACELET, MotionDriver.Sensor_Status.CONNECTED);
+                    Battery_Status_Edit(MotionDriver.Sensor.Receiver, MotionDriver.Sensor_Status.Normal);
 
                     label_Receiver_SN_Value.Text = System_Info.Serial_Number_Receiver;
                 }
                 else
                 {
-                    Battery_Status_Edit(MotionDriver.Sensor.RECEIVER_BRACELET, MotionDriver.Sensor_Status.NOT_DETECTED);
+                    Battery_Status_Edit(MotionDriver.Sensor.Receiver, MotionDriver.Sensor_Status.Disconnect);
                     if (System_Info.language == Language.English)
                     {
                         label_Left_Ankle_SN_Value.Text = "Null";
@@ -189,7 +189,7 @@ namespace NorveRio
                         label_Right_Ankle_SN_Value.Text = "Null";
                         label_Receiver_SN_Value.Text = "Null";
                     }
-                    else if (System_Info.language == Language.Chinese)
+                    else if (System_Info.language == Language.Japanese)
                     {
                         label_Left_Ankle_SN_Value.Text = "空白";
                         label_Waist_SN_Value.Text = "空白";
@@ -204,15 +204,15 @@ namespace NorveRio
             {
                 //左足电量
                 panel_Left_Foot_Status.BackgroundImage = ComUtility.L_Imu_Disconnect;
-                Battery_Status_Edit(MotionDriver.Sensor.L_IMU, MotionDriver.Sensor_Status.NOT_DETECTED);
+                Battery_Status_Edit(MotionDriver.Sensor.Left, MotionDriver.Sensor_Status.Disconnect);
                 panel_Left_ankle_battery.Visible = false;
 
                 panel_Right_Foot_Status.BackgroundImage = ComUtility.R_Imu_Disconnect;
-                Battery_Status_Edit(MotionDriver.Sensor.R_IMU, MotionDriver.Sensor_Status.NOT_DETECTED);
+                Battery_Status_Edit(MotionDriver.Sensor.Right, MotionDriver.Sensor_Status.Disconnect);
                 panel_Right_ankle_battery.Visible = false;
 
                 panel_Waist_Status.BackgroundImage = ComUtility.Waist_Imu_Disconnect;
-                Battery_Status_Edit(MotionDriver.Sensor.COMPASS, MotionDriver.Sensor_Status.NOT_DETECTED);
+                Battery_Status_Edit(MotionDriver.Sensor.Wasit, MotionDriver.Sensor_Status.Disconnect);
                 panel_Waist_battery.Visible = false;
 
                 //sn
@@ -222,7 +222,7 @@ namespace NorveRio
                     label_Waist_SN_Value.Text = "Null";
                     label_Right_Ankle_SN_Value.Text = "Null";
                 }
-                else if (System_Info.language == Language.Chinese)
+                else if (System_Info.language == Language.Japanese)
                 {
                     label_Left_Ankle_SN_Value.Text = "空白";
                     label_Waist_SN_Value.Text = "空白";
@@ -235,14 +235,14 @@ namespace NorveRio
                 if (KATSDKInterfaceHelper.L_status == 0)
                 {
                     panel_Left_Foot_Status.BackgroundImage = ComUtility.L_Imu_Disconnect;
-                    Battery_Status_Edit(MotionDriver.Sensor.L_IMU, MotionDriver.Sensor_Status.NOT_DETECTED);
+                    Battery_Status_Edit(MotionDriver.Sensor.Left, MotionDriver.Sensor_Status.Disconnect);
                     panel_Left_ankle_battery.Visible = false;
 
                     if (System_Info.language == Language.English)
                     {
                         label_Left_Ankle_SN_Value.Text = "Null";
                     }
-                    else if (System_Info.language == Language.Chinese)
+                    else if (System_Info.language == Language.Japanese)
                     {
                         label_Left_Ankle_SN_Value.Text = "空白";
                     }
@@ -263,7 +263,7 @@ namespace NorveRio
                     if (KATSDKInterfaceHelper.Left_Battery < 20)
                     {
                         panel_Left_Foot_Status.BackgroundImage = ComUtility.L_Imu_Battery_Low;
-                        Battery_Status_Edit(MotionDriver.Sensor.L_IMU, MotionDriver.Sensor_Status.LOW_BATTERY);
+                        Battery_Status_Edit(MotionDriver.Sensor.Left, MotionDriver.Sensor_Status.Low_Battery);
                         
                         Left_Ankle_Battery_Value.ForeColor = Color.Red;
                         // The bar width is an integer fraction of Battery_Max_Length, using
@@ -274,7 +274,7 @@ namespace NorveRio
                     else
                     {
                         panel_Left_Foot_Status.BackgroundImage = ComUtility.L_Imu_Normal;
-                        Battery_Status_Edit(MotionDriver.Sensor.L_IMU, MotionDriver.Sensor_Status.CONNECTED);
+                        Battery_Status_Edit(MotionDriver.Sensor.Left, MotionDriver.Sensor_Status.Normal);
 
                         Left_Ankle_Battery_Value.ForeColor = Color.FromArgb(5, 195, 222);
                         Left_Ankle_Battery_Value.Size = new Size(Battery_Max_Length * KATSDKInterfaceHelper.Left_Battery / 100, Left_Ankle_Battery_Value.Size.Height);
@@ -311,14 +311,14 @@ namespace NorveRio
                 if (KATSDKInterfaceHelper.R_status == 0)
                 {
                     panel_Right_Foot_Status.BackgroundImage = ComUtility.R_Imu_Disconnect;
-                    Battery_Status_Edit(MotionDriver.Sensor.R_IMU, MotionDriver.Sensor_Status.NOT_DETECTED);
+                    Battery_Status_Edit(MotionDriver.Sensor.Right, MotionDriver.Sensor_Status.Disconnect);
                     panel_Right_ankle_battery.Visible = false;
 
                     if (System_Info.language == Language.English)
                     {
                         label_Right_Ankle_SN_Value.Text = "Null";
                     }
-                    else if (System_Info.language == Language.Chinese)
+                    else if (System_Info.language == Language.Japanese)
                     {
                         label_Right_Ankle_SN_Value.Text = "空白";
                     }
@@ -334,7 +334,7 @@ namespace NorveRio
                     if (KATSDKInterfaceHelper.Right_Battery < 20)
                     {
                         panel_Right_Foot_Status.BackgroundImage = ComUtility.R_Imu_Battery_Low;
-                        Battery_Status_Edit(MotionDriver.Sensor.R_IMU, MotionDriver.Sensor_Status.LOW_BATTERY);
+                        Battery_Status_Edit(MotionDriver.Sensor.Right, MotionDriver.Sensor_Status.Low_Battery);
 
                         Right_Ankle_Battery_Value.ForeColor = Color.Red;
                         Right_Ankle_Battery_Value.Size = new Size(Battery_Max_Length * KATSDKInterfaceHelper.Right_Battery / 100, Right_Ankle_Battery_Value.Size.Height);
@@ -342,7 +342,7 @@ namespace NorveRio
                     else
                     {
                         panel_Right_Foot_Status.BackgroundImage = ComUtility.R_Imu_Normal;
-                        Battery_Status_Edit(MotionDriver.Sensor.R_IMU, MotionDriver.Sensor_Status.CONNECTED);
+                        Battery_Status_Edit(MotionDriver.Sensor.Right, MotionDriver.Sensor_Status.Normal);
 
                         Right_Ankle_Battery_Value.ForeColor = Color.FromArgb(5, 195, 222);
                         Right_Ankle_Battery_Value.Size = new Size(Battery_Max_Length * KATSDKInterfaceHelper.Right_Battery / 100, Right_Ankle_Battery_Value.Size.Height);
@@ -373,14 +373,14 @@ namespace NorveRio
                 if (KATSDKInterfaceHelper.Compass_status == 0)
                 {
                     panel_Waist_Status.BackgroundImage = ComUtility.Waist_Imu_Disconnect;
-                    Battery_Status_Edit(MotionDriver.Sensor.COMPASS, MotionDriver.Sensor_Status.NOT_DETECTED);
+                    Battery_Status_Edit(MotionDriver.Sensor.Wasit, MotionDriver.Sensor_Status.Disconnect);
                     panel_Waist_battery.Visible = false;
 
                     if (System_Info.language == Language.English)
                     {
                         label_Waist_SN_Value.Text = "Null";
                     }
-                    else if (System_Info.language == Language.Chinese)
+                    else if (System_Info.language == Language.Japanese)
                     {
                         label_Waist_SN_Value.Text = "空白";
                     }
@@ -396,7 +396,7 @@ namespace NorveRio
                     if (KATSDKInterfaceHelper.Waist_Battery < 20)
                     {
                         panel_Waist_Status.BackgroundImage = ComUtility.Waist_Imu_Battery_Low;
-                        Battery_Status_Edit(MotionDriver.Sensor.COMPASS, MotionDriver.Sensor_Status.LOW_BATTERY);
+                        Battery_Status_Edit(MotionDriver.Sensor.Wasit, MotionDriver.Sensor_Status.Low_Battery);
 
                         Waist_Battery_Value.ForeColor = Color.Red;
                         Waist_Battery_Value.Size = new Size(Battery_Max_Length * KATSDKInterfaceHelper.Waist_Battery / 100, Waist_Battery_Value.Size.Height);
@@ -404,7 +404,7 @@ namespace NorveRio
                     else
                     {
                         panel_Waist_Status.BackgroundImage = ComUtility.Waist_Imu_Normal;
-                        Battery_Status_Edit(MotionDriver.Sensor.COMPASS, MotionDriver.Sensor_Status.CONNECTED);
+                        Battery_Status_Edit(MotionDriver.Sensor.Wasit, MotionDriver.Sensor_Status.Normal);
 
                         Waist_Battery_Value.ForeColor = Color.FromArgb(5, 195, 222);
                         Waist_Battery_Value.Size = new Size(Battery_Max_Length * KATSDKInterfaceHelper.Waist_Battery / 100, Waist_Battery_Value.Size.Height);
@@ -441,27 +441,27 @@ namespace NorveRio
             //左足firmware检查
             if (MotionDriver.Left_Version_Major != 0 && KATSDKInterfaceHelper.L_status == 1)
             {
-                 System_Info.L_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RENRITRO_SENSOR_RIGHT_FOOT);
+                 System_Info.L_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.LEFT_FOOT);
             }
             else { System_Info.L_Sensor_Version_Ready_Update = false; }
 
             //右足firmware检查
             if (MotionDriver.Right_Version_Major != 0 && KATSDKInterfaceHelper.R_status == 1)
             {
-                System_Info.R_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RENRITRO_SENSOR_RIGHT_SHANK);
+                System_Info.R_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RIGHT_FOOT);
             }
             else { System_Info.R_Sensor_Version_Ready_Update = false; }
 
             //腰部firmware检查
             if (MotionDriver.Waist_Version_Major != 0 && KATSDKInterfaceHelper.Compass_status == 1)
             {
-                System_Info.W_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RENRITRO_SENSOR_BENTO);
+                System_Info.W_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.WAIST);
             }
             else { System_Info.W_Sensor_Version_Ready_Update = false; }
 
             if (MotionDriver.Receiver_Version_Major != 0 && KATSDKInterfaceHelper.Receiver_status == 1)
             {
-                System_Info.Receiver_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RENRITRO_SENSOR_ADAPTER);
+                System_Info.Receiver_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RECEIVER);
             }
             else { System_Info.Receiver_Sensor_Version_Ready_Update = false; }
 
@@ -527,48 +527,48 @@ namespace NorveRio
 		/// <param name="Status"></param>
 		private void Battery_Status_Edit(MotionDriver.Sensor Sensor, MotionDriver.Sensor_Status Status)
         {
-            if (Sensor == MotionDriver.Sensor.COMPASS)
+            if (Sensor == MotionDriver.Sensor.Wasit)
             {
-                if (Status == MotionDriver.Sensor_Status.CONNECTED)
+                if (Status == MotionDriver.Sensor_Status.Normal)
                 {
                     label_Waist_Status.ForeColor = Color.FromArgb(5, 195, 222);
                     if (System_Info.language == Language.English)
                     {
                         label_Waist_Status.Text = "Connected";
                     }
-                    else if (System_Info.language == Language.Chinese)
+                    else if (System_Info.language == Language.Japanese)
                     {
                         label_Waist_Status.Text = "接続済み";
                     }
                 }
-                else if (Status == MotionDriver.Sensor_Status.LOW_BATTERY)
+                else if (Status == MotionDriver.Sensor_Status.Low_Battery)
                 {
                     label_Waist_Status.ForeColor = Color.Red;
                     if (System_Info.language == Language.English)
                     {
                         label_Waist_Status.Text = "Low battery";
                     }
-                    else if (System_Info.language == Language.Chinese)
+                    else if (System_Info.language == Language.Japanese)
                     {
                         label_Waist_Status.Text = "低バッテリー";
                     }
                 }
-                else if (Status == MotionDriver.Sensor_Status.NOT_DETECTED)
+                else if (Status == MotionDriver.Sensor_Status.Disconnect)
                 {
                     label_Waist_Status.ForeColor = Color.Goldenrod;
                     if (System_Info.language == Language.English)
                     {
                         label_Waist_Status.Text = "Not detected";
                     }
-                    else if (System_Info.language == Language.Chinese)
+                    else if (System_Info.language == Language.Japanese)
                     {
                         label_Waist_Status.Text = "接続されていません";
                     }
                 }
             }
-            else if (Sensor == MotionDriver.Sensor.L_IMU)
+            else if (Sensor == MotionDriver.Sensor.Left)
             {
-                if (Status == MotionDriver.Sensor_Status.CONNECTED)
+                if (Status == MotionDriver.Sensor_Status.Normal)
                 {
                     label_Left_Ankle_Status.ForeColor = Color.FromArgb(5, 195, 222);
 
@@ -576,109 +576,109 @@ namespace NorveRio
                     {
                         label_Left_Ankle_Status.Text = "Connected";
                     }
-                    else if (System_Info.language == Language.Chinese)
+                    else if (System_Info.language == Language.Japanese)
                     {
                         label_Left_Ankle_Status.Text = "接続済み";
                     }
                 }
-                else if (Status == MotionDriver.Sensor_Status.LOW_BATTERY)
+                else if (Status == MotionDriver.Sensor_Status.Low_Battery)
                 {
                     label_Left_Ankle_Status.ForeColor = Color.Red;
                     if (System_Info.language == Language.English)
                     {
                         label_Left_Ankle_Status.Text = "Low battery";
                     }
-                    else if (System_Info.language == Language.Chinese)
+                    else if (System_Info.language == Language.Japanese)
                     {
                         label_Left_Ankle_Status.Text = "低バッテリー";
                     }
                 }
-                else if (Status == MotionDriver.Sensor_Status.NOT_DETECTED)
+                else if (Status == MotionDriver.Sensor_Status.Disconnect)
                 {
                     label_Left_Ankle_Status.ForeColor = Color.Goldenrod;
                     if (System_Info.language == Language.English)
                     {
                         label_Left_Ankle_Status.Text = "Not detected";
                     }
-                    else if (System_Info.language == Language.Chinese)
+                    else if (System_Info.language == Language.Japanese)
                     {
                         label_Left_Ankle_Status.Text = "接続されていません";
                     }
                 }
             }
-            else if (Sensor == MotionDriver.Sensor.R_IMU)
+            else if (Sensor == MotionDriver.Sensor.Right)
             {
-                if (Status == MotionDriver.Sensor_Status.CONNECTED)
+                if (Status == MotionDriver.Sensor_Status.Normal)
                 {
                     label_Right_Ankle_Status.ForeColor = Color.FromArgb(5, 195, 222);
                     if (System_Info.language == Language.English)
                     {
                         label_Right_Ankle_Status.Text = "Connected";
                     }
-                    else if (System_Info.language == Language.Chinese)
+                    else if (System_Info.language == Language.Japanese)
                     {
                         label_Right_Ankle_Status.Text = "接続済み";
                     }
                 }
-                else if (Status == MotionDriver.Sensor_Status.LOW_BATTERY)
+                else if (Status == MotionDriver.Sensor_Status.Low_Battery)
                 {
                     label_Right_Ankle_Status.ForeColor = Color.Red;
                     if (System_Info.language == Language.English)
                     {
                         label_Right_Ankle_Status.Text = "Low battery";
                     }
-                    else if (System_Info.language == Language.Chinese)
+                    else if (System_Info.language == Language.Japanese)
                     {
                         label_Right_Ankle_Status.Text = "低バッテリー";
                     }
                 }
-                else if (Status == MotionDriver.Sensor_Status.NOT_DETECTED)
+                else if (Status == MotionDriver.Sensor_Status.Disconnect)
                 {
                     label_Right_Ankle_Status.ForeColor = Color.Goldenrod;
                     if (System_Info.language == Language.English)
                     {
                         label_Right_Ankle_Status.Text = "Not detected";
                     }
-                    else if (System_Info.language == Language.Chinese)
+                    else if (System_Info.language == Language.Japanese)
                     {
                         label_Right_Ankle_Status.Text = "接続されていません";
                     }
                 }
             }
-            else if (Sensor == MotionDriver.Sensor.RECEIVER_BRACELET)
+            else if (Sensor == MotionDriver.Sensor.Receiver)
             {
-                if (Status == MotionDriver.Sensor_Status.CONNECTED)
+                if (Status == MotionDriver.Sensor_Status.Normal)
                 {
                     label_Receiver_Status.ForeColor = Color.FromArgb(5, 195, 222);
                     if (System_Info.language == Language.English)
                     {
                         label_Receiver_Status.Text = "Connected";
                     }
-                    else if (System_Info.language == Language.Chinese)
+                    else if (System_Info.language == Language.Japanese)
                     {
                         label_Receiver_Status.Text = "接続済み";
                     }
                 }
-                else if (Status == MotionDriver.Sensor_Status.LOW_BATTERY)
+                else if (Status == MotionDriver.Sensor_Status.Low_Battery)
                 {
                     label_Receiver_Status.ForeColor = Color.Red;
                     if (System_Info.language == Language.English)
                     {
                         label_Receiver_Status.Text = "Low battery";
                     }
-                    else if (System_Info.language == Language.Chinese)
+                    else if (System_Info.language == Language.Japanese)
                     {
                         label_Receiver_Status.Text = "接続されていません";
                     }
                 }
-                else if (Status == MotionDriver.Sensor_Status.NOT_DETECTED)
+                else if (Status == MotionDriver.Sensor_Status.Disconnect)
                 {
                     label_Receiver_Status.ForeColor = Color.Goldenrod;
                     if (System_Info.language == Language.English)
                     {
                         label_Receiver_Status.Text = "Not detected";
                     }
-                    else if (System_Info.language == Language.Chinese)
+                    else if (System_Info.language == Language.Japanese)
                     {
                         label_Receiver_Status.Text = "接続されていません";
                     }

@@ -90,7 +90,7 @@ namespace NorveRio
             // Marks the first start, so the update thread starts listening without the 3-second
             // wait.
             KATSDKInterfaceHelper.firstStartStartListen = true;
-            ComUtility.KATDevice = ComUtility.KATDeviceType.KATLoco;
+            ComUtility.RENRITRODevice = ComUtility.RENRITRODeviceType.loco;
             KATSDKInterfaceHelper.GetDevices_Listen_Busy(false);
             // AllThread keeps the worker loops running, so it must be true before any thread
             // starts.
@@ -100,21 +100,21 @@ namespace NorveRio
             #region Config File Init
             if (!File.Exists(ComUtility.Device_Config_File_Path))
             {
-                ComUtility.Gateway_Log.WriteLog(LogFile.Type.Action, "Decive Config Not Found");
+                ComUtility.Gateway_Log.WriteLog(LogFile.Trace, "Decive Config Not Found");
                 Config.DeviceConfigCreate(ComUtility.Device_Config_File_Path);
-                ComUtility.Gateway_Log.WriteLog(LogFile.Type.Action, "Device Create Config Sucess");
+                ComUtility.Gateway_Log.WriteLog(LogFile.Trace, "Device Create Config Sucess");
             }
             if (!File.Exists(ComUtility.Mocap_Config_File_Path))
             {
-                ComUtility.Gateway_Log.WriteLog(LogFile.Type.Action, "Mocap Config Not Found");
+                ComUtility.Gateway_Log.WriteLog(LogFile.Trace, "Mocap Config Not Found");
                 Config.MocapConfigCreate(ComUtility.Mocap_Config_File_Path);
-                ComUtility.Gateway_Log.WriteLog(LogFile.Type.Action, "Mocap Create Config Sucess");
+                ComUtility.Gateway_Log.WriteLog(LogFile.Trace, "Mocap Create Config Sucess");
             }
             if (!File.Exists(ComUtility.Language_Config_File_Path))
             {
-                ComUtility.Gateway_Log.WriteLog(LogFile.Type.Action, "Language Config Not Found");
+                ComUtility.Gateway_Log.WriteLog(LogFile.Trace, "Language Config Not Found");
                 Config.LanguageConfigCreate(ComUtility.Language_Config_File_Path);
-                ComUtility.Gateway_Log.WriteLog(LogFile.Type.Action, "Language Create Config Sucess");
+                ComUtility.Gateway_Log.WriteLog(LogFile.Trace, "Language Create Config Sucess");
             }
             // Each config file is loaded and then backed up. If loading fails, the backup is
             // restored and loaded again. If that also fails, the outer catch recreates all three
@@ -128,8 +128,8 @@ namespace NorveRio
                 }
                 catch (Exception E)
                 {
-                    ComUtility.Gateway_Log.WriteLog(LogFile.Type.Error, "Device_Config_File_Path load Error:\r\n" + E.ToString());
-                    ComUtility.Gateway_Log.WriteLog(LogFile.Type.Action, "Device_Config_File_Path Restore");
+                    ComUtility.Gateway_Log.WriteLog(LogFile.Error, "Device_Config_File_Path load Error:\r\n" + E.ToString());
+                    ComUtility.Gateway_Log.WriteLog(LogFile.Trace, "Device_Config_File_Path Restore");
                     Config.Config_Restore(ComUtility.Backup_Config_Device_Config_File_Path, ComUtility.Device_Config_File_Path);
                     ComUtility.DeviceConfig_File.Load(ComUtility.Device_Config_File_Path);
                 }
@@ -140,8 +140,8 @@ namespace NorveRio
                 }
                 catch (Exception E)
                 {
-                    ComUtility.Gateway_Log.WriteLog(LogFile.Type.Error, "Mocap_Config_File_Path load Error:\r\n" + E.ToString());
-                    ComUtility.Gateway_Log.WriteLog(LogFile.Type.Action, "Mocap_Config_File_Path Restore");
+                    ComUtility.Gateway_Log.WriteLog(LogFile.Error, "Mocap_Config_File_Path load Error:\r\n" + E.ToString());
+                    ComUtility.Gateway_Log.WriteLog(LogFile.Trace, "Mocap_Config_File_Path Restore");
                     Config.Config_Restore(ComUtility.Backup_Config_Mocap_Config_File_Path, ComUtility.Mocap_Config_File_Path);
                     ComUtility.MocapConfig_File.Load(ComUtility.Mocap_Config_File_Path);
                 }
@@ -152,17 +152,17 @@ namespace NorveRio
                 }
                 catch (Exception E)
                 {
-                    ComUtility.Gateway_Log.WriteLog(LogFile.Type.Error, "Language_Config_File_Path load Error:\r\n" + E.ToString());
-                    ComUtility.Gateway_Log.WriteLog(LogFile.Type.Action, "Language_Config_File_Path Restore");
+                    ComUtility.Gateway_Log.WriteLog(LogFile.Error, "Language_Config_File_Path load Error:\r\n" + E.ToString());
+                    ComUtility.Gateway_Log.WriteLog(LogFile.Trace, "Language_Config_File_Path Restore");
                     Config.Config_Restore(ComUtility.Backup_Language_Config_File_Path, ComUtility.Language_Config_File_Path);
                     ComUtility.Language_File.Load(ComUtility.Language_Config_File_Path);
                 }
                 Config_Load();
-                ComUtility.Gateway_Log.WriteLog(LogFile.Type.Action, "Config load sucess");
+                ComUtility.Gateway_Log.WriteLog(LogFile.Trace, "Config load sucess");
             }
             catch (Exception E)
             {
-                ComUtility.Gateway_Log.WriteLog(LogFile.Type.Error, "Config load Erro,will reset all configs :\r\n" + E.ToString());
+                ComUtility.Gateway_Log.WriteLog(LogFile.Error, "Config load Erro,will reset all configs :\r\n" + E.ToString());
                 Config.DeviceConfigCreate(ComUtility.Device_Config_File_Path);
                 Config.MocapConfigCreate(ComUtility.Mocap_Config_File_Path);
                 Config.LanguageConfigCreate(ComUtility.Language_Config_File_Path);
@@ -178,14 +178,14 @@ namespace NorveRio
             {
                 // If the sensor threads cannot start, the process exits.
                 Receiver_HID_thread.Start();
-                ComUtility.Gateway_Log.WriteLog(LogFile.Type.Action, "Loco Receiver Hid Thread Start");
+                ComUtility.Gateway_Log.WriteLog(LogFile.Trace, "Loco Receiver Hid Thread Start");
                 Receiver_Update_thread.Start();
-                ComUtility.Gateway_Log.WriteLog(LogFile.Type.Action, "Loco Receiver Thread Start");
+                ComUtility.Gateway_Log.WriteLog(LogFile.Trace, "Loco Receiver Thread Start");
                 UIUpdateTime = System.DateTime.Now;
             }
             catch (Exception E)
             {
-                ComUtility.Gateway_Log.WriteLog(LogFile.Type.Error, "Loco Sensor Thread Start Error:\r\n" + E.ToString());
+                ComUtility.Gateway_Log.WriteLog(LogFile.Error, "Loco Sensor Thread Start Error:\r\n" + E.ToString());
                 Environment.Exit(0);
             }
             #endregion
@@ -193,26 +193,26 @@ namespace NorveRio
 
             // Game files missing at runtime are seeded from the copies shipped with the program
             // and never overwritten here.
-            if (!File.Exists(ComUtility.KAT_Game_File_Path))
+            if (!File.Exists(ComUtility.RENRITRO_Game_File_Path))
             {
-                if (File.Exists(ComUtility.Local_KAT_Info_File_Path))
+                if (File.Exists(ComUtility.Local_RENRITRO_Info_File_Path))
                 {
-                    File.Copy(ComUtility.Local_KAT_Info_File_Path, ComUtility.KAT_Game_File_Path, true);
+                    File.Copy(ComUtility.Local_RENRITRO_Info_File_Path, ComUtility.RENRITRO_Game_File_Path, true);
                 }
                 else
                 {
-                    ComUtility.Gateway_Log.WriteLog(LogFile.Type.Error, "Local_KAT_Info_File_Path Not Found!!");
+                    ComUtility.Gateway_Log.WriteLog(LogFile.Error, "Local_RENRITRO_Info_File_Path Not Found!!");
                 }
             }
-            if (!File.Exists(ComUtility.KAT_Xinput_Game_File_Path))
+            if (!File.Exists(ComUtility.RENRITRO_Xinput_Game_File_Path))
             {
-                if (File.Exists(ComUtility.Local_KAT_Xinput_Game_File_Path))
+                if (File.Exists(ComUtility.Local_RENRITRO_Xinput_Game_File_Path))
                 {
-                    File.Copy(ComUtility.Local_KAT_Xinput_Game_File_Path, ComUtility.KAT_Xinput_Game_File_Path, true);
+                    File.Copy(ComUtility.Local_RENRITRO_Xinput_Game_File_Path, ComUtility.RENRITRO_Xinput_Game_File_Path, true);
                 }
                 else
                 {
-                    ComUtility.Gateway_Log.WriteLog(LogFile.Type.Error, "Local_KAT_Xinput_Game_File_Path Not Found!!");
+                    ComUtility.Gateway_Log.WriteLog(LogFile.Error, "Local_RENRITRO_Xinput_Game_File_Path Not Found!!");
                 }
             }
 
@@ -223,19 +223,19 @@ namespace NorveRio
                     // Without the Steam app list the program cannot continue, so it exits.
                     if(!SteamApi.Get_Game_And_Id_Json(SteamApi.Steam_Api_GetAppList, ComUtility.Steam_Info_File_Path, false))
                     {
-                        ComUtility.Gateway_Log.WriteLog(LogFile.Type.Error, "Local_Steam_Info_File_Path Not Found!!");
+                        ComUtility.Gateway_Log.WriteLog(LogFile.Error, "Local_Steam_Info_File_Path Not Found!!");
                         Environment.Exit(0);
                     }
                     Games.Game_Info_Backup(ComUtility.Steam_Info_File_Path, ComUtility.Backup_Steam_Info_File_Path);
                 }
                 catch (Exception E)
                 {
-                    ComUtility.Gateway_Log.WriteLog(LogFile.Type.Error, "Steam_Info_File_Path load Error:\r\n" + E.ToString());
-                    ComUtility.Gateway_Log.WriteLog(LogFile.Type.Action, "Steam_Info_File_Path Restore");
+                    ComUtility.Gateway_Log.WriteLog(LogFile.Error, "Steam_Info_File_Path load Error:\r\n" + E.ToString());
+                    ComUtility.Gateway_Log.WriteLog(LogFile.Trace, "Steam_Info_File_Path Restore");
                     Games.Game_Info_Restore(ComUtility.Backup_Steam_Info_File_Path, ComUtility.Steam_Info_File_Path);
                     SteamApi.Get_Game_And_Id_Json(SteamApi.Steam_Api_GetAppList, ComUtility.Steam_Info_File_Path, false);
                 }
-                // Local games are loaded before the sync, because Synchronise_KAT_And_Local uses
+                // Local games are loaded before the sync, because Synchronise_RENRITRO_And_Local uses
                 // them.
                 try
                 {
@@ -244,35 +244,35 @@ namespace NorveRio
                 }
                 catch (Exception E)
                 {
-                    ComUtility.Gateway_Log.WriteLog(LogFile.Type.Error, "Local_Game_File_Path load Error:\r\n" + E.ToString());
-                    ComUtility.Gateway_Log.WriteLog(LogFile.Type.Action, "Local_Game_File_Path Restore");
+                    ComUtility.Gateway_Log.WriteLog(LogFile.Error, "Local_Game_File_Path load Error:\r\n" + E.ToString());
+                    ComUtility.Gateway_Log.WriteLog(LogFile.Trace, "Local_Game_File_Path Restore");
                     Games.Game_Info_Restore(ComUtility.Backup_Local_Game_File_Path, ComUtility.Local_Game_File_Path);
                     Games.Load_Game_From_Json();
                 }
                 try
                 {
-                    Games.Synchronise_KAT_And_Local();
-                    Games.Game_Info_Backup(ComUtility.KAT_Game_File_Path, ComUtility.Backup_KAT_Game_File_Path);
+                    Games.Synchronise_RENRITRO_And_Local();
+                    Games.Game_Info_Backup(ComUtility.RENRITRO_Game_File_Path, ComUtility.Backup_RENRITRO_Game_File_Path);
                 }
                 catch (Exception E)
                 {
-                    ComUtility.Gateway_Log.WriteLog(LogFile.Type.Error, "KAT_Game_File_Path load Error:\r\n" + E.ToString());
-                    ComUtility.Gateway_Log.WriteLog(LogFile.Type.Action, "KAT_Game_File_Path Restore");
-                    Games.Game_Info_Restore(ComUtility.Backup_KAT_Game_File_Path, ComUtility.KAT_Game_File_Path);
-                    Games.Synchronise_KAT_And_Local();
+                    ComUtility.Gateway_Log.WriteLog(LogFile.Error, "KAT_Game_File_Path load Error:\r\n" + E.ToString());
+                    ComUtility.Gateway_Log.WriteLog(LogFile.Trace, "KAT_Game_File_Path Restore");
+                    Games.Game_Info_Restore(ComUtility.Backup_RENRITRO_Game_File_Path, ComUtility.RENRITRO_Game_File_Path);
+                    Games.Synchronise_RENRITRO_And_Local();
                 }
             }
             catch (Exception E)
             {
-                ComUtility.Gateway_Log.WriteLog(LogFile.Type.Error, "Game info restor Erro,will reset all Game info :\r\n" + E.ToString());
+                ComUtility.Gateway_Log.WriteLog(LogFile.Error, "Game info restor Erro,will reset all Game info :\r\n" + E.ToString());
                 Games.Clear_All_Game_Info();
                 if (!SteamApi.Get_Game_And_Id_Json(SteamApi.Steam_Api_GetAppList, ComUtility.Steam_Info_File_Path, false))
                 {
-                    ComUtility.Gateway_Log.WriteLog(LogFile.Type.Error, "Local_Steam_Info_File_Path Not Found!!");
+                    ComUtility.Gateway_Log.WriteLog(LogFile.Error, "Local_Steam_Info_File_Path Not Found!!");
                     Environment.Exit(0);
                 }
                 Games.Load_Game_From_Json();
-                Games.Synchronise_KAT_And_Local();
+                Games.Synchronise_RENRITRO_And_Local();
             }
             #endregion
 
@@ -288,15 +288,15 @@ namespace NorveRio
             // The UI timer runs every 30 ms. It is enabled only in Status_Form_Shown.
             Flash_Timer.Interval = 30;
             Flash_Timer.Tick += new EventHandler(Flash_Timer_Tick);
-            ComUtility.Gateway_Log.WriteLog(LogFile.Type.Action, "1.Status Form UI Flash Timer Start");
-            ComUtility.Gateway_Log.WriteLog(LogFile.Type.Action, "2.VR Device Data Update Timer Start");
+            ComUtility.Gateway_Log.WriteLog(LogFile.Trace, "1.Status Form UI Flash Timer Start");
+            ComUtility.Gateway_Log.WriteLog(LogFile.Trace, "2.VR Device Data Update Timer Start");
             #endregion
 
             #region Turbo_Init
 
             InSteamDriver.Turbo_Data_Init();
             mocap_Config_Last = MocapDriver.mocap_Config;
-            ComUtility.Gateway_Log.WriteLog(LogFile.Type.Action, "5.Turbo Thread Start");
+            ComUtility.Gateway_Log.WriteLog(LogFile.Trace, "5.Turbo Thread Start");
             #endregion
             #region VR Dashboard
             VR_Dashboard.Init_info();
@@ -304,7 +304,7 @@ namespace NorveRio
             #region White List Check
 
             Serial_Number_White_List_Thread.Start();
-            ComUtility.Gateway_Log.WriteLog(LogFile.Type.Action, "7.White List Thread Start");
+            ComUtility.Gateway_Log.WriteLog(LogFile.Trace, "7.White List Thread Start");
             #endregion
 
             #region PC VR Dashboard Synchronise
@@ -312,12 +312,12 @@ namespace NorveRio
             PC_VR_Dashboard_Synchronise_timer.Interval = 100;
             PC_VR_Dashboard_Synchronise_timer.Tick += new EventHandler(PC_VR_Dashboard_Synchronise_timer_Tick);
             PC_VR_Dashboard_Synchronise_timer.Enabled = true;
-            ComUtility.Gateway_Log.WriteLog(LogFile.Type.Action, "8.PC VR_Dashboard Synchronise Thread Start");
+            ComUtility.Gateway_Log.WriteLog(LogFile.Trace, "8.PC VR_Dashboard Synchronise Thread Start");
             #endregion
 
             #region inSteam Update Check
 
-            ComUtility.Gateway_Log.WriteLog(LogFile.Type.Action, "9.inSteam Update Check Thread Start");
+            ComUtility.Gateway_Log.WriteLog(LogFile.Trace, "9.inSteam Update Check Thread Start");
             #endregion
             Page_Init();
             Game_Records_Upload_thread.Start();
@@ -325,7 +325,7 @@ namespace NorveRio
             #region 初始化共享内存
             SystemInfo.isNotMinimize = true; // 初始化最小化状态
             SystemInfo.minimized_Time = DateTime.Now;
-            KATSDKInterfaceHelper.InitKATSharedMemory();
+            KATSDKInterfaceHelper.InitRENRITROSharedMemory();
             #endregion
         }
         #region VR数据同步
@@ -346,7 +346,7 @@ namespace NorveRio
                 if (KATSDKInterfaceHelper.objPrisaVik.serialNumber?.Length > 0)
                 {
                     KATCalibrationConfigHelper.CalibrationConfig calibrationConfig = new KATCalibrationConfigHelper.CalibrationConfig();
-                    KATCalibrationConfigHelper.GetCalibrationConfig(KATSDKInterfaceHelper.objPrisaVik.serialNumber, ref calibrationConfig);
+                    KATCalibrationConfigHelper.GetCalibrationConfig(KATSDKInterfaceHelper.objPrisaVik.serialNumber, out calibrationConfig);
                     if (calibrationConfig.Calibration_Flag)
                     {
                         Config.WriteValue(ComUtility.DeviceConfig_File, "DeviceConfig/L_Pitch_Dif", calibrationConfig.T_L_Pitch_Calibration);
@@ -455,7 +455,7 @@ namespace NorveRio
                     // The mapping condition is forced to Steam here. Because of that, the Steam
                     // checks at the start of both step loops below always pass while this tick
                     // runs.
-                    InSteamDriver.inSteamMappingCondition = InSteamDriver.inSteamMappingConditionType.Steam;
+                    InSteamDriver.inSteamMappingCondition = InSteamDriver.inSteamMappingConditionType.Turbo;
                     // step is how many configurations to move. It is the index the dashboard
                     // requested minus the current Config_Index. A positive step moves forward one
                     // entry per loop pass, a negative step moves back, and zero changes nothing.
@@ -466,7 +466,7 @@ namespace NorveRio
                         // touched.
                         if (InSteamDriver.Turbo_Config.Game_Index != string.Empty)
                         {
-                            if (InSteamDriver.inSteamMappingCondition == InSteamDriver.inSteamMappingConditionType.Steam)
+                            if (InSteamDriver.inSteamMappingCondition == InSteamDriver.inSteamMappingConditionType.Turbo)
                             {
                                 for (; step > 0; step--)
                                 {
@@ -642,7 +642,7 @@ namespace NorveRio
                     {
                         if (InSteamDriver.Turbo_Config.Game_Index != string.Empty)
                         {
-                            if (InSteamDriver.inSteamMappingCondition == InSteamDriver.inSteamMappingConditionType.Steam)
+                            if (InSteamDriver.inSteamMappingCondition == InSteamDriver.inSteamMappingConditionType.Turbo)
                             {
                                 for (; step < 0; step++)
                                 {
@@ -788,7 +788,7 @@ namespace NorveRio
                 }
                 else if (objGameSetting.CurrentGameMode == 1) //Global
                 {
-                    if (InSteamDriver.inSteamMappingCondition == InSteamDriver.inSteamMappingConditionType.Steam)
+                    if (InSteamDriver.inSteamMappingCondition == InSteamDriver.inSteamMappingConditionType.Turbo)
                     {
                         // GlobalInSteamMode packs four 4-bit fields. Bits 0-3 hold the control
                         // method, bits 4-7 the controller, bits 8-11 the direction datum and bits
@@ -872,9 +872,9 @@ namespace NorveRio
         #endregion
         private void Page_Init()
         {
-            Battery_Status_Edit(MotionDriver.Sensor.S_Waist, Sensor_Status.Disconnected);
-            Battery_Status_Edit(MotionDriver.Sensor.S_Left, Sensor_Status.Disconnected);
-            Battery_Status_Edit(MotionDriver.Sensor.S_Right, Sensor_Status.Disconnected);
+            Battery_Status_Edit(MotionDriver.Sensor.Wasit, Sensor_Status.Disconnect);
+            Battery_Status_Edit(MotionDriver.Sensor.Left, Sensor_Status.Disconnect);
+            Battery_Status_Edit(MotionDriver.Sensor.Right, Sensor_Status.Disconnect);
         }
 
         /// <summary>
@@ -894,11 +894,11 @@ namespace NorveRio
             }
             else if (System_Info.Serial_Number_Left?.Length > 0)
             {
-                SystemInfo.c2SensorsStatus = SystemInfo.C2SensorsStatus.Lost_Connection;
+                SystemInfo.c2SensorsStatus = SystemInfo.C2SensorsStatus.Disconnected;
             }
             else
             {
-                SystemInfo.c2SensorsStatus = SystemInfo.C2SensorsStatus.Out_Range;
+                SystemInfo.c2SensorsStatus = SystemInfo.C2SensorsStatus.Unpaired;
             }
             // Once the device is flagged as disabled, both timers are stopped, the window is
             // brought forward, the notice is shown modally, and then this process is killed.
@@ -930,47 +930,47 @@ namespace NorveRio
             // sensors disconnected, and below 20 percent battery counts as low.
             if (KATSDKInterfaceHelper.Receiver_status == 0)
             {
-                Battery_Status_Edit(MotionDriver.Sensor.S_Left, Sensor_Status.Disconnected);
-                Battery_Status_Edit(MotionDriver.Sensor.S_Right, Sensor_Status.Disconnected);
-                Battery_Status_Edit(MotionDriver.Sensor.S_Waist, Sensor_Status.Disconnected);
+                Battery_Status_Edit(MotionDriver.Sensor.Left, Sensor_Status.Disconnect);
+                Battery_Status_Edit(MotionDriver.Sensor.Right, Sensor_Status.Disconnect);
+                Battery_Status_Edit(MotionDriver.Sensor.Wasit, Sensor_Status.Disconnect);
             }
             else
             {
                 if (KATSDKInterfaceHelper.L_status == 0)
                 {
-                    Battery_Status_Edit(MotionDriver.Sensor.S_Left, Sensor_Status.Disconnected);
+                    Battery_Status_Edit(MotionDriver.Sensor.Left, Sensor_Status.Disconnect);
                 }
                 else if (KATSDKInterfaceHelper.Left_Battery < 20)
                 {
-                    Battery_Status_Edit(MotionDriver.Sensor.S_Left, Sensor_Status.Low);
+                    Battery_Status_Edit(MotionDriver.Sensor.Left, Sensor_Status.Low_Battery);
                 }
                 else
                 {
-                    Battery_Status_Edit(MotionDriver.Sensor.S_Left, Sensor_Status.Connected);
+                    Battery_Status_Edit(MotionDriver.Sensor.Left, Sensor_Status.Normal);
                 }
                 if (KATSDKInterfaceHelper.R_status == 0)
                 {
-                    Battery_Status_Edit(MotionDriver.Sensor.S_Right, Sensor_Status.Disconnected);
+                    Battery_Status_Edit(MotionDriver.Sensor.Right, Sensor_Status.Disconnect);
                 }
                 else if (KATSDKInterfaceHelper.Right_Battery < 20)
                 {
-                    Battery_Status_Edit(MotionDriver.Sensor.S_Right, Sensor_Status.Low);
+                    Battery_Status_Edit(MotionDriver.Sensor.Right, Sensor_Status.Low_Battery);
                 }
                 else
                 {
-                    Battery_Status_Edit(MotionDriver.Sensor.S_Right, Sensor_Status.Connected);
+                    Battery_Status_Edit(MotionDriver.Sensor.Right, Sensor_Status.Normal);
                 }
                 if (KATSDKInterfaceHelper.Compass_status == 0)
                 {
-                    Battery_Status_Edit(MotionDriver.Sensor.S_Waist, Sensor_Status.Disconnected);
+                    Battery_Status_Edit(MotionDriver.Sensor.Wasit, Sensor_Status.Disconnect);
                 }
                 else if (KATSDKInterfaceHelper.Waist_Battery < 20)
                 {
-                    Battery_Status_Edit(MotionDriver.Sensor.S_Waist, Sensor_Status.Low);
+                    Battery_Status_Edit(MotionDriver.Sensor.Wasit, Sensor_Status.Low_Battery);
                 }
                 else
                 {
-                    Battery_Status_Edit(MotionDriver.Sensor.S_Waist, Sensor_Status.Connected);
+                    Battery_Status_Edit(MotionDriver.Sensor.Wasit, Sensor_Status.Normal);
                 }
             }
             #endregion
@@ -1075,10 +1075,10 @@ namespace NorveRio
             #region Left Sensor
             if (MotionDriver.Left_Version_Major != 0 && KATSDKInterfaceHelper.L_status == 1)
             {
-                System_Info.L_Sensor_Version_Ready_Update = System_Info.KAT_Device_Firmware_Update_Check(System_Info.KAT_SENSOR_TYPE.Sensor_L);
+                System_Info.L_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.LEFT_FOOT);
                 // If a sensor is below the lowest allowed firmware version, the update is forced,
                 // not just offered.
-                if (!System_Info.KAT_Device_Firmware_Lowst_Version_Check(System_Info.KAT_SENSOR_TYPE.Sensor_L))
+                if (!System_Info.KAT_Device_Firmware_Lowst_Version_Check(System_Info.RENRITRO_SENSOR_TYPE.LEFT_FOOT))
                 {
                     isForceUpdate = true;
                 }
@@ -1091,8 +1091,8 @@ namespace NorveRio
             #region Right Sensor
             if (MotionDriver.Right_Version_Major != 0 && KATSDKInterfaceHelper.R_status == 1)
             {
-                System_Info.R_Sensor_Version_Ready_Update = System_Info.KAT_Device_Firmware_Update_Check(System_Info.KAT_SENSOR_TYPE.Sensor_R);
-                if (!System_Info.KAT_Device_Firmware_Lowst_Version_Check(System_Info.KAT_SENSOR_TYPE.Sensor_R))
+                System_Info.R_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RIGHT_FOOT);
+                if (!System_Info.KAT_Device_Firmware_Lowst_Version_Check(System_Info.RENRITRO_SENSOR_TYPE.RIGHT_FOOT))
                 {
                     isForceUpdate = true;
                 }
@@ -1105,8 +1105,8 @@ namespace NorveRio
             #region Waist Sensor
             if (MotionDriver.Waist_Version_Major != 0 && KATSDKInterfaceHelper.Compass_status == 1)
             {
-                System_Info.W_Sensor_Version_Ready_Update = System_Info.KAT_Device_Firmware_Update_Check(System_Info.KAT_SENSOR_TYPE.Sensor_W);
-                if (!System_Info.KAT_Device_Firmware_Lowst_Version_Check(System_Info.KAT_SENSOR_TYPE.Sensor_W))
+                System_Info.W_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.WAIST);
+                if (!System_Info.KAT_Device_Firmware_Lowst_Version_Check(System_Info.RENRITRO_SENSOR_TYPE.WAIST))
                 {
                     isForceUpdate = true;
                 }
@@ -1119,8 +1119,8 @@ namespace NorveRio
             #region Receiver Sensor
             if (MotionDriver.Receiver_Version_Major != 0 && KATSDKInterfaceHelper.Receiver_status == 1)
             {
-                System_Info.Receiver_Sensor_Version_Ready_Update = System_Info.KAT_Device_Firmware_Update_Check(System_Info.KAT_SENSOR_TYPE.Sensor_Receiver);
-                if (!System_Info.KAT_Device_Firmware_Lowst_Version_Check(System_Info.KAT_SENSOR_TYPE.Sensor_Receiver))
+                System_Info.Receiver_Sensor_Version_Ready_Update = System_Info.RENRITRO_Device_Firmware_Update_Check(System_Info.RENRITRO_SENSOR_TYPE.RECEIVER);
+                if (!System_Info.KAT_Device_Firmware_Lowst_Version_Check(System_Info.RENRITRO_SENSOR_TYPE.RECEIVER))
                 {
                     isForceUpdate = true;
                 }
@@ -1164,18 +1164,18 @@ namespace NorveRio
             // The title position depends on both the language and the state. In the Low state the
             // title moves left so the red Low label fits beside it. Connected and Disconnected use
             // the same position.
-            if (Sensor == MotionDriver.Sensor.S_Waist)
+            if (Sensor == MotionDriver.Sensor.Wasit)
             {
-                if (Status == Sensor_Status.Connected)
+                if (Status == Sensor_Status.Normal)
                 {
-                    if (System_Info.language == System_Info.Language.English_US)
+                    if (System_Info.language == System_Info.Language.English)
                     {
                         // Pixel positions are fixed per language. Only English_US and
                         // Chinese_Simplified move the title, and for any other language it stays
                         // where it was.
                         label_Waist_Title.Location = new Point(101, 171);
                     }
-                    else if (System_Info.language == System_Info.Language.Chinese_Simplified)
+                    else if (System_Info.language == System_Info.Language.Japanese)
                     {
                         label_Waist_Title.Location = new Point(120, 171);
                     }
@@ -1183,13 +1183,13 @@ namespace NorveRio
                     label_Waist_Low.Visible = false;
                     label_Waist_Disconnected.Visible = false;
                 }
-                else if (Status == Sensor_Status.Low)
+                else if (Status == Sensor_Status.Low_Battery)
                 {
-                    if (System_Info.language == System_Info.Language.English_US)
+                    if (System_Info.language == System_Info.Language.English)
                     {
                         label_Waist_Title.Location = new Point(34, 171);
                     }
-                    else if (System_Info.language == System_Info.Language.Chinese_Simplified)
+                    else if (System_Info.language == System_Info.Language.Japanese)
                     {
                         label_Waist_Title.Location = new Point(39, 171);
                     }
@@ -1197,13 +1197,13 @@ namespace NorveRio
                     label_Waist_Low.Visible = true;
                     label_Waist_Disconnected.Visible = false;
                 }
-                else if (Status == Sensor_Status.Disconnected)
+                else if (Status == Sensor_Status.Disconnect)
                 {
-                    if (System_Info.language == System_Info.Language.English_US)
+                    if (System_Info.language == System_Info.Language.English)
                     {
                         label_Waist_Title.Location = new Point(101, 171);
                     }
-                    else if (System_Info.language == System_Info.Language.Chinese_Simplified)
+                    else if (System_Info.language == System_Info.Language.Japanese)
                     {
                         label_Waist_Title.Location = new Point(120, 171);
                     }
@@ -1213,15 +1213,15 @@ namespace NorveRio
                 }
 
             }
-            else if (Sensor == MotionDriver.Sensor.S_Left)
+            else if (Sensor == MotionDriver.Sensor.Left)
             {
-                if (Status == Sensor_Status.Connected)
+                if (Status == Sensor_Status.Normal)
                 {
-                    if (System_Info.language == System_Info.Language.English_US)
+                    if (System_Info.language == System_Info.Language.English)
                     {
                         label_Left_Foot_Title.Location = new Point(77, 253);
                     }
-                    else if (System_Info.language == System_Info.Language.Chinese_Simplified)
+                    else if (System_Info.language == System_Info.Language.Japanese)
                     {
                         label_Left_Foot_Title.Location = new Point(105, 253);
                     }
@@ -1232,13 +1232,13 @@ namespace NorveRio
                     label_L_Pitch.Visible = true;
                     label_L_Roll.Visible = true;
                 }
-                else if (Status == Sensor_Status.Low)
+                else if (Status == Sensor_Status.Low_Battery)
                 {
-                    if (System_Info.language == System_Info.Language.English_US)
+                    if (System_Info.language == System_Info.Language.English)
                     {
                         label_Left_Foot_Title.Location = new Point(10, 253);
                     }
-                    else if (System_Info.language == System_Info.Language.Chinese_Simplified)
+                    else if (System_Info.language == System_Info.Language.Japanese)
                     {
                         label_Left_Foot_Title.Location = new Point(24, 253);
                     }
@@ -1249,13 +1249,13 @@ namespace NorveRio
                     label_L_Pitch.Visible = true;
                     label_L_Roll.Visible = true;
                 }
-                else if (Status == Sensor_Status.Disconnected)
+                else if (Status == Sensor_Status.Disconnect)
                 {
-                    if (System_Info.language == System_Info.Language.English_US)
+                    if (System_Info.language == System_Info.Language.English)
                     {
                         label_Left_Foot_Title.Location = new Point(77, 253);
                     }
-                    else if (System_Info.language == System_Info.Language.Chinese_Simplified)
+                    else if (System_Info.language == System_Info.Language.Japanese)
                     {
                         label_Left_Foot_Title.Location = new Point(105, 253);
                     }
@@ -1268,15 +1268,15 @@ namespace NorveRio
                 }
 
             }
-            else if (Sensor == MotionDriver.Sensor.S_Right)
+            else if (Sensor == MotionDriver.Sensor.Right)
             {
-                if (Status == Sensor_Status.Connected)
+                if (Status == Sensor_Status.Normal)
                 {
-                    if (System_Info.language == System_Info.Language.English_US)
+                    if (System_Info.language == System_Info.Language.English)
                     {
                         label_Right_Foot_Title.Location = new Point(62, 357);
                     }
-                    else if (System_Info.language == System_Info.Language.Chinese_Simplified)
+                    else if (System_Info.language == System_Info.Language.Japanese)
                     {
                         label_Right_Foot_Title.Location = new Point(103, 357);
                     }
@@ -1287,13 +1287,13 @@ namespace NorveRio
                     label_R_Pitch.Visible = true;
                     label_R_Roll.Visible = true;
                 }
-                else if (Status == Sensor_Status.Low)
+                else if (Status == Sensor_Status.Low_Battery)
                 {
-                    if (System_Info.language == System_Info.Language.English_US)
+                    if (System_Info.language == System_Info.Language.English)
                     {
                         label_Right_Foot_Title.Location = new Point(-4, 357);
                     }
-                    else if (System_Info.language == System_Info.Language.Chinese_Simplified)
+                    else if (System_Info.language == System_Info.Language.Japanese)
                     {
                         label_Right_Foot_Title.Location = new Point(20, 357);
                     }
@@ -1304,13 +1304,13 @@ namespace NorveRio
                     label_R_Pitch.Visible = true;
                     label_R_Roll.Visible = true;
                 }
-                else if (Status == Sensor_Status.Disconnected)
+                else if (Status == Sensor_Status.Disconnect)
                 {
-                    if (System_Info.language == System_Info.Language.English_US)
+                    if (System_Info.language == System_Info.Language.English)
                     {
                         label_Right_Foot_Title.Location = new Point(62, 357);
                     }
-                    else if (System_Info.language == System_Info.Language.Chinese_Simplified)
+                    else if (System_Info.language == System_Info.Language.Japanese)
                     {
                         label_Right_Foot_Title.Location = new Point(103, 357);
                     }
@@ -1352,7 +1352,7 @@ namespace NorveRio
                                     {
                                         if (set_HMD_Height.Count == 1)
                                         {
-                                            ComUtility.Gateway_Log.WriteLog(LogFile.Type.Error, "VR Crash");
+                                            ComUtility.Gateway_Log.WriteLog(LogFile.Error, "VR Crash");
                                         }
                                     }
                                 }
@@ -1371,7 +1371,7 @@ namespace NorveRio
                 }
                 catch (Exception E)
                 {
-                    ComUtility.Gateway_Log.WriteLog(LogFile.Type.Error, "VR_Runtime_Sync_Thread Error: " + E.ToString());
+                    ComUtility.Gateway_Log.WriteLog(LogFile.Error, "VR_Runtime_Sync_Thread Error: " + E.ToString());
                 }
                 Thread.Sleep(ComUtility.Second * 10);
             }
@@ -1391,11 +1391,11 @@ namespace NorveRio
             {
                 if (language_i == 0)
                 {
-                    System_Info.language = System_Info.Language.English_US;
+                    System_Info.language = System_Info.Language.English;
                 }
                 else if (language_i == 1)
                 {
-                    System_Info.language = System_Info.Language.Chinese_Simplified;
+                    System_Info.language = System_Info.Language.Japanese;
                     Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.GetCultureInfo(17);
                     ApplyResource();
                 }
@@ -1583,7 +1583,7 @@ namespace NorveRio
                                     // state is set, this process starts listening itself.
                                     if (KATSDKInterfaceHelper.isDeviceListen || KATSDKInterfaceHelper.isDeviceBusy)
                                     {
-                                        KATSDKInterfaceHelper.GetWalkStatus(ref objTreadMillData, KATSDKInterfaceHelper.objPrisaVik.serialNumber);
+                                        KATSDKInterfaceHelper.GetWalkStatus(out objTreadMillData, KATSDKInterfaceHelper.objPrisaVik.serialNumber);
 
                                         // objextraInfoLoco is replaced on every read. The UI
                                         // timers read it from other threads without a lock.
@@ -1779,18 +1779,18 @@ namespace NorveRio
                             catch (Exception E)
                             {
                                 fileInfo.Delete();
-                                ComUtility.Gateway_Log.WriteLog(LogFile.Type.Error, fileInfo.Name + " Upload Fail:\r\n" + E.ToString());
+                                ComUtility.Gateway_Log.WriteLog(LogFile.Error, fileInfo.Name + " Upload Fail:\r\n" + E.ToString());
                             }
                             // A successful upload deletes the file. A refused upload keeps it, so
                             // it is tried again on the next pass.
                             if (Upload_Sucess)
                             {
                                 fileInfo.Delete();
-                                ComUtility.Gateway_Log.WriteLog(LogFile.Type.Action, fileInfo.Name + " Upload Sucess");
+                                ComUtility.Gateway_Log.WriteLog(LogFile.Trace, fileInfo.Name + " Upload Sucess");
                             }
                             else
                             {
-                                ComUtility.Gateway_Log.WriteLog(LogFile.Type.Error, fileInfo.Name + " Upload Fail:\r\n" + Result_Message);
+                                ComUtility.Gateway_Log.WriteLog(LogFile.Error, fileInfo.Name + " Upload Fail:\r\n" + Result_Message);
                             }
                         }
                     }
@@ -2103,7 +2103,7 @@ namespace NorveRio
             {
                 // processes1 is set to 0 in the master-process record so other processes can see
                 // that this one no longer listens.
-                KATSDKInterfaceHelper.KAT_DRIVER_MASTER_PROCESS.Unmanaged_Write<KATSDKInterfaceHelper.MasterProcesses>(new KATSDKInterfaceHelper.MasterProcesses()
+                KATSDKInterfaceHelper.RENRITRO_DRIVER_MASTER_PROCESS.Unmanaged_Write<KATSDKInterfaceHelper.MasterProcesses>(new KATSDKInterfaceHelper.MasterProcesses()
                 {
                     processes1 = 0,
                 });
