@@ -22,6 +22,7 @@ namespace MimeRio
         [STAThread]
         private static void Main()
         {
+            Application.Run(new FrmMain());
         }
     }
 }
