@@ -57,6 +57,7 @@ namespace MimeRio
             // 
             // label_Reconnect_Guid_title
             // 
+            this.label_Reconnect_Guid_title.Name = "label_Reconnect_Guid_title";
             this.label_Reconnect_Guid_title.BackColor = System.Drawing.Color.Transparent;
             this.label_Reconnect_Guid_title.Font = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Bold);
             this.label_Reconnect_Guid_title.ForeColor = System.Drawing.Color.White;
@@ -66,6 +67,7 @@ namespace MimeRio
             // 
             // label_Reconnect_Guid_content
             // 
+            this.label_Reconnect_Guid_content.Name = "label_Reconnect_Guid_content";
             this.label_Reconnect_Guid_content.BackColor = System.Drawing.Color.Transparent;
             this.label_Reconnect_Guid_content.Font = new System.Drawing.Font("Arial", 10F);
             this.label_Reconnect_Guid_content.ForeColor = System.Drawing.Color.White;
@@ -75,6 +77,7 @@ namespace MimeRio
             // 
             // Button_Next
             // 
+            this.Button_Next.Name = "Button_Next";
             this.Button_Next.BackColor = System.Drawing.Color.FromArgb(51, 5, 195, 222);
             this.Button_Next.BorderColor = System.Drawing.Color.FromArgb(5, 195, 222);
             this.Button_Next.BorderSize = 2;
@@ -84,6 +87,7 @@ namespace MimeRio
             // 
             // label_Next
             // 
+            this.label_Next.Name = "label_Next";
             this.label_Next.BackColor = System.Drawing.Color.Transparent;
             this.label_Next.Dock = System.Windows.Forms.DockStyle.Fill;
             this.label_Next.ForeColor = System.Drawing.Color.White;
@@ -95,6 +99,7 @@ namespace MimeRio
             // 
             // Button_Close
             // 
+            this.Button_Close.Name = "Button_Close";
             this.Button_Close.BackColor = System.Drawing.Color.Transparent;
             this.Button_Close.BackgroundImage = Resources.button_close;
             this.Button_Close.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;

@@ -75,6 +75,7 @@ namespace MimeRio
             // 
             // label_Title
             // 
+            this.label_Title.Name = "label_Title";
             this.label_Title.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
             this.label_Title.ForeColor = System.Drawing.Color.White;
             this.label_Title.Location = new System.Drawing.Point(20, 12);
@@ -83,6 +84,7 @@ namespace MimeRio
             // 
             // label_Content
             // 
+            this.label_Content.Name = "label_Content";
             this.label_Content.Font = new System.Drawing.Font("Arial", 10F);
             this.label_Content.ForeColor = System.Drawing.Color.White;
             this.label_Content.Location = new System.Drawing.Point(20, 60);
@@ -90,6 +92,7 @@ namespace MimeRio
             // 
             // Button_Pair
             // 
+            this.Button_Pair.Name = "Button_Pair";
             this.Button_Pair.BackColor = System.Drawing.Color.FromArgb(51, 5, 195, 222);
             this.Button_Pair.BorderColor = System.Drawing.Color.FromArgb(5, 195, 222);
             this.Button_Pair.BorderSize = 2;
@@ -99,6 +102,7 @@ namespace MimeRio
             // 
             // label_Pair
             // 
+            this.label_Pair.Name = "label_Pair";
             this.label_Pair.Dock = System.Windows.Forms.DockStyle.Fill;
             this.label_Pair.ForeColor = System.Drawing.Color.White;
             this.label_Pair.Text = "Pair";
@@ -107,6 +111,7 @@ namespace MimeRio
             // 
             // Button_Close
             // 
+            this.Button_Close.Name = "Button_Close";
             this.Button_Close.BackgroundImage = Resources.button_close;
             this.Button_Close.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.Button_Close.Location = new System.Drawing.Point(445, 10);

@@ -56,6 +56,7 @@ namespace MimeRio
             // 
             // label_Title_Name
             // 
+            this.label_Title_Name.Name = "label_Title_Name";
             this.label_Title_Name.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
             this.label_Title_Name.ForeColor = System.Drawing.Color.White;
             this.label_Title_Name.Location = new System.Drawing.Point(20, 12);
@@ -63,6 +64,7 @@ namespace MimeRio
             // 
             // label_confirm_content
             // 
+            this.label_confirm_content.Name = "label_confirm_content";
             this.label_confirm_content.Font = new System.Drawing.Font("Arial", 10F);
             this.label_confirm_content.ForeColor = System.Drawing.Color.White;
             this.label_confirm_content.Location = new System.Drawing.Point(20, 60);
@@ -71,6 +73,7 @@ namespace MimeRio
             // 
             // Button_Next
             // 
+            this.Button_Next.Name = "Button_Next";
             this.Button_Next.BackColor = System.Drawing.Color.FromArgb(51, 5, 195, 222);
             this.Button_Next.BorderColor = System.Drawing.Color.FromArgb(5, 195, 222);
             this.Button_Next.BorderSize = 2;
@@ -80,6 +83,7 @@ namespace MimeRio
             // 
             // label_Next
             // 
+            this.label_Next.Name = "label_Next";
             this.label_Next.Dock = System.Windows.Forms.DockStyle.Fill;
             this.label_Next.ForeColor = System.Drawing.Color.White;
             this.label_Next.Text = "Pair";
@@ -90,6 +94,7 @@ namespace MimeRio
             // 
             // Button_Close
             // 
+            this.Button_Close.Name = "Button_Close";
             this.Button_Close.BackgroundImage = Resources.button_close;
             this.Button_Close.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.Button_Close.Location = new System.Drawing.Point(445, 10);

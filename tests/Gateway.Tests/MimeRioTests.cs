@@ -1,0 +1,101 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using IxviLio;
+using RENRITRO_Helper;
+using Xunit;
+
+namespace Gateway.Tests
+{
+    public class MimeRioTests
+    {
+        private static Control Find(Control form, string name)
+        {
+            return form.Controls.Find(name, true)[0];
+        }
+
+        private static void Click(Control form, string name)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Find(form, name), new object[] { EventArgs.Empty });
+        }
+
+        // The forms the main window names for the Walk C2 are built by the plug-in loader from
+        // what it passes: the owner for the device manager, the game modes and the controller
+        // options (whose Walk C2 flags are optional).
+        [Fact]
+        public void PlugInLoaderBuildsTheWalkC2Forms()
+        {
+            using (var owner = new Form())
+            {
+                foreach (var (name, parameterType) in new[] { ("Device_Manager_Form_Walk_C2", ParameterType.Full), ("Game_Modes_Form_Walk_C2", ParameterType.None), ("Controller_Option_Form_Walk_C2_All", ParameterType.Parmeter_Fullscreen_Multiple) })
+                {
+                    Type type = typeof(MimeRio.FrmMain).Assembly.GetType("MimeRio." + name);
+                    using (Form form = new PluginHelper().LoadMdiForm(owner, type, parameterType, null, false))
+                    {
+                        Assert.IsType(type, form);
+                        form.Close();
+                    }
+                }
+            }
+        }
+
+        // The check tool's serial number boxes drop spaces and keep at most 11 characters.
+        [Fact]
+        public void SerialNumberBoxKeepsElevenCharacters()
+        {
+            using (var form = new MimeRio.Serial_Number_Form())
+            {
+                Control box = Find(form, "textBox_SN_Receiver");
+                box.Text = " KAT12345678901 ";
+                Assert.Equal("KAT12345678", box.Text);
+            }
+        }
+
+        // With no device plugged in, Bluetooth clear and deep sleep write nothing and ask for one
+        // receiver or one sensor.
+        [Fact]
+        public void CheckToolDialogsAskForOneDevice()
+        {
+            using (var form = new MimeRio.BluetoothForm())
+            {
+                Click(form, "button_Clear");
+                Assert.Equal("Please connect one receiver.", Find(form, "label_Result").Text);
+                Assert.False(KATSDKInterfaceHelper.IsPairing);
+            }
+            using (var form = new MimeRio.Deep_Sleep_Form())
+            {
+                Click(form, "button_Ankle_Sleep");
+                Click(form, "button_Waist_Sleep");
+                Assert.Equal("Please Connect One Ankle Sensor USB.", Find(form, "label_Ankle_Result").Text);
+                Assert.Equal("Please Connect One Direction Sensor USB.", Find(form, "label_Waist_Result").Text);
+            }
+        }
+
+        // A detected vehicle hub receiver can be paired; when its connect command fails, nothing
+        // is recorded as paired and the user is asked to retry.
+        [Fact]
+        public void VehicleHubPairingRecordsOnlyAConnectedReceiver()
+        {
+            VehicleUSBHelper.walk_c2_Vehicle_connect = true;
+            VehicleUSBHelper.objVehicleRENRITROModel.serialNumber = "VH0001";
+            VehicleUSBHelper.vehicleDevices.ReceiverSN = "VH0000";
+            try
+            {
+                using (var form = new MimeRio.VehicleAdapt_Form())
+                {
+                    form.Show();
+                    Assert.True(Find(form, "Button_Pair").Visible);
+                    Click(form, "label_Pair");
+                    Assert.Equal("Pairing failed, please retry.", Find(form, "label_Content").Text);
+                    Assert.Equal("VH0000", VehicleUSBHelper.vehicleDevices.ReceiverSN);
+                    form.Close();
+                }
+            }
+            finally
+            {
+                VehicleUSBHelper.walk_c2_Vehicle_connect = false;
+                VehicleUSBHelper.objVehicleRENRITROModel.serialNumber = null;
+            }
+        }
+    }
+}
