@@ -839,7 +839,7 @@ namespace ZalmeTro
             moduleBuriedEvent.meg = "Left Sensor Update Firmware";
             BuriedPointManager.deviceUpdateBuriedPointModel.buriedEvent.Add(moduleBuriedEvent);
 
-            new Firmware_Update_Form(Firmware_Update_Form.Device_Type.KAT_Walk_C_Left,false).ShowDialog();
+            new Firmware_Update_Form(Firmware_Update_Form.Device_Type.Left,false).ShowDialog();
         }
 
         private void label_R_Sensor_Update_Click(object sender, EventArgs e)
@@ -857,7 +857,7 @@ namespace ZalmeTro
             moduleBuriedEvent.meg = "Right Sensor Update Firmware";
             BuriedPointManager.deviceUpdateBuriedPointModel.buriedEvent.Add(moduleBuriedEvent);
 
-            new Firmware_Update_Form(Firmware_Update_Form.Device_Type.KAT_Walk_C_Right,false).ShowDialog();
+            new Firmware_Update_Form(Firmware_Update_Form.Device_Type.Right,false).ShowDialog();
         }
 
         private void label_sensor_recovery_MouseEnter(object sender, EventArgs e)
@@ -899,12 +899,12 @@ namespace ZalmeTro
             if (check.Equals("H"))
             {
                 Focus();
-                new Firmware_Update_Form(Firmware_Update_Form.Device_Type.KAT_Walk_C_Compass,false).ShowDialog();
+                new Firmware_Update_Form(Firmware_Update_Form.Device_Type.Waist,false).ShowDialog();
             }
             else if (check.Equals("R"))
             {
                 Focus();
-                new Firmware_Update_Form(Firmware_Update_Form.Device_Type.KAT_Walk_C_Receiver,false).ShowDialog();
+                new Firmware_Update_Form(Firmware_Update_Form.Device_Type.Receiver,false).ShowDialog();
             }
         }
 
@@ -928,12 +928,12 @@ namespace ZalmeTro
             if (check.Equals("H"))
             {
                 Focus();
-                new Firmware_Update_Form(Firmware_Update_Form.Device_Type.KAT_Walk_C_Compass,false).ShowDialog();
+                new Firmware_Update_Form(Firmware_Update_Form.Device_Type.Waist,false).ShowDialog();
             }
             else if (check.Equals("R"))
             {
                 Focus();
-                new Firmware_Update_Form(Firmware_Update_Form.Device_Type.KAT_Walk_C_Receiver,false).ShowDialog();
+                new Firmware_Update_Form(Firmware_Update_Form.Device_Type.Receiver,false).ShowDialog();
             }
         }
         #endregion

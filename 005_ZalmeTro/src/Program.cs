@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace ZalmeTro
 {
     /// <summary>
-    /// Entry point. Windows Forms requires STA, and Main starts no forms.
+    /// Entry point. Windows Forms requires STA; Main runs the part's main window.
     /// </summary>
     static class Program
     {
@@ -14,6 +14,7 @@ namespace ZalmeTro
         [STAThread]
         static void Main()
         {
+            Application.Run(new Home_Form_Walk_C_Main());
         }
     }
 }
