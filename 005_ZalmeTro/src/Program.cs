@@ -14,6 +14,13 @@ namespace ZalmeTro
         [STAThread]
         static void Main()
         {
+            // The main window logs through Gateway_Log and writes into these folders, which the
+            // host program sets up otherwise.
+            IxviLio.ComUtility.Gateway_Log = new RENRITRO_Helper.LogManager(IxviLio.ComUtility.Log_File_Path, "ZalmeTro");
+            foreach (string folder in new[] { IxviLio.ComUtility.Backup_Config_Diretory, IxviLio.ComUtility.Backup_Gameinfo_Diretory, IxviLio.ComUtility.Firmware_directory })
+            {
+                System.IO.Directory.CreateDirectory(folder);
+            }
             Application.Run(new Home_Form_Walk_C_Main());
         }
     }
