@@ -884,7 +884,7 @@ namespace Gateway
         /// </summary>
         private void StatisticsCalculateText()
         {
-            int s = Games.StatisticsCalculateText(Games.StatisticsType.LogRunningTime, "Default_-1_DEFAULT");
+            int s = Games.StatisticsCalculateText(Games.StatisticsType.Global, "Default_-1_DEFAULT");
             if (s >= 1000)
             {
                 if (s >= 999000)

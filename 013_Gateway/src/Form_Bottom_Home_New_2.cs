@@ -918,7 +918,7 @@ namespace Gateway
             // on its left.
             string extraExplain = "     ";
 
-            int step = Games.StatisticsCalculateText(Games.StatisticsType.Steps, "Default_-1_DEFAULT");
+            int step = Games.StatisticsCalculateText(Games.StatisticsType.Global, "Default_-1_DEFAULT");
 
             if (step >= 1000)
             {

@@ -585,7 +585,7 @@ namespace Gateway
                         renriTro_HScroll_VehicleSpeed.SetValue(VehicleUSBHelper.speedDefault1 * 10);
                     }
                     break;
-                case Sitting.AUTO_TRUCK:
+                case Sitting.HEAVYVEHICLES:
                     picAUTO.BackgroundImage = Gateway.Properties.Resources.autoOFF;
                     piclabHEAVYVEHICLES.BackgroundImage = Gateway.Properties.Resources.heavyvehicleON;
                     picMOUNTS.BackgroundImage = Gateway.Properties.Resources.mountOFF;
@@ -596,7 +596,7 @@ namespace Gateway
                         renriTro_HScroll_VehicleSpeed.SetValue(VehicleUSBHelper.speedDefault4 * 10);
                     }
                     break;
-                case Sitting.OTHER:
+                case Sitting.MOUNTS:
                     picAUTO.BackgroundImage = Gateway.Properties.Resources.autoOFF;
                     piclabHEAVYVEHICLES.BackgroundImage = Gateway.Properties.Resources.heavyvehicleOFF;
                     picMOUNTS.BackgroundImage = Gateway.Properties.Resources.mountON;
@@ -607,7 +607,7 @@ namespace Gateway
                         renriTro_HScroll_VehicleSpeed.SetValue(VehicleUSBHelper.speedDefault2 * 10);
                     }
                     break;
-                case Sitting.PLANE:
+                case Sitting.AIRCRAFT:
                     picAUTO.BackgroundImage = Gateway.Properties.Resources.autoOFF;
                     piclabHEAVYVEHICLES.BackgroundImage = Gateway.Properties.Resources.heavyvehicleOFF;
                     picMOUNTS.BackgroundImage = Gateway.Properties.Resources.mountOFF;

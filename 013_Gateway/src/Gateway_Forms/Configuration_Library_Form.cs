@@ -1973,7 +1973,7 @@ namespace Gateway.Gateway_Forms
             if (new Shadow_Form(Shadow_Form.PopupWindow.Add_Game_Form, this).ShowDialog() == DialogResult.OK)
             {
                 Game_List_Update();
-                Current_Select_Game = Add_Game_Form.Current_Add_Game;
+                Current_Select_Game = RenlaVo.Add_Game_Form.Current_Add_Game;
                 Panel_Game_Checked_Bt_Index(Current_Select_Game);
                 Game_Config_List_Update(Current_Select_Game);
                 panel_game_List.Location = new Point(panel_game_List.Location.X, panel_Game_List_masking.Size.Height - panel_game_List.Size.Height);

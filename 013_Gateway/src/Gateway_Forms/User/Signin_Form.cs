@@ -98,7 +98,7 @@ namespace Gateway.Gateway_Forms.User
             Name = "Signin_Form";
             ShowIcon = false;
             ShowInTaskbar = false;
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
         }
     }
 }
