@@ -573,7 +573,7 @@ namespace IxviLio
 
 
 
-        private static string Regedit_keyName = "KAT_Gateway";
+        private static string Regedit_keyName = "RENRITRO_Gateway";
 
         /// <summary>
         /// Loads the startup options from the XML file named by the "config" registry value into
@@ -590,7 +590,7 @@ namespace IxviLio
                 // NullReferenceException that follows is caught by the outer handler and logged.
                 string[] keyNames = key_localmachine.OpenSubKey("SOFTWARE", false).GetSubKeyNames();
 
-                if (!keyNames.Contains(Regedit_keyName))
+                if (!keyNames.Contains(Regedit_keyName, StringComparer.OrdinalIgnoreCase))
                 {
                     return false;
                 }
@@ -689,7 +689,7 @@ namespace IxviLio
             {
                 string[] keyNames = key_localmachine.OpenSubKey("SOFTWARE", false).GetSubKeyNames();
 
-                if (!keyNames.Contains(Regedit_keyName))
+                if (!keyNames.Contains(Regedit_keyName, StringComparer.OrdinalIgnoreCase))
                 {
                     return false;
                 }
@@ -727,7 +727,7 @@ namespace IxviLio
             {
                 string[] keyNames = key_localmachine.OpenSubKey("SOFTWARE", false).GetSubKeyNames();
 
-                if (!keyNames.Contains(Regedit_keyName))
+                if (!keyNames.Contains(Regedit_keyName, StringComparer.OrdinalIgnoreCase))
                 {
                     return true;
                 }
@@ -789,7 +789,7 @@ namespace IxviLio
             {
                 string[] keyNames = key_localmachine.OpenSubKey("SOFTWARE", false).GetSubKeyNames();
 
-                if (!keyNames.Contains(Regedit_keyName))
+                if (!keyNames.Contains(Regedit_keyName, StringComparer.OrdinalIgnoreCase))
                 {
                     return false;
                 }
@@ -833,7 +833,7 @@ namespace IxviLio
             {
                 string[] keyNames = key_localmachine.OpenSubKey("SOFTWARE", false).GetSubKeyNames();
 
-                if (!keyNames.Contains(Regedit_keyName))
+                if (!keyNames.Contains(Regedit_keyName, StringComparer.OrdinalIgnoreCase))
                 {
                     return false;
                 }
@@ -905,7 +905,7 @@ namespace IxviLio
             {
                 string[] keyNames = key_localmachine.OpenSubKey("SOFTWARE", false).GetSubKeyNames();
 
-                if (!keyNames.Contains(Regedit_keyName))
+                if (!keyNames.Contains(Regedit_keyName, StringComparer.OrdinalIgnoreCase))
                 {
                     return false;
                 }
@@ -959,7 +959,7 @@ namespace IxviLio
 
                 string[] keyNames = key_localmachine.OpenSubKey("SOFTWARE", false).GetSubKeyNames();
 
-                if (!keyNames.Contains(Regedit_keyName))
+                if (!keyNames.Contains(Regedit_keyName, StringComparer.OrdinalIgnoreCase))
                 {
                     return false;
                 }
@@ -1032,7 +1032,7 @@ namespace IxviLio
             {
                 string[] keyNames = key_localmachine.OpenSubKey("SOFTWARE", false).GetSubKeyNames();
 
-                if (!keyNames.Contains(Regedit_keyName))
+                if (!keyNames.Contains(Regedit_keyName, StringComparer.OrdinalIgnoreCase))
                 {
                     return false;
                 }
