@@ -110,6 +110,8 @@ namespace IxviLio
         public static XmlDocument MocapConfig_File = new XmlDocument();
         public static XmlDocument Language_File = new XmlDocument();
         public static XmlDocument MotionMappingSpeedConfig_File = new XmlDocument();
+        public static XmlDocument KeyBoardConfig_File = new XmlDocument();
+        public static XmlDocument XinputConfig_File = new XmlDocument();
 
         public static string Download_Path = Appdata_Roaming_Diretory + "\\Download\\";
         public static string Device_Config_File_Path = Appdata_Local_Diretory + "\\DeviceConfig.xml";
@@ -136,6 +138,8 @@ namespace IxviLio
         public static string S_Special_Config_File_Path = Appdata_Local_Diretory + "\\S_SpecialConfig.xml";
         public static string Mocap_Config_File_Path = Appdata_Local_Diretory + "\\MocapConfig.xml";
         public static string Language_Config_File_Path = Appdata_Local_Diretory + "\\LanguageConfig.xml";
+        public static string KeyBoard_Config_File_Path = Appdata_Local_Diretory + "\\KeyBoardConfig.xml";
+        public static string Xinput_Config_File_Path = Appdata_Local_Diretory + "\\XinputConfig.xml";
 
         public static string Local_Steam_Info_File_Path = App_Directory + "\\Steam_info.json";
         public static string Local_RENRITRO_Info_File_Path = App_Directory + "\\RENRITRO_info.json";
@@ -173,6 +177,8 @@ namespace IxviLio
         public static string S_Backup_Config_Special_Config_File_Path = Appdata_Local_Diretory + "\\Backup\\S_SpecialConfig.xml";
         public static string Backup_Config_Mocap_Config_File_Path = Appdata_Local_Diretory + "\\Backup\\MocapConfig.xml";
         public static string Backup_Language_Config_File_Path = Appdata_Local_Diretory + "\\Backup\\LanguageConfig.xml";
+        public static string Backup_Config_KeyBoard_Config_File_Path = Appdata_Local_Diretory + "\\Backup\\KeyBoardConfig.xml";
+        public static string Backup_Config_Xinput_Config_File_Path = Appdata_Local_Diretory + "\\Backup\\XinputConfig.xml";
 
         public static string Backup_Gameinfo_Diretory = Appdata_Roaming_Diretory + "\\Backup";
         public static string Backup_Steam_Info_File_Path = Appdata_Roaming_Diretory + "\\Backup\\Steam_info.json";
@@ -250,6 +256,16 @@ namespace IxviLio
         public static int Day = 24 * Hour;
 
         public static RENRITRODeviceType RENRITRODevice = RENRITRODeviceType.uevr;
+
+        /// <summary>
+        /// vRChat when the keyboard config's Launch is set (the Mini home page reads it).
+        /// </summary>
+        public enum GameModes
+        {
+            None,
+            vRChat
+        }
+        public static GameModes GameMode = GameModes.None;
 
         /// <summary>
         /// Shared lock object; firmware work that must not overlap has to lock on this same

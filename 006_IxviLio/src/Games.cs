@@ -144,6 +144,19 @@ namespace IxviLio
             }
         }
 
+        public static void Load_KAT_Xinput_Games_From_Json()
+        {
+            if (!File.Exists(ComUtility.RENRITRO_Xinput_Game_File_Path))
+            {
+                KAT_Xinpit_List_Json_Create();
+            }
+            using (StreamReader file = File.OpenText(ComUtility.RENRITRO_Xinput_Game_File_Path))
+            using (JsonTextReader reader = new JsonTextReader(file))
+            {
+                RENRITRO_Xinput_List_Jobject = JObject.Load(reader);
+            }
+        }
+
         /// <summary>
         /// Merges the built-in recommended list (KAT file) into the local game list. Installed
         /// games get KAT = 1 and the recommended per-headset configs. Uninstalled ones lose the

@@ -399,6 +399,11 @@ namespace IxviLio
         public static bool walk_c_connect = false;
 
         /// <summary>
+        /// A Mini S receiver (the Mini with haptics) is plugged in.
+        /// </summary>
+        public static bool miniShakeConnect = false;
+
+        /// <summary>
         /// 走步机walk_c2
         /// </summary>
         public static bool walk_c2_connect = false;
@@ -1485,6 +1490,7 @@ namespace IxviLio
                 KATSDKInterfaceHelper.walk_c2_connect = walk_c2;
                 KATSDKInterfaceHelper.walk_c2_core_connect = walk_c2_core;
                 KATSDKInterfaceHelper.walk_c2_plus_enhanced_connect = walk_c2_plus_enhanced;
+                KATSDKInterfaceHelper.miniShakeConnect = GetLocalHIDDeviceCount(receiverMiniSPid, receiverMiniSVid) > 0;
                 //车辆usb接收器状态
                 VehicleUSBHelper.walk_c2_Vehicle_connect = walk_c2_Vehicleupgrade;
                 // Without a vehicle receiver, its COM status flags are cleared so stale
@@ -1642,6 +1648,22 @@ namespace IxviLio
 
                 }
             }
+        }
+
+        /// <summary>
+        /// The Mini S vibration config of the listened device; the Mini home page opens it by serial number.
+        /// </summary>
+        public static RENRITRO_MemoryMap KAT_VIBATE_SDK;
+
+        /// <summary>
+        /// Writes the haptic settings into the Mini S vibration config, as KATHapticConfigToDevice does for the haptic module.
+        /// </summary>
+        public static void Minis_Haptic_To_VR()
+        {
+            KATHapticConfig hapticConfig = new KATHapticConfig();
+            hapticConfig.hapticMoudleEnable = HapticDriver.ObjHapticC2Model.Haptic_Moudle_Enable;
+            hapticConfig.vrControllerLevel = HapticDriver.ObjHapticC2Model.Haptic_Module_by_VR_Controller_Level;
+            KAT_VIBATE_SDK.Unmanaged_Write<KATHapticConfig>(hapticConfig);
         }
 
         /// <summary>
