@@ -1,16 +1,34 @@
 using System;
 using System.Reflection;
 using System.Windows.Forms;
+using IxviLio;
+using IxviLio.Armband;
+using RenlaVo;
+using RenlaVo.Overlay;
 using Xunit;
 
 namespace Gateway.Tests
 {
     public class RenlaVoTests
     {
-        private static void Click(Control form, string name)
+        private static T Field<T>(object form, string name)
         {
-            Control control = form.Controls.Find(name, true)[0];
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        private static void Raise(object form, string control, string on, EventArgs e)
+        {
+            typeof(Control).GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<Control>(form, control), new object[] { e });
+        }
+
+        private static void Click(object form, string control)
+        {
+            Raise(form, control, "OnClick", EventArgs.Empty);
+        }
+
+        private static void MouseDown(object form, string control)
+        {
+            Raise(form, control, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
         }
 
         // The profile warnings of the controller options answer OK from their confirm button and
@@ -20,11 +38,87 @@ namespace Gateway.Tests
         {
             foreach (var (button, result) in new[] { ("label_Save", DialogResult.OK), ("label_NO", DialogResult.Cancel), ("Button_Close", DialogResult.Cancel) })
             {
-                using (var form = new RenlaVo.Warning_Form("Import Profile", "Overwrite?", "Cancel", "Import"))
+                using (var form = new Warning_Form("Import Profile", "Overwrite?", "Cancel", "Import"))
                 {
-                    Assert.Equal("Import", form.Controls.Find("label_Save", true)[0].Text);
+                    Assert.Equal("Import", Field<Label>(form, "label_Save").Text);
                     Click(form, button);
                     Assert.Equal(result, form.DialogResult);
+                }
+            }
+        }
+
+        // The HUD page opens on the tab asked for; a module's add button grows that module in the
+        // stored HUD settings by one step, and the tab labels switch the pages.
+        [Fact]
+        public void OverlayHudButtonsChangeTheStoredModules()
+        {
+            OverlayHelper.overlaySettingModel.Todays_Rank_Size = 1f;
+            using (var form = new Overlay_Form_Two(0))
+            {
+                form.Show();
+                Assert.True(Field<Panel>(form, "panel_VR_HUD").Visible);
+                MouseDown(form, "pictureBox_Todays_Rank_Add");
+                Assert.Equal(1.1f, OverlayHelper.overlaySettingModel.Todays_Rank_Size, 3);
+                Click(form, "label_VR_Holo_ArmView");
+                Assert.True(Field<Panel>(form, "panel_VR_Holo_ArmView").Visible);
+                Assert.False(Field<Panel>(form, "panel_VR_HUD").Visible);
+            }
+        }
+
+        // The arm view shows on the arm chosen; on the right arm the stored position is mirrored
+        // about the middle of the preview, as dragging stores it.
+        [Fact]
+        public void ArmViewArmChoiceMirrorsThePreview()
+        {
+            OverlayHelper.armViewSettingModel.ArmView_Display_Arm = true;
+            OverlayHelper.armViewSettingModel.Armview_X = 30;
+            using (var form = new Overlay_Form_Two(1))
+            {
+                form.Show();
+                Panel content = Field<Panel>(form, "panel_ArmView_Content");
+                Panel preview = Field<Panel>(form, "panel1");
+                Assert.Equal(30, content.Location.X);
+                Click(form, "label_ArmView_Display_Arm_R");
+                Assert.False(OverlayHelper.armViewSettingModel.ArmView_Display_Arm);
+                Assert.Equal(2 * (preview.Width / 2 - content.Width / 2) - 30, content.Location.X);
+            }
+        }
+
+        // The double trigger calibration buttons of the controller options set the option of the
+        // selected game, and the statistics panel turns through session, game and all.
+        [Fact]
+        public void ControllerOptionsSetCalibrationAndStatistics()
+        {
+            SystemInfo.formParent = new Form();
+            Games.statisticsType = Games.StatisticsType.Session;
+            using (var form = new Controller_Option_Form_All(new Form()))
+            {
+                MouseDown(form, "label_Both_Trigger_Calibration_OFF");
+                Assert.False(Controller_Option_Form_All.controllerOptionsModel.EnableBothTriggerCalibration);
+                MouseDown(form, "label_Both_Trigger_Calibration_ON");
+                Assert.True(Controller_Option_Form_All.controllerOptionsModel.EnableBothTriggerCalibration);
+                MouseDown(form, "panel_Statistics");
+                Assert.Equal(Games.StatisticsType.Game, Games.statisticsType);
+                MouseDown(form, "panel_Statistics");
+                MouseDown(form, "panel_Statistics");
+                Assert.Equal(Games.StatisticsType.Session, Games.statisticsType);
+            }
+        }
+
+        // The Walk C2 bottom bar shows a sensor connected only while the receiver reports the
+        // sensors connected and the sensor itself is up; unpaired sensors show as unpaired.
+        [Fact]
+        public void WalkC2BarShowsSensorStates()
+        {
+            KATSDKInterfaceHelper.walkC2FootList = new System.Collections.Generic.List<KATSDKInterfaceHelper.KATDeviceDesc>();
+            KATSDKInterfaceHelper.Receiver_status = 1;
+            KATSDKInterfaceHelper.L_status = 1;
+            foreach (var (status, shown) in new[] { (SystemInfo.C2SensorsStatus.Connected, "c2_Sensors_Connected"), (SystemInfo.C2SensorsStatus.Unpaired, "c2_Sensors_Unpaired"), (SystemInfo.C2SensorsStatus.Disconnected, "c2_Sensors_Disconnected") })
+            {
+                SystemInfo.c2SensorsStatus = status;
+                using (var form = new Walk_C2_Bottom_Form(true))
+                {
+                    Assert.Equal(shown, Field<PictureBox>(form, "pictureBox_Left_Foot_Status").Tag);
                 }
             }
         }

@@ -293,6 +293,13 @@ namespace RenlaVo.Overlay
             renriTro_HScroll_New_HUD_Distance.TabIndex = 28;
             renriTro_HScroll_New_HUD_Distance.Size = new System.Drawing.Size(160, 23);
             // 
+            // label4
+            // 
+            label4.AutoSize = true;
+            label4.BackColor = System.Drawing.Color.Transparent;
+            label4.Font = new System.Drawing.Font("Segoe UI", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            label4.ForeColor = System.Drawing.Color.FromArgb(199, 199, 204);
+            // 
             // label5
             // 
             label5.AutoSize = true;
