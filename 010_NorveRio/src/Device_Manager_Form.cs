@@ -934,7 +934,7 @@ namespace NorveRio
 
             // The dialog is modal, so the timer keeps refreshing this form only through the modal
             // message loop while it is open.
-            new Firmware_Update_Form(Firmware_Update_Form.Device_Type.Left_Sensor, false).ShowDialog();
+            new Firmware_Update_Form(Firmware_Update_Form.Device_Type.Left, false).ShowDialog();
             return;
         }
 
@@ -959,7 +959,7 @@ namespace NorveRio
 
             BuriedPointManager.deviceUpdateBuriedPointModel.buriedEvent.Add(buriedEventModel);
 
-            new Firmware_Update_Form(Firmware_Update_Form.Device_Type.Waist_Sensor, false).ShowDialog();
+            new Firmware_Update_Form(Firmware_Update_Form.Device_Type.Waist, false).ShowDialog();
             return;
         }
 
@@ -984,7 +984,7 @@ namespace NorveRio
 
             BuriedPointManager.deviceUpdateBuriedPointModel.buriedEvent.Add(buriedEventModel);
 
-            new Firmware_Update_Form(Firmware_Update_Form.Device_Type.Right_Sensor, false).ShowDialog();
+            new Firmware_Update_Form(Firmware_Update_Form.Device_Type.Right, false).ShowDialog();
             return;
         }
 

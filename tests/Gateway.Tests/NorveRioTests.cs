@@ -2,6 +2,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using IxviLio;
 using NorveRio;
+using RENRITRO_Helper;
 using Xunit;
 
 namespace Gateway.Tests
@@ -25,6 +26,36 @@ namespace Gateway.Tests
             {
                 Press(form, "Button_Speed_K_Add");
                 Assert.Equal(4, MotionDriver.ObjControllerOptionsModel.Forward_Sensitivity);
+            }
+        }
+
+        // The main window opens the Loco device manager by its plug-in name; no NorveRio.dll is
+        // here, so the type comes from the running program. A connected left ankle under 20 %
+        // shows as low battery with its level.
+        [Fact]
+        public void DeviceManagerPluginShowsLowLeftAnkle()
+        {
+            System_Info.language = System_Info.Language.English;
+            KATSDKInterfaceHelper.Receiver_status = 1;
+            KATSDKInterfaceHelper.L_status = 1;
+            KATSDKInterfaceHelper.Left_Battery = 10;
+            try
+            {
+                using (var owner = new Form())
+                {
+                    SystemInfo.formParent = owner;
+                    Form form = new PluginHelper().LoadPlugInForm(owner, "NorveRio.Device_Manager_Form,NorveRio.dll", ParameterType.Full, null, false);
+                    Assert.IsType<Device_Manager_Form>(form);
+                    Assert.Equal("Low battery", form.Controls.Find("label_Left_Ankle_Status", true)[0].Text);
+                    Assert.Equal("10%", form.Controls.Find("label_Left_Ankle_Value", true)[0].Text);
+                    form.Close();
+                }
+            }
+            finally
+            {
+                KATSDKInterfaceHelper.Receiver_status = 0;
+                KATSDKInterfaceHelper.L_status = 0;
+                SystemInfo.formParent = null;
             }
         }
     }
