@@ -1653,7 +1653,7 @@ namespace NorveRio
 
 
                                     //监测主程序是否监听 ， 然后停止监听
-                                    if (KATSDKInterfaceHelper.GetMasterProcess().processes1 > 0)
+                                    if (KATSDKInterfaceHelper.RENRITRO_DRIVER_MASTER_PROCESS.Unmanaged_Read<KATSDKInterfaceHelper.MasterProcesses>().processes1 > 0)
                                     {
                                         KATSDKInterfaceHelper.TestConsoleLine("设备拔出断开监听");
                                         StopListen();
@@ -1703,7 +1703,7 @@ namespace NorveRio
                         {
                             //配对进程执行，主程序监听要断开
                             //获取主程序状态，判断主程序是否还在监听，在监听的话，将其停止
-                            if (KATSDKInterfaceHelper.GetMasterProcess().processes1 > 0)
+                            if (KATSDKInterfaceHelper.RENRITRO_DRIVER_MASTER_PROCESS.Unmanaged_Read<KATSDKInterfaceHelper.MasterProcesses>().processes1 > 0)
                             {
                                 KATSDKInterfaceHelper.TestConsoleLine("配对断开");
                                 StopListen();
