@@ -297,6 +297,12 @@ namespace IxviLio
         /// 正在充电
         /// </summary>
         public static bool Left_Battery_Charge { get; set; } = false;
+        /// <summary>
+        /// The Loco sensors' quaternions (W, X, Y, Z), copied from the data channels.
+        /// </summary>
+        public static short Waist_Quaternion_W, Waist_Quaternion_X, Waist_Quaternion_Y, Waist_Quaternion_Z;
+        public static short Left_Quaternion_W, Left_Quaternion_X, Left_Quaternion_Y, Left_Quaternion_Z;
+        public static short Right_Quaternion_W, Right_Quaternion_X, Right_Quaternion_Y, Right_Quaternion_Z;
 
 
         static int _right_Battery = 0;
@@ -1884,6 +1890,11 @@ namespace IxviLio
             public bool isBatteryCharging;
             public float batteryLevel;
             public byte firmwareVersion;
+            /// <summary>
+            /// The device's data channels; the Loco reads its quaternion W, X, Y, Z from 16 to 19.
+            /// </summary>
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 20)]
+            public float[] dataChannelArray;
         }
 
         [StructLayout(LayoutKind.Sequential, Pack = 1)]

@@ -16,6 +16,7 @@ typedef struct {
     unsigned char isBatteryCharging;
     float batteryLevel;
     unsigned char firmwareVersion;
+    float dataChannelArray[20];
 } DeviceData;
 
 typedef struct {

@@ -1,10 +1,13 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
+using IxviLio;
+using RENRITRO_Helper;
 
 namespace Pririvex
 {
     /// <summary>
-    /// Main has an empty body, so the application exits immediately without showing a form.
+    /// Starts the Loco plug-in on its own, with its home page as the main window.
     /// </summary>
     static class Program
     {
@@ -14,7 +17,14 @@ namespace Pririvex
         [STAThread]
         static void Main()
         {
-
+            // The main program opens the log and makes the data folders before it loads the
+            // plug-in; on its own, the part does it here.
+            ComUtility.Gateway_Log = new LogManager(ComUtility.Log_File_Path, "RENRITRO_Gateway");
+            foreach (string folder in new[] { ComUtility.Appdata_Local_Diretory, ComUtility.Backup_Config_Diretory, ComUtility.Appdata_Roaming_Diretory, ComUtility.Backup_Gameinfo_Diretory, ComUtility.Firmware_directory })
+            {
+                Directory.CreateDirectory(folder);
+            }
+            Application.Run(new NorveRio.Home_Form_Loco_Main());
         }
     }
 }
