@@ -1,4 +1,7 @@
+using System;
+using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization;
 using System.Windows.Forms;
 using IxviLio;
 using NorveRio;
@@ -57,6 +60,34 @@ namespace Gateway.Tests
                 KATSDKInterfaceHelper.L_status = 0;
                 SystemInfo.formParent = null;
             }
+        }
+
+        // The home page's own plug-in loader also takes the type from the running program: the
+        // device manager named by its plug-in name opens as a dialog (closed here by a timer).
+        [Fact]
+        public void HomePageLoaderOpensDeviceManagerFromTheRunningProgram()
+        {
+            var home = (Home_Form_Loco_Main)FormatterServices.GetUninitializedObject(typeof(Home_Form_Loco_Main));
+            GC.SuppressFinalize(home);
+            Type opened = null;
+            using (var owner = new Form())
+            using (var timer = new Timer { Interval = 200 })
+            {
+                SystemInfo.formParent = owner;
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != owner).ToList())
+                    {
+                        opened = opened ?? form.GetType();
+                        form.Close();
+                    }
+                };
+                timer.Start();
+                typeof(Home_Form_Loco_Main).GetMethod("LoadPlugInForm", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(home, new object[] { "NorveRio.Device_Manager_Form,NorveRio.dll", ParameterType.CreateNative, false, true });
+                SystemInfo.formParent = null;
+            }
+            Assert.Equal(typeof(Device_Manager_Form), opened);
         }
     }
 }
