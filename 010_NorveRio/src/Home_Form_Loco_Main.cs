@@ -452,7 +452,7 @@ namespace NorveRio
             {
                 if (objGameSetting.CurrentGameMode == 0)//Turbo
                 {
-                    // The mapping condition is forced to Steam here. Because of that, the Steam
+                    // The mapping condition is forced to Turbo here. Because of that, the Turbo
                     // checks at the start of both step loops below always pass while this tick
                     // runs.
                     InSteamDriver.inSteamMappingCondition = InSteamDriver.inSteamMappingConditionType.Turbo;
