@@ -1,7 +1,11 @@
+using System;
+using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization;
 using System.Windows.Forms;
 using IxviLio;
 using NorveRio;
+using RENRITRO_Helper;
 using Xunit;
 
 namespace Gateway.Tests
@@ -26,6 +30,64 @@ namespace Gateway.Tests
                 Press(form, "Button_Speed_K_Add");
                 Assert.Equal(4, MotionDriver.ObjControllerOptionsModel.Forward_Sensitivity);
             }
+        }
+
+        // The main window opens the Loco device manager by its plug-in name; no NorveRio.dll is
+        // here, so the type comes from the running program. A connected left ankle under 20 %
+        // shows as low battery with its level.
+        [Fact]
+        public void DeviceManagerPluginShowsLowLeftAnkle()
+        {
+            System_Info.language = System_Info.Language.English;
+            KATSDKInterfaceHelper.Receiver_status = 1;
+            KATSDKInterfaceHelper.L_status = 1;
+            KATSDKInterfaceHelper.Left_Battery = 10;
+            try
+            {
+                using (var owner = new Form())
+                {
+                    SystemInfo.formParent = owner;
+                    Form form = new PluginHelper().LoadPlugInForm(owner, "NorveRio.Device_Manager_Form,NorveRio.dll", ParameterType.Full, null, false);
+                    Assert.IsType<Device_Manager_Form>(form);
+                    Assert.Equal("Low battery", form.Controls.Find("label_Left_Ankle_Status", true)[0].Text);
+                    Assert.Equal("10%", form.Controls.Find("label_Left_Ankle_Value", true)[0].Text);
+                    form.Close();
+                }
+            }
+            finally
+            {
+                KATSDKInterfaceHelper.Receiver_status = 0;
+                KATSDKInterfaceHelper.L_status = 0;
+                SystemInfo.formParent = null;
+            }
+        }
+
+        // The home page's own plug-in loader also takes the type from the running program: the
+        // device manager named by its plug-in name opens as a dialog (closed here by a timer).
+        [Fact]
+        public void HomePageLoaderOpensDeviceManagerFromTheRunningProgram()
+        {
+            var home = (Home_Form_Loco_Main)FormatterServices.GetUninitializedObject(typeof(Home_Form_Loco_Main));
+            GC.SuppressFinalize(home);
+            Type opened = null;
+            using (var owner = new Form())
+            using (var timer = new Timer { Interval = 200 })
+            {
+                SystemInfo.formParent = owner;
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != owner).ToList())
+                    {
+                        opened = opened ?? form.GetType();
+                        form.Close();
+                    }
+                };
+                timer.Start();
+                typeof(Home_Form_Loco_Main).GetMethod("LoadPlugInForm", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(home, new object[] { "NorveRio.Device_Manager_Form,NorveRio.dll", ParameterType.CreateNative, false, true });
+                SystemInfo.formParent = null;
+            }
+            Assert.Equal(typeof(Device_Manager_Form), opened);
         }
     }
 }
