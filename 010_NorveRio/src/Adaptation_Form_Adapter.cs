@@ -85,6 +85,7 @@ namespace NorveRio
             Button_Next.Controls.Add(label_Next);
             Button_Close = new Panel { BackColor = Color.Transparent, BackgroundImage = Properties.Resources.button_close, BackgroundImageLayout = ImageLayout.Stretch, Location = new Point(949, 22), Size = new Size(21, 21) };
             Button_Close.Click += Button_Close_Click;
+            BackColor = Color.Black;
             BackgroundImage = Properties.Resources.reconnect_background_wireless_adpater1;
             ClientSize = new Size(1000, 650);
             Controls.AddRange(new Control[] { label_Reconnect_Guid_title, label_Reconnect_Guid_content, panel_Status, Button_Next, Button_Close });
