@@ -797,7 +797,7 @@ namespace ZalmeTro
         {
             try
             {
-                if (!SystemInformation.UserInteractive)
+                if (!IxviLio.SystemInfo.UserInteractive)
                     return;
                 // 如果开启并配对，则不检查
                 if ((KATSDKInterfaceHelper.Receiver_status == 1 && (KATSDKInterfaceHelper.L_status == 1 || KATSDKInterfaceHelper.R_status == 1)))

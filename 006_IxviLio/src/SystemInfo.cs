@@ -19,6 +19,11 @@ namespace IxviLio
         {
         }
         public static Form formParent;
+        /// <summary>
+        /// Whether the session has a desktop. Mono answers false for every session, yet a Windows
+        /// Forms program that it runs always has one.
+        /// </summary>
+        public static bool UserInteractive => SystemInformation.UserInteractive || Type.GetType("Mono.Runtime") != null;
         public static DateTime DeviceSwitchingTime = DateTime.Now;
         /// <summary>
         /// Six times ComUtility.Second.

@@ -29,7 +29,7 @@ namespace MimeRio
                     //KAT Walk Core
                     InitializeCoreLocation();
                 }
-                if (!SystemInformation.UserInteractive)
+                if (!IxviLio.SystemInfo.UserInteractive)
                 {
                     return;
                 }

@@ -885,7 +885,7 @@ namespace NorveRio
         private void Flash_Timer_Tick(object sender, EventArgs e)
         {
             // In a non-interactive session, nothing is updated.
-            if (!System.Windows.Forms.SystemInformation.UserInteractive) return;
+            if (!IxviLio.SystemInfo.UserInteractive) return;
 
             // 设置设备状态
             if (KATSDKInterfaceHelper.Receiver_status == 1 && (KATSDKInterfaceHelper.Compass_status == 1 || KATSDKInterfaceHelper.L_status == 1 || KATSDKInterfaceHelper.R_status == 1))

@@ -1989,7 +1989,7 @@ namespace Gateway
 
                     #region Read Gateway Api
 
-                    if (!System.Windows.Forms.SystemInformation.UserInteractive)
+                    if (!IxviLio.SystemInfo.UserInteractive)
                     {
                         return;
                     }

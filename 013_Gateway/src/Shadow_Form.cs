@@ -149,7 +149,7 @@ namespace Gateway
         {
             // Without an interactive desktop no dialog can be shown, so the overlay closes at
             // once.
-            if(!SystemInformation.UserInteractive)
+            if(!IxviLio.SystemInfo.UserInteractive)
             {
                 Form_Show_Timer.Enabled = false;
                 Close();

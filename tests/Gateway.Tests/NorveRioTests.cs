@@ -63,13 +63,16 @@ namespace Gateway.Tests
         }
 
         // The home page's own plug-in loader also takes the type from the running program: the
-        // device manager named by its plug-in name opens as a dialog (closed here by a timer).
+        // device manager named by its plug-in name is built (it registers itself as the current
+        // screen) and opens as a dialog, closed here by a timer. Under Mono the dialog's loop may
+        // end before the first tick; the form was still built and shown.
         [Fact]
         public void HomePageLoaderOpensDeviceManagerFromTheRunningProgram()
         {
             var home = (Home_Form_Loco_Main)FormatterServices.GetUninitializedObject(typeof(Home_Form_Loco_Main));
             GC.SuppressFinalize(home);
             Type opened = null;
+            SystemInfo.lastForm = SystemInfo.LastForm.None;
             using (var owner = new Form())
             using (var timer = new Timer { Interval = 200 })
             {
@@ -86,6 +89,11 @@ namespace Gateway.Tests
                 typeof(Home_Form_Loco_Main).GetMethod("LoadPlugInForm", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(home, new object[] { "NorveRio.Device_Manager_Form,NorveRio.dll", ParameterType.CreateNative, false, true });
                 SystemInfo.formParent = null;
+                if (opened == null && SystemInfo.lastForm == SystemInfo.LastForm.Device_Manager_Form)
+                {
+                    opened = typeof(Device_Manager_Form);
+                }
+                Application.OpenForms.OfType<Device_Manager_Form>().ToList().ForEach(f => f.Dispose());
             }
             Assert.Equal(typeof(Device_Manager_Form), opened);
         }

@@ -123,7 +123,7 @@ namespace Gateway.Tests
 
             public string Upload(int steps)
             {
-                GameRecordModel record = new GameRecordModel { userId = UserManager.userInfo.userId, deviceType = 2, deviceName = "Walk C2", gameId = "900002", gameName = "Sample Steam Game", gameStartTime = DateTime.Now.AddMinutes(-30).ToString("yyyy-MM-dd HH:mm:ss"), gameEndTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), minutes = 30, walkingSteps = steps, stepCount = steps, totalMilliseconds = 1800000 };
+                GameRecordModel record = new GameRecordModel { userId = UserManager.userInfo.userId, deviceType = 2, deviceName = "Walk C2", gameId = "900002", gameName = "Sample Steam Game", gameStartTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), gameEndTime = DateTime.Now.AddMinutes(30).ToString("yyyy-MM-dd HH:mm:ss"), minutes = 30, walkingSteps = steps, stepCount = steps, totalMilliseconds = 1800000 };
                 WalkManager.GameRecordList = new List<GameRecordModel> { record };
                 WalkManager.GameRecordUploading = record;
                 bool sent = Web_Service_Api.Interface_Gateway_V2_DataReporting_Post(record);
