@@ -14,9 +14,9 @@ namespace ZalmeTro
         public Adaptation_Form_AllDone()
         {
             InitializeComponent();
-            // The Walk Mini hides the video button; the watch handler still opens the
+            // The Loco hides the video button; the watch handler still opens the
             // help page for that type.
-            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_mini)
+            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco)
             {
                 Button_watch.Visible = false;
                 label_Reconnect_Guid_title.Text = "All Done!";
@@ -113,7 +113,7 @@ namespace ZalmeTro
             Config.WriteValue(ComUtility.DeviceConfig_File, "DeviceConfig/L_SN", System_Info.Serial_Number_Left);
             Config.WriteValue(ComUtility.DeviceConfig_File, "DeviceConfig/R_SN", System_Info.Serial_Number_Right);
 
-            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_mini)
+            if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco)
             {
                 ComUtility.DeviceConfig_File.Save(ComUtility.Device_Config_File_Path);
             }
@@ -177,7 +177,7 @@ namespace ZalmeTro
             {
                 System.Diagnostics.Process.Start(ComUtility.RENRITRO_LOCO_S_FIRST_USE_GUIDE_VIDEO_URL);
             }
-            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_mini)
+            else if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco)
             {
                 System.Diagnostics.Process.Start(ComUtility.RENRITRO_HELP_URL);
             }
