@@ -74,18 +74,20 @@ namespace Gateway
 
         private void InitializeComponent()
         {
-            Panel_Border = new RENRITRO_Gateway_Button { BorderColor = Color.FromArgb(5, 195, 222), BorderSize = 3, Dock = DockStyle.Fill };
-            panel_title = new Panel { BackColor = Color.FromArgb(17, 94, 113), Location = new Point(3, 3), Size = new Size(444, 50) };
-            label_Title_Name = new Label { AutoSize = true, BackColor = Color.Transparent, Font = new Font("Segoe UI", 18F, FontStyle.Bold), ForeColor = Color.FromArgb(208, 223, 227), Location = new Point(6, 8) };
-            Button_Close = new Panel { BackColor = Color.Transparent, BackgroundImage = Properties.Resources.button_close, BackgroundImageLayout = ImageLayout.Stretch, Location = new Point(408, 14), Size = new Size(21, 21) };
+            Panel_Border = new RENRITRO_Gateway_Button { Name = "Panel_Border", BorderColor = Color.FromArgb(5, 195, 222), BorderSize = 3, Dock = DockStyle.Fill };
+            panel_title = new Panel { Name = "panel_title", BackColor = Color.FromArgb(17, 94, 113), Location = new Point(3, 3), Size = new Size(444, 50) };
+            label_Title_Name = new Label { Name = "label_Title_Name", AutoSize = true, BackColor = Color.Transparent, Font = new Font("Segoe UI", 18F, FontStyle.Bold), ForeColor = Color.FromArgb(208, 223, 227), Location = new Point(6, 8) };
+            Button_Close = new Panel { Name = "Button_Close", BackColor = Color.Transparent, BackgroundImage = Properties.Resources.button_close, BackgroundImageLayout = ImageLayout.Stretch, Location = new Point(408, 14), Size = new Size(21, 21) };
             Button_Close.Click += Button_Close_Click;
             Button_Close.MouseEnter += label_Default_MouseEnter;
             Button_Close.MouseLeave += label_Default_MouseLeave;
-            label_confirm_content = new Label { BackColor = Color.Transparent, Font = new Font("Segoe UI", 12F, FontStyle.Bold), ForeColor = Color.White, Location = new Point(3, 56), Size = new Size(444, 72), TextAlign = ContentAlignment.MiddleCenter };
+            label_confirm_content = new Label { Name = "label_confirm_content", BackColor = Color.Transparent, Font = new Font("Segoe UI", 12F, FontStyle.Bold), ForeColor = Color.White, Location = new Point(3, 56), Size = new Size(444, 72), TextAlign = ContentAlignment.MiddleCenter };
             Button_No = new RENRITRO_Gateway_Button();
             label_No = Button_Label(Button_No, 38, label_No_Click);
+            label_No.Name = "label_No";
             Button_Yes = new RENRITRO_Gateway_Button();
             label_Yes = Button_Label(Button_Yes, 232, label_Yes_Click);
+            label_Yes.Name = "label_Yes";
             panel_title.Controls.Add(label_Title_Name);
             panel_title.Controls.Add(Button_Close);
             Panel_Border.Controls.Add(Button_No);

@@ -86,16 +86,16 @@ namespace Gateway.Gateway_Forms
 
         private void InitializeComponent()
         {
-            label_Title = new Label { AutoSize = true, Font = new Font("Segoe UI", 16F, FontStyle.Bold), ForeColor = Color.FromArgb(208, 223, 227), Location = new Point(18, 16) };
-            Button_Close = new Panel { BackgroundImage = Properties.Resources.button_close, BackgroundImageLayout = ImageLayout.Stretch, Location = new Point(340, 20), Size = new Size(21, 21) };
+            label_Title = new Label { Name = "label_Title", AutoSize = true, Font = new Font("Segoe UI", 16F, FontStyle.Bold), ForeColor = Color.FromArgb(208, 223, 227), Location = new Point(18, 16) };
+            Button_Close = new Panel { Name = "Button_Close", BackgroundImage = Properties.Resources.button_close, BackgroundImageLayout = ImageLayout.Stretch, Location = new Point(340, 20), Size = new Size(21, 21) };
             Button_Close.Click += Button_Close_Click;
             Button_Close.MouseEnter += label_Default_MouseEnter;
             Button_Close.MouseLeave += label_Default_MouseLeave;
-            pictureBox_Medal = new PictureBox { BackgroundImageLayout = ImageLayout.Zoom, Location = new Point(135, 60), Size = new Size(110, 110) };
-            label_Medal_Name = new Label { Font = new Font("Segoe UI", 14F, FontStyle.Bold), ForeColor = Color.White, Location = new Point(10, 178), Size = new Size(360, 30), TextAlign = ContentAlignment.MiddleCenter };
-            label_Status = new Label { Font = new Font("Segoe UI", 11F), ForeColor = Color.FromArgb(142, 164, 174), Location = new Point(10, 208), Size = new Size(360, 24), TextAlign = ContentAlignment.MiddleCenter };
-            Button_Wear = new RENRITRO_Gateway_Button { BackColor = Color.FromArgb(20, 71, 87), BorderColor = Color.FromArgb(5, 195, 222), BorderSize = 2, Location = new Point(100, 245), Size = new Size(180, 32) };
-            label_Wear = new Label { Dock = DockStyle.Fill, Font = new Font("Segoe UI", 12F), ForeColor = Color.White, TextAlign = ContentAlignment.MiddleCenter };
+            pictureBox_Medal = new PictureBox { Name = "pictureBox_Medal", BackgroundImageLayout = ImageLayout.Zoom, Location = new Point(135, 60), Size = new Size(110, 110) };
+            label_Medal_Name = new Label { Name = "label_Medal_Name", Font = new Font("Segoe UI", 14F, FontStyle.Bold), ForeColor = Color.White, Location = new Point(10, 178), Size = new Size(360, 30), TextAlign = ContentAlignment.MiddleCenter };
+            label_Status = new Label { Name = "label_Status", Font = new Font("Segoe UI", 11F), ForeColor = Color.FromArgb(142, 164, 174), Location = new Point(10, 208), Size = new Size(360, 24), TextAlign = ContentAlignment.MiddleCenter };
+            Button_Wear = new RENRITRO_Gateway_Button { Name = "Button_Wear", BackColor = Color.FromArgb(20, 71, 87), BorderColor = Color.FromArgb(5, 195, 222), BorderSize = 2, Location = new Point(100, 245), Size = new Size(180, 32) };
+            label_Wear = new Label { Name = "label_Wear", Dock = DockStyle.Fill, Font = new Font("Segoe UI", 12F), ForeColor = Color.White, TextAlign = ContentAlignment.MiddleCenter };
             label_Wear.Click += label_Wear_Click;
             label_Wear.MouseEnter += label_Default_MouseEnter;
             label_Wear.MouseLeave += label_Default_MouseLeave;

@@ -68,13 +68,15 @@ namespace Gateway.Gateway_Forms.User
 
         private void InitializeComponent()
         {
-            label_User_Name = new Label { AutoSize = true, Font = new Font("Segoe UI", 16F, FontStyle.Bold), ForeColor = Color.FromArgb(208, 223, 227), Location = new Point(18, 16) };
-            Button_Close = new Panel { BackgroundImage = Properties.Resources.button_close, BackgroundImageLayout = ImageLayout.Stretch, Location = new Point(300, 20), Size = new Size(21, 21) };
+            label_User_Name = new Label { Name = "label_User_Name", AutoSize = true, Font = new Font("Segoe UI", 16F, FontStyle.Bold), ForeColor = Color.FromArgb(208, 223, 227), Location = new Point(18, 16) };
+            Button_Close = new Panel { Name = "Button_Close", BackgroundImage = Properties.Resources.button_close, BackgroundImageLayout = ImageLayout.Stretch, Location = new Point(300, 20), Size = new Size(21, 21) };
             Button_Close.Click += Button_Close_Click;
             Button_Close.MouseEnter += label_Default_MouseEnter;
             Button_Close.MouseLeave += label_Default_MouseLeave;
             label_View_My_Profile = Menu_Label(TranslateHelper.ViewMyProfile, 64, label_View_My_Profile_Click);
+            label_View_My_Profile.Name = "label_View_My_Profile";
             label_Achievement_Center = Menu_Label("Achievement Center", 100, label_Achievement_Center_Click);
+            label_Achievement_Center.Name = "label_Achievement_Center";
             BackColor = Color.FromArgb(24, 40, 53);
             ClientSize = new Size(340, 144);
             Controls.AddRange(new Control[] { label_User_Name, Button_Close, label_View_My_Profile, label_Achievement_Center });

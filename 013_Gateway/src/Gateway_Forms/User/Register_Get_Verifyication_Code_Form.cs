@@ -97,15 +97,15 @@ namespace Gateway.Gateway_Forms.User
 
         private void InitializeComponent()
         {
-            label_Title = new Label { AutoSize = true, Font = new Font("Segoe UI", 18F, FontStyle.Bold), ForeColor = Color.FromArgb(208, 223, 227), Location = new Point(20, 16), Text = "Sign Up" };
-            Button_Close = new Panel { BackgroundImage = Properties.Resources.button_close, BackgroundImageLayout = ImageLayout.Stretch, Location = new Point(400, 20), Size = new Size(21, 21) };
+            label_Title = new Label { Name = "label_Title", AutoSize = true, Font = new Font("Segoe UI", 18F, FontStyle.Bold), ForeColor = Color.FromArgb(208, 223, 227), Location = new Point(20, 16), Text = "Sign Up" };
+            Button_Close = new Panel { Name = "Button_Close", BackgroundImage = Properties.Resources.button_close, BackgroundImageLayout = ImageLayout.Stretch, Location = new Point(400, 20), Size = new Size(21, 21) };
             Button_Close.Click += Button_Close_Click;
             Button_Close.MouseEnter += label_Default_MouseEnter;
             Button_Close.MouseLeave += label_Default_MouseLeave;
-            Label label_Email = new Label { AutoSize = true, Font = new Font("Segoe UI", 10F), ForeColor = Color.White, Location = new Point(58, 68), Text = "Email" };
-            textBox_Email = new TextBox { Font = new Font("Segoe UI", 12F), Location = new Point(60, 90), Size = new Size(320, 29) };
-            Button_Send = new RENRITRO_Gateway_Button { BackColor = Color.FromArgb(20, 71, 87), BorderColor = Color.FromArgb(5, 195, 222), BorderSize = 2, Location = new Point(130, 145), Size = new Size(180, 32) };
-            label_Send = new Label { Dock = DockStyle.Fill, Font = new Font("Segoe UI", 12F), ForeColor = Color.White, Text = "Send Code", TextAlign = ContentAlignment.MiddleCenter };
+            Label label_Email = new Label { Name = "label_Email", AutoSize = true, Font = new Font("Segoe UI", 10F), ForeColor = Color.White, Location = new Point(58, 68), Text = "Email" };
+            textBox_Email = new TextBox { Name = "textBox_Email", Font = new Font("Segoe UI", 12F), Location = new Point(60, 90), Size = new Size(320, 29) };
+            Button_Send = new RENRITRO_Gateway_Button { Name = "Button_Send", BackColor = Color.FromArgb(20, 71, 87), BorderColor = Color.FromArgb(5, 195, 222), BorderSize = 2, Location = new Point(130, 145), Size = new Size(180, 32) };
+            label_Send = new Label { Name = "label_Send", Dock = DockStyle.Fill, Font = new Font("Segoe UI", 12F), ForeColor = Color.White, Text = "Send Code", TextAlign = ContentAlignment.MiddleCenter };
             label_Send.Click += label_Send_Click;
             label_Send.MouseEnter += label_Default_MouseEnter;
             label_Send.MouseLeave += label_Default_MouseLeave;

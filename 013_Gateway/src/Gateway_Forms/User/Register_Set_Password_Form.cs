@@ -84,17 +84,17 @@ namespace Gateway.Gateway_Forms.User
 
         private void InitializeComponent()
         {
-            label_Title = new Label { AutoSize = true, Font = new Font("Segoe UI", 18F, FontStyle.Bold), ForeColor = Color.FromArgb(208, 223, 227), Location = new Point(20, 16), Text = "Set Password" };
-            Button_Close = new Panel { BackgroundImage = Properties.Resources.button_close, BackgroundImageLayout = ImageLayout.Stretch, Location = new Point(400, 20), Size = new Size(21, 21) };
+            label_Title = new Label { Name = "label_Title", AutoSize = true, Font = new Font("Segoe UI", 18F, FontStyle.Bold), ForeColor = Color.FromArgb(208, 223, 227), Location = new Point(20, 16), Text = "Set Password" };
+            Button_Close = new Panel { Name = "Button_Close", BackgroundImage = Properties.Resources.button_close, BackgroundImageLayout = ImageLayout.Stretch, Location = new Point(400, 20), Size = new Size(21, 21) };
             Button_Close.Click += Button_Close_Click;
             Button_Close.MouseEnter += label_Default_MouseEnter;
             Button_Close.MouseLeave += label_Default_MouseLeave;
-            Label label_Password = new Label { AutoSize = true, Font = new Font("Segoe UI", 10F), ForeColor = Color.White, Location = new Point(58, 58), Text = "Password" };
-            textBox_Password = new TextBox { Font = new Font("Segoe UI", 12F), Location = new Point(60, 80), Size = new Size(320, 29), UseSystemPasswordChar = true };
-            Label label_Confirm_Password = new Label { AutoSize = true, Font = new Font("Segoe UI", 10F), ForeColor = Color.White, Location = new Point(58, 118), Text = "Confirm Password" };
-            textBox_Confirm = new TextBox { Font = new Font("Segoe UI", 12F), Location = new Point(60, 140), Size = new Size(320, 29), UseSystemPasswordChar = true };
-            Button_Confirm = new RENRITRO_Gateway_Button { BackColor = Color.FromArgb(20, 71, 87), BorderColor = Color.FromArgb(5, 195, 222), BorderSize = 2, Location = new Point(130, 190), Size = new Size(180, 32) };
-            label_Confirm = new Label { Dock = DockStyle.Fill, Font = new Font("Segoe UI", 12F), ForeColor = Color.White, Text = "Confirm", TextAlign = ContentAlignment.MiddleCenter };
+            Label label_Password = new Label { Name = "label_Password", AutoSize = true, Font = new Font("Segoe UI", 10F), ForeColor = Color.White, Location = new Point(58, 58), Text = "Password" };
+            textBox_Password = new TextBox { Name = "textBox_Password", Font = new Font("Segoe UI", 12F), Location = new Point(60, 80), Size = new Size(320, 29), UseSystemPasswordChar = true };
+            Label label_Confirm_Password = new Label { Name = "label_Confirm_Password", AutoSize = true, Font = new Font("Segoe UI", 10F), ForeColor = Color.White, Location = new Point(58, 118), Text = "Confirm Password" };
+            textBox_Confirm = new TextBox { Name = "textBox_Confirm", Font = new Font("Segoe UI", 12F), Location = new Point(60, 140), Size = new Size(320, 29), UseSystemPasswordChar = true };
+            Button_Confirm = new RENRITRO_Gateway_Button { Name = "Button_Confirm", BackColor = Color.FromArgb(20, 71, 87), BorderColor = Color.FromArgb(5, 195, 222), BorderSize = 2, Location = new Point(130, 190), Size = new Size(180, 32) };
+            label_Confirm = new Label { Name = "label_Confirm", Dock = DockStyle.Fill, Font = new Font("Segoe UI", 12F), ForeColor = Color.White, Text = "Confirm", TextAlign = ContentAlignment.MiddleCenter };
             label_Confirm.Click += label_Confirm_Click;
             label_Confirm.MouseEnter += label_Default_MouseEnter;
             label_Confirm.MouseLeave += label_Default_MouseLeave;

@@ -71,22 +71,22 @@ namespace Gateway.Gateway_Forms.User
 
         private void InitializeComponent()
         {
-            label_Title = new Label { AutoSize = true, Font = new Font("Segoe UI", 18F, FontStyle.Bold), ForeColor = Color.FromArgb(208, 223, 227), Location = new Point(20, 16), Text = "Sign In" };
-            Button_Close = new Panel { BackgroundImage = Properties.Resources.button_close, BackgroundImageLayout = ImageLayout.Stretch, Location = new Point(400, 20), Size = new Size(21, 21) };
+            label_Title = new Label { Name = "label_Title", AutoSize = true, Font = new Font("Segoe UI", 18F, FontStyle.Bold), ForeColor = Color.FromArgb(208, 223, 227), Location = new Point(20, 16), Text = "Sign In" };
+            Button_Close = new Panel { Name = "Button_Close", BackgroundImage = Properties.Resources.button_close, BackgroundImageLayout = ImageLayout.Stretch, Location = new Point(400, 20), Size = new Size(21, 21) };
             Button_Close.Click += Button_Close_Click;
             Button_Close.MouseEnter += label_Default_MouseEnter;
             Button_Close.MouseLeave += label_Default_MouseLeave;
-            textBox_Email = new TextBox { Font = new Font("Segoe UI", 12F), Location = new Point(60, 80), Size = new Size(320, 29) };
-            textBox_Password = new TextBox { Font = new Font("Segoe UI", 12F), Location = new Point(60, 140), Size = new Size(320, 29), UseSystemPasswordChar = true };
-            Label label_Email = new Label { AutoSize = true, Font = new Font("Segoe UI", 10F), ForeColor = Color.White, Location = new Point(58, 58), Text = "Email" };
-            Label label_Password = new Label { AutoSize = true, Font = new Font("Segoe UI", 10F), ForeColor = Color.White, Location = new Point(58, 118), Text = "Password" };
-            Button_Sign_In = new RENRITRO_Gateway_Button { BackColor = Color.FromArgb(20, 71, 87), BorderColor = Color.FromArgb(5, 195, 222), BorderSize = 2, Location = new Point(130, 190), Size = new Size(180, 32) };
-            label_Sign_In = new Label { Dock = DockStyle.Fill, Font = new Font("Segoe UI", 12F), ForeColor = Color.White, Text = TranslateHelper.Login, TextAlign = ContentAlignment.MiddleCenter };
+            textBox_Email = new TextBox { Name = "textBox_Email", Font = new Font("Segoe UI", 12F), Location = new Point(60, 80), Size = new Size(320, 29) };
+            textBox_Password = new TextBox { Name = "textBox_Password", Font = new Font("Segoe UI", 12F), Location = new Point(60, 140), Size = new Size(320, 29), UseSystemPasswordChar = true };
+            Label label_Email = new Label { Name = "label_Email", AutoSize = true, Font = new Font("Segoe UI", 10F), ForeColor = Color.White, Location = new Point(58, 58), Text = "Email" };
+            Label label_Password = new Label { Name = "label_Password", AutoSize = true, Font = new Font("Segoe UI", 10F), ForeColor = Color.White, Location = new Point(58, 118), Text = "Password" };
+            Button_Sign_In = new RENRITRO_Gateway_Button { Name = "Button_Sign_In", BackColor = Color.FromArgb(20, 71, 87), BorderColor = Color.FromArgb(5, 195, 222), BorderSize = 2, Location = new Point(130, 190), Size = new Size(180, 32) };
+            label_Sign_In = new Label { Name = "label_Sign_In", Dock = DockStyle.Fill, Font = new Font("Segoe UI", 12F), ForeColor = Color.White, Text = TranslateHelper.Login, TextAlign = ContentAlignment.MiddleCenter };
             label_Sign_In.Click += label_Sign_In_Click;
             label_Sign_In.MouseEnter += label_Default_MouseEnter;
             label_Sign_In.MouseLeave += label_Default_MouseLeave;
             Button_Sign_In.Controls.Add(label_Sign_In);
-            label_Sign_Up = new Label { Font = new Font("Segoe UI", 10F, FontStyle.Underline), ForeColor = Color.FromArgb(5, 195, 222), Location = new Point(130, 234), Size = new Size(180, 22), Text = "Sign Up", TextAlign = ContentAlignment.MiddleCenter };
+            label_Sign_Up = new Label { Name = "label_Sign_Up", Font = new Font("Segoe UI", 10F, FontStyle.Underline), ForeColor = Color.FromArgb(5, 195, 222), Location = new Point(130, 234), Size = new Size(180, 22), Text = "Sign Up", TextAlign = ContentAlignment.MiddleCenter };
             label_Sign_Up.Click += label_Sign_Up_Click;
             label_Sign_Up.MouseEnter += label_Default_MouseEnter;
             label_Sign_Up.MouseLeave += label_Default_MouseLeave;

@@ -1,0 +1,113 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using IxviLio;
+using IxviLio.User;
+using Xunit;
+
+namespace Gateway.Tests
+{
+    // Runs after the other tests, alone: under Mono the modal loops of Windows Forms do not mix
+    // with forms that other tests open on other threads.
+    [CollectionDefinition("MainWindow", DisableParallelization = true)]
+    public class MainWindowCollection
+    {
+    }
+
+    // The main window; its screens open as dialogs, which are caught and closed.
+    [Collection("MainWindow")]
+    public class MainWindowTests
+    {
+        private static void Click(Control form, string name)
+        {
+            Control control = form.Controls.Find(name, true)[0];
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        // Runs the action; each dialog that opens meanwhile is recorded and closed.
+        private static List<Form> Dialogs(Action action)
+        {
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            var opened = new List<Form>();
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && !before.Contains(f) && !opened.Contains(f)).ToList())
+                {
+                    opened.Add(form);
+                    form.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+            }
+            return opened;
+        }
+
+        // The main window as the start builds it, with no device (the guide closed): its
+        // community button opens the walker community and the user's name the personal center;
+        // signed out, a screen's button asks to sign in first. Home_Form starts its threads once a
+        // process, so one test builds it, on a thread of its own; the threads stop at once, with
+        // AllThread off.
+        [Fact]
+        public void MainWindowOpensItsScreens()
+        {
+            Exception error = null;
+            var thread = new Thread(() =>
+            {
+                try
+                {
+                    MainWindow();
+                }
+                catch (Exception e)
+                {
+                    error = e;
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            if (error != null)
+            {
+                ExceptionDispatchInfo.Capture(error).Throw();
+            }
+        }
+
+        private static void MainWindow()
+        {
+            UserManager.userInfo = new PrisaVik.UserInfoModel2 { IsLogin = true, userName = "walker", email = "walker@example.com" };
+            // An empty saved game list, which the start reads: other tests leave games without
+            // names in memory and on disk.
+            File.WriteAllText(Config.filePathControllerList, "{\"SteamGame\":[],\"CustomGame\":[]}");
+            SystemInfo.AllThread = false;
+            Home_Form home = null;
+            // Without the launcher's registry key and config the start says so in a message box.
+            Dialogs(() => home = new Home_Form(true, ComUtility.RENRITRODeviceType.uevr));
+            SystemInfo.formParent = home;
+            try
+            {
+                Assert.IsType<Walker_Community_Main_Form>(Dialogs(() => Click(home, "Panel_Game_Modes")).Single());
+                Assert.IsType<Gateway_Forms.User.Personal_Center_Form>(Dialogs(() => Click(home, "label_User_Name")).Single());
+                UserManager.userInfo.IsLogin = false;
+                Assert.IsType<Gateway_Forms.User.Signin_Form>(Dialogs(() => Click(home, "Panel_Game_Modes")).Single());
+            }
+            finally
+            {
+                home.Dispose();
+                SystemInfo.formParent = null;
+                SystemInfo.AllThread = true;
+            }
+        }
+    }
+}
