@@ -1,0 +1,37 @@
+// Stand-in for the Windows tools taskkill.exe and cmd.exe ("cmd /C taskkill ..."), which the program starts to end processes (ComUtility.Kill_Process): ends them by image name or id.
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+
+namespace WindowsTools
+{
+    public static class Program
+    {
+        /// <summary>
+        /// taskkill [/f] /im NAME | /pid ID; as cmd.exe the arguments are "/C taskkill ...".
+        /// Exit code 0 when a process was ended, 128 when none matched.
+        /// </summary>
+        public static int Main(string[] args)
+        {
+            var rest = args.SkipWhile(a => a.Equals("/C", StringComparison.OrdinalIgnoreCase) || a.Equals("taskkill", StringComparison.OrdinalIgnoreCase)).ToList();
+            int im = rest.FindIndex(a => a.Equals("/im", StringComparison.OrdinalIgnoreCase));
+            int pid = rest.FindIndex(a => a.Equals("/pid", StringComparison.OrdinalIgnoreCase));
+            Process[] processes = new Process[0];
+            if (im >= 0 && im + 1 < rest.Count)
+            {
+                string name = Path.GetFileNameWithoutExtension(rest[im + 1]);
+                processes = Process.GetProcesses().Where(p => p.ProcessName.Equals(name, StringComparison.OrdinalIgnoreCase)).ToArray();
+            }
+            else if (pid >= 0 && pid + 1 < rest.Count && int.TryParse(rest[pid + 1], out int id))
+            {
+                processes = Process.GetProcesses().Where(p => p.Id == id).ToArray();
+            }
+            foreach (Process process in processes)
+            {
+                process.Kill();
+            }
+            return processes.Length > 0 ? 0 : 128;
+        }
+    }
+}
