@@ -288,7 +288,7 @@ namespace Gateway
                 Dictionary<string, object> parameters = new Dictionary<string, object>();
                 parameters.Add("sensor_Type", Sensor_Type.Sensor_Both_Feet);
                 parameters.Add("active_by_feet", false);//rotation active by wasit or feet.
-                new PluginHelper().LoadPlugInForm(null, "ZalmeTro.Rotation_Calibration_Form,ZalmeTro.dll", ParameterType.Parmeter_ForceToComponent, parameters, true);
+                new PluginHelper().LoadPlugInForm(null, "RenlaVo.Tips_Form_Environment_Fix,ZalmeTro.dll", ParameterType.Parmeter_ForceToComponent, parameters, true);
                 Close();
             }
             else if (FormClass == PopupWindow.Firmware_Force_Update_Form)
