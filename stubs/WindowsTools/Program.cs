@@ -21,7 +21,7 @@ namespace WindowsTools
             if (im >= 0 && im + 1 < rest.Count)
             {
                 string name = Path.GetFileNameWithoutExtension(rest[im + 1]);
-                processes = Process.GetProcesses().Where(p => p.ProcessName.Equals(name, StringComparison.OrdinalIgnoreCase)).ToArray();
+                processes = Process.GetProcesses().Where(p => Named(p, name)).ToArray();
             }
             else if (pid >= 0 && pid + 1 < rest.Count && int.TryParse(rest[pid + 1], out int id))
             {
@@ -29,9 +29,31 @@ namespace WindowsTools
             }
             foreach (Process process in processes)
             {
-                process.Kill();
+                try
+                {
+                    process.Kill();
+                }
+                catch (InvalidOperationException)
+                {
+                    // It ended on its own meanwhile.
+                }
             }
             return processes.Length > 0 ? 0 : 128;
+        }
+
+        /// <summary>
+        /// A process that ends while the list is read has no name any more and is no match.
+        /// </summary>
+        static bool Named(Process process, string name)
+        {
+            try
+            {
+                return process.ProcessName.Equals(name, StringComparison.OrdinalIgnoreCase);
+            }
+            catch (InvalidOperationException)
+            {
+                return false;
+            }
         }
     }
 }
