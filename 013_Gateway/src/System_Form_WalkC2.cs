@@ -501,6 +501,13 @@ namespace Gateway
                 Label_inSteam_Reinstall_new.Font = new Font("Segoe UI", 7);
             }
 
+            // The language file is loaded by the device plug-ins only; with no device it is read
+            // (created first, as they do) here, where it is written.
+            if (!File.Exists(ComUtility.Language_Config_File_Path))
+            {
+                Config.LanguageConfigCreate(ComUtility.Language_Config_File_Path);
+            }
+            ComUtility.Language_File.Load(ComUtility.Language_Config_File_Path);
             Config.WriteValue(ComUtility.Language_File, "LanguageConfig/Language", comboBox_Language.SelectedIndex);
             ComUtility.Language_File.Save(ComUtility.Language_Config_File_Path);
             label_Gateway_Version.Text = "Gateway version: Gateway " + System_Info.Version_Major + "." + System_Info.Version_Minor + "." + System_Info.Version_Revision + " beta version";
