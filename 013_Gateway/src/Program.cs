@@ -20,6 +20,11 @@ namespace Gateway
             {
                 IxviLio.ComUtility.RENRITRODevice = (IxviLio.ComUtility.RENRITRODeviceType)Enum.Parse(typeof(IxviLio.ComUtility.RENRITRODeviceType), args[0]);
                 IxviLio.Configs.UserInfoRead();
+                // The instance the switch restarts from does not end itself: it ends here.
+                if (args.Length > 1)
+                {
+                    IxviLio.ComUtility.Kill_Process(int.Parse(args[1]));
+                }
             }
             else
             {
@@ -27,11 +32,6 @@ namespace Gateway
             }
             Home_Form home = new Home_Form(IxviLio.System_Info.Regedit_Get_Show_Mode(), IxviLio.ComUtility.RENRITRODevice);
             IxviLio.SystemInfo.formParent = home;
-            // The instance the switch restarts from does not end itself: it ends here.
-            if (args.Length > 1)
-            {
-                IxviLio.ComUtility.Kill_Process(int.Parse(args[1]));
-            }
             Application.Run(home);
         }
     }
