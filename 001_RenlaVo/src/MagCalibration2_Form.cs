@@ -186,9 +186,8 @@ namespace RenlaVo
             Region rg = new Region(gp);
             // 使用绘好的椭圆(圆形)设置PictureBox控件的范围
             pictureBox_media.Region = rg;
-            // 释放资源
+            // 释放资源; the control keeps the region (Mono clips each paint with it), so only the path is freed.
             gp.Dispose();
-            rg.Dispose();
 
             // Loads resources "loading0" to "loading49" for the spinner shown in Step 3.
             for (int i = 0; i < images.Length; i++)

@@ -31,6 +31,18 @@ namespace Gateway.Tests
             Raise(form, control, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
         }
 
+        // The Loco device manager's magnetic calibration clips its video to a circle; the video
+        // box keeps that region, which Mono clips each of its paints with.
+        [Fact]
+        public void MagneticCalibrationKeepsItsRoundVideo()
+        {
+            using (var form = new MagCalibration2_Form())
+            using (var graphics = form.CreateGraphics())
+            {
+                Assert.False(Field<PictureBox>(form, "pictureBox_media").Region.IsEmpty(graphics));
+            }
+        }
+
         // The profile warnings of the controller options answer OK from their confirm button and
         // Cancel from the other button and the close box, with the captions the caller gives.
         [Fact]
