@@ -1309,6 +1309,8 @@ namespace Gateway
         public void OpenForm(Form objForm, Panel panel)
         {
             ClosePreForm(panel);
+            // A plug-in the loader can't load (it has said why) gives null: the panel stays empty.
+            if (objForm == null) return;
             objForm.TopLevel = false;
             objForm.FormBorderStyle = FormBorderStyle.None;
             objForm.Parent = panel;

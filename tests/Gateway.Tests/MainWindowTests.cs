@@ -63,12 +63,33 @@ namespace Gateway.Tests
         [Fact]
         public void MainWindowOpensItsScreens()
         {
+            OnSta(MainWindow);
+        }
+
+        // The profile of a user whose country is not in the list opens on the country prompt:
+        // Mono raises the country box's change with nothing selected.
+        [Fact]
+        public void ProfileOpensWithAnUnknownCountry()
+        {
+            OnSta(() =>
+            {
+                UserManager.userInfo = new PrisaVik.UserInfoModel2 { IsLogin = true, userName = "walker", email = "walker@example.com", country = "XX" };
+                UserManager.CountryListModel = new List<CountryModel> { new CountryModel { countryCode = "JP", countryName = "Japan" } };
+                using (var form = new Gateway_Forms.User.User_Info_Form("walker@example.com", "secret1", AuthAction.Modify))
+                {
+                    Assert.Equal("Select Your Country", form.Controls.Find("label_Country_Value", true)[0].Text);
+                }
+            });
+        }
+
+        private static void OnSta(Action action)
+        {
             Exception error = null;
             var thread = new Thread(() =>
             {
                 try
                 {
-                    MainWindow();
+                    action();
                 }
                 catch (Exception e)
                 {

@@ -819,8 +819,10 @@ namespace Gateway.Gateway_Forms.User
         private void comboBox_Country_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Name is shown and the country code kept in Tag. The Modify-mode code in Init uses
-            // the Tag to tell whether a stored country was found.
+            // the Tag to tell whether a stored country was found. Mono clears the selection for
+            // an item not in the list (SelectedItem = -1 in Init) and raises this with none.
             CountryModel country = (CountryModel)this.comboBox_Country.SelectedItem;
+            if (country == null) return;
             label_Country_Value.Text = country.countryName;
             label_Country_Value.Tag = country.countryCode;
         }
