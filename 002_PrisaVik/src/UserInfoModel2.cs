@@ -1,8 +1,11 @@
+using System;
+
 namespace PrisaVik
 {
     /// <summary>
     /// The signed-in account (/api/v2 user data), kept in UserInfo.json.
     /// </summary>
+    [Serializable]
     public class UserInfoModel2
     {
         public string userId { get; set; }

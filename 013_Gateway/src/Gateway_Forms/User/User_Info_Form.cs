@@ -149,7 +149,7 @@ namespace Gateway.Gateway_Forms.User
 
                 lable_Sign_Up.Location = new System.Drawing.Point(226, 450);
 
-                foreach (var model in UserManager.CountryListModel)
+                foreach (var model in (List<CountryModel>)comboBox_Country.DataSource)
                 {
                     if (model.countryCode == UserManager.userInfo.country)
                     {
@@ -220,7 +220,7 @@ namespace Gateway.Gateway_Forms.User
                     renriTro_VerifyTextBox_Waistline.textBox.Text = Convert.ToInt32(waistline_1).ToString();
                 }
 
-                foreach (var model in UserManager.ShoeSizeModelList)
+                foreach (var model in (List<ShoeSizeModel>)comboBox_Shoe_Size.DataSource)
                 {
                     if (model.shoeSize == UserManager.userInfo.shoeSize)
                     {
@@ -820,7 +820,11 @@ namespace Gateway.Gateway_Forms.User
         {
             // Name is shown and the country code kept in Tag. The Modify-mode code in Init uses
             // the Tag to tell whether a stored country was found.
-            CountryModel country = (CountryModel)this.comboBox_Country.SelectedItem;
+            // Mono raises this when SelectedItem is set to what the list doesn't hold (-1 below).
+            if (!(this.comboBox_Country.SelectedItem is CountryModel country))
+            {
+                return;
+            }
             label_Country_Value.Text = country.countryName;
             label_Country_Value.Tag = country.countryCode;
         }
