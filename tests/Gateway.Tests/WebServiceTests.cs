@@ -98,6 +98,16 @@ namespace Gateway.Tests
             Assert.Equal("2 cid: second | cid: first", jobs.Comment("900002", "first", "second"));
         }
 
+        // The signed-in user, read back as the next start reads them, sees their info in the
+        // profile that the personal center opens.
+        [Fact]
+        public void ProfileShowsTheStoredUser()
+        {
+            jobs.Register("dan", "secret");
+            jobs.LogIn("dan", "secret");
+            Assert.Equal("dan Japan Female", jobs.Profile());
+        }
+
         /// <summary>Runs in the test's AppDomain: the program's own calls, as its jobs make them.</summary>
         public class Jobs : MarshalByRefObject
         {
@@ -142,6 +152,17 @@ namespace Gateway.Tests
             {
                 GetApiInfoManager.Get_Interface_Gateway_V2_FitnessRankingBord_All();
                 return WalkManager.userStatistics_TODAY.total_steps.ToString();
+            }
+
+            public string Profile()
+            {
+                Web_Service_Api.Interface_Gateway_V2_CountryList_Get();
+                UserManager.userInfo = null;
+                Configs.UserInfoRead();
+                using (var form = new Gateway_Forms.User.User_Info_Form(UserManager.userInfo.email, UserManager.userInfo.password, AuthAction.Modify))
+                {
+                    return ((RENRITRO_VerifyTextBox)form.Controls.Find("renriTro_VerifyTextBox_Name", true)[0]).textBox.Text + " " + form.Controls.Find("label_Country_Value", true)[0].Text + " " + form.Controls.Find("label_Gender_Value", true)[0].Text;
+                }
             }
 
             public string Comment(string gameId, params string[] comments)
