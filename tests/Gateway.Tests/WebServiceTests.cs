@@ -113,8 +113,9 @@ namespace Gateway.Tests
         {
             public void Start(string folder)
             {
-                // The files the program writes (user info, records, boards) go to the test's folder.
-                ComUtility.Appdata_Local_Diretory = Path.Combine(folder, "AppData");
+                // The files the program writes (user info, records, boards) go to the test's folder,
+                // which the main window creates at its start.
+                ComUtility.Appdata_Local_Diretory = Directory.CreateDirectory(Path.Combine(folder, "AppData")).FullName;
             }
 
             public string Register(string name, string password)
