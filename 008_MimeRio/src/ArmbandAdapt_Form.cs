@@ -9,7 +9,8 @@ namespace MimeRio
     /// <summary>
     /// Pairs the VR armband. Once its receiver is detected, Pair sends it the connect command,
     /// then records and saves it as the paired receiver. The pairing time makes the main window
-    /// wait before it asks the armband for its link again.
+    /// wait before it asks the armband for its link again. VehicleAdapt_Form pairs the vehicle hub
+    /// the same way, with its own receiver, command and texts.
     /// </summary>
     public class ArmbandAdapt_Form : Form
     {
@@ -19,30 +20,54 @@ namespace MimeRio
         private Label label_Pair;
         private Panel Button_Close;
         private Timer Flash_timer;
+        private readonly string found, missing, paired;
 
-        public ArmbandAdapt_Form()
+        public ArmbandAdapt_Form() : this("Pair VR Armband", "Armband receiver {0} found. Turn the armband on and click Pair.", "Plug the armband receiver into a USB port.", "Armband paired.")
         {
+        }
+
+        protected ArmbandAdapt_Form(string title, string found, string missing, string paired)
+        {
+            this.found = found;
+            this.missing = missing;
+            this.paired = paired;
             InitializeComponent();
+            label_Title.Text = title;
+            Name = GetType().Name;
             Flash_timer_Tick(null, null);
+        }
+
+        protected virtual string ReceiverSN => ArmbandUSBHelper.objArmbandRENRITROModel.serialNumber;
+
+        protected virtual bool ReceiverConnected => ArmbandUSBHelper.walk_c2_e_armband_connect;
+
+        /// <summary>Sends the connect command; on success records and saves the paired receiver.</summary>
+        protected virtual bool Pair()
+        {
+            if (!ArmbandUSBHelper.Connect())
+            {
+                return false;
+            }
+            ArmbandUSBHelper.timeVehiclePair = DateTime.Now;
+            ArmbandUSBHelper.armbandDevices.ReceiverSN = ArmbandUSBHelper.objArmbandRENRITROModel.serialNumber;
+            new ArmbandUSBHelper().ArmbandSnInfoWrite();
+            return true;
         }
 
         private void Flash_timer_Tick(object sender, EventArgs e)
         {
-            string sn = ArmbandUSBHelper.objArmbandRENRITROModel.serialNumber;
-            Button_Pair.Visible = ArmbandUSBHelper.walk_c2_e_armband_connect && sn?.Length > 0;
-            label_Content.Text = Button_Pair.Visible ? "Armband receiver " + sn + " found. Turn the armband on and click Pair." : "Plug the armband receiver into a USB port.";
+            string sn = ReceiverSN;
+            Button_Pair.Visible = ReceiverConnected && sn?.Length > 0;
+            label_Content.Text = Button_Pair.Visible ? string.Format(found, sn) : missing;
         }
 
         private void label_Pair_Click(object sender, EventArgs e)
         {
             Flash_timer.Enabled = false;
-            if (ArmbandUSBHelper.Connect())
+            if (Pair())
             {
-                ArmbandUSBHelper.timeVehiclePair = DateTime.Now;
-                ArmbandUSBHelper.armbandDevices.ReceiverSN = ArmbandUSBHelper.objArmbandRENRITROModel.serialNumber;
-                new ArmbandUSBHelper().ArmbandSnInfoWrite();
                 Button_Pair.Visible = false;
-                label_Content.Text = "Armband paired.";
+                label_Content.Text = paired;
             }
             else
             {
@@ -80,7 +105,6 @@ namespace MimeRio
             this.label_Title.ForeColor = System.Drawing.Color.White;
             this.label_Title.Location = new System.Drawing.Point(20, 12);
             this.label_Title.Size = new System.Drawing.Size(400, 25);
-            this.label_Title.Text = "Pair VR Armband";
             // 
             // label_Content
             // 
@@ -133,7 +157,6 @@ namespace MimeRio
             this.Controls.Add(this.label_Content);
             this.Controls.Add(this.label_Title);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
-            this.Name = "ArmbandAdapt_Form";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.ArmbandAdapt_Form_FormClosed);
