@@ -15,6 +15,11 @@ namespace RENRITRO_Helper
         string LogFile_Path;
         string App_Name;
         /// <summary>
+        /// The threads of a program write the same log files: one at a time, or a second open of
+        /// a file already open throws a sharing violation.
+        /// </summary>
+        static readonly object Write_Lock = new object();
+        /// <summary>
         /// 写日志
         /// </summary>
         /// <param name="logFile">日志枚举</param>
@@ -24,6 +29,7 @@ namespace RENRITRO_Helper
             string folerPath;
             string error_txt = "_Error";
             string run_log_txt = "_Run_Log";
+            lock (Write_Lock)
             switch (logFile)
             {
                 case LogFile.Trace:

@@ -1088,9 +1088,9 @@ namespace IxviLio
             try
             {
                 // The file name carries the forced version, for example 2_4_4 giving
-                // KAT_Gateway_inStall2_4_4.exe. A file from another version therefore never
+                // RENRITRO_Gateway_inStall2_4_4.exe. A file from another version therefore never
                 // matches, and it is removed in the cleanup below.
-                string fileOut = "KAT_Gateway_inStall" + Version_Major_Force.ToString() + "_" + Version_Minor_Force.ToString() + "_" + Version_Revision_Force.ToString() + ".exe";
+                string fileOut = "RENRITRO_Gateway_inStall" + Version_Major_Force.ToString() + "_" + Version_Minor_Force.ToString() + "_" + Version_Revision_Force.ToString() + ".exe";
                 arguments = "--out=" + fileOut;
                 uri = Version_Force_Url;
                 // A file that is already present and matches the MD5 skips the download and
@@ -1126,7 +1126,7 @@ namespace IxviLio
                     // Removes every earlier installer file before downloading, including one that
                     // failed the MD5 check. A failed delete is logged and the download still goes
                     // ahead.
-                    var files = directoryInfo.GetFiles("KAT_Gateway_inStall*.*");
+                    var files = directoryInfo.GetFiles("RENRITRO_Gateway_inStall*.*");
                     foreach (var item in files)
                     {
                         item.Delete();

@@ -1,4 +1,5 @@
-// Stand-in for the Windows tools taskkill.exe and cmd.exe ("cmd /C taskkill ..."), which the program starts to end processes (ComUtility.Kill_Process): ends them by image name or id.
+// Stand-in for the Windows tools taskkill.exe and cmd.exe ("cmd /C taskkill ..."), which the program starts to end processes (ComUtility.Kill_Process): ends them by image name or id;
+// and for explorer.exe, which the program starts on a steam:// address (SteamApi: launch a game, open its store page): hands the address on to xdg-open.
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -14,6 +15,10 @@ namespace WindowsTools
         /// </summary>
         public static int Main(string[] args)
         {
+            if (Path.GetFileNameWithoutExtension(Environment.GetCommandLineArgs()[0]).Equals("explorer", StringComparison.OrdinalIgnoreCase))
+            {
+                return Open(string.Join(" ", args));
+            }
             var rest = args.SkipWhile(a => a.Equals("/C", StringComparison.OrdinalIgnoreCase) || a.Equals("taskkill", StringComparison.OrdinalIgnoreCase)).ToList();
             int im = rest.FindIndex(a => a.Equals("/im", StringComparison.OrdinalIgnoreCase));
             int pid = rest.FindIndex(a => a.Equals("/pid", StringComparison.OrdinalIgnoreCase));
@@ -39,6 +44,24 @@ namespace WindowsTools
                 }
             }
             return processes.Length > 0 ? 0 : 128;
+        }
+
+        /// <summary>
+        /// explorer ADDRESS: hands the address on to xdg-open where that is installed.
+        /// Exit code 0 when xdg-open was started, 1 when it is not installed.
+        /// </summary>
+        static int Open(string address)
+        {
+            try
+            {
+                Process.Start(new ProcessStartInfo("xdg-open", "\"" + address.Replace("\"", string.Empty) + "\"") { UseShellExecute = false });
+                return 0;
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                Console.Error.WriteLine("explorer: xdg-open is not installed, " + address + " is not opened");
+                return 1;
+            }
         }
 
         /// <summary>

@@ -1,6 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Threading;
 using System.Xml;
 using IxviLio;
 using IxviLio.Armband;
@@ -156,6 +160,54 @@ namespace Gateway.Tests
             Assert.True(Messages.Message_Has_Not_Read(ref forced, ref message));
             Assert.False(forced);
             Assert.Equal("3", message.id);
+        }
+
+        // The update installer the version check downloads is found under the name the next start
+        // hands to the updater: one already there with the right MD5 is taken as ready, with no
+        // second download.
+        [Fact]
+        public void DownloadedUpdateIsFoundUnderTheNameTheStartLooksFor()
+        {
+            ComUtility.Download_Path = folder + "/";
+            System_Info.Version_Major_Force = 2;
+            System_Info.Version_Minor_Force = 4;
+            System_Info.Version_Revision_Force = 4;
+            string package = ComUtility.Download_Path + "RENRITRO_Gateway_inStall2_4_4.exe";
+            File.WriteAllText(package, "installer");
+            System_Info.Version_Force_MD5 = ComUtility.GetMD5HashFromFile(package);
+            System_Form_Param.gateway_Version_Update = false;
+            System_Info.Gateway_Download();
+            Assert.True(System_Form_Param.gateway_Version_Update);
+        }
+
+        // Two threads writing the error log at once both get all their entries in (two opens of the
+        // file at once throw a sharing violation).
+        [Fact]
+        public void ErrorLogTakesTwoThreadsAtOnce()
+        {
+            MethodInfo write = ComUtility.Gateway_Log.GetType().GetMethod("WriteLog");
+            object error = Enum.Parse(write.GetParameters()[0].ParameterType, "Error");
+            Exception thrown = null;
+            ThreadStart entries = () =>
+            {
+                try
+                {
+                    for (int i = 0; i < 200; i++)
+                        write.Invoke(ComUtility.Gateway_Log, new[] { error, "entry" });
+                }
+                catch (Exception e)
+                {
+                    thrown = e;
+                }
+            };
+            Thread[] threads = { new Thread(entries), new Thread(entries) };
+            foreach (Thread thread in threads)
+                thread.Start();
+            foreach (Thread thread in threads)
+                thread.Join();
+            Assert.Null(thrown);
+            string[] logs = Directory.GetFiles(folder, "*_ErrorLog.txt", SearchOption.AllDirectories);
+            Assert.Equal(400, logs.Sum(log => Regex.Matches(File.ReadAllText(log), "ERROR==>entry").Count));
         }
     }
 }
