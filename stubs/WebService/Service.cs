@@ -8,6 +8,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
 using Newtonsoft.Json;
@@ -75,7 +76,7 @@ namespace WebService
         public Service(int port)
         {
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
-            data = JObject.Parse(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data.json")));
+            data = JsonConvert.DeserializeObject<JObject>(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data.json")), new JsonSerializerSettings { DateParseHandling = DateParseHandling.None });
             Routes();
         }
 
@@ -122,11 +123,12 @@ namespace WebService
                 lock (state)
                 {
                     Func<Request, JObject> handler;
-                    if (http.HttpMethod == "GET" && (path.StartsWith("art/") || path.StartsWith("oss/")))
+                    if (http.HttpMethod == "GET" && (path.StartsWith("art/") || path.StartsWith("oss/") || path.StartsWith("download/")))
                     {
-                        // Art the service would host is a blank placeholder; uploads are served back.
+                        // Art the service would host is a blank placeholder; uploads are served back,
+                        // and the update package of data.json under download/.
                         type = path.StartsWith("art/") ? "image/png" : "application/octet-stream";
-                        reply = path.StartsWith("art/") ? Placeholder() : files.TryGetValue(path.Substring(4), out byte[] file) ? file : null;
+                        reply = path.StartsWith("art/") ? Placeholder() : path.StartsWith("download/") ? (path.Substring(9) == (string)data["gateway"]["package"] ? Package() : null) : files.TryGetValue(path.Substring(4), out byte[] file) ? file : null;
                         request.Status = reply == null ? 404 : 200;
                         reply = reply ?? new byte[0];
                     }
@@ -157,7 +159,7 @@ namespace WebService
         private void Routes()
         {
             // Version checks, device state and reference lists.
-            routes["v1/gateway/version"] = r => Reply(new JObject { ["forceVersion"] = "0.0.0", ["forceUrl"] = "", ["forceMd5"] = "" });
+            routes["v1/gateway/version"] = r => Reply(new JObject { ["forceVersion"] = data["gateway"]["version"], ["forceUrl"] = r.BaseUrl + "/download/" + data["gateway"]["package"], ["forceMd5"] = string.Concat(MD5.Create().ComputeHash(Package()).Select(b => b.ToString("x2"))) });
             routes["v1/gateway/grayscalePermissions"] = r => Reply(new JObject());
             routes["v1/gateway/whitelist"] = r => Reply(false);
             routes["v1/gateway/destroy"] = r =>
@@ -167,9 +169,9 @@ namespace WebService
             };
             routes["v1/gateway/snCheck"] = r => Reply(destroyed.Contains(r.Q("receiverSn")));
             routes["v1/gateway/configuration"] = r => Reply(new JArray());
-            routes["v1/gateway/newConfiguration"] = r => Reply(new JArray());
-            routes["v1/gateway/installationInstructions"] = r => Reply(new JArray());
-            routes["v1/gateway/deviceMessages"] = r => Reply(new JArray());
+            routes["v1/gateway/newConfiguration"] = r => Reply(new JArray(Enumerable.Reverse(configurations).Select((c, i) => Recommended(c, i + 1))));
+            routes["v1/gateway/installationInstructions"] = r => Reply(data["guides"]);
+            routes["v1/gateway/deviceMessages"] = r => Reply(new JArray(data["messages"].Select(m => new JObject((JObject)m) { ["detail_image"] = r.BaseUrl + "/art/message_" + m["id"] + ".png" })));
             routes["v1/gateway/emailValidationConfig"] = r => Reply(new JObject { ["ruleValue"] = @"^[^@\s]+@[^@\s]+\.[^@\s]+$" });
             routes["v1/nexus/apkLists"] = r => Reply(new JObject());
             routes["v2/gateway/serverTime"] = r => Reply(Now());
@@ -672,6 +674,58 @@ namespace WebService
                 form[part.Substring(name + 6, part.IndexOf('"', name + 6) - name - 6)] = value.EndsWith("\r\n") ? value.Substring(0, value.Length - 2) : value;
             }
             return form;
+        }
+
+        /// <summary>
+        /// An uploaded configuration as a recommended one for its game: the settings the program
+        /// follows, under the names it reads them by (the C2 blocks from the upload's C2 options,
+        /// the other devices' from its Other ones, each controller's block by the controller it was
+        /// set for).
+        /// </summary>
+        private static JObject Recommended(JObject row, int no)
+        {
+            JToken share = row["configuration"];
+            JToken game = (int?)share["Type"] == 1 ? share["CustomGame"] : share["SteamGame"];
+            JToken c2 = game["ControllerOptions"], other = game["OtherControllerOptions"], sitting = game["Sitting"], haptic = game["HapticC2"], otherHaptic = game["OtherHaptic"];
+            JArray hubs = sitting["VehicleHubList"] as JArray;
+            Func<int, JObject> hub = i => hubs?.Count > i ? new JObject { ["vehicleSpeed"] = hubs[i]["VehicleSpeed"], ["roadRoughnessSimulation"] = hubs[i]["RRSimulation"] } : new JObject();
+            JObject answer = new JObject
+            {
+                ["No"] = no,
+                ["ID"] = row["gameId"],
+                ["Name"] = row["gameName"],
+                ["c2controllerSetting"] = new JObject { ["walkingSpeed"] = c2["Motion_Mapping_Speed"], ["walkingAccuracy"] = c2["Forward_Sensitivity"], ["cruiseMode"] = c2["CCS_Fun"], ["cruiseSpeed"] = c2["CruiseSpeed"], ["sprintThreshold"] = c2["SprintThreshold"], ["jumpThreshold"] = c2["JumpThreshold"], ["leftHandedMode"] = c2["LeftHandedMode"], ["originalTrackpadOrJoystick"] = c2["OrlginalTrackpad"], ["sprintMode"] = c2["SprintMode"], ["jumpMode"] = c2["JumpMode"], ["sensorSensitivity"] = c2["SensorSensitivity"] },
+                ["otherControllerSetting"] = new JObject
+                {
+                    ["otherLeftHandedMode"] = other["LeftHandedMode"], ["otherOriginalTrackpadOrJoystick"] = other["OrlginalTrackpad"], ["mappingSpeed"] = other["Motion_Mapping_Speed"], ["walkingTriggerSensitivity"] = other["Forward_Sensitivity"], ["otherSprintMode"] = other["SprintMode"], ["otherSprintThreshold"] = other["SprintThreshold"], ["otherJumpThreshold"] = other["JumpThreshold"], ["otherSensorSensitivity"] = (int)Math.Round((float)other["SensorSensitivity"]), ["otherJumpMode"] = other["JumpMode"],
+                    ["lateralOptions"] = new JObject { ["lateralMovement"] = other["Lateral_Fun"], ["lateralTriggerSensitivity"] = other["Lateral_Sensitivity"] },
+                    ["backwardMovementOptions"] = new JObject { ["backwardMovement"] = other["Back_Fun"], ["backwardTriggerSensitivity"] = other["Back_Sensitivity"] },
+                    ["cruiseMovementOptions"] = new JObject { ["cruiseMovement"] = other["CCS_Fun"], ["cruiseTriggerSensitivity"] = other["CCS_Sensitivity"] }
+                },
+                ["sittingSetting"] = new JObject { ["vehicleHub"] = sitting["VRCharSwitch"], ["vehicleMode"] = sitting["VRCharSitting"], ["quickDriveMode"] = sitting["QuickDrive"], ["autoOptions"] = hub(0), ["mountsOptions"] = hub(1), ["aircraftOptions"] = hub(2), ["heavyVehiclesOptions"] = hub(3) },
+                ["hapticsSetting"] = new JObject { ["hapticModuleVibration"] = haptic["Haptic_Moudle_Enable"], ["triggerByControllerVibration"] = haptic["Haptic_Module_by_VR_Controller_Level"], ["triggerBySteps"] = haptic["Haptic_Module_by_Walk_Level"] },
+                ["otherHapticsSetting"] = new JObject { ["hapticModuleVibration"] = otherHaptic["Haptic_Moudle_Enable"], ["triggerByControllerVibration"] = otherHaptic["Haptic_Module_by_VR_Controller_Level"], ["triggerByLateralMovement"] = otherHaptic["Haptic_Module_by_Lateral_Level"], ["triggerByBackwardMovement"] = otherHaptic["Haptic_Module_by_Backward_Level"], ["triggerByCruiseMovement"] = otherHaptic["Haptic_Module_by_Cruise_Level"] },
+                ["RENRITRO_Config_OpenVR"] = OpenVR(game["GlobalConfig"])
+            };
+            foreach (JToken config in game["Global_Data_List"] as JArray ?? new JArray())
+            {
+                string controller = (string)config["Devices"]?["DetectedController"];
+                answer["RENRITRO_Config_" + (controller == "Meta Touch Controllers" ? "Meta" : controller == "Vive Controllers" ? "Vive" : controller == "Index Controllers" ? "Index" : "No")] = OpenVR(config);
+            }
+            return answer;
+        }
+
+        private static JObject OpenVR(JToken config)
+        {
+            return new JObject { ["Devices"] = config["Devices"], ["Exist"] = true, ["Mapping_Controller"] = config["Mapping_Controller"], ["Direction_Source"] = config["Direction_Datum"], ["Walk_Source"] = config["Control_MethodTwo"], ["Run_Source"] = config["Sprint_Source"], ["Walk_Speed_Type"] = config["Walk_Speed_Type"], ["Jump_Source"] = config["Jump_Source"], ["Dead_Zone"] = config["Dead_Zone"], ["Active_Zone"] = config["Active_Zone"], ["Curve"] = config["Curve"], ["Max_Speed_In_Game"] = config["Max_Speed_in_Game"] };
+        }
+
+        /// <summary>
+        /// The update package named in data.json, a file beside the stand-in.
+        /// </summary>
+        private byte[] Package()
+        {
+            return File.ReadAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, (string)data["gateway"]["package"]));
         }
 
         private byte[] Placeholder()

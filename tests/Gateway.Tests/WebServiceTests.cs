@@ -108,6 +108,39 @@ namespace Gateway.Tests
             Assert.Equal("dan Japan Female", jobs.Profile());
         }
 
+        // The update check reads the newest version the service names (data.json's, the program's
+        // own, so no update) and its package, served by the service, whose MD5 is the one named.
+        [Fact]
+        public void UpdateCheckReadsTheVersionAndItsPackage()
+        {
+            Assert.Equal("2.4.3 False True", jobs.Update());
+        }
+
+        // The help forum's guides come from the service.
+        [Fact]
+        public void HelpForumListsTheGuides()
+        {
+            Assert.Equal("Pairing the receiver with your device | Calibrating the sensors | Setting up games on Steam", jobs.Guides());
+        }
+
+        // The device messages come from the service with their pictures on it; one marked read stays
+        // read when the list is fetched again.
+        [Fact]
+        public void MessagesKeepTheirReadMark()
+        {
+            Assert.Equal("1001 read True | 1002 new True", jobs.Notices());
+        }
+
+        // A configuration shared for a game comes back as the recommended one for that game, with
+        // its settings under the names the program follows them by.
+        [Fact]
+        public void SharedConfigurationIsRecommended()
+        {
+            jobs.Register("eve", "secret");
+            jobs.LogIn("eve", "secret");
+            Assert.Equal("620 Sample Steam Game 1.2 True 1.5 1", jobs.Recommended());
+        }
+
         /// <summary>Runs in the test's AppDomain: the program's own calls, as its jobs make them.</summary>
         public class Jobs : MarshalByRefObject
         {
@@ -164,6 +197,47 @@ namespace Gateway.Tests
                 {
                     return ((RENRITRO_VerifyTextBox)form.Controls.Find("renriTro_VerifyTextBox_Name", true)[0]).textBox.Text + " " + form.Controls.Find("label_Country_Value", true)[0].Text + " " + form.Controls.Find("label_Gender_Value", true)[0].Text;
                 }
+            }
+
+            public string Update()
+            {
+                Web_Service_Api.Interface_Gateway_Last_Version_Get();
+                string package = Path.Combine(ComUtility.Appdata_Local_Diretory, "package");
+                using (WebClient client = new WebClient())
+                {
+                    client.DownloadFile(System_Info.Version_Force_Url, package);
+                }
+                bool newer = System_Info.Version_Compare(System_Info.Version_Major_Force, System_Info.Version_Minor_Force, System_Info.Version_Revision_Force, System_Info.Version_Major, System_Info.Version_Minor, System_Info.Version_Revision);
+                return System_Info.Version_Major_Force + "." + System_Info.Version_Minor_Force + "." + System_Info.Version_Revision_Force + " " + newer + " " + (ComUtility.GetMD5HashFromFile(package) == System_Info.Version_Force_MD5);
+            }
+
+            public string Guides()
+            {
+                Web_Service_Api.Interface_Gateway_InstallationInstructions_Get();
+                return string.Join(" | ", SystemInfo.installationInstructions.Select(g => g.installationTitle));
+            }
+
+            public string Notices()
+            {
+                Messages.Messages_Update();
+                Messages.Message_Notification first = Messages.message_notifications[0];
+                first.is_read = true;
+                Messages.message_notifications[0] = first;
+                Messages.Messages_Update();
+                return string.Join(" | ", Messages.message_notifications.Select(m => m.id + (m.is_read ? " read " : " new ") + m.detail_image.StartsWith("http://127.0.0.1:")));
+            }
+
+            public string Recommended()
+            {
+                GameShare share = new GameShare { Type = ShareType.SteamGame, SteamGame = new SteamGameModel { ID = 620, Name = "Sample Steam Game" } };
+                share.SteamGame.ControllerOptions.Motion_Mapping_Speed = 1.2f;
+                share.SteamGame.OtherControllerOptions.Lateral_Fun = true;
+                share.SteamGame.Sitting.VehicleSpeed = 1.5f;
+                share.SteamGame.GlobalConfig.Mapping_Controller = InSteamDriver.InSteamController.RightHand;
+                Web_Service_Api.Interface_Gateway_ConfigurationUpload_Post(share, "smooth", out bool stored);
+                Web_Service_Api.Interface_Gateway_NewConfiguration_Get();
+                NewConfigurationModel recommended = SystemInfo.newConfigurationModel.Single();
+                return string.Join(" ", recommended.ID, recommended.Name, recommended.c2controllerSetting.walkingSpeed, recommended.otherControllerSetting.lateralOptions.lateralMovement, recommended.sittingSetting.autoOptions.vehicleSpeed, recommended.RENRITRO_Config_OpenVR.Mapping_Controller);
             }
 
             public string Comment(string gameId, params string[] comments)
