@@ -46,5 +46,21 @@ namespace Gateway.Tests
                 Assert.Single(manager.MdiChildren.OfType<Adaptation_Form_Walk_C_Tips>());
             }
         }
+
+        // Firmware_Status_Update (run by the constructor) moves the left and right sensor rows to
+        // their places; each row, with its serial number and battery, stays inside the form.
+        [Fact]
+        public void DeviceManagerSensorRowsStayInsideForm()
+        {
+            using (var owner = new Form())
+            using (var manager = new Device_Manager_Form_Walk_C(owner))
+            {
+                foreach (Control row in new[] { "panel_Left_Sensor", "panel_Right_Sensor" }.Select(name => manager.Controls.Find(name, false).Single()))
+                {
+                    Assert.True(manager.ClientRectangle.Contains(row.Bounds), row.Name + " " + row.Bounds + " outside " + manager.ClientSize);
+                    Assert.All(row.Controls.Cast<Control>(), c => Assert.True(row.ClientRectangle.Contains(c.Bounds), c.Name + " " + c.Bounds + " outside " + row.Name));
+                }
+            }
+        }
     }
 }
