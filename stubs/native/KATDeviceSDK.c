@@ -1,14 +1,46 @@
-/* Stand-in for KATDeviceSDK.dll, the device SDK's commands: with no device connected every command fails. */
-#include <string.h>
+/* Stand-in for KATDeviceSDK.dll, the device SDK's commands to one device by serial number. A device
+   that the device setting names (devices.h) answers as a connected one: a write succeeds, its device
+   id reads back as last written (a read before any write fails), its MAC is made from its serial
+   number; HID commands get no answer. Any other serial number: every command fails, as with no
+   device connected. */
+#include "devices.h"
 
 #pragma pack(push, 1)
 typedef struct { unsigned char mac[6]; } sensorInformation;
 #pragma pack(pop)
 
-unsigned char WriteSensorPair(const char *sn, int mac_count, const unsigned char *obj) { return 0; }
-void GetSensorInformation(sensorInformation *obj, const char *sn) { memset(obj, 0, sizeof *obj); }
-unsigned char DeepSleep(const char *sn, int type) { return 0; }
-unsigned char WriteDeviceId(const char *sn, int id) { return 0; }
-unsigned char ReadDeviceId(const char *sn, int *id) { *id = 0; return 0; }
+static int ids[NAMED_SLOTS], written[NAMED_SLOTS];
+
+unsigned char WriteSensorPair(const char *sn, int mac_count, const unsigned char *obj) { return named_device_find(sn, NULL); }
+/* Six bytes of the serial number's FNV-1a hash, as a locally administered address (never all zero). */
+void GetSensorInformation(sensorInformation *obj, const char *sn)
+{
+    unsigned long long h = 14695981039346656037ULL;
+    int i;
+    memset(obj, 0, sizeof *obj);
+    if (!named_device_find(sn, NULL))
+        return;
+    for (i = 0; sn[i]; i++)
+        h = (h ^ (unsigned char)sn[i]) * 1099511628211ULL;
+    for (i = 0; i < 6; i++)
+        obj->mac[i] = (unsigned char)(h >> (8 * i));
+    obj->mac[0] = (obj->mac[0] & 0xfe) | 0x02;
+}
+unsigned char DeepSleep(const char *sn, int type) { return named_device_find(sn, NULL); }
+unsigned char WriteDeviceId(const char *sn, int id)
+{
+    int slot = named_device_slot(sn);
+    if (slot < 0)
+        return 0;
+    ids[slot] = id;
+    written[slot] = 1;
+    return 1;
+}
+unsigned char ReadDeviceId(const char *sn, int *id)
+{
+    int slot = named_device_slot(sn);
+    *id = slot >= 0 && written[slot] ? ids[slot] : 0;
+    return slot >= 0 && written[slot];
+}
 unsigned char SendHIDCommand(const char *sn, const unsigned char *command, int cmdlen, unsigned char *out_buffer, int out_len) { return 0; }
 unsigned char PostHIDCommand(const char *sn, const unsigned char *command, int cmdlen, unsigned char *out_buffer, int out_len) { return 0; }

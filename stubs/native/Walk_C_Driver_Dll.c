@@ -1,11 +1,22 @@
-/* Stand-in for Walk_C_Driver_Dll.dll, the Walk C driver: answers as it does with no sensor connected (status calls -1, 0 is success). */
+/* Stand-in for Walk_C_Driver_Dll.dll, the Walk C driver (status calls -1, 0 is success): a Walk C
+   receiver (product id 12070) that the device setting names (devices.h) is connected and gives its
+   serial number; the rest answers as it does with no sensor connected. */
+#include "devices.h"
 
 int Interface_Read_Receive_Sensor(int decrypt) { return -1; }
-int Interface_Get_Receiver_Sensor_Serial_Number(char *serial_number) { return -1; }
+/* The first named Walk C receiver's serial number, at most 12 characters. */
+int Interface_Get_Receiver_Sensor_Serial_Number(char *serial_number)
+{
+    NamedDevice d;
+    if (!named_device_match(NAMED_RECEIVERS, 12070, 50420, 0, &d))
+        return -1;
+    snprintf(serial_number, 13, "%s", d.sn);
+    return 0;
+}
 int Interface_Get_Receiver_Sensor_Version(int *major, int *minor, int *revision) { return -1; }
 int Interface_Set_MAC_To_Receiver_Sensor(int device_type) { return -1; }
 int Interface_Get_MAC_From_Sensor(int device_type) { return -1; }
-int Interface_Hid_Check_Receive_Sensor(void) { return 0; }
+int Interface_Hid_Check_Receive_Sensor(void) { return named_device_match(NAMED_RECEIVERS, 12070, 50420, 0, NULL) > 0; }
 int Interface_Hid_Check_Hall_Sensor(void) { return 0; }
 /* A negative angle is a lost hall sensor. */
 int Interface_Get_Body_Angle(void) { return -1; }

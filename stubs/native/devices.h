@@ -1,11 +1,16 @@
 /* Part of the native stand-ins: the devices that a user names before the start, which the device
    stand-ins report as connected. Two environment variables, each a comma-separated list of
-   <serial number>:<product id>[:<vendor id>] (decimal ids; the vendor id is 50420 when left out):
+   <serial number>:<product id>[:<vendor id>] (decimal ids; the vendor id is 50420 when left out;
+   a serial number of at most 12 characters, as the device SDK gives it):
      RENRITRO_DEVICES      the receivers the device SDK lists
      RENRITRO_USB_DEVICES  the sensors connected by USB
+   A value @<file> names a file that holds the list (commas or lines between entries), read again
+   at each call: writing the file while the program runs plugs a device in or out.
    Unset or empty, no device is connected. */
 #ifndef RENRITRO_STUB_DEVICES_H
 #define RENRITRO_STUB_DEVICES_H
+#include <pthread.h>
+#include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
 
@@ -19,7 +24,20 @@ typedef struct { char sn[32]; int pid; int vid; } NamedDevice;
 static int named_device_scan(const char *var, int index, NamedDevice *out)
 {
     const char *p = getenv(var);
+    char file[1024];
     int n = 0;
+    if (p && *p == '@') {
+        FILE *f = fopen(p + 1, "r");
+        size_t len = f ? fread(file, 1, sizeof file - 1, f) : 0;
+        char *c;
+        if (f)
+            fclose(f);
+        file[len] = 0;
+        for (c = file; *c; c++)
+            if (*c == '\n' || *c == '\r')
+                *c = ',';
+        p = file;
+    }
     while (p && *p) {
         const char *end = strchr(p, ',');
         size_t len = end ? (size_t)(end - p) : strlen(p);
@@ -85,5 +103,24 @@ static int named_device_find(const char *sn, NamedDevice *out)
                 return 1;
             }
     return 0;
+}
+
+/* The slot of a named serial number in a stand-in's own table of what the program has written to
+   its devices, kept in memory for the process (at most 32 serial numbers); -1 when none names it. */
+#define NAMED_SLOTS 32
+static int named_device_slot(const char *sn)
+{
+    static char sns[NAMED_SLOTS][32];
+    static pthread_mutex_t lock = PTHREAD_MUTEX_INITIALIZER;
+    int i;
+    if (!named_device_find(sn, NULL))
+        return -1;
+    pthread_mutex_lock(&lock);
+    for (i = 0; i < NAMED_SLOTS && sns[i][0] && strcmp(sns[i], sn) != 0; i++)
+        ;
+    if (i < NAMED_SLOTS && !sns[i][0])
+        strncpy(sns[i], sn, sizeof sns[i] - 1);
+    pthread_mutex_unlock(&lock);
+    return i < NAMED_SLOTS ? i : -1;
 }
 #endif

@@ -1,4 +1,7 @@
-/* Stand-in for loco_driver.dll, the Loco driver: answers as it does with no receiver connected (status calls -1, 0 is success). */
+/* Stand-in for loco_driver.dll, the Loco driver (status calls -1, 0 is success): a Loco receiver
+   (product id 12069) that the device setting names (devices.h) is connected and gives its serial
+   number; the rest answers as it does with no receiver connected. */
+#include "devices.h"
 
 int Get_Left_Imu_Data(float *pitch, float *roll, float *yaw, float *gx, float *gy, float *gz, float *ax, float *ay, float *az, unsigned short *timeflag) { return -1; }
 int Get_Left_Battery(void) { return 0; }
@@ -20,13 +23,21 @@ int Get_Wasit_Lost(void) { return 1; }
 int Read_Receive_Sensor(int decrypt) { return -1; }
 int Read_Receive_Sensor_And_Length(int decrypt, int *l_active, int *l_length, int *r_active, int *r_length, int *w_active, int *w_length) { return -1; }
 int Get_Receiver_Version(int *major, int *minor, int *revision) { return -1; }
-int HID_CHECK_RECEIVER(void) { return 0; }
+int HID_CHECK_RECEIVER(void) { return named_device_match(NAMED_RECEIVERS, 12069, 50420, 0, NULL) > 0; }
 int Get_MAC_From_Sensor(int device_type) { return -1; }
 int Set_MAC_To_Receiver(int device_type) { return -1; }
 int Firmware_Update(int device_type) { return -1; }
 int Firmware_Update_By_FilePath(int device_type, const char *file_path, const char *release_file_path) { return -1; }
 int Get_RF_Signal(void) { return 0; }
-int Receiver_Serial_Number_Get(char *serial_number) { return -1; }
+/* The first named Loco receiver's serial number, at most 12 characters. */
+int Receiver_Serial_Number_Get(char *serial_number)
+{
+    NamedDevice d;
+    if (!named_device_match(NAMED_RECEIVERS, 12069, 50420, 0, &d))
+        return -1;
+    snprintf(serial_number, 13, "%s", d.sn);
+    return 0;
+}
 int L_Serial_Number_Get(char *serial_number) { return -1; }
 int R_Serial_Number_Get(char *serial_number) { return -1; }
 int Waist_Serial_Number_Get(char *serial_number) { return -1; }
