@@ -21,7 +21,11 @@ namespace ZalmeTro
             {
                 System.IO.Directory.CreateDirectory(folder);
             }
-            Application.Run(new Home_Form_Walk_C_Main());
+            // As Gateway.Program sets for its main window: the device and the main form.
+            IxviLio.ComUtility.RENRITRODevice = IxviLio.ComUtility.RENRITRODeviceType.walk_c;
+            Home_Form_Walk_C_Main home = new Home_Form_Walk_C_Main();
+            IxviLio.SystemInfo.formParent = home;
+            Application.Run(home);
         }
     }
 }

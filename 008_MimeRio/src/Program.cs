@@ -22,7 +22,12 @@ namespace MimeRio
         [STAThread]
         private static void Main()
         {
-            Application.Run(new FrmMain());
+            // As Gateway.Program sets for its main window: the device, which the status poll and
+            // the config files follow, and the main form, which the device manager's close reads.
+            IxviLio.ComUtility.RENRITRODevice = IxviLio.ComUtility.RENRITRODeviceType.walk_c2;
+            FrmMain main = new FrmMain();
+            IxviLio.SystemInfo.formParent = main;
+            Application.Run(main);
         }
     }
 }

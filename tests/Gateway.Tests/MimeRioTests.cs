@@ -1,5 +1,9 @@
 using System;
+using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
 using System.Windows.Forms;
 using IxviLio;
 using RENRITRO_Helper;
@@ -95,6 +99,79 @@ namespace Gateway.Tests
             {
                 VehicleUSBHelper.walk_c2_Vehicle_connect = false;
                 VehicleUSBHelper.objVehicleRENRITROModel.serialNumber = null;
+            }
+        }
+    }
+
+    // The check tool's own start runs a message loop: alone, as the main window's tests.
+    [Collection("MainWindow")]
+    public class MimeRioStartTests
+    {
+        // The check tool's start sets, as Gateway.Program does, the device (the Walk C2, which the
+        // device list and config files follow) and its main form, which the device manager's close
+        // reads: the device manager opens and closes with the tool still running.
+        [Fact]
+        public void CheckToolStartSetsItsDeviceAndMainForm()
+        {
+            // The Steam app list, without which the tool ends; an empty one ships beside it.
+            Directory.CreateDirectory(ComUtility.Appdata_Roaming_Diretory);
+            if (!File.Exists(ComUtility.Steam_Info_File_Path))
+            {
+                File.WriteAllText(ComUtility.Steam_Info_File_Path, "{}");
+            }
+            Exception error = null;
+            var thread = new Thread(() =>
+            {
+                SystemInfo.AllThread = false;
+                var timer = new System.Windows.Forms.Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    MimeRio.FrmMain main = Application.OpenForms.OfType<MimeRio.FrmMain>().SingleOrDefault(f => f.Visible);
+                    if (main == null)
+                    {
+                        // The home page's prompt to join the experience plan, before the tool shows.
+                        Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
+                        return;
+                    }
+                    timer.Stop();
+                    try
+                    {
+                        Assert.Equal(ComUtility.RENRITRODeviceType.walk_c2, ComUtility.RENRITRODevice);
+                        Assert.Same(main, SystemInfo.formParent);
+                        var close = new System.Windows.Forms.Timer { Interval = 200 };
+                        close.Tick += (s2, e2) => Application.OpenForms.OfType<MimeRio.Device_Manager_Form_Walk_C2>().ToList().ForEach(f => f.Close());
+                        close.Start();
+                        typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main.Controls.Find("btnDeviceManager", true)[0], new object[] { EventArgs.Empty });
+                        close.Stop();
+                        Assert.True(main.Visible);
+                    }
+                    catch (Exception ex)
+                    {
+                        error = ex;
+                    }
+                    // Its close ends the process; the test only ends its loop.
+                    main.FormClosed -= (FormClosedEventHandler)Delegate.CreateDelegate(typeof(FormClosedEventHandler), main, "FrmMain_FormClosed");
+                    main.Close();
+                };
+                timer.Start();
+                try
+                {
+                    typeof(MimeRio.FrmMain).Assembly.GetType("MimeRio.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+                }
+                catch (Exception ex)
+                {
+                    error = error ?? ex;
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            ComUtility.RENRITRODevice = ComUtility.RENRITRODeviceType.uevr;
+            SystemInfo.formParent = null;
+            SystemInfo.AllThread = true;
+            if (error != null)
+            {
+                ExceptionDispatchInfo.Capture(error).Throw();
             }
         }
     }

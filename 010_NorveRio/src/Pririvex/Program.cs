@@ -24,7 +24,11 @@ namespace Pririvex
             {
                 Directory.CreateDirectory(folder);
             }
-            Application.Run(new NorveRio.Home_Form_Loco_Main());
+            // As Gateway.Program sets for its main window: the device and the main form.
+            ComUtility.RENRITRODevice = ComUtility.RENRITRODeviceType.loco;
+            NorveRio.Home_Form_Loco_Main home = new NorveRio.Home_Form_Loco_Main();
+            SystemInfo.formParent = home;
+            Application.Run(home);
         }
     }
 }
