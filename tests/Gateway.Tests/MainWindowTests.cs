@@ -82,6 +82,29 @@ namespace Gateway.Tests
             });
         }
 
+        // The walker community's Feedback tab opens its page in the tab area: Send lies inside
+        // that area, where it can be clicked.
+        [Fact]
+        public void FeedbackPageKeepsSendInsideTheTabArea()
+        {
+            OnSta(() =>
+            {
+                UserManager.userInfo = new PrisaVik.UserInfoModel2 { IsLogin = true, userName = "walker", email = "walker@example.com" };
+                using (var community = new Walker_Community_Main_Form(null, 1))
+                {
+                    Click(community, "label_Feedback");
+                    Control area = community.Controls.Find("panel_Content_Right_Tab", true)[0];
+                    Control send = area.Controls.Find("label_Send", true)[0];
+                    var bounds = send.Bounds;
+                    for (Control parent = send.Parent; parent != area; parent = parent.Parent)
+                    {
+                        bounds.Offset(parent.Location);
+                    }
+                    Assert.True(area.ClientRectangle.Contains(bounds), bounds + " lies outside " + area.ClientRectangle);
+                }
+            });
+        }
+
         private static void OnSta(Action action)
         {
             Exception error = null;
