@@ -179,6 +179,7 @@ namespace Gateway
             this.Font = new System.Drawing.Font("Segoe UI", 9F);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.BackColor = ((System.Drawing.Color)(resources.GetObject("$this.BackColor")));
             this.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.Name = "AfterGuideForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
