@@ -1,4 +1,6 @@
 using System;
+using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using IxviLio;
@@ -131,6 +133,36 @@ namespace Gateway.Tests
                 using (var form = new Walk_C2_Bottom_Form(true))
                 {
                     Assert.Equal(shown, Field<PictureBox>(form, "pictureBox_Left_Foot_Status").Tag);
+                }
+            }
+        }
+
+        // The Walk C page, opened in the options window's 670x338 area, keeps every row control
+        // inside its scrolling list, none over another, the list scrolling when taller than the
+        // area; for VRChat the rows left fit the area without scrolling.
+        [Fact]
+        public void WalkCPageRowsFitTheOptionsArea()
+        {
+            foreach (var (game, scrolls) in new[] { ("Steam_1_Game", true), ("Steam_" + System_Info.vrchatoscid + "_VRChat", false) })
+            {
+                Controller_Option_Form_All.Current_Select_Game = game;
+                using (var host = new Form { ClientSize = new Size(670, 338) })
+                {
+                    var page = new RenlaVo.Controller_Option_Form_Walk_C();
+                    page.OSCHandle();
+                    page.TopLevel = false;
+                    page.Parent = host;
+                    page.Dock = DockStyle.Fill;
+                    page.Show();
+                    host.Show();
+                    Panel list = Field<Panel>(page, "panel_Recommend_Games_List");
+                    Panel area = Field<Panel>(page, "panel_game_List_masking");
+                    var rows = list.Controls.Cast<Control>().Where(c => c.Visible && !(c is MaskLayer)).ToList();
+                    Assert.All(rows, c => Assert.True(new Rectangle(Point.Empty, list.Size).Contains(c.Bounds), c.Name));
+                    Assert.All(rows, c => Assert.DoesNotContain(rows, o => o != c && o.Bounds.IntersectsWith(c.Bounds)));
+                    Assert.True(page.ClientRectangle.Contains(area.Bounds));
+                    Assert.Equal(scrolls, Field<Control>(page, "Game_List_VScroll").Visible);
+                    Assert.True(scrolls || rows.Max(c => c.Bottom) <= area.Height);
                 }
             }
         }
