@@ -18,6 +18,15 @@ namespace Gateway.Tests
             return timer;
         }
 
+        // The device manager's timer runs until the form is closed, as the program closes it;
+        // a disposed form's timer would tick on into later tests.
+        static void StopAsProgramCloses(Form manager, Form owner)
+        {
+            SystemInfo.formParent = owner;
+            manager.Show();
+            manager.Close();
+        }
+
         // The main window opens the Walk C device manager by its plug-in name; there is no
         // ZalmeTro.dll, so the type comes from the running program.
         [Fact]
@@ -44,6 +53,7 @@ namespace Gateway.Tests
                 typeof(Device_Manager_Form_Walk_C).GetMethod("LoadPlugInForm", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(manager, new object[] { "ZalmeTro.Adaptation_Form_Walk_C_Tips,ZalmeTro.dll", ParameterType.None, false, false });
                 Assert.Single(manager.MdiChildren.OfType<Adaptation_Form_Walk_C_Tips>());
+                StopAsProgramCloses(manager, owner);
             }
         }
 
@@ -60,6 +70,7 @@ namespace Gateway.Tests
                     Assert.True(manager.ClientRectangle.Contains(row.Bounds), row.Name + " " + row.Bounds + " outside " + manager.ClientSize);
                     Assert.All(row.Controls.Cast<Control>(), c => Assert.True(row.ClientRectangle.Contains(c.Bounds), c.Name + " " + c.Bounds + " outside " + row.Name));
                 }
+                StopAsProgramCloses(manager, owner);
             }
         }
     }
