@@ -1,4 +1,5 @@
 /* Stand-in for Walk_C_Driver_Dll.dll, the Walk C driver: answers as it does with no sensor connected (status calls -1, 0 is success). */
+#include "devices.h"
 
 int Interface_Read_Receive_Sensor(int decrypt) { return -1; }
 int Interface_Get_Receiver_Sensor_Serial_Number(char *serial_number) { return -1; }
@@ -6,7 +7,8 @@ int Interface_Get_Receiver_Sensor_Version(int *major, int *minor, int *revision)
 int Interface_Set_MAC_To_Receiver_Sensor(int device_type) { return -1; }
 int Interface_Get_MAC_From_Sensor(int device_type) { return -1; }
 int Interface_Hid_Check_Receive_Sensor(void) { return 0; }
-int Interface_Hid_Check_Hall_Sensor(void) { return 0; }
+/* A hall sensor connected by USB: any named in RENRITRO_USB_DEVICES (devices.h), whatever its ids. */
+int Interface_Hid_Check_Hall_Sensor(void) { return named_device_count(NAMED_USB) > 0; }
 /* A negative angle is a lost hall sensor. */
 int Interface_Get_Body_Angle(void) { return -1; }
 int Interface_Get_Hall_Sensor_Serial_Number(char *serial_number) { return -1; }

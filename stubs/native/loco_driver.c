@@ -1,4 +1,5 @@
 /* Stand-in for loco_driver.dll, the Loco driver: answers as it does with no receiver connected (status calls -1, 0 is success). */
+#include "devices.h"
 
 int Get_Left_Imu_Data(float *pitch, float *roll, float *yaw, float *gx, float *gy, float *gz, float *ax, float *ay, float *az, unsigned short *timeflag) { return -1; }
 int Get_Left_Battery(void) { return 0; }
@@ -37,5 +38,7 @@ int Ankle_PACKET_DEVICE_ADDRESS_SET(int device_type) { return -1; }
 int Ankle_Serial_Number_Get(char *serial_number) { return -1; }
 int Ankle_Deep_Sleep_Status_Set(int status) { return -1; }
 int Set_ALGORITHM_AIR(int device_type, int mode) { return -1; }
-int Ankles_Count_Get(void) { return 0; }
-int HID_CHECK_WAIST(void) { return 0; }
+/* The sensors connected by USB are those named in RENRITRO_USB_DEVICES (devices.h); the program
+   names no product id of its own for them, so each named one counts, whatever its ids. */
+int Ankles_Count_Get(void) { return named_device_count(NAMED_USB); }
+int HID_CHECK_WAIST(void) { return named_device_count(NAMED_USB) > 0; }

@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using IxviLio;
 using IxviLio.Armband;
@@ -29,6 +31,43 @@ namespace Gateway.Tests
         private static void MouseDown(object form, string control)
         {
             Raise(form, control, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+        }
+
+        // A Loco ankle update waits for a sensor on USB (named in the device setting), then has
+        // the working copy of the ankle image flashed, by the path the program joins: it ends in
+        // success with the image there and in the failure text without it.
+        [Fact]
+        public void LocoAnkleUpdateFlashesTheImageOnceASensorIsOnUsb()
+        {
+            string image = ComUtility.Firmware_file_ankle_Loco, folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            var device = ComUtility.RENRITRODevice;
+            Directory.CreateDirectory(folder);
+            File.WriteAllBytes(Path.Combine(folder, "loco_ankle_by_embeded.bin"), new byte[0]);
+            Environment.SetEnvironmentVariable("RENRITRO_USB_DEVICES", "LA0001:0");
+            ComUtility.RENRITRODevice = ComUtility.RENRITRODeviceType.loco;
+            try
+            {
+                foreach (var (file, text) in new[] { ("loco_ankle_by_embeded.bin", "Sucess!"), ("missing.bin", "Oops, something went wrong. Please try again.") })
+                {
+                    ComUtility.Firmware_file_ankle_Loco = folder + "\\" + file;
+                    using (var form = new Firmware_Update_Form(Firmware_Update_Form.Device_Type.Ankle))
+                    {
+                        var label = Field<Label>(form, "label_confirm_content");
+                        for (var end = DateTime.Now.AddSeconds(10); label.Text != text && DateTime.Now < end; Thread.Sleep(20))
+                        {
+                            Application.DoEvents();
+                        }
+                        Assert.Equal(text, label.Text);
+                    }
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("RENRITRO_USB_DEVICES", null);
+                ComUtility.RENRITRODevice = device;
+                ComUtility.Firmware_file_ankle_Loco = image;
+                Directory.Delete(folder, true);
+            }
         }
 
         // The Loco device manager's magnetic calibration clips its video to a circle; the video
