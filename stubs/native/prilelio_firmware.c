@@ -3,8 +3,12 @@
    found, and opens by its vendor and product id as channel 0. A flash reads the image it is handed
    (a Windows or relative path read as this machine can) and succeeds (1) when the file can be read.
    The open device gives its serial number (as a USB string, two bytes a character), keeps the one
-   written to it (command 0x07) and answers a read of it (0x06). Unset, no bridge is found, so every
-   call fails (0). */
+   written to it (command 0x07) and answers a read of it (0x06). The firmware version each device
+   runs is kept in the process environment as RENRITRO_FIRMWARE, <serial number>:<version> a device
+   (a user may name the versions before the start), for the device SDK's stand-in to answer from: a
+   flash sets the device's entry to the version of the image the program ships for its kind, which
+   the program holds (receiver 3, direction sensor 4, foot sensor 5). Unset, no bridge is found, so
+   every call fails (0). */
 #include <ctype.h>
 #include <stdint.h>
 #include <stdio.h>
@@ -14,6 +18,25 @@ static NamedDevice opened;
 static int is_open;
 static unsigned char stored_sn[12];
 static int sn_asked;
+
+#define FIRMWARE "RENRITRO_FIRMWARE"
+
+/* Sets the open device's entry in RENRITRO_FIRMWARE to the version of the image of this device
+   type (1 and 4 receivers, 2 and 5 direction sensors, 3 and 6 foot sensors). */
+static void keep_flash(unsigned char device_type)
+{
+    static const int versions[] = { 0, 3, 4, 5, 3, 4, 5 };
+    char list[1024] = "";
+    size_t used = 0;
+    NamedDevice d;
+    int i;
+    for (i = 0; named_device_at(FIRMWARE, i, &d); i++)
+        if (strcmp(d.sn, opened.sn) != 0 && used < sizeof list)
+            used += snprintf(list + used, sizeof list - used, "%s:%d,", d.sn, d.pid);
+    if (used < sizeof list)
+        snprintf(list + used, sizeof list - used, "%s:%d", opened.sn, device_type < 7 ? versions[device_type] : 0);
+    setenv(FIRMWARE, list, 1);
+}
 
 unsigned char ch9326_find(void)
 {
@@ -47,6 +70,8 @@ unsigned char flash(const char *hex_path, unsigned char device_type, unsigned ch
         ;
     ok = !ferror(f);
     fclose(f);
+    if (ok)
+        keep_flash(device_type);
     return ok;
 }
 void close_ch9326(void) { is_open = 0; }

@@ -52,10 +52,12 @@ namespace Gateway.Tests
                     ComUtility.Firmware_file_ankle_Loco = folder + "\\" + file;
                     using (var form = new Firmware_Update_Form(Firmware_Update_Form.Device_Type.Ankle))
                     {
+                        // The dialog's timer ticks by hand: pumping messages would also run
+                        // the timers other tests' forms left behind.
                         var label = Field<Label>(form, "label_confirm_content");
                         for (var end = DateTime.Now.AddSeconds(10); label.Text != text && DateTime.Now < end; Thread.Sleep(20))
                         {
-                            Application.DoEvents();
+                            typeof(Firmware_Update_Form).GetMethod("Flash_timer_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
                         }
                         Assert.Equal(text, label.Text);
                     }
