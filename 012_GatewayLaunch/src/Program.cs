@@ -485,7 +485,7 @@ namespace Gateway_Launch
                                 procStartInfo.CreateNoWindow = false;
                                 procStartInfo.UseShellExecute = false;
                                 procStartInfo.WorkingDirectory = path + @"\bin\win64";
-                                procStartInfo.Arguments = path + "\\drivers\\renritro_insteam_executor";
+                                procStartInfo.Arguments = "\"" + path + "\\drivers\\renritro_insteam_executor\"";
                                 proc.StartInfo = procStartInfo;
                                 proc.Start();
                             }
