@@ -62,6 +62,27 @@ namespace Gateway.Tests
             }
         }
 
+        // The device manager's layout: each text is whole in its label, and each label stays
+        // inside the row or form that holds it.
+        [Fact]
+        public void DeviceManagerTextsWholeInsideTheirRows()
+        {
+            using (var owner = new Form())
+            using (var form = new Device_Manager_Form(owner))
+            {
+                Assert.All(Descendants(form).OfType<Label>().Where(l => l.Text.Length > 0), l =>
+                {
+                    Assert.True(TextRenderer.MeasureText(l.Text, l.Font).Width <= l.Width, l.Name + " cuts '" + l.Text + "'");
+                    Assert.True(l.Parent.ClientRectangle.Contains(l.Bounds), l.Name + " " + l.Bounds + " outside " + l.Parent.Name);
+                });
+            }
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> Descendants(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+        }
+
         // The home page's own plug-in loader also takes the type from the running program: the
         // device manager named by its plug-in name is built (it registers itself as the current
         // screen) and opens as a dialog, closed here by a timer. Under Mono the dialog's loop may
