@@ -1,5 +1,9 @@
 using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using IxviLio;
 using IxviLio.Armband;
@@ -29,6 +33,45 @@ namespace Gateway.Tests
         private static void MouseDown(object form, string control)
         {
             Raise(form, control, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+        }
+
+        // A Loco ankle update waits for a sensor on USB (named in the device setting), then has
+        // the working copy of the ankle image flashed, by the path the program joins: it ends in
+        // success with the image there and in the failure text without it.
+        [Fact]
+        public void LocoAnkleUpdateFlashesTheImageOnceASensorIsOnUsb()
+        {
+            string image = ComUtility.Firmware_file_ankle_Loco, folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            var device = ComUtility.RENRITRODevice;
+            Directory.CreateDirectory(folder);
+            File.WriteAllBytes(Path.Combine(folder, "loco_ankle_by_embeded.bin"), new byte[0]);
+            Environment.SetEnvironmentVariable("RENRITRO_USB_DEVICES", "LA0001:0");
+            ComUtility.RENRITRODevice = ComUtility.RENRITRODeviceType.loco;
+            try
+            {
+                foreach (var (file, text) in new[] { ("loco_ankle_by_embeded.bin", "Sucess!"), ("missing.bin", "Oops, something went wrong. Please try again.") })
+                {
+                    ComUtility.Firmware_file_ankle_Loco = folder + "\\" + file;
+                    using (var form = new Firmware_Update_Form(Firmware_Update_Form.Device_Type.Ankle))
+                    {
+                        // The dialog's timer ticks by hand: pumping messages would also run
+                        // the timers other tests' forms left behind.
+                        var label = Field<Label>(form, "label_confirm_content");
+                        for (var end = DateTime.Now.AddSeconds(10); label.Text != text && DateTime.Now < end; Thread.Sleep(20))
+                        {
+                            typeof(Firmware_Update_Form).GetMethod("Flash_timer_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                        }
+                        Assert.Equal(text, label.Text);
+                    }
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("RENRITRO_USB_DEVICES", null);
+                ComUtility.RENRITRODevice = device;
+                ComUtility.Firmware_file_ankle_Loco = image;
+                Directory.Delete(folder, true);
+            }
         }
 
         // The Loco device manager's magnetic calibration clips its video to a circle; the video
@@ -131,6 +174,36 @@ namespace Gateway.Tests
                 using (var form = new Walk_C2_Bottom_Form(true))
                 {
                     Assert.Equal(shown, Field<PictureBox>(form, "pictureBox_Left_Foot_Status").Tag);
+                }
+            }
+        }
+
+        // The Walk C page, opened in the options window's 670x338 area, keeps every row control
+        // inside its scrolling list, none over another, the list scrolling when taller than the
+        // area; for VRChat the rows left fit the area without scrolling.
+        [Fact]
+        public void WalkCPageRowsFitTheOptionsArea()
+        {
+            foreach (var (game, scrolls) in new[] { ("Steam_1_Game", true), ("Steam_" + System_Info.vrchatoscid + "_VRChat", false) })
+            {
+                Controller_Option_Form_All.Current_Select_Game = game;
+                using (var host = new Form { ClientSize = new Size(670, 338) })
+                {
+                    var page = new RenlaVo.Controller_Option_Form_Walk_C();
+                    page.OSCHandle();
+                    page.TopLevel = false;
+                    page.Parent = host;
+                    page.Dock = DockStyle.Fill;
+                    page.Show();
+                    host.Show();
+                    Panel list = Field<Panel>(page, "panel_Recommend_Games_List");
+                    Panel area = Field<Panel>(page, "panel_game_List_masking");
+                    var rows = list.Controls.Cast<Control>().Where(c => c.Visible && !(c is MaskLayer)).ToList();
+                    Assert.All(rows, c => Assert.True(new Rectangle(Point.Empty, list.Size).Contains(c.Bounds), c.Name));
+                    Assert.All(rows, c => Assert.DoesNotContain(rows, o => o != c && o.Bounds.IntersectsWith(c.Bounds)));
+                    Assert.True(page.ClientRectangle.Contains(area.Bounds));
+                    Assert.Equal(scrolls, Field<Control>(page, "Game_List_VScroll").Visible);
+                    Assert.True(scrolls || rows.Max(c => c.Bottom) <= area.Height);
                 }
             }
         }
