@@ -520,7 +520,7 @@ namespace ZalmeTro
             // 
             this.panel_loading_animation.BackColor = System.Drawing.Color.Transparent;
             this.panel_loading_animation.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
-            this.panel_loading_animation.Location = new System.Drawing.Point(222, 383);
+            this.panel_loading_animation.Location = new System.Drawing.Point(273, 383);
             this.panel_loading_animation.Name = "panel_loading_animation";
             this.panel_loading_animation.Size = new System.Drawing.Size(25, 25);
             this.panel_loading_animation.TabIndex = 63;
@@ -610,6 +610,7 @@ namespace ZalmeTro
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = ((System.Drawing.Color)(resources.GetObject("$this.BackColor")));
             this.BackgroundImage = Properties.Resources.bg_walk_c_receiver_pair1;
             this.ClientSize = new System.Drawing.Size(1000, 650);
             this.Controls.Add(this.panel_loading_animation);

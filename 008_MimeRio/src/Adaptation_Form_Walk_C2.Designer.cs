@@ -170,6 +170,7 @@ namespace MimeRio
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = ((System.Drawing.Color)(resources.GetObject("$this.BackColor")));
             this.BackgroundImage = global::MimeRio.Properties.Resources.C2_Pair_Receiver;
             this.ClientSize = new System.Drawing.Size(1000, 650);
             this.Controls.Add(this.label_Reconnect_Guid_title);
