@@ -133,6 +133,7 @@ namespace Gateway.Tests
             UserManager.userInfo = new PrisaVik.UserInfoModel2 { IsLogin = true, userName = "walker", email = "walker@example.com" };
             // An empty saved game list, which the start reads: other tests leave games without
             // names in memory and on disk.
+            Directory.CreateDirectory(ComUtility.Appdata_Local_Diretory);
             File.WriteAllText(Config.filePathControllerList, "{\"SteamGame\":[],\"CustomGame\":[]}");
             SystemInfo.AllThread = false;
             Home_Form home = null;

@@ -113,7 +113,9 @@ namespace Gateway.Tests
         [Fact]
         public void CheckToolStartSetsItsDeviceAndMainForm()
         {
-            // The Steam app list, without which the tool ends; an empty one ships beside it.
+            // The data folders, which the README's start makes, and the Steam app list, without
+            // which the tool ends; an empty one ships beside it.
+            Directory.CreateDirectory(ComUtility.Appdata_Local_Diretory);
             Directory.CreateDirectory(ComUtility.Appdata_Roaming_Diretory);
             if (!File.Exists(ComUtility.Steam_Info_File_Path))
             {
