@@ -163,8 +163,9 @@ namespace RenlaVo
                     }
                     else
                     {
-                        // game_exe_name is the trimmed name the user typed. It is used both as the
-                        // display name and in Current_Add_Game.
+                        // game_exe_name becomes the trimmed name the user typed too. It is stored as
+                        // the game's Exe and used in Current_Add_Game; the name shown is
+                        // game_file_name, the same typed name kept by the name box.
                         game_exe_name = TextBox_Game_Name.Text.Trim();
                         Random random = new Random();
                         int num = random.Next(1000, 10000);
@@ -316,6 +317,9 @@ namespace RenlaVo
             {
                 text = text + "...";
             }
+            // Disposed here, on the UI thread: left to the finalizer thread, GDI+ would free it
+            // there while this thread draws.
+            graphics.Dispose();
             return text;
         }
 

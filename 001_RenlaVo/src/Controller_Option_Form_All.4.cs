@@ -336,7 +336,9 @@ namespace RenlaVo
 						// its profile.
 						Current_Select_Game = label2.Tag.ToString();
 					}
-					System.Drawing.SizeF sizeF = label2.CreateGraphics().MeasureString(label2.Text, label2.Font);
+					System.Drawing.Graphics graphics = label2.CreateGraphics();
+					System.Drawing.SizeF sizeF = graphics.MeasureString(label2.Text, label2.Font);
+					graphics.Dispose();
 					label3.Location = new System.Drawing.Point((int)sizeF.Width - num, num2);
 					label2.Controls.Add(label3);
 					list15.Add(label2);

@@ -123,6 +123,8 @@ namespace RenlaVo
             {
                 text += "...";
             }
+            // Disposed here, on the UI thread, not by the finalizer thread while this one draws.
+            g.Dispose();
             return text;
         }
 

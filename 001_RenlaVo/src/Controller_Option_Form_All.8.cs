@@ -215,7 +215,8 @@ namespace RenlaVo
 
 		/// <summary>
 		/// Hosts a form as a borderless child that fills the panel, after closing any forms already
-		/// hosted there.
+		/// hosted there. It is called from the constructor and shown once this dialog is shown:
+		/// ShowDialog disables every form already shown, an embedded one too under Mono.
 		/// </summary>
 		private void OpenForm(Form objForm, Panel panel)
 		{
@@ -224,7 +225,7 @@ namespace RenlaVo
 			objForm.FormBorderStyle = FormBorderStyle.None;
 			objForm.Parent = panel;
 			objForm.Dock = DockStyle.Fill;
-			objForm.Show();
+			Shown += (sender, e) => objForm.Show();
 		}
 
 		/// <summary>

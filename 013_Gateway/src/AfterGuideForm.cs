@@ -130,7 +130,9 @@ namespace Gateway
             adaptation_loading_timer.Tick += Adaptation_loading_timer_Tick;
             TopMost = false;
 
-            OpenForm(new Form_Not_Device_Quest_APK_Top(), panel1);
+            // Put in once this dialog is shown: ShowDialog disables every form already shown, an
+            // embedded one too under Mono.
+            Shown += (sender, e) => OpenForm(new Form_Not_Device_Quest_APK_Top(), panel1);
 
             adaptation_loading_timer.Enabled = true;
         }

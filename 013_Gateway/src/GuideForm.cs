@@ -104,8 +104,10 @@ namespace Gateway
             adaptation_loading_timer.Interval = 30;
             adaptation_loading_timer.Tick += new System.EventHandler(Adaptation_loading_timer_Tick);
 
-            // The panel below the buttons hosts a separate form instead of ordinary controls.
-            OpenForm(new RenlaVo.Form_Not_Device_Quest_APK_Top(), panel1);
+            // The panel below the buttons hosts a separate form instead of ordinary controls. It is
+            // put in once this dialog is shown: ShowDialog disables every form already shown, an
+            // embedded one too under Mono.
+            Shown += (sender, e) => OpenForm(new RenlaVo.Form_Not_Device_Quest_APK_Top(), panel1);
 
             // The timer is enabled last, so the first tick runs only after the frames, the thread
             // and the hosted form are all set up.

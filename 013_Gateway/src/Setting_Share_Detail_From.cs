@@ -778,7 +778,8 @@ namespace Gateway
 
         /// <summary>
         /// Closes any form already embedded in the panel, then hosts the new one as a borderless
-        /// child that fills the panel.
+        /// child that fills the panel. It is called from the constructor and shown once this dialog
+        /// is shown: ShowDialog disables every form already shown, an embedded one too under Mono.
         /// </summary>
         private void OpenForm(Form objForm, Panel panel)
         {
@@ -787,7 +788,7 @@ namespace Gateway
             objForm.FormBorderStyle = FormBorderStyle.None;
             objForm.Parent = panel;
             objForm.Dock = DockStyle.Fill;
-            objForm.Show();
+            Shown += (sender, e) => objForm.Show();
         }
 
         /// <summary>

@@ -167,8 +167,10 @@ namespace Gateway
                 pictureBox_System_Update.Visible = false;
             }
 
-            // The bottom area is a device-specific child form, built once per open of this screen.
-            Open_Walk_C_Bottom(ComUtility.RENRITRODevice);
+            // The bottom area is a device-specific child form, built once per open of this screen,
+            // when it is shown: ShowDialog disables every form already shown, an embedded one (and
+            // the one that embeds in its constructor) too under Mono.
+            Shown += (sender, e) => Open_Walk_C_Bottom(ComUtility.RENRITRODevice);
 
             // The brightness range is 0 to 5. Max is passed first, then min.
             renriTro_HScroll_Brightness.SetMaxAndMin(5, 0);

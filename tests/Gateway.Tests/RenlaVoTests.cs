@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using IxviLio;
@@ -133,6 +135,80 @@ namespace Gateway.Tests
                     Assert.Equal(shown, Field<PictureBox>(form, "pictureBox_Left_Foot_Status").Tag);
                 }
             }
+        }
+
+        // A game added from a file is listed under the name typed in the dialog: the entry the
+        // dialog adds and the selection it hands back both carry that name.
+        [Fact]
+        public void AddedGameKeepsTheTypedName()
+        {
+            string exe = Path.Combine(Path.GetTempPath(), "SpaceWalk.exe");
+            File.WriteAllText(exe, "MZ");
+            ComUtility.PC_Images_Path = Path.GetTempPath();
+            SteamApi.Steam_info_Jobject = new Newtonsoft.Json.Linq.JObject();
+            using (var form = new Add_Game_Form())
+            {
+                Click(form, "checkbox_file");
+                typeof(Add_Game_Form).GetField("game_file_full_path", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, exe);
+                Field<RichTextBox>(form, "TextBox_Game_Name").Text = " Moon Walker ";
+                Click(form, "Label_OK_Other_Platform");
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            CustomGameModel game = System_Info.GameList.CustomGame.Last();
+            Assert.Equal("Moon Walker", game.Name);
+            Assert.Equal(exe, game.Path);
+            Assert.Equal("LocalFile_" + game.ID + "_Moon Walker", Add_Game_Form.Current_Add_Game);
+        }
+
+        // The Loco page is put into the controller options once they show, so their ShowDialog
+        // leaves it enabled and a click on CCS ON turns cruise on; its rows fit the panel and its
+        // scroll bar shows, as the rows are taller than the panel. The window runs on a thread of
+        // its own, whose message loop runs no timer left by another test.
+        [Fact]
+        public void LocoPageOfTheControllerOptionsTakesClicks()
+        {
+            SystemInfo.formParent = new Form();
+            var device = ComUtility.RENRITRODevice;
+            ComUtility.RENRITRODevice = ComUtility.RENRITRODeviceType.loco;
+            bool enabled = false, cruise = false, fits = false, scrolls = false;
+            Exception error = null;
+            var thread = new System.Threading.Thread(() =>
+            {
+                try
+                {
+                    using (var form = new Controller_Option_Form_All(new Form()))
+                    {
+                        form.Shown += (s, e) =>
+                        {
+                            var page = Field<Panel>(form, "panel_other_controller").Controls.OfType<Controller_Option_Loco_Form>().Single();
+                            Controller_Option_Form_All.controllerOptionsModel.CCS_Fun = false;
+                            enabled = Field<Label>(page, "label_CCS_ON").Enabled;
+                            if (enabled)
+                            {
+                                MouseDown(page, "label_CCS_ON");
+                            }
+                            cruise = Controller_Option_Form_All.controllerOptionsModel.CCS_Fun;
+                            fits = Field<Panel>(page, "panel_Recommend_Games_List").Controls.Cast<Control>().Max(c => c.Right) <= Field<Panel>(page, "panel_game_List_masking").Width;
+                            scrolls = Field<Control>(page, "Game_List_VScroll").Visible;
+                            form.BeginInvoke(new Action(form.Close));
+                        };
+                        form.ShowDialog();
+                    }
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+            });
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            ComUtility.RENRITRODevice = device;
+            Assert.Null(error);
+            Assert.True(enabled);
+            Assert.True(cruise);
+            Assert.True(fits);
+            Assert.True(scrolls);
         }
     }
 }
