@@ -216,7 +216,8 @@ namespace Gateway.Tests
             string exe = Path.Combine(Path.GetTempPath(), "SpaceWalk.exe");
             File.WriteAllText(exe, "MZ");
             ComUtility.PC_Images_Path = Path.GetTempPath();
-            SteamApi.Steam_info_Jobject = new Newtonsoft.Json.Linq.JObject();
+            FieldInfo steamApps = typeof(SteamApi).GetField(nameof(SteamApi.Steam_info_Jobject));
+            steamApps.SetValue(null, Activator.CreateInstance(steamApps.FieldType));
             using (var form = new Add_Game_Form())
             {
                 Click(form, "checkbox_file");
