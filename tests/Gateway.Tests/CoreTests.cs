@@ -66,11 +66,12 @@ namespace Gateway.Tests
         }
 
         // Left-handed mode maps the hand away from the recommended configuration's hand; a game
-        // without one gets the right hand.
+        // without one gets the right hand. The games are named, as saved games are: a later test
+        // may save the list, and the start reads it.
         [Fact]
         public void LeftHandedModeMapsTheOtherHandThanRecommended()
         {
-            System_Info.GameList = new GameModel { SteamGame = new List<SteamGameModel> { new SteamGameModel { ID = 1 }, new SteamGameModel { ID = 2 }, new SteamGameModel { ID = 3 } } };
+            System_Info.GameList = new GameModel { SteamGame = new List<SteamGameModel> { new SteamGameModel { ID = 1, Name = "One" }, new SteamGameModel { ID = 2, Name = "Two" }, new SteamGameModel { ID = 3, Name = "Three" } } };
             SystemInfo.newConfigurationModel = new List<NewConfigurationModel>
             {
                 new NewConfigurationModel { ID = "1", RENRITRO_Config_OpenVR = new RENRITROConfigOpenVR { Mapping_Controller = (int)InSteamDriver.InSteamController.LeftHand } },
