@@ -3,33 +3,9 @@
    sensor any sensor named as connected by USB. The update reads the original image it is handed
    (a Windows path read as this machine can) and succeeds when the device is there and the file can
    be read; the progress is then whole (1). Unset, nothing is found and an update fails. */
-#include <ctype.h>
-#include <stdio.h>
 #include "devices.h"
 
 static float percent;
-
-static int image_readable(const char *file_name)
-{
-    char path[1024], buf[4096], *p;
-    FILE *f;
-    int ok;
-    if (!file_name)
-        return 0;
-    if (isalpha((unsigned char)file_name[0]) && file_name[1] == ':')
-        file_name += 2;
-    snprintf(path, sizeof path, "%s", file_name);
-    for (p = path; *p; p++)
-        if (*p == '\\')
-            *p = '/';
-    if (!(f = fopen(path, "rb")))
-        return 0;
-    while (fread(buf, 1, sizeof buf, f) > 0)
-        ;
-    ok = !ferror(f);
-    fclose(f);
-    return ok;
-}
 
 /* RENRITRO_Firmware_Device: Loco_Receiver 0, Walk_C_Receiver 3 and Loco_S_Receiver 6 are receivers. */
 int Firmware_Update(int device, const char *original_file_name, const char *released_file_name)
@@ -39,7 +15,7 @@ int Firmware_Update(int device, const char *original_file_name, const char *rele
         : device == 6 ? named_device_match(NAMED_RECEIVERS, 12053, 50420, 0, NULL)
         : named_device_count(NAMED_USB);
     percent = 0;
-    if (connected == 0 || !image_readable(original_file_name))
+    if (connected == 0 || !file_readable(original_file_name))
         return -1;
     percent = 1;
     return 0;

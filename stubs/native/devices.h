@@ -11,6 +11,8 @@
 #define RENRITRO_STUB_DEVICES_H
 #include <pthread.h>
 #include <stdio.h>
+#include <ctype.h>
+#include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
 
@@ -122,5 +124,29 @@ static int named_device_slot(const char *sn)
         strncpy(sns[i], sn, sizeof sns[i] - 1);
     pthread_mutex_unlock(&lock);
     return i < NAMED_SLOTS ? i : -1;
+}
+
+/* Whether a file handed over as a Windows path (drive letter, backslashes; relative ones from the
+   current folder) can be read whole on this machine. */
+static int file_readable(const char *file_name)
+{
+    char path[1024], buf[4096], *p;
+    FILE *f;
+    int ok;
+    if (!file_name)
+        return 0;
+    if (isalpha((unsigned char)file_name[0]) && file_name[1] == ':')
+        file_name += 2;
+    snprintf(path, sizeof path, "%s", file_name);
+    for (p = path; *p; p++)
+        if (*p == '\\')
+            *p = '/';
+    if (!(f = fopen(path, "rb")))
+        return 0;
+    while (fread(buf, 1, sizeof buf, f) > 0)
+        ;
+    ok = !ferror(f);
+    fclose(f);
+    return ok;
 }
 #endif

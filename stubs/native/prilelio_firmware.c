@@ -53,23 +53,7 @@ int ch9326_set(unsigned char index, unsigned char rate, unsigned char check, uns
 unsigned char ch9326_connected(unsigned char index) { return is_open && index == 0; }
 unsigned char flash(const char *hex_path, unsigned char device_type, unsigned char device_state)
 {
-    char path[1024], buf[4096], *p;
-    FILE *f;
-    int ok;
-    if (!is_open || !hex_path)
-        return 0;
-    if (isalpha((unsigned char)hex_path[0]) && hex_path[1] == ':')
-        hex_path += 2;
-    snprintf(path, sizeof path, "%s", hex_path);
-    for (p = path; *p; p++)
-        if (*p == '\\')
-            *p = '/';
-    if (!(f = fopen(path, "rb")))
-        return 0;
-    while (fread(buf, 1, sizeof buf, f) > 0)
-        ;
-    ok = !ferror(f);
-    fclose(f);
+    int ok = is_open && file_readable(hex_path);
     if (ok)
         keep_flash(device_type);
     return ok;
