@@ -42,23 +42,27 @@ namespace Gateway
             comboBox_Movement_Time.SelectedIndex = 0;
             // The page argument selects the first tab: 6 is feedback, 5 is notifications, 4 is
             // ranking, and any other value is the help forum. The games and mods tabs have no page
-            // value.
-            if (page == 6)
+            // value. The tab is put in once this dialog is shown: ShowDialog disables every form
+            // already shown, an embedded one too under Mono.
+            Shown += (sender, e) =>
             {
-                label_Feedback_Click(null, null);
-            }
-            else if (page == 5)
-            {
-                label_Notification_Click(null, null);
-            }
-            else if (page == 4)
-            {
-                label_Walker_Ranking_Click(null, null);
-            }
-            else
-            {
-                label_Help_Forum_Click(null, null);
-            }
+                if (page == 6)
+                {
+                    label_Feedback_Click(null, null);
+                }
+                else if (page == 5)
+                {
+                    label_Notification_Click(null, null);
+                }
+                else if (page == 4)
+                {
+                    label_Walker_Ranking_Click(null, null);
+                }
+                else
+                {
+                    label_Help_Forum_Click(null, null);
+                }
+            };
             //Heart Rate
             Heart_Rate_InitializeComponents();
             Heart_Rate_Size();

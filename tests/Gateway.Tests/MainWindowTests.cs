@@ -105,6 +105,29 @@ namespace Gateway.Tests
             });
         }
 
+        // The walker community puts its first tab in once it shows, so its ShowDialog leaves the
+        // help forum's search box enabled.
+        [Fact]
+        public void CommunityFirstTabTakesInput()
+        {
+            bool enabled = false;
+            OnSta(() =>
+            {
+                UserManager.userInfo = new PrisaVik.UserInfoModel2 { IsLogin = true, userName = "walker", email = "walker@example.com" };
+                using (var community = new Walker_Community_Main_Form(null, 1))
+                {
+                    community.Shown += (s, e) =>
+                    {
+                        Control area = community.Controls.Find("panel_Content_Right_Tab", true)[0];
+                        enabled = area.Controls.Find("textBox_Search", true)[0].Enabled;
+                        community.BeginInvoke(new Action(community.Close));
+                    };
+                    community.ShowDialog();
+                }
+            });
+            Assert.True(enabled);
+        }
+
         private static void OnSta(Action action)
         {
             Exception error = null;
