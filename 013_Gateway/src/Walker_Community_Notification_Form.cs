@@ -654,7 +654,7 @@ namespace Gateway
 			this.Button_Have_Read.MouseLeave += new System.EventHandler(Button_MouseLeave);
 			resources.ApplyResources(this, "$this");
 			base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.BackColor = System.Drawing.SystemColors.Control;
+			this.BackColor = (System.Drawing.Color)resources.GetObject("$this.BackColor");
 			this.BackgroundImage = Gateway.Properties.Resources.Help_Forum_Bg;
 			base.Controls.Add(this.Button_Delete);
 			base.Controls.Add(this.Button_Have_Read);
