@@ -2,8 +2,8 @@
    that the device setting names (devices.h) answers as a connected one: a write succeeds, its device
    id reads back as last written (a read before any write fails), its MAC is made from its serial
    number; HID commands get no answer but the version read, which answers the version that
-   RENRITRO_FIRMWARE (<serial>:<version>, comma-separated) gives the device. Any other serial number: every command fails, as with no
-   device connected. */
+   RENRITRO_FIRMWARE (<serial>:<version>, comma-separated) gives the device. Any other serial
+   number: every command fails, as with no device connected. */
 #include "devices.h"
 
 #pragma pack(push, 1)
@@ -51,7 +51,7 @@ unsigned char SendHIDCommand(const char *sn, const unsigned char *command, int c
     int i, version = 0;
     if (!named_device_find(sn, NULL) || cmdlen < 7 || out_len < 8 || command[1] != 0x1F || command[2] != 0x55 || command[3] != 0xAA || command[6] != 0x05)
         return 0;
-    for (i = 0; named_device_at("RENRITRO_FIRMWARE", i, &d); i++)
+    for (i = 0; named_device_at(NAMED_FIRMWARE, i, &d); i++)
         if (strcmp(d.sn, sn) == 0)
             version = d.pid;
     if (version <= 0)

@@ -5,15 +5,7 @@
 #include "devices.h"
 
 int Interface_Read_Receive_Sensor(int decrypt) { return -1; }
-/* The first named Walk C receiver's serial number, at most 12 characters. */
-int Interface_Get_Receiver_Sensor_Serial_Number(char *serial_number)
-{
-    NamedDevice d;
-    if (!named_device_match(NAMED_RECEIVERS, 12070, 50420, 0, &d))
-        return -1;
-    snprintf(serial_number, 13, "%s", d.sn);
-    return 0;
-}
+int Interface_Get_Receiver_Sensor_Serial_Number(char *serial_number) { return named_receiver_serial(12070, serial_number); }
 int Interface_Get_Receiver_Sensor_Version(int *major, int *minor, int *revision) { return -1; }
 int Interface_Set_MAC_To_Receiver_Sensor(int device_type) { return -1; }
 int Interface_Get_MAC_From_Sensor(int device_type) { return -1; }

@@ -10,7 +10,6 @@
 #ifndef RENRITRO_STUB_DEVICES_H
 #define RENRITRO_STUB_DEVICES_H
 #include <pthread.h>
-#include <stdio.h>
 #include <ctype.h>
 #include <stdio.h>
 #include <stdlib.h>
@@ -18,6 +17,8 @@
 
 #define NAMED_RECEIVERS "RENRITRO_DEVICES"
 #define NAMED_USB "RENRITRO_USB_DEVICES"
+/* The firmware version each device runs, <serial number>:<version> a device (see prilelio_firmware.c). */
+#define NAMED_FIRMWARE "RENRITRO_FIRMWARE"
 
 typedef struct { char sn[32]; int pid; int vid; } NamedDevice;
 
@@ -104,6 +105,17 @@ static int named_device_find(const char *sn, NamedDevice *out)
                     *out = d;
                 return 1;
             }
+    return 0;
+}
+
+/* The serial number of the first named receiver with this product id, at most 12 characters, as a
+   driver gives it (0); -1 when none is named. */
+static int named_receiver_serial(int pid, char *serial_number)
+{
+    NamedDevice d;
+    if (!named_device_match(NAMED_RECEIVERS, pid, 50420, 0, &d))
+        return -1;
+    snprintf(serial_number, 13, "%s", d.sn);
     return 0;
 }
 

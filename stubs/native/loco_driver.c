@@ -30,15 +30,7 @@ int Set_MAC_To_Receiver(int device_type) { return -1; }
 int Firmware_Update(int device_type) { return -1; }
 int Firmware_Update_By_FilePath(int device_type, const char *file_path, const char *release_file_path) { return -1; }
 int Get_RF_Signal(void) { return 0; }
-/* The first named Loco receiver's serial number, at most 12 characters. */
-int Receiver_Serial_Number_Get(char *serial_number)
-{
-    NamedDevice d;
-    if (!named_device_match(NAMED_RECEIVERS, 12069, 50420, 0, &d))
-        return -1;
-    snprintf(serial_number, 13, "%s", d.sn);
-    return 0;
-}
+int Receiver_Serial_Number_Get(char *serial_number) { return named_receiver_serial(12069, serial_number); }
 int L_Serial_Number_Get(char *serial_number) { return -1; }
 int R_Serial_Number_Get(char *serial_number) { return -1; }
 int Waist_Serial_Number_Get(char *serial_number) { return -1; }

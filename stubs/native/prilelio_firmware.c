@@ -19,7 +19,6 @@ static int is_open;
 static unsigned char stored_sn[12];
 static int sn_asked;
 
-#define FIRMWARE "RENRITRO_FIRMWARE"
 
 /* Sets the open device's entry in RENRITRO_FIRMWARE to the version of the image of this device
    type (1 and 4 receivers, 2 and 5 direction sensors, 3 and 6 foot sensors). */
@@ -30,12 +29,12 @@ static void keep_flash(unsigned char device_type)
     size_t used = 0;
     NamedDevice d;
     int i;
-    for (i = 0; named_device_at(FIRMWARE, i, &d); i++)
+    for (i = 0; named_device_at(NAMED_FIRMWARE, i, &d); i++)
         if (strcmp(d.sn, opened.sn) != 0 && used < sizeof list)
             used += snprintf(list + used, sizeof list - used, "%s:%d,", d.sn, d.pid);
     if (used < sizeof list)
         snprintf(list + used, sizeof list - used, "%s:%d", opened.sn, device_type < 7 ? versions[device_type] : 0);
-    setenv(FIRMWARE, list, 1);
+    setenv(NAMED_FIRMWARE, list, 1);
 }
 
 unsigned char ch9326_find(void)
