@@ -119,6 +119,18 @@ static int named_receiver_serial(int pid, char *serial_number)
     return 0;
 }
 
+/* The serial number of the first sensor named as connected by USB (the guides ask for one at a
+   time; an @file value swaps it), at most 12 characters, as a driver gives it (0); -1 when none is
+   named. */
+static int named_usb_serial(char *serial_number)
+{
+    NamedDevice d;
+    if (!named_device_at(NAMED_USB, 0, &d))
+        return -1;
+    snprintf(serial_number, 13, "%s", d.sn);
+    return 0;
+}
+
 /* The slot of a named serial number in a stand-in's own table of what the program has written to
    its devices, kept in memory for the process (at most 32 serial numbers); -1 when none names it. */
 #define NAMED_SLOTS 32
