@@ -1,4 +1,6 @@
 extern alias Part011;
+using System;
+using System.IO;
 using System.Reflection;
 using Part011::UnityEngine;
 using Part011::UnityEngine.Events;
@@ -62,6 +64,28 @@ namespace Gateway.Tests
             mask.ConfirmCalibrateBtn.onClick.Invoke();
             Assert.Equal(0, first);
             Assert.Equal(1, second);
+        }
+
+        // With a Walk C2 receiver named, the example lists it, and the manager shows the C2 page, which starts and names the model.
+        [Fact]
+        public void NamedC2ReceiverShowsC2Page()
+        {
+            TextWriter console = Console.Out;
+            StringWriter output = new StringWriter();
+            Environment.SetEnvironmentVariable("RENRITRO_DEVICES", "C2RCV0000001:12087");
+            try
+            {
+                Console.SetOut(output);
+                typeof(Part011::RENRITROManager).Assembly.EntryPoint.Invoke(null, null);
+            }
+            finally
+            {
+                Console.SetOut(console);
+                Environment.SetEnvironmentVariable("RENRITRO_DEVICES", null);
+            }
+            Assert.Contains("Found 1 Devices:\n DeviceName: SN:C2RCV0000001", output.ToString());
+            Assert.Contains("device page: C2UI", output.ToString());
+            Assert.Matches("C2UI shows: .*deviceLabel \"RENRITRO Walk C 2\"", output.ToString());
         }
     }
 }
