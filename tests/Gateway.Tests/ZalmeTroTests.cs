@@ -1,6 +1,9 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml;
 using IxviLio;
 using RENRITRO_Helper;
 using ZalmeTro;
@@ -71,6 +74,71 @@ namespace Gateway.Tests
                     Assert.All(row.Controls.Cast<Control>(), c => Assert.True(row.ClientRectangle.Contains(c.Bounds), c.Name + " " + c.Bounds + " outside " + row.Name));
                 }
                 StopAsProgramCloses(manager, owner);
+            }
+        }
+
+        // The Walk C guide's foot page pairs the sensor on USB as the left foot, then, with it
+        // swapped for another (the device setting read from a file), as the right; the guide's
+        // last page saves both serial numbers in the Walk C device config.
+        [Fact]
+        public void FootPagePairsTwoSensorsInTurnAndTheGuideSavesThem()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()), usb = Path.Combine(folder, "usb");
+            string config = ComUtility.Device_Config_File_Walk_C_Path, left = System_Info.Serial_Number_Left, right = System_Info.Serial_Number_Right;
+            var device = ComUtility.RENRITRODevice;
+            var log = typeof(ComUtility).GetField(nameof(ComUtility.Gateway_Log));
+            object oldLog = log.GetValue(null);
+            Directory.CreateDirectory(folder);
+            // The config's creation logs; LogManager is built into the launcher too, so it is named through the field's type.
+            log.SetValue(null, Activator.CreateInstance(log.FieldType, folder + "/", "ZalmeTroTests"));
+            File.WriteAllText(usb, "WCFT00000001:0");
+            Environment.SetEnvironmentVariable("RENRITRO_DEVICES", "WCRCV0000001:12070");
+            Environment.SetEnvironmentVariable("RENRITRO_USB_DEVICES", "@" + usb);
+            ComUtility.RENRITRODevice = ComUtility.RENRITRODeviceType.walk_c;
+            ComUtility.Device_Config_File_Walk_C_Path = Path.Combine(folder, "DeviceConfig_Walk_C.xml");
+            Config.DeviceConfig_Walk_C_Create(ComUtility.Device_Config_File_Walk_C_Path);
+            ComUtility.DeviceConfig_File.Load(ComUtility.Device_Config_File_Walk_C_Path);
+            var foot = new Adaptation_Form_Walk_C_Foot();
+            try
+            {
+                // Shown, so that its close ends its pairing thread, as the program's does.
+                foot.Show();
+                var tick = typeof(Adaptation_Form_Walk_C_Foot).GetMethod("Adaptation_loading_timer_Tick", BindingFlags.Instance | BindingFlags.NonPublic);
+                object paired = typeof(Adaptation_Form_Walk_C_Foot).GetField("Sucess_Image", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(foot);
+                // The page's timer ticks by hand, until the side shows the paired image.
+                Action<string> pairs = side =>
+                {
+                    Control shown = foot.Controls.Find("panel_loading_" + side + "_animation", true)[0];
+                    for (var end = DateTime.Now.AddSeconds(10); shown.BackgroundImage != paired && DateTime.Now < end; System.Threading.Thread.Sleep(20))
+                    {
+                        tick.Invoke(foot, new object[] { null, EventArgs.Empty });
+                    }
+                    Assert.Same(paired, shown.BackgroundImage);
+                };
+                pairs("Left");
+                File.WriteAllText(usb, "WCFT00000002:0");
+                pairs("Right");
+                using (var done = new Adaptation_Form_AllDone())
+                {
+                    typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(done.Controls.Find("label_Finish", true)[0], new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+                }
+                var saved = new XmlDocument();
+                saved.Load(ComUtility.Device_Config_File_Walk_C_Path);
+                Assert.Equal("WCFT00000001", saved.SelectSingleNode("DeviceConfig/L_SN").Attributes["Value"].Value);
+                Assert.Equal("WCFT00000002", saved.SelectSingleNode("DeviceConfig/R_SN").Attributes["Value"].Value);
+            }
+            finally
+            {
+                foot.Close();
+                foot.Dispose();
+                Environment.SetEnvironmentVariable("RENRITRO_DEVICES", null);
+                Environment.SetEnvironmentVariable("RENRITRO_USB_DEVICES", null);
+                ComUtility.RENRITRODevice = device;
+                log.SetValue(null, oldLog);
+                ComUtility.Device_Config_File_Walk_C_Path = config;
+                System_Info.Serial_Number_Left = left;
+                System_Info.Serial_Number_Right = right;
+                Directory.Delete(folder, true);
             }
         }
     }
