@@ -74,6 +74,54 @@ namespace Gateway.Tests
             }
         }
 
+        // The Walk C foot sensor recovery waits for a sensor on USB, then flashes the working copy
+        // of the image shipped for the hardware type the driver gives (here 2, the type
+        // RENRITRO_WALK_C_HARDWARE names): it ends in success with the image there and in the
+        // failure text without it.
+        [Fact]
+        public void WalkCFootRecoveryFlashesTheImageOfTheSensorsHardwareType()
+        {
+            string image = ComUtility.Firmware_file_foot_Walk_C_V2, folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            var device = ComUtility.RENRITRODevice;
+            Directory.CreateDirectory(folder);
+            File.WriteAllBytes(Path.Combine(folder, "walk_c_v2_foot_by_embeded.bin"), new byte[0]);
+            Environment.SetEnvironmentVariable("RENRITRO_USB_DEVICES", "WCFT0001:0");
+            Environment.SetEnvironmentVariable("RENRITRO_WALK_C_HARDWARE", "2");
+            ComUtility.RENRITRODevice = ComUtility.RENRITRODeviceType.walk_c;
+            try
+            {
+                foreach (var (file, text) in new[] { ("walk_c_v2_foot_by_embeded.bin", "Sucess!"), ("missing.bin", "Oops, something went wrong. Please try again.") })
+                {
+                    ComUtility.Firmware_file_foot_Walk_C_V2 = folder + "\\" + file;
+                    using (var form = new Firmware_Update_Form(Firmware_Update_Form.Device_Type.Ankle, true))
+                    {
+                        var label = Field<Label>(form, "label_confirm_content");
+                        try
+                        {
+                            for (var end = DateTime.Now.AddSeconds(10); label.Text != text && DateTime.Now < end; Thread.Sleep(20))
+                            {
+                                typeof(Firmware_Update_Form).GetMethod("Flash_timer_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                            }
+                            Assert.Equal(text, label.Text);
+                        }
+                        finally
+                        {
+                            // Its close button ends the update's thread, which without a type waits on.
+                            typeof(Firmware_Update_Form).GetMethod("Button_Close_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                        }
+                    }
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("RENRITRO_USB_DEVICES", null);
+                Environment.SetEnvironmentVariable("RENRITRO_WALK_C_HARDWARE", null);
+                ComUtility.RENRITRODevice = device;
+                ComUtility.Firmware_file_foot_Walk_C_V2 = image;
+                Directory.Delete(folder, true);
+            }
+        }
+
         // The Loco device manager's magnetic calibration clips its video to a circle; the video
         // box keeps that region, which Mono clips each of its paints with.
         [Fact]
