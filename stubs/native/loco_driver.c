@@ -1,7 +1,10 @@
 /* Stand-in for loco_driver.dll, the Loco driver (status calls -1, 0 is success): a Loco receiver
    (product id 12069) that the device setting names (devices.h) is connected and gives its serial
-   number, and the sensors it names as connected by USB are counted; the rest answers as it does
-   with no receiver connected. */
+   number, and the sensors it names as connected by USB are counted. The sensor on USB (the first
+   one named; the guides ask for one at a time) answers the pairing guide as a connected waist or
+   ankle sensor: it gives its serial number, goes into pairing (deep sleep), takes its packet
+   address and gives its MAC, which a named receiver takes. The rest answers as it does with no
+   receiver connected. */
 #include "devices.h"
 
 int Get_Left_Imu_Data(float *pitch, float *roll, float *yaw, float *gx, float *gy, float *gz, float *ax, float *ay, float *az, unsigned short *timeflag) { return -1; }
@@ -25,21 +28,21 @@ int Read_Receive_Sensor(int decrypt) { return -1; }
 int Read_Receive_Sensor_And_Length(int decrypt, int *l_active, int *l_length, int *r_active, int *r_length, int *w_active, int *w_length) { return -1; }
 int Get_Receiver_Version(int *major, int *minor, int *revision) { return -1; }
 int HID_CHECK_RECEIVER(void) { return named_device_match(NAMED_RECEIVERS, 12069, 50420, 0, NULL) > 0; }
-int Get_MAC_From_Sensor(int device_type) { return -1; }
-int Set_MAC_To_Receiver(int device_type) { return -1; }
+int Get_MAC_From_Sensor(int device_type) { return named_device_count(NAMED_USB) > 0 ? 0 : -1; }
+int Set_MAC_To_Receiver(int device_type) { return named_device_match(NAMED_RECEIVERS, 12069, 50420, 0, NULL) > 0 ? 0 : -1; }
 int Firmware_Update(int device_type) { return -1; }
 int Firmware_Update_By_FilePath(int device_type, const char *file_path, const char *release_file_path) { return -1; }
 int Get_RF_Signal(void) { return 0; }
 int Receiver_Serial_Number_Get(char *serial_number) { return named_receiver_serial(12069, serial_number); }
 int L_Serial_Number_Get(char *serial_number) { return -1; }
 int R_Serial_Number_Get(char *serial_number) { return -1; }
-int Waist_Serial_Number_Get(char *serial_number) { return -1; }
+int Waist_Serial_Number_Get(char *serial_number) { return named_usb_serial(serial_number); }
 int L_Deep_Sleep_Status_Set(int status) { return -1; }
 int R_Deep_Sleep_Status_Set(int status) { return -1; }
-int Waist_Deep_Sleep_Status_Set(int status) { return -1; }
-int Ankle_PACKET_DEVICE_ADDRESS_SET(int device_type) { return -1; }
-int Ankle_Serial_Number_Get(char *serial_number) { return -1; }
-int Ankle_Deep_Sleep_Status_Set(int status) { return -1; }
+int Waist_Deep_Sleep_Status_Set(int status) { return named_device_count(NAMED_USB) > 0 ? 0 : -1; }
+int Ankle_PACKET_DEVICE_ADDRESS_SET(int device_type) { return named_device_count(NAMED_USB) > 0 ? 0 : -1; }
+int Ankle_Serial_Number_Get(char *serial_number) { return named_usb_serial(serial_number); }
+int Ankle_Deep_Sleep_Status_Set(int status) { return named_device_count(NAMED_USB) > 0 ? 0 : -1; }
 int Set_ALGORITHM_AIR(int device_type, int mode) { return -1; }
 /* The sensors connected by USB are those named in RENRITRO_USB_DEVICES (devices.h); the program
    names no product id of its own for them, so each named one counts, whatever its ids. */
