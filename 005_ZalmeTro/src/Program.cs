@@ -26,6 +26,9 @@ namespace ZalmeTro
             Home_Form_Walk_C_Main home = new Home_Form_Walk_C_Main();
             IxviLio.SystemInfo.formParent = home;
             Application.Run(home);
+            // As the check tool's main window does when closed: end the process, whose foreground
+            // threads (the experience feedback upload) would keep it running.
+            Environment.Exit(0);
         }
     }
 }

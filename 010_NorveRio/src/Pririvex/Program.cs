@@ -29,6 +29,9 @@ namespace Pririvex
             NorveRio.Home_Form_Loco_Main home = new NorveRio.Home_Form_Loco_Main();
             SystemInfo.formParent = home;
             Application.Run(home);
+            // As the check tool's main window does when closed: end the process, whose foreground
+            // threads (the experience feedback upload) would keep it running.
+            Environment.Exit(0);
         }
     }
 }
