@@ -685,7 +685,7 @@ namespace IxviLio
                                     _info.CreateNoWindow = false;
                                     _info.UseShellExecute = false;
                                     _info.WorkingDirectory = m_SteamVR_Path + @"\bin\win64";
-                                    _info.Arguments = m_SteamVR_Path + @"\drivers\kat_insteam_executor";
+                                    _info.Arguments = "\"" + m_SteamVR_Path + @"\drivers\kat_insteam_executor" + "\"";
                                     Process _process = new Process();
                                     _process.StartInfo = _info;
                                     _process.Start();
