@@ -181,6 +181,38 @@ namespace Gateway.Tests
             Assert.True(System_Form_Param.gateway_Version_Update);
         }
 
+        // System's Update Now / Reinstall registers the in-Steam driver with the runtime's vrpathreg,
+        // the runtime openvrpaths.vrpath names: a runtime path with a space reaches it whole, as
+        // one argument.
+        [Fact]
+        public void SteamVRDriverFolderReachesVrpathregAsOneArgument()
+        {
+            string runtime = Path.Combine(folder, "Steam VR");
+            string log = Path.Combine(folder, "vrpathreg.log");
+            string vrpathreg = Path.Combine(runtime, "bin", "win64", "vrpathreg.exe");
+            Directory.CreateDirectory(Path.GetDirectoryName(vrpathreg));
+            File.WriteAllText(vrpathreg, "#!/bin/sh\nprintf '%s\\n' \"$@\" >> '" + log + "'\n");
+            System.Diagnostics.Process.Start("chmod", "+x \"" + vrpathreg + "\"").WaitForExit();
+            string vrpath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "AppData", "Local", "openvr", "openvrpaths.vrpath");
+            string saved = File.Exists(vrpath) ? File.ReadAllText(vrpath) : null;
+            Directory.CreateDirectory(Path.GetDirectoryName(vrpath));
+            File.WriteAllText(vrpath, JsonConvert.SerializeObject(new { runtime = new[] { runtime } }));
+            try
+            {
+                SteamApi.renritro_insteam_executor_Into();
+                for (int i = 0; i < 50 && !File.Exists(log); i++)
+                    Thread.Sleep(100);
+                Assert.Equal(new[] { runtime + @"\drivers\kat_insteam_executor" }, File.ReadAllLines(log));
+            }
+            finally
+            {
+                if (saved == null)
+                    File.Delete(vrpath);
+                else
+                    File.WriteAllText(vrpath, saved);
+            }
+        }
+
         // Two threads writing the error log at once both get all their entries in (two opens of the
         // file at once throw a sharing violation).
         [Fact]

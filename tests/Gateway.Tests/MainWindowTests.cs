@@ -128,6 +128,24 @@ namespace Gateway.Tests
             Assert.True(enabled);
         }
 
+        // A game's details open with Send disabled, as the blank comment box keeps it, so no
+        // empty comment can be posted; a comment enables it.
+        [Fact]
+        public void GameDetailsSendWaitsForAComment()
+        {
+            OnSta(() =>
+            {
+                UserManager.userInfo = new PrisaVik.UserInfoModel2 { IsLogin = true, userName = "walker", email = "walker@example.com" };
+                using (var details = new Games_Detail_Form(new PrisaVik.GameList { gameId = "1", gameName = "Game", developer = "Studio", screenshotList = "[]" }))
+                {
+                    Control send = details.Controls.Find("label_Yes", true)[0];
+                    Assert.False(send.Enabled);
+                    details.Controls.Find("txtTitle", true)[0].Text = "Fun to walk in";
+                    Assert.True(send.Enabled);
+                }
+            });
+        }
+
         private static void OnSta(Action action)
         {
             Exception error = null;
