@@ -35,6 +35,18 @@ namespace Gateway.Tests
             Raise(form, control, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
         }
 
+        // Ticks an update dialog's timer until its result text shows, and checks it. The timer
+        // ticks by hand: pumping messages would also run the timers other tests' forms left behind.
+        private static void AssertFlashEndsIn(Firmware_Update_Form form, string text)
+        {
+            var label = Field<Label>(form, "label_confirm_content");
+            for (var end = DateTime.Now.AddSeconds(10); label.Text != text && DateTime.Now < end; Thread.Sleep(20))
+            {
+                typeof(Firmware_Update_Form).GetMethod("Flash_timer_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+            }
+            Assert.Equal(text, label.Text);
+        }
+
         // A Loco ankle update waits for a sensor on USB (named in the device setting), then has
         // the working copy of the ankle image flashed, by the path the program joins: it ends in
         // success with the image there and in the failure text without it.
@@ -54,14 +66,7 @@ namespace Gateway.Tests
                     ComUtility.Firmware_file_ankle_Loco = folder + "\\" + file;
                     using (var form = new Firmware_Update_Form(Firmware_Update_Form.Device_Type.Ankle))
                     {
-                        // The dialog's timer ticks by hand: pumping messages would also run
-                        // the timers other tests' forms left behind.
-                        var label = Field<Label>(form, "label_confirm_content");
-                        for (var end = DateTime.Now.AddSeconds(10); label.Text != text && DateTime.Now < end; Thread.Sleep(20))
-                        {
-                            typeof(Firmware_Update_Form).GetMethod("Flash_timer_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
-                        }
-                        Assert.Equal(text, label.Text);
+                        AssertFlashEndsIn(form, text);
                     }
                 }
             }
@@ -95,14 +100,9 @@ namespace Gateway.Tests
                     ComUtility.Firmware_file_foot_Walk_C_V2 = folder + "\\" + file;
                     using (var form = new Firmware_Update_Form(Firmware_Update_Form.Device_Type.Ankle, true))
                     {
-                        var label = Field<Label>(form, "label_confirm_content");
                         try
                         {
-                            for (var end = DateTime.Now.AddSeconds(10); label.Text != text && DateTime.Now < end; Thread.Sleep(20))
-                            {
-                                typeof(Firmware_Update_Form).GetMethod("Flash_timer_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
-                            }
-                            Assert.Equal(text, label.Text);
+                            AssertFlashEndsIn(form, text);
                         }
                         finally
                         {
