@@ -119,6 +119,9 @@ static int named_receiver_serial(int pid, char *serial_number)
     return 0;
 }
 
+/* A driver's status answer for a call to the sensor on USB: 0 (success) while one is named, else -1. */
+static int named_usb_status(void) { return named_device_count(NAMED_USB) > 0 ? 0 : -1; }
+
 /* The serial number of the first sensor named as connected by USB (the guides ask for one at a
    time; an @file value swaps it), at most 12 characters, as a driver gives it (0); -1 when none is
    named. */

@@ -28,7 +28,7 @@ int Read_Receive_Sensor(int decrypt) { return -1; }
 int Read_Receive_Sensor_And_Length(int decrypt, int *l_active, int *l_length, int *r_active, int *r_length, int *w_active, int *w_length) { return -1; }
 int Get_Receiver_Version(int *major, int *minor, int *revision) { return -1; }
 int HID_CHECK_RECEIVER(void) { return named_device_match(NAMED_RECEIVERS, 12069, 50420, 0, NULL) > 0; }
-int Get_MAC_From_Sensor(int device_type) { return named_device_count(NAMED_USB) > 0 ? 0 : -1; }
+int Get_MAC_From_Sensor(int device_type) { return named_usb_status(); }
 int Set_MAC_To_Receiver(int device_type) { return named_device_match(NAMED_RECEIVERS, 12069, 50420, 0, NULL) > 0 ? 0 : -1; }
 int Firmware_Update(int device_type) { return -1; }
 int Firmware_Update_By_FilePath(int device_type, const char *file_path, const char *release_file_path) { return -1; }
@@ -39,10 +39,10 @@ int R_Serial_Number_Get(char *serial_number) { return -1; }
 int Waist_Serial_Number_Get(char *serial_number) { return named_usb_serial(serial_number); }
 int L_Deep_Sleep_Status_Set(int status) { return -1; }
 int R_Deep_Sleep_Status_Set(int status) { return -1; }
-int Waist_Deep_Sleep_Status_Set(int status) { return named_device_count(NAMED_USB) > 0 ? 0 : -1; }
-int Ankle_PACKET_DEVICE_ADDRESS_SET(int device_type) { return named_device_count(NAMED_USB) > 0 ? 0 : -1; }
+int Waist_Deep_Sleep_Status_Set(int status) { return named_usb_status(); }
+int Ankle_PACKET_DEVICE_ADDRESS_SET(int device_type) { return named_usb_status(); }
 int Ankle_Serial_Number_Get(char *serial_number) { return named_usb_serial(serial_number); }
-int Ankle_Deep_Sleep_Status_Set(int status) { return named_device_count(NAMED_USB) > 0 ? 0 : -1; }
+int Ankle_Deep_Sleep_Status_Set(int status) { return named_usb_status(); }
 int Set_ALGORITHM_AIR(int device_type, int mode) { return -1; }
 /* The sensors connected by USB are those named in RENRITRO_USB_DEVICES (devices.h); the program
    names no product id of its own for them, so each named one counts, whatever its ids. */
