@@ -405,6 +405,12 @@ namespace RenlaVo
 
             // 先清空panel再生成個數的panel
             panel_Recommend_Games_List.AutoSize = false;
+            foreach (Control oldLabel in panel_Recommend_Games_List.Controls.Cast<Control>().ToList())
+            {
+                Font oldFont = oldLabel.Font;
+                oldLabel.Dispose();
+                oldFont.Dispose();
+            }
             panel_Recommend_Games_List.Controls.Clear();
             panel_Recommend_Games_List.AutoSize = true;
             panel_Recommend_Games_List.Location = new Point(0, 0);
