@@ -170,8 +170,8 @@ namespace RenlaVo
                 }
                 else
                 {
-                    // Passes false. In the shown body the flag has no effect, and only the button
-                    // colours change.
+                    // Passes false, so the model is left as it is and only the button colours
+                    // change.
                     Controller_Recommended_OFF(false);
                 }
             }
@@ -903,13 +903,18 @@ namespace RenlaVo
         }
 
         /// <summary>
-        /// Only flips the follow-recommended highlight to OFF. The isUpdateRecommended flag is not
-        /// read in this body.
+        /// Flips the follow-recommended highlight to OFF. When isUpdateRecommended is true, the
+        /// model's Follow_Recommended_Settings is also cleared.
         /// </summary>
         private void Controller_Recommended_OFF(bool isUpdateRecommended = true)
         {
             lock (KATSDKInterfaceHelper.objConfigToVR)
             {
+                if (isUpdateRecommended)
+                {
+                    Controller_Option_Form_All.hapticC2Model.Follow_Recommended_Settings = false;
+                    KATSDKInterfaceHelper.RENRITRO_Recommand_State_ToVR(false);
+                }
                 Button_FRS_OFF.BackColor = Color.FromArgb(5, 195, 222);
                 label_FRS_OFF.ForeColor = Color.Black;
                 Button_FRS_ON.BackColor = Color.FromArgb(77, 77, 77);
@@ -942,6 +947,7 @@ namespace RenlaVo
                     haptic_back_Scroll.SetValue(haptic_back_Scroll.Value);
                     haptic_cruise_Scroll.Value = Controller_Option_Form_All.hapticC2Model.Haptic_Module_by_Cruise_Level;
                     haptic_cruise_Scroll.SetValue(haptic_cruise_Scroll.Value);
+                    Controller_Option_Form_All.hapticC2Model.Follow_Recommended_Settings = true;
                     KATSDKInterfaceHelper.RENRITRO_Recommand_State_ToVR(false);
                     // The highlight is set after the levels are applied. The timer then keeps it
                     // only while the model's Follow_Recommended_Settings stays true.
