@@ -2003,6 +2003,7 @@ namespace RenlaVo
             this.haptic_controller_vibration_Scroll.BackColor = Color.Transparent;
             resources.ApplyResources(this.haptic_controller_vibration_Scroll, "haptic_controller_vibration_Scroll");
             this.haptic_controller_vibration_Scroll.Name = "haptic_controller_vibration_Scroll";
+            this.haptic_controller_vibration_Scroll.ScrollValueChanged += new Gateway.ScrollValueChangedHandle(this.haptic_controller_vibration_Scroll_ScrollValueChanged);
 
             // Button_controller_vibration_Test
             this.Button_controller_vibration_Test.BackColor = Color.FromArgb(51, 5, 195, 222);
