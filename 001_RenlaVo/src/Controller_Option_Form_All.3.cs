@@ -127,7 +127,7 @@ namespace RenlaVo
 							// Custom games are matched by executable name, ignoring ".exe" and
 							// letter case. For example, a path of "D:\Games\Foo.exe" gives "foo",
 							// which matches a RunGameName of "Foo.exe".
-							customGame = System_Info.GameList.CustomGame.Find((CustomGameModel a) => Path.GetFileName(a.Path).Replace(".exe", "").ToLower() == KATSDKInterfaceHelper.RunGameName.Replace(".exe", "").ToLower());
+							customGame = System_Info.GameList.CustomGame.Find((CustomGameModel a) => KATSDKInterfaceHelper.RunGameName != null && Path.GetFileName(a.Path).Replace(".exe", "").ToLower() == KATSDKInterfaceHelper.RunGameName.Replace(".exe", "").ToLower());
 							if (customGame != null)
 							{
 								InSteamDriver.Global_Config = customGame.GlobalConfig;
