@@ -38,7 +38,17 @@ namespace RenlaVo
 				customGame = new IxviLio.CustomGameModel();
 				To_VR();
 				panel_Recommend_Games_List.AutoSize = false;
+				List<System.Windows.Forms.Control> oldControls = panel_Recommend_Games_List.Controls.Cast<System.Windows.Forms.Control>().ToList();
 				panel_Recommend_Games_List.Controls.Clear();
+				foreach (System.Windows.Forms.Control oldControl in oldControls)
+				{
+					foreach (System.Windows.Forms.Control oldChild in oldControl.Controls.Cast<System.Windows.Forms.Control>().ToList())
+					{
+						oldChild.Font?.Dispose();
+					}
+					oldControl.Font?.Dispose();
+					oldControl.Dispose();
+				}
 				panel_Recommend_Games_List.AutoSize = true;
 				panel_Recommend_Games_List.Location = new System.Drawing.Point(0, 0);
 				if (System_Info.GameList.SteamGame == null)
