@@ -571,6 +571,8 @@ namespace RenlaVo
 						customGameModel = Games.GameConfigFileRead(customGameModel2.GameConfigFile);
 					}
 				}
+				// The comparison works on a copy so that the live settings are left untouched.
+				customGameModel2 = CloneGameModel(customGameModel2);
 				// Fields that should not count as unsaved changes are copied from the file model
 				// first: the direction datum and every recommended-settings flag. This keeps them
 				// out of the JSON comparison.
@@ -661,6 +663,14 @@ namespace RenlaVo
 				}
 				return true;
 			}
+		}
+
+		private static CustomGameModel CloneGameModel(CustomGameModel model)
+		{
+			return JsonConvert.DeserializeObject<CustomGameModel>(JsonConvert.SerializeObject(model), new JsonSerializerSettings
+			{
+				ObjectCreationHandling = ObjectCreationHandling.Replace
+			});
 		}
 
 		private void panel_Drog_MouseDown(object sender, MouseEventArgs e)
