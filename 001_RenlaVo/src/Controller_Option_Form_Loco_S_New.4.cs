@@ -71,9 +71,14 @@ namespace RenlaVo
             }
 
             var typedTaskCompletionSource = new TaskCompletionSource<bool>();
+            label1.Click += (s, e) => typedTaskCompletionSource.TrySetResult(true);
+            label1.MouseLeave += (s, e) => typedTaskCompletionSource.TrySetResult(true);
             Task tipTask = typedTaskCompletionSource.Task;
             await tipTask;
             Controls.Remove(label1);
+            Font tipFont = label1.Font;
+            label1.Dispose();
+            tipFont.Dispose();
         }
         #endregion
     }
