@@ -41,11 +41,14 @@ namespace RenlaVo
 
         private async void show_tip(Point location, string text)
         {
-            Label tip_label = (Label)Tip_Labels[(int)Tips_Name.Lateral_Movement];
+            Label tip_label = new Label { Text = text, Location = location, AutoSize = true };
+            Controls.Add(tip_label);
+            tip_label.BringToFront();
             // Waits three seconds without blocking the UI thread, then continues on it to remove
             // the label; being async void, an exception here goes unobserved by the caller.
             await Task.Delay(3000);
             Controls.Remove(tip_label);
+            tip_label.Dispose();
         }
     }
 }
