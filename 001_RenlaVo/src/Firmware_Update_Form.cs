@@ -176,9 +176,12 @@ namespace RenlaVo
         /// <param name="e"></param>
         private void Flash_timer_Tick(object sender, EventArgs e)
         {
-            // The worker loop takes this same lock on every pass, so the three status flags are
-            // read here as one consistent set and never half-way through a change.
-            lock (ComUtility.obj_firmware_lock)
+            // The worker loop takes this same lock on every pass and holds it for the whole flash,
+            // so the tick only tries it and goes on without it rather than wait. The worker sets
+            // Update_Sucess before Update_End, so the end state is read after its result.
+            bool lockTaken = false;
+            Monitor.TryEnter(ComUtility.obj_firmware_lock, ref lockTaken);
+            try
             {
                 if (USB_Connect)
                 {
@@ -248,6 +251,13 @@ namespace RenlaVo
                         label_confirm_content.Text = content[1];
                     }
 
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(ComUtility.obj_firmware_lock);
                 }
             }
         }
