@@ -8,6 +8,7 @@ using System.IO.Compression;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
+using System.Threading.Tasks;
 
 
 namespace RenlaVo
@@ -180,7 +181,7 @@ namespace RenlaVo
             }
         }
 
-        private void InstallApk()
+        private async void InstallApk()
         {
             // Held false for the whole install attempt. Every exit path below sets it back to
             // true.
@@ -194,10 +195,13 @@ namespace RenlaVo
                 {
                     // OK retries as a nested call, and any other result keeps the current state.
                     // This early return bypasses the finally, so isGetState is restored just
-                    // below.
+                    // below unless the nested call runs, which restores it itself.
                     InstallApk();
                 }
-                NexusManager.isGetState = true;
+                else
+                {
+                    NexusManager.isGetState = true;
+                }
                 return;
             }
             else
@@ -255,13 +259,13 @@ namespace RenlaVo
                                 // breaks below.
                                 while (true)
                                 {
-                                    Thread.Sleep(1000);
+                                    await Task.Delay(1000);
                                     if (NexusManager.downloadComplete)
                                     {
                                         NexusManager NBridge = new NexusManager();
                                         if (NBridge.InstallApk())//执行apk静默安装
                                         {
-                                            Thread.Sleep(3000);
+                                            await Task.Delay(3000);
                                             System.Console.WriteLine("安装成功");
                                             buttonType = ButtonType.Success;
 
@@ -359,9 +363,18 @@ namespace RenlaVo
                 }
                 catch (Exception ex)
                 {
-                    // Any exception is only logged. buttonType and the labels keep whatever the
-                    // try block last set.
+                    // Any exception is logged. An attempt left in Waiting moves to Fail so the
+                    // button can be used again.
                     ComUtility.Gateway_Log?.WriteLog(LogFile.Main, "Important_Notice_Form label_Yes_Click Error: " + ex.Message + "\r\n\r\n\r\n" + ex.ToString());
+                    if (buttonType == ButtonType.Waiting)
+                    {
+                        buttonType = ButtonType.Fail;
+                        label_confirm_content.Text = contentFail;
+                        label_Yes.Text = "Try again";
+                        label_Yes.Enabled = true;
+                        Button_Yes.BorderColor = Color.FromArgb(5, 195, 222);
+                        Button_Yes.BackColor = Color.FromArgb(20, 71, 87);
+                    }
                 }
                 finally
                 {
