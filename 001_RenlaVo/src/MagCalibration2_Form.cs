@@ -759,8 +759,30 @@ namespace RenlaVo
             this.Close();
         }
 
+        /// <summary>
+        /// The caller shows the dialog modally and never disposes it, so closing stops the timers
+        /// and the video.
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            Flash_timer.Enabled = false;
+            Media_timer.Enabled = false;
+            Mag_Calibration_timer.Enabled = false;
+            Vlc.Stop();
+            base.OnFormClosed(e);
+        }
+
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                Flash_timer.Dispose();
+                Media_timer.Dispose();
+                Mag_Calibration_timer.Dispose();
+                Vlc.Stop();
+                pen.Dispose();
+                white_pen.Dispose();
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
