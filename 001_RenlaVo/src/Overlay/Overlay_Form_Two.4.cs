@@ -46,7 +46,7 @@ namespace RenlaVo.Overlay
 
                 // 时间显示
                 Brush brush1 = new SolidBrush(Color.FromArgb(5, 195, 222));
-                // Fonts are created on every paint and are not disposed here. GetCustomFont always
+                // Fonts are created on every paint and disposed at the end of it. GetCustomFont always
                 // returns a new Font.
                 Font dateFont = GetCustomFont(6.6f * zoomFactor, System.Drawing.FontStyle.Regular);
 
@@ -129,6 +129,7 @@ namespace RenlaVo.Overlay
                     g.DrawImage(Resources.armView_BorderLine04, 18f * zoomFactor, 54f * zoomFactor,
                         Resources.armView_BorderLine04.Width / 4f * zoomFactor,
                         Resources.armView_BorderLine04.Height / 4f * zoomFactor);
+                    hearfont.Dispose();
                 }
                 // 今日排名 开始
                 if (OverlayHelper.armViewSettingModel.Todays_Rank_Visible)
@@ -143,10 +144,12 @@ namespace RenlaVo.Overlay
                     // "每小时更新" 字
                     if (OverlayHelper.armViewSettingModel.Update_Frequency_Text)
                     {
+                        rankFont.Dispose();
                         rankFont = GetCustomFont(5.2f * zoomFactor, System.Drawing.FontStyle.Regular);
                         g.DrawString("Updated Hourly", rankFont, brush1, point);
                     }
                     // 绘制排名
+                    rankFont.Dispose();
                     rankFont = GetCustomFont(15.5f * zoomFactor, System.Drawing.FontStyle.Regular);
                     // 计算需要绘制的宽度
                     SizeF rankwidth = g.MeasureString(rank, rankFont);
@@ -158,6 +161,7 @@ namespace RenlaVo.Overlay
                     float xi = 182f * zoomFactor - rankwidth.Width - wi;
                     float yi = 80f * zoomFactor - rankwidth.Height / 2f;
                     g.DrawString(rank, rankFont, brush1, new PointF(xi, yi));
+                    rankFont.Dispose();
                 }
 
                 // 左右显示区域
@@ -623,6 +627,11 @@ namespace RenlaVo.Overlay
                     hi2 = Resources.armView_Headset.Height / 4f * zoomFactor;
                     g.DrawImage(Resources.armView_Headset, -wi2 / 2, -hi2 / 2, wi2, hi2);
                 }
+                fitfont.Dispose();
+                fitfont2.Dispose();
+                fitfont3.Dispose();
+                dateFont.Dispose();
+                brush1.Dispose();
             }
         }
 
