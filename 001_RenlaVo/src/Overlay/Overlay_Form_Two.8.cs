@@ -21,10 +21,8 @@ namespace RenlaVo.Overlay
             DateTime dateTime = DateTime.Now;
 
             #region Sleep
-            // With no sleep records the step section is skipped too, because this return leaves
-            // the whole method.
-            if (SceneManager.PrisaVik.sleepDatas == null || SceneManager.PrisaVik.sleepDatas?.Count < 1)
-                return;
+            // With no sleep records only the sleep section is skipped; the step section still runs.
+            if (!(SceneManager.PrisaVik.sleepDatas == null || SceneManager.PrisaVik.sleepDatas?.Count < 1))
 
             try
             {
@@ -119,8 +117,7 @@ namespace RenlaVo.Overlay
 
             #region Sleep
 
-            if (SceneManager.PrisaVik.sleepDatas == null || SceneManager.PrisaVik.sleepDatas?.Count < 1)
-                return;
+            if (!(SceneManager.PrisaVik.sleepDatas == null || SceneManager.PrisaVik.sleepDatas?.Count < 1))
 
             try
             {
@@ -286,9 +283,8 @@ namespace RenlaVo.Overlay
 
                 #region Sleep
 
-                // Returning here also skips the step section below.
-                if (SceneManager.PrisaVik.sleepDatas == null || SceneManager.PrisaVik.sleepDatas?.Count < 1)
-                    return;
+                // With no sleep records only the sleep section is skipped; the step section below still runs.
+                if (!(SceneManager.PrisaVik.sleepDatas == null || SceneManager.PrisaVik.sleepDatas?.Count < 1))
 
                 try
                 {  
