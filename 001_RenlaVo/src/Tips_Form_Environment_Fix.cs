@@ -79,6 +79,7 @@ public class Tips_Form_Environment_Fix : Form
             Calibration_timer.Interval = 30;
             Calibration_timer.Tick += Calibration_timer_Tick;
             Calibration_timer.Enabled = true;
+            label_sucess.Visible = false;
             var form_path = new GraphicsPath();
             var rectangle = new Region(form_path);
             form_path.Dispose();
