@@ -50,6 +50,8 @@ namespace RenlaVo
                 if (arg.Cancelled || arg.UserState == null)
                 {
                     Server_Log.WriteLog(LogFile.Log, "下载失败");
+                    this.Close();
+                    new Tips_User_Experience_Plan(User_Experience_Type.TryAgain).ShowDialog();
                 }
                 else
                 {
@@ -71,6 +73,8 @@ namespace RenlaVo
             catch (Exception e)
             {
                 Server_Log.WriteLog(LogFile.Error, "下载失败" + e.Message);
+                this.Close();
+                new Tips_User_Experience_Plan(User_Experience_Type.TryAgain).ShowDialog();
             }
 
         }
