@@ -144,7 +144,7 @@ namespace Gateway
                 MouseYToScreen = MousePosition.Y;
                 // Inverse of the setter's mapping; integer truncation may report one lower than
                 // the value that set the position.
-                _Value = Min + (ScrollBar.Location.Y) * (Max - Min) / (this.Size.Height - ScrollBar.Height);
+                _Value = (this.Size.Height - ScrollBar.Height) == 0 ? Min : Min + (ScrollBar.Location.Y) * (Max - Min) / (this.Size.Height - ScrollBar.Height);
                 // Assigns the field directly, bypassing the setter's repositioning and Invalidate
                 // during a drag.
                 if (ScrollValueChanged != null)
