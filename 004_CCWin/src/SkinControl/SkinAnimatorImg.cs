@@ -247,8 +247,8 @@ namespace CCWin.SkinControl
         //帧切换计数控制时钟事件
         int nCount = 0;
         /// <summary>
-        /// Each tick shows the next frame until FrameNumber steps have been counted. nCount is only
-        /// ever incremented in this control.
+        /// Each tick shows the next frame until FrameNumber steps have been counted. nCount and the
+        /// current frame are reset when a run ends.
         /// </summary>
         private void CountDown_Tick(object sender, EventArgs e)
 
@@ -272,6 +272,10 @@ namespace CCWin.SkinControl
                 // After the run, _isCounting is cleared, so the repaint falls back to drawing the
                 // first frame.
                 CountDown.Enabled = false;//关闭计数
+
+                nCount = 0;
+
+                _oneFrame = 0;
 
                 _needCount = true;
 
@@ -323,8 +327,7 @@ namespace CCWin.SkinControl
                         else   //滚动
                         {
 
-                            // On the last frame the source offset uses _oneFrame directly instead
-                            // of _oneFrame - 1.
+                            // On the last frame the source offset also uses _oneFrame - 1.
                             if (_oneFrame == FrameNumber)
                             {
                                 _needCount = true;
@@ -339,7 +342,7 @@ namespace CCWin.SkinControl
                                 //垂直偏移图片上的帧
                                 g.DrawImage(
 
-                                    Image, new Rectangle(0, 0, Width, Height), new Rectangle(0, _oneFrame * _oneVerticalFrameHeight, Width-1, _oneVerticalFrameHeight-1),
+                                    Image, new Rectangle(0, 0, Width, Height), new Rectangle(0, (_oneFrame - 1) * _oneVerticalFrameHeight, Width-1, _oneVerticalFrameHeight-1),
 
                                     GraphicsUnit.Pixel
                                     );
@@ -369,9 +372,9 @@ namespace CCWin.SkinControl
                 else//反之为X轴
                 {
 
-                    // For example, Width 400 with 4 frames gives frames 100 px wide, so frame 2
+                    // For example, Width 100 gives frames 100 px wide, so frame 2
                     // starts at x = 200.
-                    _oneHorizonalFrameWidth = this.Width /( _FrameNumber);//一帧的横向宽度 单图宽度除以将帧数
+                    _oneHorizonalFrameWidth = this.Width;//一帧的横向宽度 等于控件宽度
 
                     if (this.Width > 0 && this.Height > 0)//绘图区 宽和高大于0
 
@@ -398,7 +401,7 @@ namespace CCWin.SkinControl
 
                                 //横向切图
                                 g.DrawImage(
-                                        Image, new Rectangle(0, 0, Width, Height), new Rectangle(_oneFrame * _oneHorizonalFrameWidth, 0, Height, Height),
+                                        Image, new Rectangle(0, 0, Width, Height), new Rectangle((_oneFrame - 1) * _oneHorizonalFrameWidth, 0, _oneHorizonalFrameWidth, Height),
                                         GraphicsUnit.Pixel
                                                     );
 
