@@ -213,13 +213,14 @@ namespace ZalmeTro
         }
 
         /// <summary>
-        /// Stops the animation and signals the worker loop to exit whichever way the form closes.
+        /// Stops the animation, signals the worker loop to exit and waits for it, whichever way the form closes.
         /// </summary>
         private void Adaptation_Form_Walk_C_Foot_FormClosed(object sender, FormClosedEventArgs e)
         {
             adaptation_loading_timer.Enabled = false;
             adaptation_loading_timer.Dispose();
             Adapt_Sucess_thread = false;
+            Adapt_thread.Join();
         }
 
         /// <summary>
@@ -228,6 +229,10 @@ namespace ZalmeTro
         /// </summary>
         private void label_Next_MouseUp(object sender, MouseEventArgs e)
         {
+            if (!L_Adapt_Sucess || !R_Adapt_Sucess)
+            {
+                return;
+            }
             this.Focus();
             Button_Finish.BackColor = System.Drawing.Color.FromArgb(51, 5, 195, 222);
             Button_Finish.BorderColor = System.Drawing.Color.FromArgb(5, 195, 222);
