@@ -117,14 +117,11 @@ namespace ZalmeTro
                             WalkManager.GameRecord.deviceName = ComUtility.GetDeviceName(ComUtility.RENRITRODevice);
                             WalkManager.GameRecord.gameId = KATSDKInterfaceHelper.RunGameId;
                             WalkManager.GameRecord.gameName = KATSDKInterfaceHelper.RunGameName;
-                            // UpdateDeviceWalkManager runs before InitDeviceWalkManager. The
-                            // settings snapshot is taken from whatever counters are still set from
-                            // the last session, and only then are the counters and gameStartTime
-                            // reset. Later ticks overwrite the counter fields, but the time fields
-                            // such as sittingTime are only re-read when UpdateDeviceWalkManager
-                            // runs again.
-                            UpdateDeviceWalkManager();
+                            // InitDeviceWalkManager resets the counters and gameStartTime before
+                            // UpdateDeviceWalkManager copies them, so the new record starts from
+                            // zero.
                             InitDeviceWalkManager();
+                            UpdateDeviceWalkManager();
                             WalkManager.GameRecord.gatewayVersion = Web_Service_Api.GetSoftVersion();
                             WalkManager.GameRecord.inSteamVersion = KATSDKVersion.Injector_Renritro_Insteam_Steam_Version;
                             if (WalkManager.GameRecordList == null)
@@ -357,9 +354,9 @@ namespace ZalmeTro
                         sittingModel = System_Info.GameList.Default.Sitting;
                     }
                 }
-                else
+                else if (System_Info.GameList != null)
                 {
-                    // This fallback runs when GameList or SteamGame is null, yet it still reads
+                    // This fallback runs when SteamGame is null but GameList exists, and reads
                     // GameList.Default.
                     ObjControllerOptionsModel = System_Info.GameList.Default.ControllerOptions;
                     Global_Config = System_Info.GameList.Default.GlobalConfig;
