@@ -414,7 +414,7 @@ namespace IxviLio
                 DateTime date1 = DateTime.Now;
                 // One record per user, calendar day and exact heart-rate value, so time spent at
                 // each rate is added up separately.
-                ArmbandDataModel objArmbandDataModel = OverlayHelper.objArmbandDataModelList.Find(a => a.userid == UserManager.userInfo.userId && a?.Date.Date == date1.Date && a.HeartRate == heartRate);
+                ArmbandDataModel objArmbandDataModel = OverlayHelper.objArmbandDataModelList.Find(a => a.userid == UserManager.userInfo?.userId && a?.Date.Date == date1.Date && a.HeartRate == heartRate);
                 double TimeSpanTime = 0;
 
                 // The elapsed time is clamped to 2 when it jumps forward or runs backwards, e.g. a
