@@ -40,8 +40,8 @@ namespace IxviLio
         }
         public static bool FootForcedUpdating(int version)
         {
-            // -1 and 0 are excluded. Versions 1 to 3 return true.
-            if (version < 4 && version != -1 && version != 0)
+            // -1 and 0 are excluded. Versions below MinFootVersion return true.
+            if (version < MinFootVersion && version != -1 && version != 0)
                 return true;
             return false;
         }
