@@ -21,6 +21,8 @@ namespace IxviLio
 
         public static object obj = new object();
 
+        private static int uploadingStarted = 0;
+
         /// <summary>
         /// Restricts which types BinaryFormatter may create when reading the backup file. Any type
         /// not on the list makes deserialization throw.
@@ -117,8 +119,8 @@ namespace IxviLio
             }
             finally
             {
-                // The upload loop is started whether or not reading succeeded, so every call to
-                // Read starts another thread.
+                // The upload loop is started whether or not reading succeeded. Only the first call
+                // to Read starts the thread.
                 StartUploading();
             }
 
@@ -157,7 +159,12 @@ namespace IxviLio
         }
         public static void StartUploading()
         {
+            if (System.Threading.Interlocked.CompareExchange(ref uploadingStarted, 1, 0) != 0)
+            {
+                return;
+            }
             System.Threading.Thread thread = new System.Threading.Thread(StartUploading_thread_event);
+            thread.IsBackground = true;
             thread.Start();
         }
         /// <summary>
@@ -218,8 +225,8 @@ namespace IxviLio
                 Task.Run((Action)delegate
                 {
                     // Inside this delegate, obj refers to the feedback parameter, which hides the
-                    // static obj field.
-                    lock (obj)
+                    // static obj field, so the lock names the field through the class.
+                    lock (ExperienceFeedbackManager.obj)
                     {
 
                         try
