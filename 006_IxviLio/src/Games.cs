@@ -1399,15 +1399,11 @@ namespace IxviLio
 
                         for (int i = 0; i < sorRecordListyType_2.Count(); i++)
                         {
-                            // Both conditions must hold: the record's gameId must match a custom
-                            // game's ID and also a Steam game's ID before its steps are
-                            // subtracted.
-                            if (System_Info.GameList.CustomGame?.Find(a => a.ID == sorRecordListyType_2[i].gameId) != null)
+                            // A record's steps are subtracted when its game matches a custom
+                            // game's name or a Steam game's ID.
+                            if (System_Info.GameList.CustomGame?.Find(a => a.Name == sorRecordListyType_2[i].gameName) != null || System_Info.GameList.SteamGame?.Find(a => a.ID.ToString() == sorRecordListyType_2[i].gameId) != null)
                             {
-                                if (System_Info.GameList.SteamGame?.Find(a => a.ID.ToString() == sorRecordListyType_2[i].gameId) != null)
-                                {
-                                    return_stepCount -= sorRecordListyType_2[i].stepCount;
-                                }
+                                return_stepCount -= sorRecordListyType_2[i].stepCount;
                             }
                         }
                     }
@@ -1758,17 +1754,17 @@ namespace IxviLio
                                 newCustomGame.GameConfigFile = path;
                                 GameConfigFileWrite(path, newCustomGame);
                             }
-                            else if (System_Info.GameList.SteamGame[i].GameConfigFile?.Length > 0)
-                            {
-                                var settingConfig = GameConfigFileRead(System_Info.GameList.SteamGame[i].GameConfigFile);
-                                System_Info.GameList.SteamGame[i].ControllerOptions = settingConfig.ControllerOptions;
-                                System_Info.GameList.SteamGame[i].MinisControllerOptions = settingConfig.MinisControllerOptions;
-                                System_Info.GameList.SteamGame[i].OtherControllerOptions = settingConfig.OtherControllerOptions;
-                                System_Info.GameList.SteamGame[i].Sitting = settingConfig.Sitting;
-                                System_Info.GameList.SteamGame[i].HapticC2 = settingConfig.HapticC2;
-                                System_Info.GameList.SteamGame[i].OtherHaptic = settingConfig.OtherHaptic;
-                                System_Info.GameList.SteamGame[i].GlobalConfig = settingConfig.GlobalConfig;
-                            }
+                        }
+                        else if (System_Info.GameList.SteamGame[i].GameConfigFile?.Length > 0)
+                        {
+                            var settingConfig = GameConfigFileRead(System_Info.GameList.SteamGame[i].GameConfigFile);
+                            System_Info.GameList.SteamGame[i].ControllerOptions = settingConfig.ControllerOptions;
+                            System_Info.GameList.SteamGame[i].MinisControllerOptions = settingConfig.MinisControllerOptions;
+                            System_Info.GameList.SteamGame[i].OtherControllerOptions = settingConfig.OtherControllerOptions;
+                            System_Info.GameList.SteamGame[i].Sitting = settingConfig.Sitting;
+                            System_Info.GameList.SteamGame[i].HapticC2 = settingConfig.HapticC2;
+                            System_Info.GameList.SteamGame[i].OtherHaptic = settingConfig.OtherHaptic;
+                            System_Info.GameList.SteamGame[i].GlobalConfig = settingConfig.GlobalConfig;
                         }
                     }
                 }
@@ -2473,9 +2469,8 @@ namespace IxviLio
                                 {
                                     InSteamDriver.Global_Data globalConfig = new InSteamDriver.Global_Data();
                                     // Controllers other than the current one get a config seeded
-                                    // with the "LocalFile_" prefix, although this loop is over
-                                    // Steam games.
-                                    FollowRecommendedSettingsManager.GameConfigRecommendedSettings("LocalFile_" + System_Info.GameList.SteamGame[i].ID.ToString() + "_" + System_Info.GameList.SteamGame[i].Name, globalConfig);
+                                    // with the "Steam_" prefix, as this loop is over Steam games.
+                                    FollowRecommendedSettingsManager.GameConfigRecommendedSettings("Steam_" + System_Info.GameList.SteamGame[i].ID.ToString() + "_" + System_Info.GameList.SteamGame[i].Name, globalConfig);
                                     globalConfig.Devices = System_Info.GameList.DevicesList[j];
                                     System_Info.GameList.SteamGame[i].Global_Data_List.Add(globalConfig);
                                 }
