@@ -49,18 +49,18 @@ namespace IxviLio
 
             if (ComUtility.RENRITRODevice == RENRITRODeviceType.loco)
             {
-                // The last two arguments go in the order cross_dis_waist_to_hmd, then
-                // cross_dis_ankles, which is the reverse of the order the native signature names
+                // The last two arguments go in the order cross_dis_ankles, then
+                // cross_dis_waist_to_hmd, which is the order the native signature names
                 // them.
                 Tracker_Update(Exit, Calibration, Waist_Angle,
                   height_dis_hmd, height_dis_hip_to_waist, height_dis_ankle_sensors_to_hip,
-                  height_dis_foot_to_ankle_sensors, cross_dis_waist_to_hmd, cross_dis_ankles);
+                  height_dis_foot_to_ankle_sensors, cross_dis_ankles, cross_dis_waist_to_hmd);
             }
             else if (ComUtility.RENRITRODevice == RENRITRODeviceType.loco_s)
             {
                 Tracker_S_Update(Exit, Calibration, Waist_Angle,
                   height_dis_hmd, height_dis_hip_to_waist, height_dis_ankle_sensors_to_hip,
-                  height_dis_foot_to_ankle_sensors, cross_dis_waist_to_hmd, cross_dis_ankles);
+                  height_dis_foot_to_ankle_sensors, cross_dis_ankles, cross_dis_waist_to_hmd);
             }
         }
 
