@@ -2508,17 +2508,20 @@ namespace IxviLio
                     // Find the End of Peak 
                     if (found_peak && list[i] < threshold)
                     {
-                        if (last_angle == 0)
+                        if ((i - peak_start) >= half_wavelength)
                         {
-                            last_angle = peak_start;
-                            count++;
-                        }
-                        else
-                        {
-                            if (peak_start - last_angle >= wavelength_Limit)
+                            if (last_angle == 0)
                             {
-                                count++;
                                 last_angle = peak_start;
+                                count++;
+                            }
+                            else
+                            {
+                                if (peak_start - last_angle >= wavelength_Limit)
+                                {
+                                    count++;
+                                    last_angle = peak_start;
+                                }
                             }
                         }
                         found_peak = false;
