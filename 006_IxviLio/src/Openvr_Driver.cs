@@ -159,7 +159,7 @@ namespace IxviLio
             // of a hash, so callers cannot tell a hash from an error by its type alone.
             try
             {
-                FileStream file = new FileStream(fileName, FileMode.Open);
+                FileStream file = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read);
                 System.Security.Cryptography.MD5 md5 = new System.Security.Cryptography.MD5CryptoServiceProvider();
                 byte[] retVal = md5.ComputeHash(file);
                 file.Close();
@@ -461,7 +461,7 @@ namespace IxviLio
                 System.Security.Cryptography.DESCryptoServiceProvider des = new System.Security.Cryptography.DESCryptoServiceProvider();
                 byte[] inputByteArray = System.Text.Encoding.Default.GetBytes(pToEncrypt);
                 // The same key bytes serve as both key and IV. DES needs exactly 8 bytes, so any
-                // other key length throws and the catch returns the plaintext unchanged.
+                // other key length throws and the exception reaches the caller.
                 des.Key = System.Text.ASCIIEncoding.ASCII.GetBytes(sKey);
                 des.IV = System.Text.ASCIIEncoding.ASCII.GetBytes(sKey);
                 System.IO.MemoryStream ms = new System.IO.MemoryStream();
@@ -477,9 +477,9 @@ namespace IxviLio
             }
             catch
             {
-                // On failure the input is returned as is, so the result may be plaintext rather
-                // than hex ciphertext.
-                return pToEncrypt;
+                // On failure the exception is passed on, so a returned result is always hex
+                // ciphertext.
+                throw;
             }
         }
 
@@ -521,8 +521,8 @@ namespace IxviLio
             try
             {
                 byte[] KEY_64 = Encoding.Default.GetBytes("abcdefgh");
-                // Only the first 8 characters of the key are used; a shorter key throws and the
-                // plaintext is returned. The IV is fixed, so equal inputs with equal keys give
+                // Only the first 8 characters of the key are used; a shorter key throws to the
+                // caller. The IV is fixed, so equal inputs with equal keys give
                 // equal output.
                 byte[] rgbKey = Encoding.UTF8.GetBytes(encryptKey.Substring(0, 8));
                 byte[] rgbIV = KEY_64;
@@ -536,7 +536,7 @@ namespace IxviLio
             }
             catch
             {
-                return encryptString;
+                throw;
             }
         }
 
