@@ -331,8 +331,10 @@ namespace IxviLio
             {
                 using (var fileStream = new FileStream(m_Path, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read))
                 {
-                    var img = Image.FromStream(fileStream);
-                    return img;
+                    using (var img = Image.FromStream(fileStream))
+                    {
+                        return new Bitmap(img);
+                    }
                 }
             }
             catch (OutOfMemoryException ex)
@@ -368,8 +370,10 @@ namespace IxviLio
             {
                 using (var fileStream = new FileStream(m_Path, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read))
                 {
-                    var img = Image.FromStream(fileStream);
-                    return img;
+                    using (var img = Image.FromStream(fileStream))
+                    {
+                        return new Bitmap(img);
+                    }
                 }
             }
             catch (OutOfMemoryException ex)
@@ -405,8 +409,10 @@ namespace IxviLio
             {
                 using (var fileStream = new FileStream(_path, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read))
                 {
-                    var img = Image.FromStream(fileStream);
-                    return img;
+                    using (var img = Image.FromStream(fileStream))
+                    {
+                        return new Bitmap(img);
+                    }
                 }
             }
             catch (OutOfMemoryException ex)
@@ -442,8 +448,10 @@ namespace IxviLio
             {
                 using (var fileStream = new FileStream(m_Path, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read))
                 {
-                    var img = Image.FromStream(fileStream);
-                    return img;
+                    using (var img = Image.FromStream(fileStream))
+                    {
+                        return new Bitmap(img);
+                    }
                 }
             }
             catch (OutOfMemoryException ex)
