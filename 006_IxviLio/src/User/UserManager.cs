@@ -1008,7 +1008,10 @@ namespace IxviLio.User
                 {
                     using (FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read))
                     {
-                        return Image.FromStream(fs);
+                        using (Image img = Image.FromStream(fs))
+                        {
+                            return new Bitmap(img);
+                        }
                     }
                 }
                 catch (Exception ex)
@@ -1052,7 +1055,10 @@ namespace IxviLio.User
                                 // 从本地加载图片构造bitmap
                                 using (FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read))
                                 {
-                                    return Image.FromStream(fs);
+                                    using (Image img = Image.FromStream(fs))
+                                    {
+                                        return new Bitmap(img);
+                                    }
                                 }
                             }
                         }
@@ -1196,7 +1202,10 @@ namespace IxviLio.User
                 {
                     using (FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read))
                     {
-                        return Image.FromStream(fs);
+                        using (Image img = Image.FromStream(fs))
+                        {
+                            return new Bitmap(img);
+                        }
                     }
                 }
                 catch (Exception ex)
@@ -1233,7 +1242,10 @@ namespace IxviLio.User
                         // 从本地加载图片构造bitmap
                         using (FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read))
                         {
-                            return Image.FromStream(fs);
+                            using (Image img = Image.FromStream(fs))
+                            {
+                                return new Bitmap(img);
+                            }
                         }
                     }
                 }
