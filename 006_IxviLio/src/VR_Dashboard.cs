@@ -254,9 +254,8 @@ namespace IxviLio
             // either being missing throws.
             for (int i = 0; i < Game_List["Steam"].Count(); i++)
             {
-                // This condition differs from the one in Update_info: it also includes Steam games
-                // not marked "1".
-                if ((Game_List["Steam"][i]["KAT"].ToString() != "1" || bool.Parse(Game_List["Steam"][i]["KAT_Config_" + Openvr_Driver.VR_Device_Now.ToString()]["Exist"].ToString()) == true) || Game_List["Steam"][i]["Custom_Config"].Count() > 0)
+                // This condition matches the one in Update_info.
+                if ((Game_List["Steam"][i]["KAT"].ToString() == "1" && bool.Parse(Game_List["Steam"][i]["KAT_Config_" + Openvr_Driver.VR_Device_Now.ToString()]["Exist"].ToString()) == true) || Game_List["Steam"][i]["Custom_Config"].Count() > 0)
                 {
                     infoData infoData = new infoData();
 
