@@ -55,10 +55,9 @@ namespace IxviLio
                         stream.Write(formitembytes, 0, formitembytes.Length);
                     }
                 }
-                // This template has no filename attribute. The file name from Path.GetFileName is
-                // written as text after the blank line and ends with CRLF, and the raw file bytes
-                // follow it in the same part.
-                string fileTemplate = "Content-Disposition: form-data; name=\"{0}\"\r\n\r\n{1}\r\n";
+                // The file name from Path.GetFileName goes into the filename attribute, and the raw
+                // file bytes follow the blank line in the same part.
+                string fileTemplate = "Content-Disposition: form-data; name=\"{0}\"; filename=\"{1}\"\r\n\r\n";
                 byte[] bytes = new byte[4096];
                 int size = 0;
                 // files must not be null: foreach over a null dictionary throws. An empty
