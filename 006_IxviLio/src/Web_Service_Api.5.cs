@@ -170,7 +170,7 @@ namespace IxviLio
 							WalkManager.userStatistics_MONTH = new UserStatisticsModel();
 							WalkManager.userStatistics_YEAR = new UserStatisticsModel();
 							WalkManager.userStatistics_TOTAL = new UserStatisticsModel();
-							WalkManager.GameRecordList = new List<GameRecordModel>();
+							WalkManager.GameRecordList = WalkManager.GameRecordList ?? new List<GameRecordModel>();
 							Configs.UserLeaderboardWrite();
 							Configs.UploadedGameRecordWrite();
 							Configs.C2GameRecordInfoWrite();
