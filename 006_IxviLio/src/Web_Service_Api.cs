@@ -698,7 +698,7 @@ public partial class Web_Service_Api
                 param.Url = jObject["data"]["downloadIncrementalUrl"].ToString();
                 param.ServerVersion = text;
                 param.PackName = Path.GetFileNameWithoutExtension(param.Url);
-                param.UpdateContent = jObject["data"]["updateContent"].ToString();
+                param.UpdateContent = jObject["data"]["updateContent"]?.ToString();
                 if (jObject["data"]["updateContent"] != null)
                 {
                     param.ImageInfo =
