@@ -60,7 +60,7 @@ namespace Gateway_Service
             {
                 // FileMode.Open throws when the file is missing, and that lands in the catch. If
                 // ComputeHash throws, the stream is not closed.
-                System.IO.FileStream file = new System.IO.FileStream(fileName, System.IO.FileMode.Open);
+                System.IO.FileStream file = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read);
                 MD5 md5 = new MD5CryptoServiceProvider();
                 byte[] retVal = md5.ComputeHash(file);
                 file.Close();
@@ -209,7 +209,7 @@ namespace Gateway_Service
         //複製資料夾與檔案
         public static bool CopyDirectory(string SourcePath, string DestinationPath, bool overwriteexisting)
         {
-            bool ret = false;
+            bool ret = true;
             try
             {
                 // Both paths need a trailing backslash because child names are appended with plain
@@ -237,8 +237,7 @@ namespace Gateway_Service
                     }
                 }
                 // A missing source folder still returns true. A false result from a subfolder is
-                // overwritten here, so only an exception at this level returns false.
-                ret = true;
+                // kept, as is an exception at this level.
             }
             catch (Exception ex)
             {
