@@ -800,6 +800,9 @@ namespace MimeRio
 
         private void Device_Manager_Form_Walk_C2_FormClosed(object sender, FormClosedEventArgs e)
         {
+            Update_Timer.Stop();
+            Update_Timer.Tick -= Update_Timer_Tick;
+            Update_Timer.Dispose();
             SystemInfo.lastForm = SystemInfo.LastForm.None;
             // Restores the shared parent form if it was hidden by setting its opacity to 0.
             if (SystemInfo.formParent.Opacity == 0d)
