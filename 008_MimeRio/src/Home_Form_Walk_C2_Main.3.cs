@@ -91,9 +91,8 @@ namespace MimeRio
 						return;
 					}
 				}
-				// After a ramp that was not interrupted, the standard level is sent again rather
-				// than 0.
-				KATSDKInterfaceHelper.VibrateConst(VehicleUSBHelper.vibrateLevelStandard4);
+				// After a ramp that was not interrupted, vibration is stopped by sending 0.
+				KATSDKInterfaceHelper.VibrateConst(0f);
 				timeVehicle = System.DateTime.Now;
 			}
 			else
