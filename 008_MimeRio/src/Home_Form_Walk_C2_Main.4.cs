@@ -154,9 +154,9 @@ namespace MimeRio
                         // triggers an update.
                         if (objTreadMillData.deviceDatas != null && objTreadMillData.deviceDatas.Count() > 2)
                         {
-                            if ((objTreadMillData.deviceDatas[0].firmwareVersion != 0 && objTreadMillData.deviceDatas[0].firmwareVersion < (Int32)C2FirmwareUpdaeManager.MinDirectionVersion)
+                            if (((objTreadMillData.deviceDatas[0].firmwareVersion != 0 && objTreadMillData.deviceDatas[0].firmwareVersion < (Int32)C2FirmwareUpdaeManager.MinDirectionVersion)
                                 || (objTreadMillData.deviceDatas[1].firmwareVersion != 0 && objTreadMillData.deviceDatas[1].firmwareVersion < (Int32)C2FirmwareUpdaeManager.MinFootVersion)
-                                || (objTreadMillData.deviceDatas[2].firmwareVersion != 0 && objTreadMillData.deviceDatas[2].firmwareVersion < (Int32)C2FirmwareUpdaeManager.MinFootVersion)
+                                || (objTreadMillData.deviceDatas[2].firmwareVersion != 0 && objTreadMillData.deviceDatas[2].firmwareVersion < (Int32)C2FirmwareUpdaeManager.MinFootVersion))
                                     && !is_prilelio_firmware_time && (KATSDKInterfaceHelper.walk_c2_connect || KATSDKInterfaceHelper.walk_c2_core_connect))
                             {
                                 if ((C2FirmwareUpdaeManager.IsDirectionForcedUpdating || C2FirmwareUpdaeManager.IsLeftFootForcedUpdating || C2FirmwareUpdaeManager.IsRightFootForcedUpdating) )
