@@ -83,12 +83,12 @@ namespace MimeRio
                             WalkManager.GameRecord.gameId = KATSDKInterfaceHelper.RunGameId;
                             WalkManager.GameRecord.gameName = KATSDKInterfaceHelper.RunGameName;
 
-                            // Update runs before Init because it needs gameId from above to look
-                            // up the game's settings. Init then stamps gameStartTime and zeroes
-                            // the WalkManager counters, so the next ticks count from zero.
-                            UpdateDeviceWalkManager();
-
+                            // Init stamps gameStartTime and zeroes the WalkManager counters before
+                            // Update copies them, so the new record and the next ticks count from
+                            // zero. Update needs gameId from above to look up the game's settings.
                             InitDeviceWalkManager();
+
+                            UpdateDeviceWalkManager();
 
                             WalkManager.GameRecord.gatewayVersion = Web_Service_Api.GetSoftVersion();
                             WalkManager.GameRecord.inSteamVersion = KATSDKVersion.Injector_Renritro_Insteam_Steam_Version;
@@ -378,7 +378,7 @@ namespace MimeRio
                         }
                     }
                 }
-                else
+                else if (System_Info.GameList != null)
                 {
                     ObjControllerOptionsModel = System_Info.GameList.Default.ControllerOptions;
                     Global_Config = System_Info.GameList.Default.GlobalConfig;
