@@ -74,6 +74,8 @@ namespace MimeRio
         {
             InitializeComponent();
 
+            // Held true during the first refresh so the auto-close check waits for a real tick.
+            IsConnectedFromOpen = true;
             // Runs one refresh right away so the labels are filled before the first timer tick;
             // sender and e are null here, and the handler never reads them.
             Flash_timer_Tick(null, null);
