@@ -259,8 +259,8 @@ namespace MimeRio
 							b2 = 0;
 						}
 					}
-					// Any failing driver step breaks out with update still false. For non-receiver
-					// types, only the six-minute timeout then ends the wait.
+					// Any failing driver step breaks out with updateState still false. update is
+					// then set after the loop, so the dialog shows the failure.
 					int num = PrilelioFirmwareHelper.ch9326_find();
 					if (num == 0)
 					{
@@ -323,6 +323,7 @@ namespace MimeRio
 				}
 				break;
 			}
+			update = true;
 		}
 
 		private void Flash_timer_Tick(object sender, EventArgs e)
