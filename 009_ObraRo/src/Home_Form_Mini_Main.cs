@@ -200,12 +200,11 @@ namespace ObraRo
                             WalkManager.GameRecord.gameId = KATSDKInterfaceHelper.RunGameId;
                             WalkManager.GameRecord.gameName = KATSDKInterfaceHelper.RunGameName;
 
-                            // UpdateDeviceWalkManager must run before InitDeviceWalkManager. It
-                            // reads the session timers for the sensor serials and the game
-                            // settings, and the reset then zeroes those timers for the new
-                            // session.
-                            UpdateDeviceWalkManager();
+                            // InitDeviceWalkManager zeroes the session timers before
+                            // UpdateDeviceWalkManager copies them with the sensor serials and the
+                            // game settings, so the new record starts from zero.
                             InitDeviceWalkManager();
+                            UpdateDeviceWalkManager();
 
                             WalkManager.GameRecord.gatewayVersion = AutoUpdateHelper.CompareVersions(IxviLio.System_Info.Version_Major.ToString() + "." + IxviLio.System_Info.Version_Minor.ToString() + "." + IxviLio.System_Info.Version_Revision.ToString(), AutoUpdateHelper.GrayVersions);
 
@@ -415,8 +414,8 @@ namespace ObraRo
 
                 // Settings are looked up in this order: the Steam game whose ID matches the
                 // record's game id, then a custom game whose exe name, lowercased and with .exe
-                // removed, equals the record's game name, then the defaults. The final else branch
-                // reads GameList.Default while GameList may itself be null.
+                // removed, equals the record's game name, then the defaults. When GameList is null
+                // the current settings are kept.
                 if (IxviLio.System_Info.GameList != null && IxviLio.System_Info.GameList.SteamGame != null)
                 {
                     SteamGameModel objSteamGame = IxviLio.System_Info.GameList.SteamGame.Find(a => a.ID.ToString() == WalkManager.GameRecord.gameId);
@@ -454,7 +453,7 @@ namespace ObraRo
                         sittingModel = IxviLio.System_Info.GameList.Default.Sitting;
                     }
                 }
-                else
+                else if (IxviLio.System_Info.GameList != null)
                 {
                     ObjControllerOptionsModel = IxviLio.System_Info.GameList.Default.ControllerOptions;
                     Global_Config = IxviLio.System_Info.GameList.Default.GlobalConfig;
@@ -950,7 +949,7 @@ namespace ObraRo
                 else if (language_Value_Write_And_Read == 1)
                 {
                     IxviLio.System_Info.language = (IxviLio.System_Info.Language)IxviLio.System_Info.Language.Japanese;
-                    System.Threading.Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.GetCultureInfo((int)System.Globalization.CultureTypes.SpecificCultures);
+                    System.Threading.Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.GetCultureInfo(17);
                     ApplyResource();
                 }
             }
