@@ -272,7 +272,7 @@ public class RENRITRODeviceUI : MonoBehaviour
         // The smallActionMask listener stores 0.01 for any slider value at or above 9.99, which
         // reads back here as 9.99. This snaps it to the full 10 so the slider returns to its top
         // end.
-        if (smallActionMask.value == 9.99f)
+        if (smallActionMask && smallActionMask.value == 9.99f)
         {
             smallActionMask.value = 10.0f;
         }
@@ -317,7 +317,10 @@ public class RENRITRODeviceUI : MonoBehaviour
         bothTriggerCalibration.onValueChanged.RemoveAllListeners();
         mappingSpeed.onValueChanged.RemoveAllListeners();
         walkAccuracy.onValueChanged.RemoveAllListeners();
-        continueForward.onValueChanged.RemoveAllListeners();
+        if (continueForward)
+        {
+            continueForward.onValueChanged.RemoveAllListeners();
+        }
 
         if (cruiseSpeed)
         {
