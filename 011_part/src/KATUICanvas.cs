@@ -433,9 +433,8 @@ public class KATUICanvas : MonoBehaviour
 
         overlay.deviceToTrack = isRightTracker ? Unity_Overlay.OverlayTrackedDevice.RightHand : Unity_Overlay.OverlayTrackedDevice.LeftHand;
 
-        // The offset is applied only when at least one component is nonzero. With all three at
-        // zero, localPosition keeps the last value written, so a reset to zero leaves the overlay
-        // at its previous offset.
+        // The offset is applied when at least one component is nonzero. With all three at
+        // zero, localPosition returns to the origin.
         if (moveX  != 0 ||
             moveY  != 0 ||
             moveZ  != 0)
@@ -451,6 +450,10 @@ public class KATUICanvas : MonoBehaviour
 
             // Set the position of the overlay using the translation vector
             overlay.transform.localPosition = translationVector;
+        }
+        else
+        {
+            overlay.transform.localPosition = Vector3.zero;
         }
         overlay.transform.localRotation = Quaternion.Euler(xEuler, yEuler, zEuler);
         // overlay_rot_angle spins the background panel in its own plane, independent of the wrist
