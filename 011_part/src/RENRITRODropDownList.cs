@@ -63,7 +63,7 @@ public class RENRITRODropDownList : MonoBehaviour
             }
         });
 
-        var options = itemContent.GetComponentsInChildren<Button>();
+        var options = itemContent.GetComponentsInChildren<Button>(true);
         // Option buttons map to itemList by child order, so the two counts must match.
         if (options.Length != itemList.Length)
         {
@@ -83,7 +83,7 @@ public class RENRITRODropDownList : MonoBehaviour
         {
             // Each listener needs its own copy of the index rather than the shared loop variable.
             var thisValue = index;
-            options[index].GetComponentInChildren<Text>().text = itemList[index];
+            options[index].GetComponentInChildren<Text>(true).text = itemList[index];
             options[index].onClick.RemoveAllListeners();
             options[index].onClick.AddListener(() =>
             {

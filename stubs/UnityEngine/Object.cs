@@ -18,8 +18,8 @@ namespace UnityEngine
         public Transform transform => gameObject.transform;
         public override string name { get => gameObject.name; set => gameObject.name = value; }
         public T GetComponent<T>() => gameObject.GetComponent<T>();
-        public T GetComponentInChildren<T>() => gameObject.GetComponentInChildren<T>();
-        public T[] GetComponentsInChildren<T>() => gameObject.GetComponentsInChildren<T>();
+        public T GetComponentInChildren<T>(bool includeInactive = false) => gameObject.GetComponentInChildren<T>(includeInactive);
+        public T[] GetComponentsInChildren<T>(bool includeInactive = false) => gameObject.GetComponentsInChildren<T>(includeInactive);
     }
 
     public class Behaviour : Component
@@ -72,21 +72,22 @@ namespace UnityEngine
             foreach (Component c in components) { if (c is T t) return t; }
             return default(T);
         }
-        public T GetComponentInChildren<T>()
+        public T GetComponentInChildren<T>(bool includeInactive = false)
         {
-            T[] all = GetComponentsInChildren<T>();
+            T[] all = GetComponentsInChildren<T>(includeInactive);
             return all.Length > 0 ? all[0] : default(T);
         }
-        public T[] GetComponentsInChildren<T>()
+        public T[] GetComponentsInChildren<T>(bool includeInactive = false)
         {
             List<T> found = new List<T>();
-            Collect(found);
+            Collect(found, includeInactive);
             return found.ToArray();
         }
-        void Collect<T>(List<T> found)
+        void Collect<T>(List<T> found, bool includeInactive)
         {
+            if (!includeInactive && !activeInHierarchy) return;
             foreach (Component c in components) { if (c is T t) found.Add(t); }
-            foreach (Transform child in transform.children) child.gameObject.Collect(found);
+            foreach (Transform child in transform.children) child.gameObject.Collect(found, includeInactive);
         }
     }
 
