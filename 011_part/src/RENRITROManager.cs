@@ -233,6 +233,12 @@ public class RENRITROManager : MonoBehaviour {
                 CUI.gameObject.SetActive(false);
                 LocoSUI.gameObject.SetActive(true);
                 MINIUI.gameObject.SetActive(false);
+            } else {
+                WaitUI.SetActive(false);
+                C2UI.gameObject.SetActive(false);
+                CUI.gameObject.SetActive(false);
+                LocoSUI.gameObject.SetActive(false);
+                MINIUI.gameObject.SetActive(true);
             }
         }
         // Feeds data only to the single active page; the order matters only if more than one page
