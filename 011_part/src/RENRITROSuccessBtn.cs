@@ -19,6 +19,7 @@ public class RENRITROSuccessBtn : MonoBehaviour
         GetComponent<Image>().color = orgColor;
     }
     private void OnDisable() {
+        GetComponent<Button>().interactable = true;
         text.text = orgText;
         GetComponent<Image>().color = orgColor;
     }
