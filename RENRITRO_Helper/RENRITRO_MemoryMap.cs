@@ -127,12 +127,12 @@ namespace RENRITRO_Helper
         /// </summary>
         public void Map_Write(string data)
         {
-            // Written without a terminator, so a shorter string leaves the tail of an earlier,
-            // longer one in place; Map_Read stops at the first zero byte.
+            // Written with a zero terminator after the text; Map_Read stops at the first zero byte.
             byte[] bytes = Encoding.Default.GetBytes(data);
             if (bytes.Length < max_maplength)
             {
                 Copy(bytes, addr_mapFile);
+                Marshal.WriteByte(addr_mapFile, bytes.Length, 0);
             }
         }
 
