@@ -703,9 +703,9 @@ namespace Gateway
             }
             else if (ComUtility.RENRITRODevice == RENRITRODeviceType.walk_c2_core)
             {
-                // The Walk C 2 Core branch does not check walk_c2_plus_enhanced_connect, so a
-                // connected 2+ E alone does not bring up the arrow here.
-                if (KATSDKInterfaceHelper.loco_connect || KATSDKInterfaceHelper.loco_s_connect || KATSDKInterfaceHelper.walk_c_connect || KATSDKInterfaceHelper.walk_c2_connect)
+                // The Walk C 2 Core branch also checks walk_c2_plus_enhanced_connect, so a
+                // connected 2+ E alone brings up the arrow here.
+                if (KATSDKInterfaceHelper.loco_connect || KATSDKInterfaceHelper.loco_s_connect || KATSDKInterfaceHelper.walk_c_connect || KATSDKInterfaceHelper.walk_c2_connect || KATSDKInterfaceHelper.walk_c2_plus_enhanced_connect)
                 {
                     if (pictureBox_devices_show.Visible == false)
                     {
