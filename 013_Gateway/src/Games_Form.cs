@@ -203,6 +203,10 @@ namespace Gateway
                 // Later pages only append to what is already there.
                 if (page == 1)
                 {
+                    for (int c = panel_Recommend_Games_List.Controls.Count - 1; c >= 0; c--)
+                    {
+                        panel_Recommend_Games_List.Controls[c].Dispose();
+                    }
                     panel_Recommend_Games_List.Controls.Clear();
 
                     Control_App_Shadow_List.Clear();
@@ -878,9 +882,10 @@ namespace Gateway
                     strbur_exceptionMsg.AppendLine("【异常方法】：" + e.TargetSite?.ToString());
                 }
 
-                // Errors are only logged. The list is left partly built. isLoading is not cleared
-                // on this path, so later loads are refused until the flag is reset.
+                // Errors are only logged. The list is left partly built. isLoading is cleared
+                // on this path as well, so later loads are not refused.
                 ComUtility.Gateway_Log?.WriteLog(RENRITRO_Helper.LogFile.debug, "GameLoading err " + strbur_exceptionMsg.ToString());
+                isLoading = false;
             }
         }
 
@@ -957,7 +962,7 @@ namespace Gateway
             else if (Game_List_VScroll.Value == 100)
             {
                 panel_Recommend_Games_List.Location = new Point(panel_Recommend_Games_List.Location.X,
-                                                                 panel_game_List_masking.Size.Height - panel_Recommend_Games_List.Size.Height);
+                                                                 Math.Min(0, panel_game_List_masking.Size.Height - panel_Recommend_Games_List.Size.Height));
 
                 // Only dragging the scrollbar to 100 triggers loading. Wheel scrolling sets the
                 // value to 100 as well, and that raises this handler if the control fires on
@@ -1022,8 +1027,8 @@ namespace Gateway
             // scrolling up, moves the list down.
             int newPositionY = currentPositionY + e.Delta;
 
-            // The position is clamped to 0 at the top and to windowHeight - contentHeight at the
-            // bottom, and the scrollbar value is kept in sync.
+            // The position is clamped to 0 at the top and to windowHeight - contentHeight, never
+            // above 0, at the bottom, and the scrollbar value is kept in sync.
             if (newPositionY > 0)
             {
                 panel_Recommend_Games_List.Location = new Point(panel_Recommend_Games_List.Location.X, 0);
@@ -1032,7 +1037,7 @@ namespace Gateway
             else if (newPositionY < panel_game_List_masking.Size.Height - panel_Recommend_Games_List.Size.Height)
             {
                 panel_Recommend_Games_List.Location = new Point(panel_Recommend_Games_List.Location.X,
-                                                                 panel_game_List_masking.Size.Height - panel_Recommend_Games_List.Size.Height);
+                                                                 Math.Min(0, panel_game_List_masking.Size.Height - panel_Recommend_Games_List.Size.Height));
 
                 Game_List_VScroll.Value = 100;
             }
@@ -1341,7 +1346,7 @@ namespace Gateway
                     {
                         foreach (Control ctrl in panel_Recommend_Games_List.Controls)
                         {
-                            if (ctrl is RENRITRO_Gateway_Button)
+                            if (ctrl is Panel)
                             {
                                 foreach (Control child in ctrl.Controls)
                                 {
