@@ -119,6 +119,7 @@ namespace Gateway.Gateway_Forms
             // Saves first so that changes to selection, custom setups and deletions made here are
             // written before the form goes away.
             Games.Save_Game_Json();
+            Flash_Timer.Stop();
             Close();
             FlushMemory();
         }
@@ -328,6 +329,14 @@ namespace Gateway.Gateway_Forms
             // AutoSize is switched off while clearing so the panel does not resize for each
             // removed child. It is switched back on so its height follows the rows that are added.
             // That height feeds the scrollbar and the wheel limits.
+            for (int i = panel_game_List.Controls.Count - 1; i >= 0; i--)
+            {
+                panel_game_List.Controls[i].Dispose();
+            }
+            for (int i = panel_config_list.Controls.Count - 1; i >= 0; i--)
+            {
+                panel_config_list.Controls[i].Dispose();
+            }
             panel_game_List.Controls.Clear();
             panel_config_list.Controls.Clear();
             panel_game_List.AutoSize = true;
@@ -1500,7 +1509,7 @@ namespace Gateway.Gateway_Forms
 
         /// <summary>
         /// Seeds a new custom setup from the preset for the VR device in use. The new Index is
-        /// Count+1, which assumes custom Indexes run 1..n with no gaps. Only Steam games are seeded
+        /// one above the highest custom Index in use. Only Steam games are seeded
         /// here, which matches where preset rows are drawn.
         /// </summary>
         private void Create_button_Click(object sender, EventArgs e)
@@ -1509,7 +1518,7 @@ namespace Gateway.Gateway_Forms
             int index = int.Parse(Current_Select_Game.Split('_')[1]);
             if (Current_Select_Game.Split('_')[0] == "Steam")
             {
-                data.Config_Index = Games.Game_List_Jobject["Steam"][index]["Custom_Config"].Count() + 1;
+                data.Config_Index = Next_Custom_Config_Index(Games.Game_List_Jobject["Steam"][index]["Custom_Config"]);
                 data.Game_Index = Current_Select_Game;
                 data.Linear_Mapping = bool.Parse(Games.Game_List_Jobject["Steam"][index]["RENRITRO_Config_" + Openvr_Driver.VR_Device_Now.ToString()]["Linear_Mapping"].ToString());
                 data.Mapping_Controller = (InSteamController)int.Parse(Games.Game_List_Jobject["Steam"][index]["RENRITRO_Config_" + Openvr_Driver.VR_Device_Now.ToString()]["InSteamController"].ToString());
@@ -1717,11 +1726,13 @@ namespace Gateway.Gateway_Forms
                                     }
                                 }
                             }
+                            Renumber_Custom_Config(Games.Game_List_Jobject["Steam"][index]["Custom_Config"], int.Parse(((Control)sender).Tag.ToString()));
                             // Rebuilding inside the loop re-reads Custom_Config after the removal.
                             // The loop bound is re-evaluated too, so the removed element is not
                             // read again.
                             Game_Config_List_Update(Current_Select_Game);
                             Cursor = Cursors.Default;
+                            break;
                         }
                     }
                 }
@@ -1748,8 +1759,10 @@ namespace Gateway.Gateway_Forms
                                     Games.Game_List_Jobject["LocalFile"][index]["Config_Index"] = 1;
                                 }
                             }
+                            Renumber_Custom_Config(Games.Game_List_Jobject["LocalFile"][index]["Custom_Config"], int.Parse(((Control)sender).Tag.ToString()));
                             Game_Config_List_Update(Current_Select_Game);
                             Cursor = Cursors.Default;
+                            break;
                         }
                     }
                 }
@@ -1759,6 +1772,28 @@ namespace Gateway.Gateway_Forms
         private void Delete_button_MouseLeave(object sender, EventArgs e)
         {
             Cursor = Cursors.Default;
+        }
+
+        private void Renumber_Custom_Config(JToken configs, int removed_index)
+        {
+            foreach (JToken config in configs)
+            {
+                int value = int.Parse(config["Index"].ToString());
+                if (value > removed_index)
+                {
+                    config["Index"] = value - 1;
+                }
+            }
+        }
+
+        private int Next_Custom_Config_Index(JToken configs)
+        {
+            int max = 0;
+            foreach (JToken config in configs)
+            {
+                max = Math.Max(max, int.Parse(config["Index"].ToString()));
+            }
+            return max + 1;
         }
 
         private void Delete_button_MouseEnter(object sender, EventArgs e)
@@ -2039,7 +2074,7 @@ namespace Gateway.Gateway_Forms
         }
 
         /// <summary>
-        /// Opens a blank editor for a new custom setup, with Index Count+1 for either game type.
+        /// Opens a blank editor for a new custom setup, with Index one above the highest in use for either game type.
         /// </summary>
         private void Add_Config_button_Click(object sender, EventArgs e)
         {
@@ -2047,12 +2082,12 @@ namespace Gateway.Gateway_Forms
             int index = int.Parse(Current_Select_Game.Split('_')[1]);
             if (Current_Select_Game.Split('_')[0] == "Steam")
             {
-                data.Config_Index = Games.Game_List_Jobject["Steam"][index]["Custom_Config"].Count() + 1;
+                data.Config_Index = Next_Custom_Config_Index(Games.Game_List_Jobject["Steam"][index]["Custom_Config"]);
                 data.Game_Index = Current_Select_Game;
             }
             else if (Current_Select_Game.Split('_')[0] == "LocalFile")
             {
-                data.Config_Index = Games.Game_List_Jobject["LocalFile"][index]["Custom_Config"].Count() + 1;
+                data.Config_Index = Next_Custom_Config_Index(Games.Game_List_Jobject["LocalFile"][index]["Custom_Config"]);
                 data.Game_Index = Current_Select_Game;
             }
             Focus();
@@ -2242,6 +2277,10 @@ namespace Gateway.Gateway_Forms
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                Flash_Timer.Dispose();
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
