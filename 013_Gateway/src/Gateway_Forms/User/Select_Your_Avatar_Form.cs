@@ -51,7 +51,7 @@ namespace Gateway.Gateway_Forms.User
                 // fallback, but only when it is a default avatar; otherwise the requested id is
                 // kept and no tile gets the marker.
                 AvatarModel avatarModel = UserManager.AvatarList.Find((a) => { return a.avatarId == avatar; });
-                if (avatarModel == null)
+                if (avatarModel == null && UserManager.AvatarList.Count > 0)
                 {
                     avatarModel = UserManager.AvatarList[UserManager.AvatarList.Count() - 1];
                     if (avatarModel.isDefault)
