@@ -405,7 +405,7 @@ namespace Gateway.Gateway_Forms.User
                 #endregion  姓名
 
                 // The country prompt and an empty label both count as no selection.
-                if (label_Country_Value.Text == "Select Your Country" || label_Country_Value.Text == null || label_Country_Value.Text.Length == 0)
+                if (label_Country_Value.Text == null || label_Country_Value.Text.Trim() == "Select Your Country" || label_Country_Value.Text.Length == 0)
                 {
                     label_Country_Err.Text = Gateway.Properties.Language_One.None_Countries_Err;
                     label_Country_Err.Visible = true;
@@ -1075,7 +1075,7 @@ namespace Gateway.Gateway_Forms.User
             }
 
             // 如果是第一个字符并且是0，则不允许输入
-            if (renriTro_VerifyTextBox_Weight.textBox.Text.Length == 0 && e.KeyChar == '0')
+            if (((Control)sender).Text.Length == 0 && e.KeyChar == '0')
             {
                 e.Handled = true;
             }
