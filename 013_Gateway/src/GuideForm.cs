@@ -129,6 +129,17 @@ namespace Gateway
                 // The selection buttons are thrown away and built again on each tick, so the list
                 // always matches the latest counts from the device thread. A button only lives
                 // until the next tick.
+                while (panel_Bottom.Controls.Count > 0)
+                {
+                    Control oldButton = panel_Bottom.Controls[0];
+                    Font oldFont = oldButton.Font;
+                    bool ownFont = !ReferenceEquals(oldFont, panel_Bottom.Font);
+                    oldButton.Dispose();
+                    if (ownFont)
+                    {
+                        oldFont.Dispose();
+                    }
+                }
                 panel_Bottom.Controls.Clear();
                 bool isMultiple = false;//是否有多台设备连接（相同或不相同的多台）
                 bool isMultipleSame = false;//是否是相同的多台设备连接
