@@ -718,7 +718,7 @@ namespace Gateway
                                                         GameName = "Steam_" + game.ID.ToString() + "_" + game.Name;
                                                     }
                                                 }
-                                                else if (IxviLio.System_Info.GameList.CustomGame != null)
+                                                if (GameName == "Default_-1_DEFAULT" && IxviLio.KATSDKInterfaceHelper.RunGameName?.Length > 0 && IxviLio.System_Info.GameList?.CustomGame != null)
                                                 {
                                                     var customGame = IxviLio.System_Info.GameList.CustomGame.Find(a => Path.GetFileName(a.Path).Replace(".exe", "").ToLower() == IxviLio.KATSDKInterfaceHelper.RunGameName.Replace(".exe", "").ToLower());
                                                     if (customGame != null)
@@ -851,7 +851,7 @@ namespace Gateway
                                                 GameName = "Steam_" + game.ID.ToString() + "_" + game.Name;
                                             }
                                         }
-                                        else if (IxviLio.System_Info.GameList.CustomGame != null)
+                                        if (GameName == "Default_-1_DEFAULT" && IxviLio.KATSDKInterfaceHelper.RunGameName?.Length > 0 && IxviLio.System_Info.GameList?.CustomGame != null)
                                         {
                                             var customGame = IxviLio.System_Info.GameList.CustomGame.Find(a => Path.GetFileName(a.Path).Replace(".exe", "").ToLower() == IxviLio.KATSDKInterfaceHelper.RunGameName.Replace(".exe", "").ToLower());
                                             if (customGame != null)
