@@ -82,6 +82,10 @@ public class RankingBoard_Form : Form
 		// that height.
 		panel_content.AutoSize = false;
 		panel_content.Controls.Clear();
+		foreach (Control oldUserRow in Controls.Find("renriTro_Gateway_Button1", false))
+		{
+			oldUserRow.Dispose();
+		}
 		panel_content.AutoSize = true;
 		panel_content.Location = new Point(0, 0);
 		// Rows are only built for a logged-in user with an id. Otherwise the panel stays empty and
