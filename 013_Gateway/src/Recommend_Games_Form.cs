@@ -266,6 +266,8 @@ namespace Gateway
             // AutoSize is switched off while the old cards are cleared, then back on, so the panel
             // resizes to the new card set. The position is also reset to the top.
             panel_Recommend_Games_List.AutoSize = false;
+            for (int i = panel_Recommend_Games_List.Controls.Count - 1; i >= 0; i--)
+               panel_Recommend_Games_List.Controls[i].Dispose();
             panel_Recommend_Games_List.Controls.Clear();
 
             Control_App_Shadow_List.Clear();
@@ -279,22 +281,6 @@ namespace Gateway
             // partial last row. Example: 10 games give 2, so rows 0, 1 and 2 are drawn and row 2
             // holds two cards.
             int App_In_Row = App_Count / 4;
-
-            #region VScroll
-            if(App_Count > 12)
-            {
-                // Thumb length is the visible share of the content as a percentage, computed after
-                // AutoSize is turned back on and before any cards are added. Example: panel 400 px
-                // and mask 400 px give 100.
-                Game_List_VScroll.ScrollBar_Length_Percent = (panel_Recommend_Games_List.Size.Height * 100) / (panel_game_List_masking.Size.Height);
-                Game_List_VScroll.Visible = true;
-                Game_List_VScroll.Value = 0;
-            }
-            else
-            {
-                Game_List_VScroll.Visible = false;
-            }
-            #endregion
 
             #region Add APP Number
             int Now_App_In_Row = 0;
@@ -420,6 +406,22 @@ namespace Gateway
 
 
                Now_App_In_Row++;
+            }
+            #endregion
+
+            #region VScroll
+            if(App_Count > 12)
+            {
+                // Thumb length is the visible share of the content as a percentage, computed after
+                // all cards are added so the auto-sized panel holds the new content height.
+                // Example: panel 400 px and mask 400 px give 100.
+                Game_List_VScroll.ScrollBar_Length_Percent = (panel_game_List_masking.Size.Height * 100) / (panel_Recommend_Games_List.Size.Height);
+                Game_List_VScroll.Visible = true;
+                Game_List_VScroll.Value = 0;
+            }
+            else
+            {
+                Game_List_VScroll.Visible = false;
             }
             #endregion
         }
