@@ -475,7 +475,7 @@ namespace Gateway
 					string text = ComUtility.Message_ZIP_Path + "\\" + Messages[i].id + ".png";
 					if (File.Exists(text) && new FileInfo(text).Length > 0)
 					{
-						num++;
+						return true;
 					}
 				}
 			}
@@ -513,17 +513,23 @@ namespace Gateway
 		{
 			if (IsUnread())
 			{
-				label_Have_Read_ON();
+				if (label_Have_Read.ForeColor != Color.White)
+				{
+					label_Have_Read_ON();
+				}
 			}
-			else
+			else if (label_Have_Read.ForeColor != Color.DimGray)
 			{
 				label_Have_Read_OFF();
 			}
 			if (IsMessage())
 			{
-				label_Delete_ON();
+				if (label_Delete.ForeColor != Color.White)
+				{
+					label_Delete_ON();
+				}
 			}
-			else
+			else if (label_Delete.ForeColor != Color.DimGray)
 			{
 				label_Delete_OFF();
 			}
