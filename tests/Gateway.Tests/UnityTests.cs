@@ -66,6 +66,60 @@ namespace Gateway.Tests
             Assert.Equal(1, second);
         }
 
+        // A success button hidden during its one-second wait can be clicked again once shown.
+        [Fact]
+        public void SuccessButtonHiddenDuringWaitClicksAgain()
+        {
+            Button button = New<Button>("Save");
+            button.gameObject.AddComponent<Image>();
+            Part011::RENRITROSuccessBtn success = button.gameObject.AddComponent<Part011::RENRITROSuccessBtn>();
+            success.text = New<Text>("Text", button.transform);
+            success.Go();
+            Assert.False(button.interactable);
+            foreach (string method in new[] { "OnDisable", "OnEnable" })
+            {
+                typeof(Part011::RENRITROSuccessBtn).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(success, null);
+            }
+            Assert.True(button.interactable);
+        }
+
+        // A device page without the optional small action mask slider and continue forward toggle starts and syncs.
+        [Fact]
+        public void DevicePageWithoutOptionalControlsStartsAndSyncs()
+        {
+            Part011::RENRITRODeviceUI page = New<Part011::RENRITRODeviceUI>("CUI");
+            Fill(page);
+            page.smallActionMask = null;
+            page.continueForward = null;
+            typeof(Part011::RENRITRODeviceUI).GetMethod("Start", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, null);
+            page.labelCurrentController.text = "unsynced";
+            page.OnSyncUI();
+            Assert.NotEqual("unsynced", page.labelCurrentController.text);
+        }
+
+        // With a receiver of a model that no other page takes (as a Mini), the manager leaves its wait screen for the MINI page.
+        [Fact]
+        public void OtherReceiverShowsMiniPage()
+        {
+            Part011::RENRITROManager manager = New<Part011::RENRITROManager>("Manager");
+            Fill(manager);
+            Environment.SetEnvironmentVariable("RENRITRO_DEVICES", "MN0000000001:12345");
+            try
+            {
+                typeof(Part011::RENRITROManager).GetMethod("FixedUpdate", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(manager, null);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("RENRITRO_DEVICES", null);
+            }
+            Assert.False(manager.WaitUI.activeSelf);
+            Assert.Same(manager.MINIUI, manager.CurrentDeviceUI());
+        }
+
+        // Gives a script the controls its scene would, as the example does.
+        static void Fill(Component script) =>
+            typeof(Part011::RENRITROManager).Assembly.EntryPoint.DeclaringType.GetMethod("Fill", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { script });
+
         // With a Walk C2 receiver named, the example lists it, and the manager shows the C2 page, which starts and names the model.
         [Fact]
         public void NamedC2ReceiverShowsC2Page()
