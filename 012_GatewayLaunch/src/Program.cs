@@ -629,7 +629,7 @@ namespace Gateway_Launch
 
         private static bool CopyDirectory(string SourcePath, string DestinationPath, bool overwriteexisting)
         {
-            bool ret = false;
+            bool ret = true;
             try
             {
                 SourcePath = SourcePath.EndsWith(@"\") ? SourcePath : SourcePath + @"\";
@@ -652,7 +652,6 @@ namespace Gateway_Launch
                             ret = false;
                     }
                 }
-                ret = true;
             }
             catch (Exception ex)
             {
