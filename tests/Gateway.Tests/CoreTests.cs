@@ -242,5 +242,69 @@ namespace Gateway.Tests
             string[] logs = Directory.GetFiles(folder, "*_ErrorLog.txt", SearchOption.AllDirectories);
             Assert.Equal(400, logs.Sum(log => Regex.Matches(File.ReadAllText(log), "ERROR==>entry").Count));
         }
+
+        // A file open elsewhere for reading still gets its MD5 (the update check hashes packages).
+        [Fact]
+        public void Md5OfAFileOpenForReading()
+        {
+            string path = Path.Combine(folder, "abc.txt");
+            File.WriteAllText(path, "abc");
+            using (File.Open(path, FileMode.Open, FileAccess.Read, FileShare.Read))
+                Assert.Equal("900150983cd24fb0d6963f7d28e17f72", EncryptUtil.GetMD5HashFromFile(path));
+        }
+
+        // A shorter string written to a shared map after a longer one reads back alone.
+        [Fact]
+        public void SharedMapReadsTheLastStringWritten()
+        {
+            Type map = typeof(ComUtility).GetField(nameof(ComUtility.RENRITRO_MemoryMap_Control)).FieldType;
+            object control = Activator.CreateInstance(map, "CoreTests_" + Guid.NewGuid().ToString("N"), 1024u);
+            MethodInfo write = map.GetMethod("Map_Write", new[] { typeof(string) });
+            write.Invoke(control, new object[] { "12345" });
+            write.Invoke(control, new object[] { "0" });
+            byte[] read = (byte[])map.GetMethod("Map_Read", Type.EmptyTypes).Invoke(control, null);
+            Assert.Equal("0", System.Text.Encoding.Default.GetString(read).TrimEnd('\0'));
+        }
+
+        // A Walk C2 foot sensor below the minimum foot firmware must be updated.
+        [Fact]
+        public void FootSensorBelowTheMinimumFirmwareIsForcedToUpdate()
+        {
+            Assert.True(C2FirmwareUpdaeManager.FootForcedUpdating(C2FirmwareUpdaeManager.MinFootVersion - 1));
+            Assert.False(C2FirmwareUpdaeManager.FootForcedUpdating(C2FirmwareUpdaeManager.MinFootVersion));
+        }
+
+        // The dashboard's game list holds the supported Steam games with a config for the headset,
+        // and not the others.
+        [Fact]
+        public void DashboardListsOnlySupportedSteamGames()
+        {
+            string info = ((string)typeof(VR_Dashboard).GetField("VR_Dashboard_Game_Info_File", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Replace('\\', '/');
+            Directory.CreateDirectory(Path.GetDirectoryName(info));
+            // Gateway's Newtonsoft.Json is not the tests' own, so its JObject is reached through the field.
+            FieldInfo list = typeof(Games).GetField(nameof(Games.Game_List_Jobject));
+            object saved = list.GetValue(null);
+            string config = "KAT_Config_" + Openvr_Driver.VR_Device_Now;
+            string games = JsonConvert.SerializeObject(new Dictionary<string, object>
+            {
+                ["Steam"] = new[]
+                {
+                    new Dictionary<string, object> { ["ID"] = "1", ["Name"] = "Supported", ["KAT"] = "1", [config] = new { Exist = true }, ["Custom_Config"] = new object[0] },
+                    new Dictionary<string, object> { ["ID"] = "2", ["Name"] = "Unsupported", ["KAT"] = "0", [config] = new { Exist = false }, ["Custom_Config"] = new object[0] },
+                },
+                ["LocalFile"] = new object[0],
+            });
+            list.SetValue(null, list.FieldType.GetMethod("Parse", new[] { typeof(string) }).Invoke(null, new object[] { games }));
+            try
+            {
+                VR_Dashboard.Init_info();
+            }
+            finally
+            {
+                list.SetValue(null, saved);
+            }
+            var listed = Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(info))["KAT"].Select(g => g["Game_Name"].ToString());
+            Assert.Equal(new[] { "Supported" }, listed);
+        }
     }
 }

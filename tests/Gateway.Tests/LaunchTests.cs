@@ -89,5 +89,28 @@ namespace Gateway.Tests
             Assert.Contains("outside the target folder", result);
             Assert.False(File.Exists(Path.Combine(folder, "evil.txt")));
         }
+
+        // The service hashes an update package that is open elsewhere for reading.
+        [Fact]
+        public void Md5OfAFileOpenForReading()
+        {
+            string path = Path.Combine(folder, "abc.txt");
+            File.WriteAllText(path, "abc");
+            using (File.Open(path, FileMode.Open, FileAccess.Read, FileShare.Read))
+                Assert.Equal("900150983cd24fb0d6963f7d28e17f72", Common.GetMD5HashFromFile(path));
+        }
+
+        // A subfolder that can't be copied fails the whole copy, so the update is not recorded.
+        [Fact]
+        public void FailedSubfolderCopyFailsTheCopy()
+        {
+            string source = Path.Combine(folder, "source");
+            string target = Path.Combine(folder, "target");
+            Directory.CreateDirectory(Path.Combine(source, "docs"));
+            File.WriteAllText(Path.Combine(source, "docs", "readme.txt"), "1.2.3");
+            Directory.CreateDirectory(target);
+            File.WriteAllText(Path.Combine(target, "docs"), "a file where the folder goes");
+            Assert.False(Common.CopyDirectory(source, target, true));
+        }
     }
 }

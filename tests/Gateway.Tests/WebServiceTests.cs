@@ -141,6 +141,15 @@ namespace Gateway.Tests
             Assert.Equal("620 Sample Steam Game 1.2 True 1.5 1", jobs.Recommended());
         }
 
+        // Deleting an account drops its own local game records and keeps the other users'.
+        [Fact]
+        public void DeletedAccountKeepsOtherUsersRecords()
+        {
+            jobs.Register("fay", "secret");
+            jobs.LogIn("fay", "secret");
+            Assert.Equal("True other", jobs.DeleteAccount("other"));
+        }
+
         /// <summary>Runs in the test's AppDomain: the program's own calls, as its jobs make them.</summary>
         public class Jobs : MarshalByRefObject
         {
@@ -238,6 +247,13 @@ namespace Gateway.Tests
                 Web_Service_Api.Interface_Gateway_NewConfiguration_Get();
                 NewConfigurationModel recommended = SystemInfo.newConfigurationModel.Single();
                 return string.Join(" ", recommended.ID, recommended.Name, recommended.c2controllerSetting.walkingSpeed, recommended.otherControllerSetting.lateralOptions.lateralMovement, recommended.sittingSetting.autoOptions.vehicleSpeed, recommended.RENRITRO_Config_OpenVR.Mapping_Controller);
+            }
+
+            public string DeleteAccount(string otherUserId)
+            {
+                WalkManager.GameRecordList = new List<GameRecordModel> { new GameRecordModel { userId = otherUserId }, new GameRecordModel { userId = UserManager.userInfo.userId } };
+                bool deleted = Web_Service_Api.Interface_Gateway_V2_Logout_Post(UserManager.userInfo.email, out string message);
+                return deleted + " " + string.Join(" ", WalkManager.GameRecordList.Select(r => r.userId));
             }
 
             public string Comment(string gameId, params string[] comments)
