@@ -330,5 +330,65 @@ namespace Gateway.Tests
             Assert.True(fits);
             Assert.True(scrolls);
         }
+
+        // Checking the default profile for unsaved changes leaves the live settings as they are,
+        // also the direction datum and the follow-recommended flag that the check leaves out.
+        [Fact]
+        public void ProfileWarningCheckLeavesTheLiveSettings()
+        {
+            SystemInfo.formParent = new Form();
+            using (var form = new Controller_Option_Form_All(new Form()))
+            {
+                Controller_Option_Form_All.Current_Select_Game = "Default_-1_DEFAULT";
+                CustomGameModel live = System_Info.GameList.Default;
+                Games.GameConfigFileWrite(ComUtility.Appdata_Local_Diretory + "\\Profile\\DEFAULT\\" + Field<Label>(form, "label_Configuration").Text.Trim() + ".json", live);
+                live.GlobalConfig.Direction_Datum = InSteamDriver.DirectionDatum.Controller;
+                bool follow = live.ControllerOptions.Follow_Recommended_Settings = !live.ControllerOptions.Follow_Recommended_Settings;
+                Assert.True(form.IsWarning());
+                Assert.Equal(InSteamDriver.DirectionDatum.Controller, live.GlobalConfig.Direction_Datum);
+                Assert.Equal(follow, live.ControllerOptions.Follow_Recommended_Settings);
+            }
+        }
+
+        // Rebuilding the game list of the controller options disposes the rows it takes out.
+        [Fact]
+        public void GameListRebuildDisposesTheOldRows()
+        {
+            SystemInfo.formParent = new Form();
+            using (var form = new Controller_Option_Form_All(new Form()))
+            {
+                MethodInfo update = typeof(Controller_Option_Form_All).GetMethod("Game_List_Update", BindingFlags.Instance | BindingFlags.NonPublic);
+                update.Invoke(form, null);
+                Label row = Field<Panel>(form, "panel_Recommend_Games_List").Controls.OfType<Label>().First();
+                update.Invoke(form, null);
+                Assert.True(row.IsDisposed);
+            }
+        }
+
+        // A running game known by an ID outside the Steam list and by no name gets the default
+        // profile pushed.
+        [Fact]
+        public void RunningGameWithoutANameGetsTheDefaultProfile()
+        {
+            SystemInfo.formParent = new Form();
+            var game = new CustomGameModel { ID = "77", Name = "Moon", Path = "C:\\Games\\Moon.exe" };
+            using (var form = new Controller_Option_Form_All(new Form()))
+            {
+                System_Info.GameList.CustomGame.Add(game);
+                KATSDKInterfaceHelper.RunGameName = null;
+                KATSDKInterfaceHelper.RunningGameId = 424242;
+                try
+                {
+                    typeof(Controller_Option_Form_All).GetMethod("To_VR", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+                    Assert.Same(System_Info.GameList.Default.GlobalConfig, InSteamDriver.Global_Config);
+                }
+                finally
+                {
+                    System_Info.GameList.CustomGame.Remove(game);
+                    KATSDKInterfaceHelper.RunGameName = string.Empty;
+                    KATSDKInterfaceHelper.RunningGameId = 0;
+                }
+            }
+        }
     }
 }
