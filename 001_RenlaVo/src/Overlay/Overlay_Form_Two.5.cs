@@ -131,6 +131,7 @@ namespace RenlaVo.Overlay
                     // The divider under the heart-rate block is drawn whenever that block is
                     // visible, even if both of its inner parts are hidden.
                     g.DrawImage(Properties.Resources.armView_BorderLine04, 18 * sizeSacle, 54 * sizeSacle, Properties.Resources.armView_BorderLine04.Width / 4f * sizeSacle, Properties.Resources.armView_BorderLine04.Height / 4f * sizeSacle);
+                    font_22.Dispose();
                 }
 
                 if (OverlayHelper.armViewSettingModel.Todays_Rank_Visible)
@@ -144,6 +145,7 @@ namespace RenlaVo.Overlay
                     // only safe because the "Today's Rank" label has already been drawn.
                     if (OverlayHelper.armViewSettingModel.Update_Frequency_Text)
                     {
+                        font_list_Mini.Dispose();
                         font_list_Mini = GetCustomFont(5.2f * sizeSacle, FontStyle.Regular);
                         g.DrawString("Updated Hourly", font_list_Mini, brush, position);
                     }
@@ -160,6 +162,8 @@ namespace RenlaVo.Overlay
                     // y coordinate
                     float tSscy2 = 80 * sizeSacle - tSize.Height / 2;
                     g.DrawString(rank, font_info, brush, new PointF(tSscx, tSscy2));
+                    font_list_Mini.Dispose();
+                    font_info.Dispose();
 
                 }
 
@@ -664,6 +668,11 @@ namespace RenlaVo.Overlay
                     g.TranslateTransform(frotX, frotY);  // 设置旋转中心为目标点
                     g.RotateTransform(frotAngle3);       // 设置旋转角度为目标角度
                 }
+                font_sm.Dispose();
+                font_sc.Dispose();
+                font_sc_small.Dispose();
+                font.Dispose();
+                brush.Dispose();
                 // Restore brings back the graphics state saved on entry, so transforms and render
                 // settings do not carry over to other painting.
                 g.Restore(state);
