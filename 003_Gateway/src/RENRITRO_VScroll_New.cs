@@ -126,7 +126,7 @@ namespace Gateway
                 MouseYToScreen = MousePosition.Y;
                 // Inverse of the Value setter; integer division truncates, so the reverse mapping
                 // can land one below the value that placed the thumb.
-                _Value = Min + (ScrollBar.Location.Y) * (Max - Min) / (this.Size.Height - ScrollBar.Height);
+                _Value = (this.Size.Height - ScrollBar.Height) == 0 ? Min : Min + (ScrollBar.Location.Y) * (Max - Min) / (this.Size.Height - ScrollBar.Height);
                 // Writes the field directly, so the setter's repositioning and Invalidate are
                 // skipped while dragging.
                 if (ScrollValueChanged != null)
