@@ -1,4 +1,6 @@
 using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Gateway.Tests
@@ -60,6 +62,24 @@ namespace Gateway.Tests
                 scroll.DrawToBitmap(bmp, new Rectangle(0, 0, 6, 300));
             }
             Assert.Equal(20, thumb.Location.Y);
+        }
+
+        // A thumb as long as the track (a list that fits) can still be dragged: both vertical
+        // scroll bars report the minimum.
+        [Fact]
+        public void FullLengthVScrollThumbDrags()
+        {
+            foreach (UserControl scroll in new UserControl[] { new RENRITRO_VScroll { ScrollBar_Length_Percent = 100 }, new RENRITRO_VScroll_New { ScrollBar_Length_Percent = 100 } })
+            {
+                string message = null;
+                scroll.GetType().GetEvent("ScrollValueChanged").AddEventHandler(scroll, new ScrollValueChangedHandle((s, e) => message = e.Message));
+                var thumb = (Control)scroll.GetType().GetField("ScrollBar", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(scroll);
+                foreach (var (on, e) in new[] { ("OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)), ("OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 0, 5, 0)) })
+                {
+                    typeof(Control).GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(thumb, new object[] { e });
+                }
+                Assert.Equal("0", message);
+            }
         }
 
         // The switch shows its state: the knob sits at the right end on a TrueColor track when

@@ -15,6 +15,61 @@ namespace Gateway.Tests
 {
     public class RenlaVoTests
     {
+        // A flash takes a while and the worker holds the firmware lock through it (here a thread
+        // holds it two seconds): the update dialog's tick goes on meanwhile rather than wait.
+        [Fact]
+        public void UpdateDialogTicksWhileTheFlashHoldsTheLock()
+        {
+            string image = ComUtility.Firmware_file_ankle_Loco;
+            var device = ComUtility.RENRITRODevice;
+            var held = new ManualResetEvent(false);
+            var flash = new Thread(() => { lock (ComUtility.obj_firmware_lock) { held.Set(); Thread.Sleep(2000); } });
+            Environment.SetEnvironmentVariable("RENRITRO_USB_DEVICES", "LA0001:0");
+            ComUtility.RENRITRODevice = ComUtility.RENRITRODeviceType.loco;
+            ComUtility.Firmware_file_ankle_Loco = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            flash.Start();
+            held.WaitOne();
+            try
+            {
+                using (var form = new Firmware_Update_Form(Firmware_Update_Form.Device_Type.Ankle))
+                {
+                    var watch = System.Diagnostics.Stopwatch.StartNew();
+                    typeof(Firmware_Update_Form).GetMethod("Flash_timer_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                    Assert.InRange(watch.ElapsedMilliseconds, 0, 1000);
+                    AssertFlashEndsIn(form, "Oops, something went wrong. Please try again.");
+                }
+            }
+            finally
+            {
+                flash.Join();
+                Environment.SetEnvironmentVariable("RENRITRO_USB_DEVICES", null);
+                ComUtility.RENRITRODevice = device;
+                ComUtility.Firmware_file_ankle_Loco = image;
+            }
+        }
+
+        // The Loco device manager shows the magnetic calibration modally and never disposes it:
+        // closing it stops its step and sampling timers. It runs on a thread of its own, whose
+        // message loop runs no timer left by another test.
+        [Fact]
+        public void ClosedMagneticCalibrationStopsItsTimers()
+        {
+            bool ticking = true;
+            var thread = new Thread(() =>
+            {
+                using (var form = new MagCalibration2_Form())
+                {
+                    form.Shown += (s, e) => form.BeginInvoke(new Action(() => Click(form, "Button_Close")));
+                    form.ShowDialog();
+                    ticking = Field<System.Windows.Forms.Timer>(form, "Flash_timer").Enabled || Field<System.Windows.Forms.Timer>(form, "Mag_Calibration_timer").Enabled;
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            Assert.False(ticking);
+        }
+
         private static T Field<T>(object form, string name)
         {
             return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
