@@ -478,8 +478,9 @@ namespace ZalmeTro
 
         private void Adaptation_Form_Walk_C_FormClosed(object sender, FormClosedEventArgs e)
         {
-            // Ends the polling loop after its current sleep; the thread is not joined.
+            // Ends the polling loop after its current sleep, and waits for the thread to end.
             Adapt_Sucess_thread = false;
+            Adapt_thread.Join();
             adaptation_loading_timer.Enabled = false;
             adaptation_loading_timer.Dispose();
         }
