@@ -239,6 +239,7 @@ namespace MimeRio
         {
             KATSDKInterfaceHelper.isGetDevice = false;
             Adapt_Sucess_thread = false;
+            Adapt_thread.Join();
             adaptation_loading_timer.Enabled = false;
             adaptation_loading_timer.Dispose();
         }
