@@ -185,6 +185,7 @@ namespace MimeRio
         private void Adaptation_Form_Walk_C2_Foot_FormClosed(object sender, FormClosedEventArgs e)
         {
             Adapt_Sucess_thread = false;
+            this.Adapt_thread.Join();
             this.adaptation_loading_timer.Enabled = false;
             this.adaptation_loading_timer.Dispose();
 
