@@ -291,6 +291,7 @@ namespace MimeRio
         private void S_Adaptation_Form_Waist_FormClosed(object sender, FormClosedEventArgs e)
         {
             Adapt_Sucess_thread = false;
+            Adapt_thread.Join();
             adaptation_loading_timer.Enabled = false;
             adaptation_loading_timer.Dispose();
         }
