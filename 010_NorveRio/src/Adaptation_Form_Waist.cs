@@ -198,6 +198,7 @@ namespace NorveRio
         {
             // Runs on every close path, so the pairing loop ends however the form is closed.
             Adapt_Sucess_thread = false;
+            Adapt_thread.Join();
 
             adaptation_loading_timer.Enabled = false;
             adaptation_loading_timer.Dispose();
