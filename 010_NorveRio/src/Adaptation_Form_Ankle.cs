@@ -242,6 +242,7 @@ namespace NorveRio
         private void Adaptation_Form_Ankle_FormClosed(object sender, FormClosedEventArgs e)
         {
             Adapt_Sucess_thread = false;
+            Adapt_thread.Join();
 
             adaptation_loading_timer.Enabled = false;
             adaptation_loading_timer.Dispose();
