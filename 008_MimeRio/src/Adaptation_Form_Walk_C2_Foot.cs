@@ -447,6 +447,10 @@ namespace MimeRio
         /// </summary>
         private void label_Next_MouseUp(object sender, MouseEventArgs e)
         {
+            if (!L_Adapt_Sucess || !R_Adapt_Sucess)
+            {
+                return;
+            }
             Adapt_Sucess_thread = false;
             this.Button_Finish.BackColor = Color.FromArgb(51, 5, 195, 222);
             this.Button_Finish.BorderColor = Color.FromArgb(5, 195, 222);
