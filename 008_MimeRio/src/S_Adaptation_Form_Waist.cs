@@ -263,6 +263,10 @@ namespace MimeRio
 
         private void label_Next_MouseUp(object sender, MouseEventArgs e)
         {
+            if (!Adapt_Sucess)
+            {
+                return;
+            }
             Focus();
             Adapt_Sucess_thread = false;
             Button_Next.BackColor = Color.FromArgb(51, 5, 195, 222);
