@@ -101,6 +101,41 @@ namespace Gateway.Tests
                 VehicleUSBHelper.objVehicleRENRITROModel.serialNumber = null;
             }
         }
+
+        // A record written while the game list is not loaded (null) keeps the current settings;
+        // the walk manager thread that writes it has no handler.
+        [Fact]
+        public void RecordUpdateWithoutGameListKeepsSettings()
+        {
+            var (games, record) = (System_Info.GameList, WalkManager.GameRecord);
+            System_Info.GameList = null;
+            WalkManager.GameRecord = new PrisaVik.GameRecordModel();
+            try
+            {
+                typeof(MimeRio.Home_Form_Walk_C2_Main).GetMethod("UpdateDeviceWalkManager", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+                Assert.NotNull(WalkManager.GameRecord.walkingSpeed);
+            }
+            finally
+            {
+                (System_Info.GameList, WalkManager.GameRecord) = (games, record);
+            }
+        }
+
+        // The device manager's refresh timer stops when the form is closed, so no tick reaches
+        // the disposed controls.
+        [Fact]
+        public void DeviceManagerTimerStopsAtClose()
+        {
+            using (var owner = new Form())
+            using (var manager = new MimeRio.Device_Manager_Form_Walk_C2(owner))
+            {
+                SystemInfo.formParent = owner;
+                var timer = (System.Windows.Forms.Timer)typeof(MimeRio.Device_Manager_Form_Walk_C2).GetField("Update_Timer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(manager);
+                manager.Show();
+                manager.Close();
+                Assert.False(timer.Enabled);
+            }
+        }
     }
 
     // The check tool's own start runs a message loop: alone, as the main window's tests.

@@ -24,5 +24,24 @@ namespace Gateway.Tests
             var form = new ResourceManager("RenlaVo.Tips_Form_Device_Disable", program);
             Assert.IsType<Icon>(form.GetObject("$this.Icon"));
         }
+
+        // A record written while the game list is not loaded (null) keeps the current settings;
+        // the walk manager thread that writes it has no handler.
+        [Fact]
+        public void RecordUpdateWithoutGameListKeepsSettings()
+        {
+            var (games, record) = (IxviLio.System_Info.GameList, IxviLio.WalkManager.GameRecord);
+            IxviLio.System_Info.GameList = null;
+            IxviLio.WalkManager.GameRecord = new PrisaVik.GameRecordModel();
+            try
+            {
+                typeof(ObraRo.Home_Form_Mini_Main).GetMethod("UpdateDeviceWalkManager", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+                Assert.NotNull(IxviLio.WalkManager.GameRecord.walkingSpeed);
+            }
+            finally
+            {
+                (IxviLio.System_Info.GameList, IxviLio.WalkManager.GameRecord) = (games, record);
+            }
+        }
     }
 }

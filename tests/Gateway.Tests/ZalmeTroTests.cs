@@ -141,5 +141,42 @@ namespace Gateway.Tests
                 Directory.Delete(folder, true);
             }
         }
+
+        // A record written while the game list is not loaded (null) keeps the current settings;
+        // the walk manager thread that writes it has no handler.
+        [Fact]
+        public void RecordUpdateWithoutGameListKeepsSettings()
+        {
+            var (games, record) = (System_Info.GameList, WalkManager.GameRecord);
+            System_Info.GameList = null;
+            WalkManager.GameRecord = new PrisaVik.GameRecordModel();
+            try
+            {
+                typeof(Home_Form_Walk_C_Main).GetMethod("UpdateDeviceWalkManager", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+                Assert.NotNull(WalkManager.GameRecord.walkingSpeed);
+            }
+            finally
+            {
+                (System_Info.GameList, WalkManager.GameRecord) = (games, record);
+            }
+        }
+
+        // Finish on the foot page does nothing until both feet have paired: the page stays open
+        // and no tips dialog follows (one that opens is closed here, so the test fails instead
+        // of waiting).
+        [Fact]
+        public void FootPageFinishWaitsForBothFeet()
+        {
+            using (var foot = new Adaptation_Form_Walk_C_Foot())
+            using (var timer = new Timer { Interval = 200, Enabled = true })
+            {
+                timer.Tick += (s, e) => Application.OpenForms.OfType<Adaptation_Form_Walk_C_Tips>().ToList().ForEach(f => f.Close());
+                foot.Show();
+                typeof(Adaptation_Form_Walk_C_Foot).GetMethod("label_Next_MouseUp", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(foot, new object[] { null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+                Assert.True(foot.Visible);
+                foot.Close();
+            }
+        }
     }
 }
