@@ -136,6 +136,26 @@ namespace Gateway.Tests
                 Assert.False(timer.Enabled);
             }
         }
+
+        // A receiver update whose driver steps fail (no bridge answers for the receiver) ends
+        // with the retry button instead of spinning on.
+        [Fact]
+        public void ReceiverUpdateShowsRetryWhenTheDriverFails()
+        {
+            using (var form = new MimeRio.Update_Firmware_Upgrading_Form(C2FirmwareUpdaeManager.C2DeviceType.Receiver, "C2RCV0000001"))
+            {
+                form.Show();
+                // The dialog's timer ticks by hand, away from the timers other tests' forms left.
+                var tick = typeof(MimeRio.Update_Firmware_Upgrading_Form).GetMethod("Flash_timer_Tick", BindingFlags.NonPublic | BindingFlags.Instance);
+                for (var end = DateTime.Now.AddSeconds(10); !Find(form, "Button_Next").Visible && DateTime.Now < end; Thread.Sleep(50))
+                {
+                    tick.Invoke(form, new object[] { null, EventArgs.Empty });
+                }
+                Assert.True(Find(form, "Button_Next").Visible);
+                Assert.Equal(form.strUpdateFailureButton, Find(form, "label_Next").Text.Trim());
+                form.Close();
+            }
+        }
     }
 
     // The check tool's own start runs a message loop: alone, as the main window's tests.
