@@ -156,6 +156,35 @@ namespace Gateway.Tests
                 form.Close();
             }
         }
+
+        // The firmware window opened by the home page (as a child form) with the sensors paired
+        // is built whole for the caller to show; the hand-over to pairing waits for a timer tick.
+        // (A dialog opened instead is closed here, so the test fails instead of waiting.)
+        [Fact]
+        public void FirmwareWindowForPairedSensorsIsBuiltForTheCaller()
+        {
+            var model = C2FirmwareUpdaeManager.c2FirmwareUpdaeModel;
+            var (feet, receivers, waists) = (model.FootNum, model.ReceiverNum, model.WaistNum);
+            (model.FootNum, model.ReceiverNum, model.WaistNum) = (2, 1, 1);
+            SystemInfo.IsChildForm = true;
+            try
+            {
+                using (var timer = new System.Windows.Forms.Timer { Interval = 500, Enabled = true })
+                {
+                    timer.Tick += (s, e) => Application.OpenForms.OfType<MimeRio.Adaptation_Form_Walk_C2>().ToList().ForEach(f => f.Close());
+                    using (var form = new MimeRio.Update_Firmware_Form())
+                    {
+                        Assert.False(form.IsDisposed);
+                    }
+                }
+            }
+            finally
+            {
+                (model.FootNum, model.ReceiverNum, model.WaistNum) = (feet, receivers, waists);
+                SystemInfo.IsChildForm = false;
+                MimeRio.Home_Form_Walk_C2_Main.is_prilelio_firmware_time = false;
+            }
+        }
     }
 
     // The check tool's own start runs a message loop: alone, as the main window's tests.
