@@ -43,5 +43,27 @@ namespace Gateway.Tests
                 (IxviLio.System_Info.GameList, IxviLio.WalkManager.GameRecord) = (games, record);
             }
         }
+
+        // The Mini home page with the language set to Japanese (1) loads its configs in Japanese.
+        [Fact]
+        public void MiniHomePageLoadsJapaneseLanguageConfig()
+        {
+            var (language, culture, file) = (IxviLio.System_Info.language, System.Threading.Thread.CurrentThread.CurrentUICulture, IxviLio.ComUtility.Language_File);
+            var home = (ObraRo.Home_Form_Mini_Main)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(ObraRo.Home_Form_Mini_Main));
+            System.GC.SuppressFinalize(home);
+            // Only the Form part is built; the page's own constructor would start its device threads.
+            typeof(System.Windows.Forms.Form).GetConstructor(System.Type.EmptyTypes).Invoke(home, null);
+            (IxviLio.ComUtility.Language_File = new System.Xml.XmlDocument()).LoadXml("<LanguageConfig><Language Value=\"1\" /></LanguageConfig>");
+            try
+            {
+                typeof(ObraRo.Home_Form_Mini_Main).GetMethod("InitializeComponent", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(home, null);
+                typeof(ObraRo.Home_Form_Mini_Main).GetMethod("Config_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(home, null);
+                Assert.Equal("ja", System.Threading.Thread.CurrentThread.CurrentUICulture.Name);
+            }
+            finally
+            {
+                (IxviLio.System_Info.language, System.Threading.Thread.CurrentThread.CurrentUICulture, IxviLio.ComUtility.Language_File) = (language, culture, file);
+            }
+        }
     }
 }
