@@ -146,6 +146,110 @@ namespace Gateway.Tests
             });
         }
 
+        // Signing up without choosing a country is refused: the label still holds the prompt,
+        // with the designer's trailing spaces.
+        [Fact]
+        public void SignUpAsksForACountry()
+        {
+            bool refused = false;
+            OnSta(() =>
+            {
+                UserManager.CountryListModel = new List<CountryModel> { new CountryModel { countryCode = "JP", countryName = "Japan" } };
+                using (var form = new Gateway_Forms.User.User_Info_Form("walker@example.com", "secret1", AuthAction.Registered))
+                {
+                    form.Show();
+                    Click(form, "lable_Sign_Up");
+                    refused = form.Controls.Find("label_Country_Err", true)[0].Visible;
+                }
+            });
+            Assert.True(refused);
+        }
+
+        // The pound box takes a zero after a first digit, whatever the hidden kilogram box holds.
+        [Fact]
+        public void WeightInPoundsTakesAZero()
+        {
+            OnSta(() =>
+            {
+                UserManager.userInfo = new PrisaVik.UserInfoModel2 { IsLogin = true, userName = "walker", email = "walker@example.com" };
+                using (var form = new Gateway_Forms.User.User_Info_Form("walker@example.com", "secret1", AuthAction.Modify))
+                {
+                    ((RENRITRO_VerifyTextBox)form.Controls.Find("renriTro_VerifyTextBox_Weight", true)[0]).textBox.Text = "";
+                    TextBox pounds = ((RENRITRO_VerifyTextBox)form.Controls.Find("renriTro_VerifyTextBox_Weight_lb", true)[0]).textBox;
+                    pounds.Text = "1";
+                    var key = new KeyPressEventArgs('0');
+                    typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pounds, new object[] { key });
+                    Assert.False(key.Handled);
+                }
+            });
+        }
+
+        // On a Walk C 2 Core, a connected Walk C 2+ E brings up, at the next tick, the arrow that lists the devices.
+        [Fact]
+        public void CoreShowsAConnectedPlusEnhanced()
+        {
+            ComUtility.RENRITRODeviceType device = ComUtility.RENRITRODevice;
+            ComUtility.RENRITRODevice = ComUtility.RENRITRODeviceType.walk_c2_core;
+            KATSDKInterfaceHelper.walk_c2_plus_enhanced_connect = true;
+            try
+            {
+                OnSta(() =>
+                {
+                    using (var bottom = new Form_Bottom_Home_New(ComUtility.RENRITRODeviceType.walk_c2_core))
+                    {
+                        bottom.Show();
+                        typeof(Form_Bottom_Home_New).GetMethod("Flash_Timer_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bottom, new object[] { null, EventArgs.Empty });
+                        Assert.True(bottom.Controls.Find("pictureBox_devices_show", true)[0].Visible);
+                    }
+                });
+            }
+            finally
+            {
+                KATSDKInterfaceHelper.walk_c2_plus_enhanced_connect = false;
+                ComUtility.RENRITRODevice = device;
+            }
+        }
+
+        // The avatar dialog opens while the service has sent no avatars.
+        [Fact]
+        public void AvatarsOpenWithNoneSent()
+        {
+            List<AvatarModel> saved = UserManager.AvatarList;
+            UserManager.AvatarList = new List<AvatarModel>();
+            try
+            {
+                OnSta(() => new Gateway_Forms.User.Select_Your_Avatar_Form(1).Dispose());
+            }
+            finally
+            {
+                UserManager.AvatarList = saved;
+            }
+        }
+
+        // A failed load of a tab (here one the service sent no entry for) leaves the other tabs
+        // loading.
+        [Fact]
+        public void GamesLoadAfterAFailedTab()
+        {
+            List<PrisaVik.GameInfoModel> saved = Games.gameInfoModel;
+            Games.gameInfoModel = new List<PrisaVik.GameInfoModel> { new PrisaVik.GameInfoModel { sort = 1, lists = new List<PrisaVik.GameList> { new PrisaVik.GameList { gameId = "1", gameName = "Walk" } } } };
+            try
+            {
+                OnSta(() =>
+                {
+                    using (var games = new Games_Form())
+                    {
+                        Click(games, "label_Native_Games");
+                        Assert.NotEmpty(games.Controls.Find("Panel_NativeGames_0", true));
+                    }
+                });
+            }
+            finally
+            {
+                Games.gameInfoModel = saved;
+            }
+        }
+
         private static void OnSta(Action action)
         {
             Exception error = null;
