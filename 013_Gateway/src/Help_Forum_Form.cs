@@ -51,6 +51,10 @@ namespace Gateway
             // Turning AutoSize off before Clear and back on after it lets the panel shrink to the
             // new content instead of keeping the old height.
             this.panel_Recommend_Games_List.AutoSize = false;
+            for (int c = this.panel_Recommend_Games_List.Controls.Count - 1; c >= 0; c--)
+            {
+                this.panel_Recommend_Games_List.Controls[c].Dispose();
+            }
             this.panel_Recommend_Games_List.Controls.Clear();
             this.panel_Recommend_Games_List.AutoSize = true;
 
