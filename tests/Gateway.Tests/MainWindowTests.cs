@@ -210,6 +210,36 @@ namespace Gateway.Tests
             }
         }
 
+        // With more than twelve recommended games, the scrollbar's thumb is the visible share of
+        // the cards.
+        [Fact]
+        public void RecommendedGamesThumbFitsTheCards()
+        {
+            Newtonsoft.Json.Linq.JObject saved = Games.RENRITRO_List_Jobject;
+            Games.RENRITRO_List_Jobject = Newtonsoft.Json.Linq.JObject.Parse("{\"RENRITRO\":[]}");
+            try
+            {
+                OnSta(() =>
+                {
+                    using (var recommend = new Recommend_Games_Form(null))
+                    {
+                        for (int i = 1; i <= 13; i++)
+                        {
+                            recommend.Game_List.Rows.Add(i, "Game " + i, false);
+                        }
+                        typeof(Recommend_Games_Form).GetMethod("Games_Load", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(recommend, null);
+                        int cards = recommend.Controls.Find("panel_Recommend_Games_List", true)[0].Height;
+                        int visible = recommend.Controls.Find("panel_game_List_masking", true)[0].Height;
+                        Assert.Equal(visible * 100 / cards, ((RENRITRO_VScroll)recommend.Controls.Find("Game_List_VScroll", true)[0]).ScrollBar_Length_Percent);
+                    }
+                });
+            }
+            finally
+            {
+                Games.RENRITRO_List_Jobject = saved;
+            }
+        }
+
         // The avatar dialog opens while the service has sent no avatars.
         [Fact]
         public void AvatarsOpenWithNoneSent()
