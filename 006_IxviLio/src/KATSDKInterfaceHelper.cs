@@ -3496,7 +3496,7 @@ namespace IxviLio
 					{
 						if (System_Info.GameList.CustomGame?.Count() > 0)
 						{
-							var objCustom = System_Info.GameList.CustomGame.Find(x => Path.GetFileName(x.Path).Replace(".exe", "").ToLower() == RunGameName.Replace(".exe", "").ToLower());
+							var objCustom = System_Info.GameList.CustomGame.Find(x => RunGameName != null && Path.GetFileName(x.Path).Replace(".exe", "").ToLower() == RunGameName.Replace(".exe", "").ToLower());
 							if (objCustom != null)
 							{
 								filename = Path.GetFileNameWithoutExtension(objCustom.GameConfigFile);
@@ -3592,9 +3592,7 @@ namespace IxviLio
 					{
 						if (System_Info.GameList.CustomGame != null)
 						{
-							// Throws if RunGameName is null while RunningGameId is non-zero,
-							// because Replace is called on it.
-							var objCustom = System_Info.GameList.CustomGame.Find(x => Path.GetFileName(x.Path).Replace(".exe", "").ToLower() == RunGameName.Replace(".exe", "").ToLower());
+							var objCustom = System_Info.GameList.CustomGame.Find(x => RunGameName != null && Path.GetFileName(x.Path).Replace(".exe", "").ToLower() == RunGameName.Replace(".exe", "").ToLower());
 							if (objCustom != null)
 							{
 								InSteamDriver.Global_Config = objCustom.GlobalConfig;
