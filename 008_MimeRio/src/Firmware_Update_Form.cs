@@ -179,9 +179,11 @@ namespace MimeRio
         private static Device_Type device;
         private void Flash_timer_Tick(object sender, EventArgs e)
         {
-            // This lock is shared with the worker thread, so a tick does not start while a flash
-            // is in progress.
-            lock (ComUtility.obj_firmware_lock)
+            // The worker thread holds this lock for the whole flash, so the tick only tries it and
+            // goes on without it rather than wait.
+            bool lockTaken = false;
+            Monitor.TryEnter(ComUtility.obj_firmware_lock, ref lockTaken);
+            try
             {
                 // update is set to true only after the serial number read back from the device
                 // matches what was written, so a verified update closes the dialog straight away.
@@ -240,15 +242,20 @@ namespace MimeRio
                     }
                 }
             }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(ComUtility.obj_firmware_lock);
+                }
+            }
         }
         /// <summary>
         /// 固件升级线程
         /// </summary>
         private static void Firmware_Update_thread_event()
         {
-            // The whole flash sequence holds the same lock that Flash_timer_Tick takes. A timer
-            // tick therefore waits until the worker returns, and the UI only sees the flags once
-            // the worker is done.
+            // The whole flash sequence holds the same lock that Flash_timer_Tick tries.
             lock (ComUtility.obj_firmware_lock)
             {
                 update = false;
