@@ -16,7 +16,7 @@ namespace RenlaVo.Overlay
     /// </summary>
     public partial class Overlay_Form_Two
     {
-        // The sleep and step labels of the armband insight (Overlay_Form_Two.8).
+        // The sleep and step labels of the armband insight (Overlay_Form_Two.ArmbandInsight).
         private Label label_sleel_value = new Label();
         private Label label_light_sleel_value = new Label();
         private Label label_REM_sleel_value = new Label();
