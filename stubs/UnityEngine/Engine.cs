@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's UnityEngine runtime services (a host that is not rebuilt): log, time, application, input, materials, textures, camera and canvas as the 011_part scripts call them, and the SceneManagement, Networking, XR, XR.Management and EventSystems namespaces they import.
+// Stand-in for the Unity engine's UnityEngine runtime services (a host that is not rebuilt): log, time, application, input, materials, textures, camera and canvas as the Unity scripts in UnityScripts call them, and the SceneManagement, Networking, XR, XR.Management and EventSystems namespaces they import.
 using System;
 using System.Collections.Generic;
 using System.Reflection;

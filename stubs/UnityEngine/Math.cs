@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's UnityEngine value types (a host that is not rebuilt): Vector3, Quaternion, Color and Mathf as the 011_part scripts use them.
+// Stand-in for the Unity engine's UnityEngine value types (a host that is not rebuilt): Vector3, Quaternion, Color and Mathf as the Unity scripts in UnityScripts use them.
 using System;
 
 namespace UnityEngine

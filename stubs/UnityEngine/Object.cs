@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's UnityEngine core module (a host that is not rebuilt): objects, components, transforms, coroutines and attributes the 011_part scripts use.
+// Stand-in for the Unity engine's UnityEngine core module (a host that is not rebuilt): objects, components, transforms, coroutines and attributes the Unity scripts in UnityScripts use.
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's UnityEngine.UI and UnityEngine.Events (a host that is not rebuilt): the controls and events the 011_part scripts use, with no drawing.
+// Stand-in for the Unity engine's UnityEngine.UI and UnityEngine.Events (a host that is not rebuilt): the controls and events the Unity scripts in UnityScripts use, with no drawing.
 using System.Collections.Generic;
 
 namespace UnityEngine.Events

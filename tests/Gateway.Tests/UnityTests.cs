@@ -1,10 +1,10 @@
-extern alias Part011;
+extern alias UnityScripts;
 using System;
 using System.IO;
 using System.Reflection;
-using Part011::UnityEngine;
-using Part011::UnityEngine.Events;
-using Part011::UnityEngine.UI;
+using UnityScripts::UnityEngine;
+using UnityScripts::UnityEngine.Events;
+using UnityScripts::UnityEngine.UI;
 using Xunit;
 
 namespace Gateway.Tests
@@ -22,7 +22,7 @@ namespace Gateway.Tests
         [Fact]
         public void DropDownOptionSelectsItsIndex()
         {
-            Part011::RENRITRODropDownList list = New<Button>("List").gameObject.AddComponent<Part011::RENRITRODropDownList>();
+            UnityScripts::RENRITRODropDownList list = New<Button>("List").gameObject.AddComponent<UnityScripts::RENRITRODropDownList>();
             Text label = New<Text>("Label", list.transform);
             list.itemList = new[] { "Left", "Right" };
             list.itemContent = new GameObject("Items");
@@ -35,7 +35,7 @@ namespace Gateway.Tests
             int reported = -1;
             list.onValueChanged = new UnityEvent<int>();
             list.onValueChanged.AddListener(i => reported = i);
-            typeof(Part011::RENRITRODropDownList).GetMethod("Start", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, null);
+            typeof(UnityScripts::RENRITRODropDownList).GetMethod("Start", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, null);
             Assert.Equal("Left", label.text);
 
             list.GetComponent<Button>().onClick.Invoke();
@@ -51,7 +51,7 @@ namespace Gateway.Tests
         [Fact]
         public void CalibrationConfirmRunsLatestCallback()
         {
-            Part011::RENRITROCalibrationMask mask = New<Part011::RENRITROCalibrationMask>("Mask");
+            UnityScripts::RENRITROCalibrationMask mask = New<UnityScripts::RENRITROCalibrationMask>("Mask");
             mask.ConfirmCalibrateBtn = New<Button>("Confirm");
             mask.successLabel = New<Text>("Success");
             mask.gameObject.SetActive(false);
@@ -72,13 +72,13 @@ namespace Gateway.Tests
         {
             Button button = New<Button>("Save");
             button.gameObject.AddComponent<Image>();
-            Part011::RENRITROSuccessBtn success = button.gameObject.AddComponent<Part011::RENRITROSuccessBtn>();
+            UnityScripts::RENRITROSuccessBtn success = button.gameObject.AddComponent<UnityScripts::RENRITROSuccessBtn>();
             success.text = New<Text>("Text", button.transform);
             success.Go();
             Assert.False(button.interactable);
             foreach (string method in new[] { "OnDisable", "OnEnable" })
             {
-                typeof(Part011::RENRITROSuccessBtn).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(success, null);
+                typeof(UnityScripts::RENRITROSuccessBtn).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(success, null);
             }
             Assert.True(button.interactable);
         }
@@ -87,11 +87,11 @@ namespace Gateway.Tests
         [Fact]
         public void DevicePageWithoutOptionalControlsStartsAndSyncs()
         {
-            Part011::RENRITRODeviceUI page = New<Part011::RENRITRODeviceUI>("CUI");
+            UnityScripts::RENRITRODeviceUI page = New<UnityScripts::RENRITRODeviceUI>("CUI");
             Fill(page);
             page.smallActionMask = null;
             page.continueForward = null;
-            typeof(Part011::RENRITRODeviceUI).GetMethod("Start", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, null);
+            typeof(UnityScripts::RENRITRODeviceUI).GetMethod("Start", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, null);
             page.labelCurrentController.text = "unsynced";
             page.OnSyncUI();
             Assert.NotEqual("unsynced", page.labelCurrentController.text);
@@ -101,12 +101,12 @@ namespace Gateway.Tests
         [Fact]
         public void OtherReceiverShowsMiniPage()
         {
-            Part011::RENRITROManager manager = New<Part011::RENRITROManager>("Manager");
+            UnityScripts::RENRITROManager manager = New<UnityScripts::RENRITROManager>("Manager");
             Fill(manager);
             Environment.SetEnvironmentVariable("RENRITRO_DEVICES", "MN0000000001:12345");
             try
             {
-                typeof(Part011::RENRITROManager).GetMethod("FixedUpdate", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(manager, null);
+                typeof(UnityScripts::RENRITROManager).GetMethod("FixedUpdate", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(manager, null);
             }
             finally
             {
@@ -118,7 +118,7 @@ namespace Gateway.Tests
 
         // Gives a script the controls its scene would, as the example does.
         static void Fill(Component script) =>
-            typeof(Part011::RENRITROManager).Assembly.EntryPoint.DeclaringType.GetMethod("Fill", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { script });
+            typeof(UnityScripts::RENRITROManager).Assembly.EntryPoint.DeclaringType.GetMethod("Fill", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { script });
 
         // With a Walk C2 receiver named, the example lists it, and the manager shows the C2 page, which starts and names the model.
         [Fact]
@@ -130,7 +130,7 @@ namespace Gateway.Tests
             try
             {
                 Console.SetOut(output);
-                typeof(Part011::RENRITROManager).Assembly.EntryPoint.Invoke(null, null);
+                typeof(UnityScripts::RENRITROManager).Assembly.EntryPoint.Invoke(null, null);
             }
             finally
             {
