@@ -19,8 +19,8 @@ namespace RenlaVo
 			{
 				// Offsets of the "Current game" badge: 2 left of the measured text end and 12
 				// down.
-				int num = 2;
-				int num2 = 12;
+				int badgeOffsetX = 2;
+				int badgeOffsetY = 12;
 				if (InitSelectGame)
 				{
 					// The stored selection is restored only on the first build. Every later
@@ -59,13 +59,13 @@ namespace RenlaVo
 				{
 					System_Info.GameList.CustomGame = new List<IxviLio.CustomGameModel>();
 				}
-				List<GameSortModel> list = new List<GameSortModel>();
-				List<int> list2 = new List<int>();
+				List<GameSortModel> games = new List<GameSortModel>();
+				List<int> placedRows = new List<int>();
 				if (System_Info.GameList.SteamGame?.Count() > 0)
 				{
 					foreach (IxviLio.SteamGameModel item in System_Info.GameList.SteamGame)
 					{
-						int num3 = 0;
+						int totalSteps = 0;
 						// Ten years back is the "never played" start time, so under RecentlyPlayed games
 						// with no record sort below every game that has one.
 						DateTime gameStartTime = DateTime.Now.AddYears(-10);
@@ -83,47 +83,47 @@ namespace RenlaVo
 							PrisaVik.StatisticsModel.GameRecords gameRecords = IxviLio.Games.statisticsModel.gameRecords?.Find((PrisaVik.StatisticsModel.GameRecords a) => a.game_id == item.ID.ToString());
 							if (gameRecords != null)
 							{
-								num3 += gameRecords.total_steps;
+								totalSteps += gameRecords.total_steps;
 							}
 						}
 						List<PrisaVik.GameRecordModel> uploadedGameRecordList = IxviLio.WalkManager.UploadedGameRecordList;
 						if (uploadedGameRecordList != null && uploadedGameRecordList.Count() > 0)
 						{
-							List<PrisaVik.GameRecordModel> list3 = IxviLio.WalkManager.UploadedGameRecordList.FindAll((PrisaVik.GameRecordModel s) => s.userId == IxviLio.User.UserManager.userInfo.userId && s.gameId == item.ID.ToString());
-							if (list3 != null)
+							List<PrisaVik.GameRecordModel> uploadedRecords = IxviLio.WalkManager.UploadedGameRecordList.FindAll((PrisaVik.GameRecordModel s) => s.userId == IxviLio.User.UserManager.userInfo.userId && s.gameId == item.ID.ToString());
+							if (uploadedRecords != null)
 							{
-								num3 += list3.Sum((PrisaVik.GameRecordModel s) => s.stepCount);
-								System.Collections.Generic.List<PrisaVik.GameRecordModel> list4 = list3.OrderByDescending((PrisaVik.GameRecordModel s) => s.gameStartTime)?.ToList();
-								if (list4 != null && list4.Count() > 0)
+								totalSteps += uploadedRecords.Sum((PrisaVik.GameRecordModel s) => s.stepCount);
+								System.Collections.Generic.List<PrisaVik.GameRecordModel> newestUploaded = uploadedRecords.OrderByDescending((PrisaVik.GameRecordModel s) => s.gameStartTime)?.ToList();
+								if (newestUploaded != null && newestUploaded.Count() > 0)
 								{
-									gameStartTime = Convert.ToDateTime(list4[0].gameStartTime);
+									gameStartTime = Convert.ToDateTime(newestUploaded[0].gameStartTime);
 								}
 							}
 						}
 						List<PrisaVik.GameRecordModel> gameRecordList = IxviLio.WalkManager.GameRecordList;
 						if (gameRecordList != null && gameRecordList.Count() > 0)
 						{
-							List<PrisaVik.GameRecordModel> list5 = IxviLio.WalkManager.GameRecordList.FindAll((PrisaVik.GameRecordModel s) => s.userId == IxviLio.User.UserManager.userInfo.userId && s.gameId == item.ID.ToString());
-							if (list5 != null && list5.Count() > 0)
+							List<PrisaVik.GameRecordModel> localRecords = IxviLio.WalkManager.GameRecordList.FindAll((PrisaVik.GameRecordModel s) => s.userId == IxviLio.User.UserManager.userInfo.userId && s.gameId == item.ID.ToString());
+							if (localRecords != null && localRecords.Count() > 0)
 							{
-								num3 += list5.Sum((PrisaVik.GameRecordModel s) => s.stepCount);
-								System.Collections.Generic.List<PrisaVik.GameRecordModel> list6 = list5.OrderByDescending((PrisaVik.GameRecordModel s) => s.gameStartTime)?.ToList();
-								if (list6 != null && list6.Count() > 0)
+								totalSteps += localRecords.Sum((PrisaVik.GameRecordModel s) => s.stepCount);
+								System.Collections.Generic.List<PrisaVik.GameRecordModel> newestLocal = localRecords.OrderByDescending((PrisaVik.GameRecordModel s) => s.gameStartTime)?.ToList();
+								if (newestLocal != null && newestLocal.Count() > 0)
 								{
-									gameStartTime = Convert.ToDateTime(list6[0].gameStartTime);
+									gameStartTime = Convert.ToDateTime(newestLocal[0].gameStartTime);
 								}
 							}
 						}
 						List<PrisaVik.GameRecordModel> gameLastList = IxviLio.WalkManager.GameLastList;
 						if (gameLastList != null && gameLastList.Count() > 0)
 						{
-							List<PrisaVik.GameRecordModel> list7 = IxviLio.WalkManager.GameLastList.FindAll((PrisaVik.GameRecordModel s) => s.userId == IxviLio.User.UserManager.userInfo.userId && s.gameId == item.ID.ToString());
-							if (list7 != null)
+							List<PrisaVik.GameRecordModel> lastPlayedRecords = IxviLio.WalkManager.GameLastList.FindAll((PrisaVik.GameRecordModel s) => s.userId == IxviLio.User.UserManager.userInfo.userId && s.gameId == item.ID.ToString());
+							if (lastPlayedRecords != null)
 							{
-								System.Collections.Generic.List<PrisaVik.GameRecordModel> list8 = list7.OrderByDescending((PrisaVik.GameRecordModel s) => s.gameStartTime)?.ToList();
-								if (list8 != null && list8.Count() > 0)
+								System.Collections.Generic.List<PrisaVik.GameRecordModel> newestLastPlayed = lastPlayedRecords.OrderByDescending((PrisaVik.GameRecordModel s) => s.gameStartTime)?.ToList();
+								if (newestLastPlayed != null && newestLastPlayed.Count() > 0)
 								{
-									gameStartTime = Convert.ToDateTime(list8[0].gameStartTime);
+									gameStartTime = Convert.ToDateTime(newestLastPlayed[0].gameStartTime);
 								}
 							}
 						}
@@ -133,12 +133,12 @@ namespace RenlaVo
 						{
 							gameStartTime = DateTime.Now;
 						}
-						list.Add(new GameSortModel
+						games.Add(new GameSortModel
 						{
 							ID = item.ID.ToString(),
 							Name = item.Name,
 							Type = 0,
-							TotalSteps = num3,
+							TotalSteps = totalSteps,
 							GameStartTime = gameStartTime
 						});
 					}
@@ -147,7 +147,7 @@ namespace RenlaVo
 				{
 					foreach (IxviLio.CustomGameModel item2 in System_Info.GameList.CustomGame)
 					{
-						int num4 = 0;
+						int totalSteps2 = 0;
 						DateTime gameStartTime2 = DateTime.Now.AddYears(-10);
 						if (IxviLio.Games.statisticsModel != null)
 						{
@@ -159,7 +159,7 @@ namespace RenlaVo
 							PrisaVik.StatisticsModel.GameRecords gameRecords2 = IxviLio.Games.statisticsModel.gameRecords?.Find((PrisaVik.StatisticsModel.GameRecords a) => a.game_id == item2.ID.ToString());
 							if (gameRecords2 != null)
 							{
-								num4 += gameRecords2.total_steps;
+								totalSteps2 += gameRecords2.total_steps;
 							}
 						}
 						// For custom games local records come before uploaded ones, so uploaded
@@ -167,41 +167,41 @@ namespace RenlaVo
 						List<PrisaVik.GameRecordModel> gameRecordList2 = IxviLio.WalkManager.GameRecordList;
 						if (gameRecordList2 != null && gameRecordList2.Count() > 0)
 						{
-							List<PrisaVik.GameRecordModel> list9 = IxviLio.WalkManager.GameRecordList.FindAll((PrisaVik.GameRecordModel s) => s.userId == IxviLio.User.UserManager.userInfo.userId && s.gameId == item2.ID.ToString());
-							if (list9 != null)
+							List<PrisaVik.GameRecordModel> localRecords = IxviLio.WalkManager.GameRecordList.FindAll((PrisaVik.GameRecordModel s) => s.userId == IxviLio.User.UserManager.userInfo.userId && s.gameId == item2.ID.ToString());
+							if (localRecords != null)
 							{
-								num4 += list9.Sum((PrisaVik.GameRecordModel s) => s.stepCount);
-								System.Collections.Generic.List<PrisaVik.GameRecordModel> list10 = list9.OrderByDescending((PrisaVik.GameRecordModel s) => s.gameStartTime)?.ToList();
-								if (list10 != null && list10.Count() > 0)
+								totalSteps2 += localRecords.Sum((PrisaVik.GameRecordModel s) => s.stepCount);
+								System.Collections.Generic.List<PrisaVik.GameRecordModel> newestLocal = localRecords.OrderByDescending((PrisaVik.GameRecordModel s) => s.gameStartTime)?.ToList();
+								if (newestLocal != null && newestLocal.Count() > 0)
 								{
-									gameStartTime2 = Convert.ToDateTime(list10[0].gameStartTime);
+									gameStartTime2 = Convert.ToDateTime(newestLocal[0].gameStartTime);
 								}
 							}
 						}
 						List<PrisaVik.GameRecordModel> uploadedGameRecordList2 = IxviLio.WalkManager.UploadedGameRecordList;
 						if (uploadedGameRecordList2 != null && uploadedGameRecordList2.Count() > 0)
 						{
-							List<PrisaVik.GameRecordModel> list11 = IxviLio.WalkManager.UploadedGameRecordList.FindAll((PrisaVik.GameRecordModel s) => s.userId == IxviLio.User.UserManager.userInfo.userId && s.gameId == item2.ID.ToString());
-							if (list11 != null && list11.Count() > 0)
+							List<PrisaVik.GameRecordModel> uploadedRecords = IxviLio.WalkManager.UploadedGameRecordList.FindAll((PrisaVik.GameRecordModel s) => s.userId == IxviLio.User.UserManager.userInfo.userId && s.gameId == item2.ID.ToString());
+							if (uploadedRecords != null && uploadedRecords.Count() > 0)
 							{
-								num4 += list11.Sum((PrisaVik.GameRecordModel s) => s.stepCount);
-								System.Collections.Generic.List<PrisaVik.GameRecordModel> list12 = list11.OrderByDescending((PrisaVik.GameRecordModel s) => s.gameStartTime)?.ToList();
-								if (list12 != null && list12.Count() > 0)
+								totalSteps2 += uploadedRecords.Sum((PrisaVik.GameRecordModel s) => s.stepCount);
+								System.Collections.Generic.List<PrisaVik.GameRecordModel> newestUploaded = uploadedRecords.OrderByDescending((PrisaVik.GameRecordModel s) => s.gameStartTime)?.ToList();
+								if (newestUploaded != null && newestUploaded.Count() > 0)
 								{
-									gameStartTime2 = Convert.ToDateTime(list12[0].gameStartTime);
+									gameStartTime2 = Convert.ToDateTime(newestUploaded[0].gameStartTime);
 								}
 							}
 						}
 						List<PrisaVik.GameRecordModel> gameLastList2 = IxviLio.WalkManager.GameLastList;
 						if (gameLastList2 != null && gameLastList2.Count() > 0)
 						{
-							List<PrisaVik.GameRecordModel> list13 = IxviLio.WalkManager.GameLastList.FindAll((PrisaVik.GameRecordModel s) => s.userId == IxviLio.User.UserManager.userInfo.userId && s.gameId == item2.ID.ToString());
-							if (list13 != null)
+							List<PrisaVik.GameRecordModel> lastPlayedRecords = IxviLio.WalkManager.GameLastList.FindAll((PrisaVik.GameRecordModel s) => s.userId == IxviLio.User.UserManager.userInfo.userId && s.gameId == item2.ID.ToString());
+							if (lastPlayedRecords != null)
 							{
-								System.Collections.Generic.List<PrisaVik.GameRecordModel> list14 = list13.OrderByDescending((PrisaVik.GameRecordModel s) => s.gameStartTime)?.ToList();
-								if (list14 != null && list14.Count() > 0)
+								System.Collections.Generic.List<PrisaVik.GameRecordModel> newestLastPlayed = lastPlayedRecords.OrderByDescending((PrisaVik.GameRecordModel s) => s.gameStartTime)?.ToList();
+								if (newestLastPlayed != null && newestLastPlayed.Count() > 0)
 								{
-									gameStartTime2 = Convert.ToDateTime(list14[0].gameStartTime);
+									gameStartTime2 = Convert.ToDateTime(newestLastPlayed[0].gameStartTime);
 								}
 							}
 						}
@@ -209,12 +209,12 @@ namespace RenlaVo
 						{
 							gameStartTime2 = DateTime.Now;
 						}
-						list.Add(new GameSortModel
+						games.Add(new GameSortModel
 						{
 							ID = item2.ID,
 							Name = item2.Name,
 							Type = 1,
-							TotalSteps = num4,
+							TotalSteps = totalSteps2,
 							GameStartTime = gameStartTime2
 						});
 					}
@@ -223,44 +223,44 @@ namespace RenlaVo
 				{
 					// Matching ignores case and surrounding spaces of the search text. An empty
 					// search keeps every game.
-					list = list.FindAll((GameSortModel a) => a.Name.ToLower().Contains(textBox_Search.Text.Trim().ToLower()));
+					games = games.FindAll((GameSortModel a) => a.Name.ToLower().Contains(textBox_Search.Text.Trim().ToLower()));
 				}
 				// Name sorts ascending; steps and recency sort descending. Any other sort keeps
 				// build order, Steam games first, then custom games.
 				if (IxviLio.Games.controllerOptionModel.GamesSort == IxviLio.Games.SortType.Name)
 				{
-					list = list.OrderBy((GameSortModel s) => s.Name).ToList();
+					games = games.OrderBy((GameSortModel s) => s.Name).ToList();
 				}
 				else if (IxviLio.Games.controllerOptionModel.GamesSort == IxviLio.Games.SortType.MostPlayed)
 				{
-					list = list.OrderByDescending((GameSortModel s) => s.TotalSteps).ToList();
+					games = games.OrderByDescending((GameSortModel s) => s.TotalSteps).ToList();
 				}
 				else if (IxviLio.Games.controllerOptionModel.GamesSort == IxviLio.Games.SortType.RecentlyPlayed)
 				{
-					list = list.OrderByDescending((GameSortModel s) => s.GameStartTime).ToList();
+					games = games.OrderByDescending((GameSortModel s) => s.GameStartTime).ToList();
 				}
 				// Rows are 265 wide, or 257 when there are more than seven rows counting the
 				// default row, which is when this method can scroll the list.
-				int num5 = 265;
-				int num6 = ((list != null) ? list.Count() : 0);
-				if (num6 + 1 > 7)
+				int rowWidth = 265;
+				int gameCount = ((games != null) ? games.Count() : 0);
+				if (gameCount + 1 > 7)
 				{
-					num5 = 257;
+					rowWidth = 257;
 				}
-				int num7 = 0;
-				int num8 = 0;
+				int gameRowCount = 0;
+				int selectedRow = 0;
 				if (System_Info.GameList.Default != null)
 				{
-					// list2 counts the rows placed so far, and each row's y is (count - 1) * 32.
+					// placedRows counts the rows placed so far, and each row's y is (count - 1) * 32.
 					// For example, the default row sits at 0 and the first game at 32.
-					list2.Add(-1);
+					placedRows.Add(-1);
 					System.Windows.Forms.Label label = new System.Windows.Forms.Label
 					{
 						BackColor = System.Drawing.Color.Transparent,
 						Font = new System.Drawing.Font("Segoe UI", 12f),
 						ForeColor = System.Drawing.Color.White,
-						Location = new System.Drawing.Point(0, (list2.Count - 1) * 32),
-						Size = new System.Drawing.Size(num5, 32)
+						Location = new System.Drawing.Point(0, (placedRows.Count - 1) * 32),
+						Size = new System.Drawing.Size(rowWidth, 32)
 					};
 					label.Text = Label_overflow(label, label.Width - 10, "  " + System_Info.GameList.Default.Name);
 					label.Tag = "Default_-1_DEFAULT";
@@ -283,83 +283,83 @@ namespace RenlaVo
 				// This moves the VRChat OSC entry next to the VRChat entry. If OSC was below
 				// VRChat, it lands directly above VRChat. If OSC was above, removing it shifts
 				// VRChat up one place, and OSC lands directly below VRChat.
-				int num10 = list.FindIndex((GameSortModel g) => g.ID == System_Info.vrchatid.ToString());
-				int num11 = list.FindIndex((GameSortModel g) => g.ID == System_Info.vrchatoscid.ToString());
-				if (num10 != -1 && num11 != -1)
+				int vrchatIndex = games.FindIndex((GameSortModel g) => g.ID == System_Info.vrchatid.ToString());
+				int vrchatOscIndex = games.FindIndex((GameSortModel g) => g.ID == System_Info.vrchatoscid.ToString());
+				if (vrchatIndex != -1 && vrchatOscIndex != -1)
 				{
-					GameSortModel item3 = list[num11];
-					list.RemoveAt(num11);
-					list.Insert(num10, item3);
+					GameSortModel oscGame = games[vrchatOscIndex];
+					games.RemoveAt(vrchatOscIndex);
+					games.Insert(vrchatIndex, oscGame);
 				}
-				List<System.Windows.Forms.Label> list15 = new List<System.Windows.Forms.Label>();
-				for (int i = 0; i < list.Count(); i++)
+				List<System.Windows.Forms.Label> gameLabels = new List<System.Windows.Forms.Label>();
+				for (int i = 0; i < games.Count(); i++)
 				{
-					list2.Add(i);
-					bool flag = false;
+					placedRows.Add(i);
+					bool isCurrentGame = false;
 					// This is the width kept free beside the text. The current-game row reserves
 					// 50 more for its badge.
-					int num12 = 10;
+					int textMargin = 10;
 					// steamgame and customGame are new models, so only rows whose ID equals those
 					// models' IDs are flagged as current.
-					if ((list[i]?.ID == steamgame?.ID.ToString() && list[i].Type == 0) || (list[i]?.ID == customGame?.ID && list[i].Type == 1))
+					if ((games[i]?.ID == steamgame?.ID.ToString() && games[i].Type == 0) || (games[i]?.ID == customGame?.ID && games[i].Type == 1))
 					{
-						flag = true;
-						num12 += 50;
+						isCurrentGame = true;
+						textMargin += 50;
 					}
-					System.Windows.Forms.Label label2 = new System.Windows.Forms.Label
+					System.Windows.Forms.Label gameLabel = new System.Windows.Forms.Label
 					{
 						BackColor = System.Drawing.Color.Transparent,
 						Font = new System.Drawing.Font("Segoe UI", 12f),
 						ForeColor = System.Drawing.Color.White,
-						Location = new System.Drawing.Point(0, (list2.Count - 1) * 32),
-						Size = new System.Drawing.Size(num5, 32)
+						Location = new System.Drawing.Point(0, (placedRows.Count - 1) * 32),
+						Size = new System.Drawing.Size(rowWidth, 32)
 					};
-					label2.Text = Label_overflow(label2, label2.Width - num12, "  " + list[i].Name);
-					num7++;
-					if (list[i].Type == 0)
+					gameLabel.Text = Label_overflow(gameLabel, gameLabel.Width - textMargin, "  " + games[i].Name);
+					gameRowCount++;
+					if (games[i].Type == 0)
 					{
-						label2.Tag = "Steam_" + list[i].ID + "_" + list[i].Name;
+						gameLabel.Tag = "Steam_" + games[i].ID + "_" + games[i].Name;
 					}
 					else
 					{
-						label2.Tag = "LocalFile_" + list[i].ID + "_" + list[i].Name;
+						gameLabel.Tag = "LocalFile_" + games[i].ID + "_" + games[i].Name;
 					}
-					label2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-					label2.MouseEnter += new System.EventHandler(Button_MouseEnter);
-					label2.MouseLeave += new System.EventHandler(Button_MouseLeave);
-					label2.Click += new System.EventHandler(Game_Name_Click);
-					System.Windows.Forms.Label label3 = new System.Windows.Forms.Label
+					gameLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+					gameLabel.MouseEnter += new System.EventHandler(Button_MouseEnter);
+					gameLabel.MouseLeave += new System.EventHandler(Button_MouseLeave);
+					gameLabel.Click += new System.EventHandler(Game_Name_Click);
+					System.Windows.Forms.Label currentGameBadge = new System.Windows.Forms.Label
 					{
 						AutoSize = true,
 						TextAlign = System.Drawing.ContentAlignment.MiddleLeft,
 						Font = new System.Drawing.Font("Segoe UI", 7.5f)
 					};
-					if (flag)
+					if (isCurrentGame)
 					{
-						label3.Text = "Current game";
-						label3.BackColor = System.Drawing.Color.FromArgb(153, 102, 102, 102);
-						label3.ForeColor = System.Drawing.Color.FromArgb(5, 195, 222);
-						// num8 is the 1-based position of the highlighted game among game rows.
+						currentGameBadge.Text = "Current game";
+						currentGameBadge.BackColor = System.Drawing.Color.FromArgb(153, 102, 102, 102);
+						currentGameBadge.ForeColor = System.Drawing.Color.FromArgb(5, 195, 222);
+						// selectedRow is the 1-based position of the highlighted game among game rows.
 						// The default row is not counted.
-						num8 = num7;
+						selectedRow = gameRowCount;
 						// A flagged current game overrides the selection, so the later steps load
 						// its profile.
-						Current_Select_Game = label2.Tag.ToString();
+						Current_Select_Game = gameLabel.Tag.ToString();
 					}
-					System.Drawing.Graphics graphics = label2.CreateGraphics();
-					System.Drawing.SizeF sizeF = graphics.MeasureString(label2.Text, label2.Font);
+					System.Drawing.Graphics graphics = gameLabel.CreateGraphics();
+					System.Drawing.SizeF sizeF = graphics.MeasureString(gameLabel.Text, gameLabel.Font);
 					graphics.Dispose();
-					label3.Location = new System.Drawing.Point((int)sizeF.Width - num, num2);
-					label2.Controls.Add(label3);
-					list15.Add(label2);
-					// Rows whose ID matches the selection also set num8. The last match in list
+					currentGameBadge.Location = new System.Drawing.Point((int)sizeF.Width - badgeOffsetX, badgeOffsetY);
+					gameLabel.Controls.Add(currentGameBadge);
+					gameLabels.Add(gameLabel);
+					// Rows whose ID matches the selection also set selectedRow. The last match in list
 					// order is the one used for scrolling.
-					if (Current_Select_Game.Split('_')?[1] == list[i]?.ID)
+					if (Current_Select_Game.Split('_')?[1] == games[i]?.ID)
 					{
-						num8 = num7;
+						selectedRow = gameRowCount;
 					}
 				}
-				panel_Recommend_Games_List.Controls.AddRange(list15.ToArray());
+				panel_Recommend_Games_List.Controls.AddRange(gameLabels.ToArray());
 				if (panel_Recommend_Games_List.Height > panel_game_List_masking.Size.Height)
 				{
 					// The thumb length is the visible share as a whole percent. For example, a
@@ -377,12 +377,12 @@ namespace RenlaVo
 				// statistics and configuration for it.
 				Game_Name_Click(null, null);
 				Panel_Game_Checked_Bt_Index(Current_Select_Game);
-				if (num6 + 1 > 7 && Current_Select_Game != "Default_-1_DEFAULT")
+				if (gameCount + 1 > 7 && Current_Select_Game != "Default_-1_DEFAULT")
 				{
-					// This scrolls so the selected row is roughly in view. For example, with num8
+					// This scrolls so the selected row is roughly in view. For example, with selectedRow
 					// = 3 and 9 games, (4 * 100) / 10 = 40, and the list is shifted up by 40% of
 					// its overflow height.
-					Game_List_VScroll.Value = (num8 + 1) * 100 / (num6 + 1);
+					Game_List_VScroll.Value = (selectedRow + 1) * 100 / (gameCount + 1);
 					panel_Recommend_Games_List.Location = new System.Drawing.Point(panel_Recommend_Games_List.Location.X, -((panel_Recommend_Games_List.Size.Height - panel_game_List_masking.Size.Height) * Game_List_VScroll.Value / 100));
 				}
 				else
