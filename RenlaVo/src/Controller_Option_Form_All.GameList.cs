@@ -413,7 +413,6 @@ namespace RenlaVo
 				{
 					Current_Select_Game = ((System.Windows.Forms.Control)sender).Tag.ToString();
 					IxviLio.System_Info.GameList.Current_Select_Game = Current_Select_Game;
-					System.Windows.Forms.Label label = (System.Windows.Forms.Label)sender;
 				}
 				Button_Launch_Game.Visible = true;
 				Button_VRify.Visible = false;

@@ -509,13 +509,7 @@ namespace RenlaVo {
             this.Button_Jump_Threshold_Reduce.BackgroundImage = this.Reduce_Press;
             if (this.Jump_Threshold_Scroll.Value - 1 >= 1)
             {
-                Gateway.RENRITRO_HScroll_New jumpThresholdScroll = this.Jump_Threshold_Scroll;
-                Gateway.RENRITRO_HScroll_New renritroHscrollNew = this.Jump_Threshold_Scroll;
-                int num = this.Jump_Threshold_Scroll.Value - 1;
-                int val1 = num;
-                renritroHscrollNew.Value = num;
-                int val = val1;
-                jumpThresholdScroll.SetValue(val);
+                this.Jump_Threshold_Scroll.SetValue(--this.Jump_Threshold_Scroll.Value);
             }
             else
                 this.Jump_Threshold_Scroll.SetValue(0);
@@ -534,13 +528,7 @@ namespace RenlaVo {
             this.Button_Jump_Threshold_Add.BackgroundImage = this.Add_Press;
             if (this.Jump_Threshold_Scroll.Value + 1 <= 15)
             {
-                Gateway.RENRITRO_HScroll_New jumpThresholdScroll = this.Jump_Threshold_Scroll;
-                Gateway.RENRITRO_HScroll_New renritroHscrollNew = this.Jump_Threshold_Scroll;
-                int num = this.Jump_Threshold_Scroll.Value + 1;
-                int val1 = num;
-                renritroHscrollNew.Value = num;
-                int val = val1;
-                jumpThresholdScroll.SetValue(val);
+                this.Jump_Threshold_Scroll.SetValue(++this.Jump_Threshold_Scroll.Value);
             }
             else
                 this.Jump_Threshold_Scroll.SetValue(15);
