@@ -47,7 +47,7 @@ namespace RenlaVo
                 CreateParams cp = base.CreateParams;
                 // WS_EX_COMPOSITED makes Windows paint the form and its children double-buffered,
                 // which cuts flicker on the custom border panels.
-                cp.ExStyle |= (int)0x02000000;
+                cp.ExStyle |= 0x02000000;
                 return cp;
             }
         }

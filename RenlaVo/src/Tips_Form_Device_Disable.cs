@@ -68,7 +68,7 @@ namespace RenlaVo
                 CreateParams cp = base.CreateParams;
                 // WS_EX_COMPOSITED makes Windows double-buffer the whole form and its child
                 // controls, which avoids flicker on the bordered panels.
-                cp.ExStyle |= (int)0x02000000;
+                cp.ExStyle |= 0x02000000;
                 return cp;
             }
         }
