@@ -452,11 +452,7 @@ namespace RenlaVo
 			Button_Jump_Threshold_Reduce.BackgroundImage = Reduce_Press;
 			if (Jump_Threshold_Scroll.Value - 1 >= 1)
 			{
-				Gateway.RENRITRO_HScroll_New thresholdScroll = Jump_Threshold_Scroll;
-				Gateway.RENRITRO_HScroll_New valueScroll = Jump_Threshold_Scroll;
-				int value = valueScroll.Value - 1;
-				valueScroll.Value = value;
-				thresholdScroll.SetValue(value);
+				Jump_Threshold_Scroll.SetValue(--Jump_Threshold_Scroll.Value);
 				return;
 			}
 			Jump_Threshold_Scroll.SetValue(0);
@@ -472,11 +468,7 @@ namespace RenlaVo
 			Button_Jump_Threshold_Add.BackgroundImage = Add_Press;
 			if (Jump_Threshold_Scroll.Value + 1 <= 15)
 			{
-				Gateway.RENRITRO_HScroll_New thresholdScroll = Jump_Threshold_Scroll;
-				Gateway.RENRITRO_HScroll_New valueScroll = Jump_Threshold_Scroll;
-				int value = valueScroll.Value + 1;
-				valueScroll.Value = value;
-				thresholdScroll.SetValue(value);
+				Jump_Threshold_Scroll.SetValue(++Jump_Threshold_Scroll.Value);
 				return;
 			}
 			Jump_Threshold_Scroll.SetValue(15);

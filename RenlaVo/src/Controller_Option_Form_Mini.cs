@@ -277,11 +277,7 @@ namespace RenlaVo
             this.Button_Speed_K_Add.BackgroundImage = this.Add_Press;
             if (this.Speed_K_Scroll.Value + 1 <= 20)
             {
-                RENRITRO_HScroll_New speed_K_Scroll = this.Speed_K_Scroll;
-                RENRITRO_HScroll_New targetScroll = this.Speed_K_Scroll;
-                int num = targetScroll.Value + 1;
-                targetScroll.Value = num;
-                speed_K_Scroll.SetValue(num);
+                this.Speed_K_Scroll.SetValue(++this.Speed_K_Scroll.Value);
                 this.Controller_Recommended_OFF(true);
             }
         }
@@ -294,11 +290,7 @@ namespace RenlaVo
             this.Button_Speed_K_Reduce.BackgroundImage = this.Reduce_Press;
             if (this.Speed_K_Scroll.Value - 1 >= 5)
             {
-                RENRITRO_HScroll_New speed_K_Scroll = this.Speed_K_Scroll;
-                RENRITRO_HScroll_New targetScroll = this.Speed_K_Scroll;
-                int num = targetScroll.Value - 1;
-                targetScroll.Value = num;
-                speed_K_Scroll.SetValue(num);
+                this.Speed_K_Scroll.SetValue(--this.Speed_K_Scroll.Value);
                 this.Controller_Recommended_OFF(true);
             }
         }
@@ -509,11 +501,7 @@ namespace RenlaVo
             this.Button_Mapping_Speed_Add.BackgroundImage = this.Add_Press;
             if (this.Mapping_Speed_Scroll.Value + 1f <= 20f)
             {
-                RENRITRO_HScroll_Speed_New mapping_Speed_Scroll = this.Mapping_Speed_Scroll;
-                RENRITRO_HScroll_Speed_New targetScroll = this.Mapping_Speed_Scroll;
-                float num = targetScroll.Value + 1f;
-                targetScroll.Value = num;
-                mapping_Speed_Scroll.SetValue(num);
+                this.Mapping_Speed_Scroll.SetValue(++this.Mapping_Speed_Scroll.Value);
                 this.Controller_Recommended_OFF(true);
             }
         }
@@ -538,11 +526,7 @@ namespace RenlaVo
             this.Button_Mapping_Speed_Reduce.BackgroundImage = this.Reduce_Press;
             if (this.Mapping_Speed_Scroll.Value - 1f >= 5f)
             {
-                RENRITRO_HScroll_Speed_New mapping_Speed_Scroll = this.Mapping_Speed_Scroll;
-                RENRITRO_HScroll_Speed_New targetScroll = this.Mapping_Speed_Scroll;
-                float num = targetScroll.Value - 1f;
-                targetScroll.Value = num;
-                mapping_Speed_Scroll.SetValue(num);
+                this.Mapping_Speed_Scroll.SetValue(--this.Mapping_Speed_Scroll.Value);
                 this.Controller_Recommended_OFF(true);
             }
         }
