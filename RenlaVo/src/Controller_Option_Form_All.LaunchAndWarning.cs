@@ -314,16 +314,16 @@ namespace RenlaVo
 		{
 			lock (KATSDKInterfaceHelper.objConfigToVR)
 			{
-				int num = (int)globalConfig.Jump_Source;
-				if (num - 1 < 0)
+				int source = (int)globalConfig.Jump_Source;
+				if (source - 1 < 0)
 				{
-					num = Enum.GetNames(typeof(InSteamDriver.ControlMethod_Jump)).Length - 1;
+					source = Enum.GetNames(typeof(InSteamDriver.ControlMethod_Jump)).Length - 1;
 				}
 				else
 				{
-					num--;
+					source--;
 				}
-				globalConfig.Jump_Source = (InSteamDriver.ControlMethod_Jump)num;
+				globalConfig.Jump_Source = (InSteamDriver.ControlMethod_Jump)source;
 				KATSDKInterfaceHelper.RENRITRO_INPUT_CONFIG_Jump_Source();
 				GameSetting_Recommended_OFF(true);
 			}
@@ -333,17 +333,17 @@ namespace RenlaVo
 		{
 			lock (KATSDKInterfaceHelper.objConfigToVR)
 			{
-				int num = (int)globalConfig.Jump_Source;
+				int source = (int)globalConfig.Jump_Source;
 				// Steps forward and wraps from the last enum value back to 0.
-				if (num + 1 > Enum.GetNames(typeof(InSteamDriver.ControlMethod_Jump)).Length - 1)
+				if (source + 1 > Enum.GetNames(typeof(InSteamDriver.ControlMethod_Jump)).Length - 1)
 				{
-					num = 0;
+					source = 0;
 				}
 				else
 				{
-					num++;
+					source++;
 				}
-				globalConfig.Jump_Source = (InSteamDriver.ControlMethod_Jump)num;
+				globalConfig.Jump_Source = (InSteamDriver.ControlMethod_Jump)source;
 				KATSDKInterfaceHelper.RENRITRO_INPUT_CONFIG_Jump_Source();
 				GameSetting_Recommended_OFF(true);
 			}
@@ -373,13 +373,13 @@ namespace RenlaVo
 			{
 				return;
 			}
-			int num = int.Parse(Current_Select_Game.Split(new char[]
+			int gameId = int.Parse(Current_Select_Game.Split(new char[]
 			{
 				'_'
 			})[1]);
 			// The OSC helper is started for one game id, unless it is already running. It is
 			// killed for any game other than either of the two ids in System_Info.
-			if (num == System_Info.vrchatoscid)
+			if (gameId == System_Info.vrchatoscid)
 			{
 				if (Process.GetProcessesByName("KATOSC").Length == 0)
 				{
@@ -396,14 +396,14 @@ namespace RenlaVo
 					}.Start();
 				}
 			}
-			else if (num != System_Info.vrchatid)
+			else if (gameId != System_Info.vrchatid)
 			{
 				KATSDKInterfaceHelper.KillProcessesByName("KATOSC");
 			}
 			// The game is launched only if Steam does not already report it as running.
-			if (!SteamApi.Get_Game_Running_Status(num))
+			if (!SteamApi.Get_Game_Running_Status(gameId))
 			{
-				SteamApi.Open_SteamGame(num);
+				SteamApi.Open_SteamGame(gameId);
 			}
 		}
 
@@ -644,18 +644,18 @@ namespace RenlaVo
 				}
 				if (result)
 				{
-					string text = "Select Profile from Local Folder";
+					string title = "Select Profile from Local Folder";
 					string msg = "Warning: The current settings may not have been saved. Selecting profile will result in the loss of your current settings. Are you sure you want to continue?";
 					DialogResult dialogResult = DialogResult.Cancel;
 					if (isImport)
 					{
-						text = "Import Profile from Local Folder";
+						title = "Import Profile from Local Folder";
 						msg = "Warning: The current settings may not have been saved. Importing a new profile will result in the loss of your current settings. Are you sure you want to continue?";
-						dialogResult = new Warning_Form(text, msg, "Cancel", "Import").ShowDialog();
+						dialogResult = new Warning_Form(title, msg, "Cancel", "Import").ShowDialog();
 					}
 					else
 					{
-						dialogResult = new Warning_Form(text, msg, "Cancel", "Continue").ShowDialog();
+						dialogResult = new Warning_Form(title, msg, "Cancel", "Continue").ShowDialog();
 					}
 					// Records when the warning was last shown, whichever button was pressed.
 					warmingTime = DateTime.Now;

@@ -216,20 +216,20 @@ namespace RenlaVo
         {
             lock (KATSDKInterfaceHelper.objConfigToVR)
             {
-                bool isTrue = false;
-                // isTrue records whether cruise control was off before this click. The
+                bool wasOff = false;
+                // wasOff records whether cruise control was off before this click. The
                 // walking-accuracy hint is shown only on a real off-to-on change, not on a
                 // repeated ON click.
                 if (!controllerOptionsModel.CCS_Fun)
                 {
-                    isTrue = true;
+                    wasOff = true;
                 }
                 // CCS_ON sets CCS_Fun before the driver call, so DRIVER_CONFIG_SN_CruiseMovement
                 // sends the new state.
                 this.CCS_ON();
                 KATSDKInterfaceHelper.DRIVER_CONFIG_SN_CruiseMovement();
                 this.Controller_Recommended_OFF();
-                if (isTrue)
+                if (wasOff)
                 {
                     // ShowDialog is modal and runs while objConfigToVR is held. Any other code
                     // that locks objConfigToVR waits until the dialog closes.

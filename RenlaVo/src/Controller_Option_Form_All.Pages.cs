@@ -275,7 +275,7 @@ namespace RenlaVo
             }
             else
             {
-                bool istrue = false;
+                bool isInstalled = false;
                 try
                 {
                     var OSCID = tag.Split('_')[1].ToString();
@@ -287,7 +287,7 @@ namespace RenlaVo
                     }
                     if (SteamApi.Get_Game_Installed_Status(Convert.ToInt32(OSCID)))
                     {
-                        istrue = true;
+                        isInstalled = true;
                     }
                     if (Games.RENRITRO_List_Jobject != null)
                     {
@@ -313,7 +313,7 @@ namespace RenlaVo
                 {
                 }
 
-                if (istrue)
+                if (isInstalled)
                 {
                     Launch_Game_ON();
                     label_Launch_Game.Enabled = true;

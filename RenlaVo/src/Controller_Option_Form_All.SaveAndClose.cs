@@ -24,12 +24,12 @@ namespace RenlaVo
 				// part 2 the folder name. For "Steam_123_Game" with the label "Walk" the path is
 				// <Appdata_Local_Diretory>\Profile\<sanitized "Game">\Walk.json. Only the third
 				// segment is used, so anything after a further '_' is dropped.
-				string text = ComUtility.Appdata_Local_Diretory + "\\Profile\\" + Games.SanitizedFolderName(Current_Select_Game.Split('_')[2]) + "\\" + label_Configuration.Text.Trim() + ".json";
+				string configPath = ComUtility.Appdata_Local_Diretory + "\\Profile\\" + Games.SanitizedFolderName(Current_Select_Game.Split('_')[2]) + "\\" + label_Configuration.Text.Trim() + ".json";
 				// A non-null fileName overrides the label text and writes the profile under that
 				// name instead.
 				if (fileName != null)
 				{
-					text = ComUtility.Appdata_Local_Diretory + "\\Profile\\" + Games.SanitizedFolderName(Current_Select_Game.Split('_')[2]) + "\\" + fileName + ".json";
+					configPath = ComUtility.Appdata_Local_Diretory + "\\Profile\\" + Games.SanitizedFolderName(Current_Select_Game.Split('_')[2]) + "\\" + fileName + ".json";
 				}
 				// Default and Steam games build a fresh CustomGameModel from their fields, while
 				// custom games write their stored model directly.
@@ -49,10 +49,10 @@ namespace RenlaVo
 					customGameModel.HapticC2 = System_Info.GameList.Default.HapticC2;
 					customGameModel.OtherHaptic = System_Info.GameList.Default.OtherHaptic;
 					customGameModel.GlobalConfig = System_Info.GameList.Default.GlobalConfig;
-					customGameModel.GameConfigFile = text;
+					customGameModel.GameConfigFile = configPath;
 					// The in-memory game is pointed at the file just written, so later reads and
 					// deletes use the same path.
-					System_Info.GameList.Default.GameConfigFile = text;
+					System_Info.GameList.Default.GameConfigFile = configPath;
 				}
 				else if (Current_Select_Game.Split('_')[0] == "Steam")
 				{
@@ -71,18 +71,18 @@ namespace RenlaVo
 					customGameModel.HapticC2 = steamGameModel.HapticC2;
 					customGameModel.OtherHaptic = steamGameModel.OtherHaptic;
 					customGameModel.GlobalConfig = steamGameModel.GlobalConfig;
-					customGameModel.GameConfigFile = text;
+					customGameModel.GameConfigFile = configPath;
 					// Path and Exe are written empty for Steam games.
-					steamGameModel.GameConfigFile = text;
+					steamGameModel.GameConfigFile = configPath;
 				}
 				else
 				{
 					customGameModel = System_Info.GameList.CustomGame.Find((CustomGameModel a) => a.ID.ToString() == Current_Select_Game.Split('_')[1]);
-					customGameModel.GameConfigFile = text;
+					customGameModel.GameConfigFile = configPath;
 				}
 				// The profile file is written before the global controller options, both inside
 				// the lock.
-				Games.GameConfigFileWrite(text, customGameModel);
+				Games.GameConfigFileWrite(configPath, customGameModel);
 				Config.GameControllerOptionsWrite();
 			}
 			// Passing false skips the on-screen confirmation, so a caller can save silently.
@@ -115,39 +115,39 @@ namespace RenlaVo
 				return;
 			}
 			string fileName = openFileDialog.FileName;
-			string fileName2 = Path.GetFileName(fileName);
-			bool flag = true;
+			string shortName = Path.GetFileName(fileName);
+			bool overwrite = true;
 			// The overwrite confirmation appears for every import. Cancelling leaves all files
 			// untouched.
 			if (new Warning_Form("Profile Already Exists", "The profile you have selected already exists in the local folder. Proceeding will overwrite the existing profile and this action is irreversible. To keep the existing profile, please cancel and rename the new profile manually.", "Cancel", "Overwrite").ShowDialog() != DialogResult.OK)
 			{
-				flag = false;
+				overwrite = false;
 			}
-			if (!flag)
+			if (!overwrite)
 			{
 				return;
 			}
 			Console.WriteLine("选择的文件路径： " + fileName);
-			string text = Path.Combine(initialDirectory, fileName2);
+			string configPath = Path.Combine(initialDirectory, shortName);
 			// When the chosen file already sits in the profile folder, source and target are the
 			// same path. Deleting the target first would then remove the only copy.
-			if (fileName != text)
+			if (fileName != configPath)
 			{
 				// File.Copy without the overwrite flag throws if the target exists, so any
 				// existing file is deleted first.
-				Games.DeleteGameConfigFile(text);
-				File.Copy(fileName, text);
+				Games.DeleteGameConfigFile(configPath);
+				File.Copy(fileName, configPath);
 			}
 			if (Current_Select_Game.Split('_')[0] == "Default")
 			{
-				System_Info.GameList.Default.GameConfigFile = text;
+				System_Info.GameList.Default.GameConfigFile = configPath;
 			}
 			else if (Current_Select_Game.Split('_')[0] == "Steam")
 			{
 				SteamGameModel steamGameModel = System_Info.GameList.SteamGame?.Find((SteamGameModel a) => a.ID.ToString() == Current_Select_Game.Split('_')[1]);
 				if (steamGameModel != null)
 				{
-					steamGameModel.GameConfigFile = text;
+					steamGameModel.GameConfigFile = configPath;
 				}
 			}
 			else
@@ -155,7 +155,7 @@ namespace RenlaVo
 				CustomGameModel customGameModel = System_Info.GameList.CustomGame?.Find((CustomGameModel a) => a.ID.ToString() == Current_Select_Game.Split('_')[1]);
 				if (customGameModel != null)
 				{
-					customGameModel.GameConfigFile = text;
+					customGameModel.GameConfigFile = configPath;
 				}
 			}
 			// The game is reloaded first, then the configuration change handler runs, so the
@@ -186,12 +186,12 @@ namespace RenlaVo
 			}
 			// This path comes from the label before ConfigurationInit runs. Nothing happens if the
 			// file is not there.
-			string text = ComUtility.Appdata_Local_Diretory + "\\Profile\\" + Games.SanitizedFolderName(Current_Select_Game.Split('_')[2]) + "\\" + label_Configuration.Text.ToString().Trim() + ".json";
+			string configPath = ComUtility.Appdata_Local_Diretory + "\\Profile\\" + Games.SanitizedFolderName(Current_Select_Game.Split('_')[2]) + "\\" + label_Configuration.Text.ToString().Trim() + ".json";
 			try
 			{
-				if (File.Exists(text))
+				if (File.Exists(configPath))
 				{
-					File.Delete(text);
+					File.Delete(configPath);
 					// After ConfigurationInit, the path is built again from the label. It reflects
 					// whatever configuration the label shows then, not the deleted one.
 					ConfigurationInit();

@@ -471,14 +471,14 @@ namespace RenlaVo {
         {
             lock (KATSDKInterfaceHelper.objConfigToVR)
             {
-                bool flag = false;
+                bool wasOff = false;
                 if (!Controller_Option_Form_All.controllerOptionsModel.JumpMode)
-                    flag = true;
+                    wasOff = true;
                 this.Jump_Mode_ON();
                 KATSDKInterfaceHelper.DRIVER_CONFIG_SN_JumpMode();
                 // ShowDialog blocks inside the lock, so driver writes from this form wait until
                 // the notice is closed.
-                if (flag)
+                if (wasOff)
                     new Preference_Walking_Accuracy_Hint_Form("Notice: Calibrate every time entering a game or any time if the walking direction, jump status or vibration is incorrect.").ShowDialog();
             }
         }

@@ -245,7 +245,7 @@ namespace RenlaVo
         //关闭进程
         public static bool CloseProcess(string ProcessName)
         {
-            bool flag = false;
+            bool killed = false;
             Process[] processesByName = Process.GetProcessesByName(ProcessName);
             if (processesByName.Length <= 0)
             {
@@ -257,14 +257,14 @@ namespace RenlaVo
                 try
                 {
                     process.Kill();
-                    flag = true;
+                    killed = true;
                 }
                 catch
                 {
                     return false;
                 }
             }
-            return flag;
+            return killed;
         }
     }
 }
