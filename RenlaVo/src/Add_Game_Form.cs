@@ -168,13 +168,13 @@ namespace RenlaVo
                         // game_file_name, the same typed name kept by the name box.
                         game_exe_name = TextBox_Game_Name.Text.Trim();
                         Random random = new Random();
-                        int num = random.Next(1000, 10000);
+                        int randomDigits = random.Next(1000, 10000);
                         // The unique string is the local time to the second followed by four
                         // random digits, such as 202401011230001234. Two adds in the same second
                         // can only differ by those digits.
-                        string UnicodeString = DateTime.Now.ToString("yyyyMMddHHmmss") + num.ToString();
+                        string gameId = DateTime.Now.ToString("yyyyMMddHHmmss") + randomDigits.ToString();
 
-                        Games.AddNewLocalFileGameToJson(game_file_full_path, game_exe_name, game_file_name, UnicodeString);
+                        Games.AddNewLocalFileGameToJson(game_file_full_path, game_exe_name, game_file_name, gameId);
                         //儲存新增的檔案遊戲icon
                         if (!Directory.Exists(IxviLio.ComUtility.PC_Images_Path))
                         {
@@ -186,7 +186,7 @@ namespace RenlaVo
                         Cursor = Cursors.Default;
                         DialogResult = DialogResult.OK;
                         VR_Dashboard.Gateway_Info_Update = true;
-                        Add_Game_Form.Current_Add_Game = "LocalFile_" + UnicodeString + "_" + game_exe_name;
+                        Add_Game_Form.Current_Add_Game = "LocalFile_" + gameId + "_" + game_exe_name;
                         this.Close();
                     }
                 }

@@ -117,7 +117,7 @@ public class Notification_Detail_Form : Form
         var g = CreateGraphics();
         var sf1 = g.MeasureString("...", font);
         var sf2 = g.MeasureString(text, font);
-        var flag = false;
+        var truncated = false;
         // Characters are dropped from the end until the text plus "..." fits in Length. Trailing
         // whitespace is trimmed each pass so the ellipsis never follows a space.
         while (sf2.Width > Length - sf1.Width)
@@ -125,12 +125,12 @@ public class Notification_Detail_Form : Form
             text = text.Remove(text.Length - 1, 1);//每次截字符串后一位
             text = text.TrimEnd([]); //去除空格
             sf2 = g.MeasureString(text, font);
-            flag = true;
+            truncated = true;
         }
 
         // The ellipsis is added only if something was removed. A title that already fits is
         // returned unchanged.
-        if (flag) //如果进入循环
+        if (truncated) //如果进入循环
         {
             text += "...";
         }
