@@ -96,7 +96,7 @@ namespace RenlaVo
         {
             lock (KATSDKInterfaceHelper.objConfigToVR)
             {
-                globalConfig.Curve = (int)Curve_Scroll.Value;
+                globalConfig.Curve = Curve_Scroll.Value;
                 KATSDKInterfaceHelper.RENRITROGameConfig_ToVR();
             }
         }
@@ -161,7 +161,7 @@ namespace RenlaVo
         {
             lock (KATSDKInterfaceHelper.objConfigToVR)
             {
-                globalConfig.Active_Zone = (int)Active_Zone_Scroll.Value;
+                globalConfig.Active_Zone = Active_Zone_Scroll.Value;
                 KATSDKInterfaceHelper.RENRITROGameConfig_ToVR();
             }
         }
@@ -226,7 +226,7 @@ namespace RenlaVo
         {
             lock (KATSDKInterfaceHelper.objConfigToVR)
             {
-                globalConfig.Dead_Zone = (int)Dead_Zone_Scroll.Value;
+                globalConfig.Dead_Zone = Dead_Zone_Scroll.Value;
                 KATSDKInterfaceHelper.RENRITROGameConfig_ToVR();
             }
         }

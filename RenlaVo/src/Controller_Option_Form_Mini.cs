@@ -807,7 +807,7 @@ namespace RenlaVo
                 KATSDKInterfaceHelper.RENRITRO_Recommand_State_ToVR(false);
                 // Moving updateTime into the future, by updateTimeAddMilliseconds, extends the
                 // suppression window past the last slider event.
-                FollowRecommendedSettingsManager.updateTime = DateTime.Now.AddMilliseconds((double)FollowRecommendedSettingsManager.updateTimeAddMilliseconds);
+                FollowRecommendedSettingsManager.updateTime = DateTime.Now.AddMilliseconds(FollowRecommendedSettingsManager.updateTimeAddMilliseconds);
                 this.VR_Synchronise_Timer.Enabled = true;
             }
         }

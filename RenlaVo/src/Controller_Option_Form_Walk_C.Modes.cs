@@ -215,7 +215,7 @@ namespace RenlaVo {
                 KATSDKInterfaceHelper.RENRITRO_Recommand_State_ToVR(false);
                 // Pushed into the future so the one-second guard in Controller_Recommended_OFF
                 // also covers the period right after applying.
-                FollowRecommendedSettingsManager.updateTime = DateTime.Now.AddMilliseconds((double)FollowRecommendedSettingsManager.updateTimeAddMilliseconds);
+                FollowRecommendedSettingsManager.updateTime = DateTime.Now.AddMilliseconds(FollowRecommendedSettingsManager.updateTimeAddMilliseconds);
                 this.VR_Synchronise_Timer.Enabled = true;
             }
             this.FollowRecommendedSettingsHint(new Point(190, 360), TranslateHelper.RecommendedSettingsActivated);
@@ -386,7 +386,7 @@ namespace RenlaVo {
         private void panel_Sprint_Threshold_Reduce_MouseDown(object sender, MouseEventArgs e)
         {
             this.Button_Sprint_Threshold_Reduce.BackgroundImage = this.Reduce_Press;
-            if ((double)this.Sprint_Threshold_Scroll.Value - 10.0 >= 0.0)
+            if (this.Sprint_Threshold_Scroll.Value - 10.0 >= 0.0)
             {
                 this.Sprint_Threshold_Scroll.Value -= 10f;
                 this.Sprint_Threshold_Scroll.SetValue(this.Sprint_Threshold_Scroll.Value);
@@ -406,7 +406,7 @@ namespace RenlaVo {
         private void panel_Sprint_Threshold_Add_MouseDown(object sender, MouseEventArgs e)
         {
             this.Button_Sprint_Threshold_Add.BackgroundImage = this.Add_Press;
-            if ((double)this.Sprint_Threshold_Scroll.Value + 10.0 <= 300.0)
+            if (this.Sprint_Threshold_Scroll.Value + 10.0 <= 300.0)
             {
                 this.Sprint_Threshold_Scroll.Value += 10f;
                 this.Sprint_Threshold_Scroll.SetValue(this.Sprint_Threshold_Scroll.Value);
@@ -611,7 +611,7 @@ namespace RenlaVo {
         private void panel_Sensor_Sensitivity_Reduce_MouseDown(object sender, MouseEventArgs e)
         {
             this.panel_Sensor_Sensitivity_Reduce.BackgroundImage = this.Reduce_Press;
-            if ((double)this.Sensor_Sensitivity_Speed_Scroll.Value - 10.0 >= 0.0)
+            if (this.Sensor_Sensitivity_Speed_Scroll.Value - 10.0 >= 0.0)
             {
                 this.Sensor_Sensitivity_Speed_Scroll.Value -= 10f;
                 this.Sensor_Sensitivity_Speed_Scroll.SetValue(this.Sensor_Sensitivity_Speed_Scroll.Value);
@@ -633,7 +633,7 @@ namespace RenlaVo {
         private void panel_Sensor_Sensitivity_Add_MouseDown(object sender, MouseEventArgs e)
         {
             this.panel_Sensor_Sensitivity_Add.BackgroundImage = this.Add_Press;
-            if ((double)this.Sensor_Sensitivity_Speed_Scroll.Value + 10.0 <= 100.0)
+            if (this.Sensor_Sensitivity_Speed_Scroll.Value + 10.0 <= 100.0)
             {
                 this.Sensor_Sensitivity_Speed_Scroll.Value += 10f;
                 this.Sensor_Sensitivity_Speed_Scroll.SetValue(this.Sensor_Sensitivity_Speed_Scroll.Value);
