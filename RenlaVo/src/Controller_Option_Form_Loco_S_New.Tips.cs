@@ -39,45 +39,45 @@ namespace RenlaVo
         {
             // Throwaway label used only to read PreferredHeight for this font-less default, then
             // disposed.
-            Label label2 = new Label();
-            label2.Text = text;
-            label2.Location = new Point(location.X - 8, location.Y);
-            int labelHeight = label2.PreferredHeight;
-            label2.Dispose();
+            Label measuringLabel = new Label();
+            measuringLabel.Text = text;
+            measuringLabel.Location = new Point(location.X - 8, location.Y);
+            int labelHeight = measuringLabel.PreferredHeight;
+            measuringLabel.Dispose();
 
-            Label label1 = new Label();
-            label1.AutoSize = false;
-            label1.Anchor = ((AnchorStyles.Top | AnchorStyles.Left));
-            label1.BackColor = Color.Transparent;
-            label1.Font = new Font("Segoe UI", 9);
-            label1.ForeColor = Color.White;
-            label1.ImeMode = ImeMode.Off;
-            label1.Location = location;
-            label1.Name = "label1";
+            Label tipLabel = new Label();
+            tipLabel.AutoSize = false;
+            tipLabel.Anchor = ((AnchorStyles.Top | AnchorStyles.Left));
+            tipLabel.BackColor = Color.Transparent;
+            tipLabel.Font = new Font("Segoe UI", 9);
+            tipLabel.ForeColor = Color.White;
+            tipLabel.ImeMode = ImeMode.Off;
+            tipLabel.Location = location;
+            tipLabel.Name = "label1";
             string[] substring = text.Split(new char[] { '~' });
-            label1.Text = substring[1];
-            Controls.Add(label1);
+            tipLabel.Text = substring[1];
+            Controls.Add(tipLabel);
 
             // MeasureText gives single-line width. Past 400 px the text wraps in the 400-wide
             // label, so four lines of height are reserved instead of two plus 8 px.
-            System.Drawing.Size size = TextRenderer.MeasureText(label1.Text, label1.Font);
+            System.Drawing.Size size = TextRenderer.MeasureText(tipLabel.Text, tipLabel.Font);
             if (size.Width > 400)
             {
-                label1.Size = new Size(400, labelHeight * 4);
+                tipLabel.Size = new Size(400, labelHeight * 4);
             }
             else
             {
-                label1.Size = new Size(400, labelHeight * 2 + 8);
+                tipLabel.Size = new Size(400, labelHeight * 2 + 8);
             }
 
             var typedTaskCompletionSource = new TaskCompletionSource<bool>();
-            label1.Click += (s, e) => typedTaskCompletionSource.TrySetResult(true);
-            label1.MouseLeave += (s, e) => typedTaskCompletionSource.TrySetResult(true);
+            tipLabel.Click += (s, e) => typedTaskCompletionSource.TrySetResult(true);
+            tipLabel.MouseLeave += (s, e) => typedTaskCompletionSource.TrySetResult(true);
             Task tipTask = typedTaskCompletionSource.Task;
             await tipTask;
-            Controls.Remove(label1);
-            Font tipFont = label1.Font;
-            label1.Dispose();
+            Controls.Remove(tipLabel);
+            Font tipFont = tipLabel.Font;
+            tipLabel.Dispose();
             tipFont.Dispose();
         }
         #endregion
