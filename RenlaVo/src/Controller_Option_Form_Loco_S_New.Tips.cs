@@ -73,8 +73,7 @@ namespace RenlaVo
             var typedTaskCompletionSource = new TaskCompletionSource<bool>();
             tipLabel.Click += (s, e) => typedTaskCompletionSource.TrySetResult(true);
             tipLabel.MouseLeave += (s, e) => typedTaskCompletionSource.TrySetResult(true);
-            Task tipTask = typedTaskCompletionSource.Task;
-            await tipTask;
+            await typedTaskCompletionSource.Task;
             Controls.Remove(tipLabel);
             Font tipFont = tipLabel.Font;
             tipLabel.Dispose();
