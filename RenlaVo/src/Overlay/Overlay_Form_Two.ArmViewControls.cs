@@ -111,29 +111,29 @@ namespace RenlaVo.Overlay
         {
             if (_isDragging)
             {
-                Panel pictureBox = panel_ArmView_Content;
+                Panel panel = panel_ArmView_Content;
                 // MousePosition is in screen coordinates, so it is converted to the parent's
                 // client space before use as a Location.
-                Point newLocation = pictureBox.Parent.PointToClient(Control.MousePosition);
+                Point newLocation = panel.Parent.PointToClient(Control.MousePosition);
                 newLocation.Offset(-_mouseOffset.X, -_mouseOffset.Y);
 
                 // The position is passed through InRegion with panel1 before it is applied or
                 // stored.
                 newLocation = InRegion(newLocation, panel_ArmView_Content, panel1);
 
-                pictureBox.Location = newLocation;
+                panel.Location = newLocation;
 
                 if (OverlayHelper.armViewSettingModel.ArmView_Display_Arm)
                 {
                     //Armview 畫面 半邊
-                    OverlayHelper.armViewSettingModel.Armview_X = pictureBox.Location.X;
+                    OverlayHelper.armViewSettingModel.Armview_X = panel.Location.X;
                 }
                 else
                 {
                     //Armview 畫面 全部
                     int middle = panel1.Width / 2 - panel_ArmView_Content.Width / 2;
                     //大於中間(往右超過)
-                    int maxdistance = (pictureBox.Location.X - middle);
+                    int maxdistance = (panel.Location.X - middle);
 
                     int movedistance = 0;//移動距離
                     movedistance = middle - maxdistance;
@@ -141,7 +141,7 @@ namespace RenlaVo.Overlay
 
                 }
                 // Y is always stored as the raw location, whichever view is shown.
-                OverlayHelper.armViewSettingModel.Armview_Y = pictureBox.Location.Y;
+                OverlayHelper.armViewSettingModel.Armview_Y = panel.Location.Y;
             }
         }
 

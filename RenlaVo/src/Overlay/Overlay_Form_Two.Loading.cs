@@ -163,7 +163,7 @@ namespace RenlaVo.Overlay
             DateTime NexdayDateTime = Convert.ToDateTime(dateTime.AddDays(1).ToString("yyyy-MM-dd"));
 
             var records = WalkManager.GameRecordList;
-            var localGameRecordList = WalkManager.UploadedGameRecordList;
+            var uploadedGameRecordList = WalkManager.UploadedGameRecordList;
             var userStatisticsModel = new PrisaVik.UserStatisticsModel();
 
             // Today's totals come from the live statistics. Other days come from the ranking board
@@ -190,14 +190,14 @@ namespace RenlaVo.Overlay
             }
 
             var todayList = records.Where(a => (Convert.ToDateTime(a.gameStartTime) >= TodayDateTime && Convert.ToDateTime(a.gameStartTime) < NexdayDateTime)).ToList();
-            var localGameRecordListdate = localGameRecordList.Where(a => (Convert.ToDateTime(a.gameStartTime) >= TodayDateTime && Convert.ToDateTime(a.gameStartTime) < NexdayDateTime)).ToList();
+            var uploadedTodayList = uploadedGameRecordList.Where(a => (Convert.ToDateTime(a.gameStartTime) >= TodayDateTime && Convert.ToDateTime(a.gameStartTime) < NexdayDateTime)).ToList();
 
             int totalStepCount = todayList.Sum(a => a.stepCount);
-            int totalStepCount2 = localGameRecordListdate.Sum(a => a.stepCount);
+            int uploadedStepCount = uploadedTodayList.Sum(a => a.stepCount);
 
             // Steps are the sum of three sources: in-memory game records, uploaded records and the
             // day's statistics.
-            totalStepCount = totalStepCount + totalStepCount2;
+            totalStepCount = totalStepCount + uploadedStepCount;
             totalStepCount = totalStepCount + userStatisticsModel.total_steps;
             // The "N0" group separators are replaced with spaces. For example, 12,345 shows as "12
             // 345".
@@ -224,7 +224,7 @@ namespace RenlaVo.Overlay
 
             // Durations are in milliseconds and are converted to minutes. Convert.ToInt64 rounds,
             // so 90,000 ms shows as 2 minutes.
-            double totalDurationMillis = todayList.Sum(a => a.totalMilliseconds) + localGameRecordListdate.Sum(a => a.totalMilliseconds) + Convert.ToDouble(userStatisticsModel.total_duration);
+            double totalDurationMillis = todayList.Sum(a => a.totalMilliseconds) + uploadedTodayList.Sum(a => a.totalMilliseconds) + Convert.ToDouble(userStatisticsModel.total_duration);
             long totalDurationMinutes = Convert.ToInt64(totalDurationMillis / 1000 / 60);
 
             if (totalDurationMinutes >= 60)
