@@ -44,25 +44,25 @@ namespace RenlaVo.Overlay
                     // Below 10 000 the full count is shown. N0 uses the current culture's
                     // grouping, and only commas are turned into spaces, so 9876 shows as "9 876"
                     // wherever the group separator is a comma.
-                    string date = OverlayHelper.renriTro_Overlay_Config.steps.ToString("N0").Replace(",", " ");
+                    string valueText = OverlayHelper.renriTro_Overlay_Config.steps.ToString("N0").Replace(",", " ");
                     // Example: 12 345 becomes "12.3 k" and 1 234 567 becomes "1.2 M". The "0.0"
                     // format gives exactly one decimal, rounded.
                     if (OverlayHelper.renriTro_Overlay_Config.steps >= 10000)
                     {
                         if (OverlayHelper.renriTro_Overlay_Config.steps >= 1000000)
                         {
-                            date = (OverlayHelper.renriTro_Overlay_Config.steps / 1000f / 1000f).ToString("0.0") + " M";
+                            valueText = (OverlayHelper.renriTro_Overlay_Config.steps / 1000f / 1000f).ToString("0.0") + " M";
                         }
                         else
                         {
-                            date = (OverlayHelper.renriTro_Overlay_Config.steps / 1000f).ToString("0.0") + " k";
+                            valueText = (OverlayHelper.renriTro_Overlay_Config.steps / 1000f).ToString("0.0") + " k";
                         }
                     }
                     Brush brush = Brushes.White;
                     // The text starts 5 px right of the icon and is vertically centred on it.
                     PointF pointF = new PointF(posX + pngWidth + 5, posY + (pngHeight - font.Height) / 2f);
 
-                    g.DrawString(date, font, brush, pointF);
+                    g.DrawString(valueText, font, brush, pointF);
                     with += 20 * OverlayHelper.overlaySettingModel.Fitness_Data_Size;
                 }
                 if (OverlayHelper.overlaySettingModel.Mileage_Visible)
@@ -72,7 +72,7 @@ namespace RenlaVo.Overlay
                     float posX = 5f * OverlayHelper.overlaySettingModel.Fitness_Data_Size;
                     float posY = 5f * OverlayHelper.overlaySettingModel.Fitness_Data_Size + with;
                     g.DrawImage(_Fitness_Data_2, posX, posY, pngWidth, pngHeight);
-                    string date = String.Empty;
+                    string valueText = String.Empty;
                     // The value is treated as metres. Under 10 000 it is shown as metres, for
                     // example 8500 as "8 500 m". Up to a million it is shown as km with one
                     // decimal, for example 12 345 as "12.3 km". From a million it becomes "k km",
@@ -81,21 +81,21 @@ namespace RenlaVo.Overlay
                     {
                         if (OverlayHelper.renriTro_Overlay_Config.duration >= 1000000)
                         {
-                            date = (OverlayHelper.renriTro_Overlay_Config.duration / 1000f / 1000f).ToString("0.0") + " k km";
+                            valueText = (OverlayHelper.renriTro_Overlay_Config.duration / 1000f / 1000f).ToString("0.0") + " k km";
                         }
                         else
                         {
-                            date = string.Format("{0:N1}", OverlayHelper.renriTro_Overlay_Config.duration / 1000f).Replace(",", " ") + " km";
+                            valueText = string.Format("{0:N1}", OverlayHelper.renriTro_Overlay_Config.duration / 1000f).Replace(",", " ") + " km";
                         }
                     }
                     else
                     {
-                        date = OverlayHelper.renriTro_Overlay_Config.duration.ToString("N0").Replace(",", " ") + " m";
+                        valueText = OverlayHelper.renriTro_Overlay_Config.duration.ToString("N0").Replace(",", " ") + " m";
                     }
                     Brush brush = Brushes.White;
                     PointF pointF = new PointF(posX + pngWidth + 5, posY + (pngHeight - font.Height) / 2f);
 
-                    g.DrawString(date, font, brush, pointF);
+                    g.DrawString(valueText, font, brush, pointF);
                     with += 20 * OverlayHelper.overlaySettingModel.Fitness_Data_Size;
                 }
                 if (OverlayHelper.overlaySettingModel.Consume_Visible)
@@ -105,24 +105,24 @@ namespace RenlaVo.Overlay
                     float posX = 5f * OverlayHelper.overlaySettingModel.Fitness_Data_Size;
                     float posY = 5f * OverlayHelper.overlaySettingModel.Fitness_Data_Size + with;
                     g.DrawImage(_Fitness_Data_3, posX, posY, pngWidth, pngHeight);
-                    string date = OverlayHelper.renriTro_Overlay_Config.calories.ToString("N0").Replace(",", " ") + " Kcal";
+                    string valueText = OverlayHelper.renriTro_Overlay_Config.calories.ToString("N0").Replace(",", " ") + " Kcal";
                     // Same thresholds as steps, with a Kcal suffix. Example: 15 000 shows as "15.0
                     // k Kcal". N1 may group thousands, and those commas also become spaces.
                     if (OverlayHelper.renriTro_Overlay_Config.calories >= 10000)
                     {
                         if (OverlayHelper.renriTro_Overlay_Config.calories >= 1000000)
                         {
-                            date = string.Format("{0:N1}", OverlayHelper.renriTro_Overlay_Config.calories / 1000f / 1000f).Replace(",", " ") + " M Kcal";
+                            valueText = string.Format("{0:N1}", OverlayHelper.renriTro_Overlay_Config.calories / 1000f / 1000f).Replace(",", " ") + " M Kcal";
                         }
                         else
                         {
-                            date = string.Format("{0:N1}", OverlayHelper.renriTro_Overlay_Config.calories / 1000f).Replace(",", " ") + " k Kcal";
+                            valueText = string.Format("{0:N1}", OverlayHelper.renriTro_Overlay_Config.calories / 1000f).Replace(",", " ") + " k Kcal";
                         }
                     }
                     Brush brush = Brushes.White;
                     PointF pointF = new PointF(posX + pngWidth + 5, posY + (pngHeight - font.Height) / 2f);
 
-                    g.DrawString(date, font, brush, pointF);
+                    g.DrawString(valueText, font, brush, pointF);
                     with += 20 * OverlayHelper.overlaySettingModel.Fitness_Data_Size;
                 }
 
@@ -133,21 +133,21 @@ namespace RenlaVo.Overlay
                     float posX = 5f * OverlayHelper.overlaySettingModel.Fitness_Data_Size;
                     float posY = 5f * OverlayHelper.overlaySettingModel.Fitness_Data_Size + with;
                     g.DrawImage(_Fitness_Data_4, posX, posY, pngWidth, pngHeight);
-                    string date = String.Empty;
+                    string valueText = String.Empty;
                     // The value is taken as minutes. Example: 45 shows "45 min" and 90 shows "1.5
                     // h". This is the last row, so `with` is not advanced.
                     if (OverlayHelper.renriTro_Overlay_Config.times >= 60)
                     {
-                        date = string.Format("{0:N1}", OverlayHelper.renriTro_Overlay_Config.times / 60f).Replace(",", " ") + " h";
+                        valueText = string.Format("{0:N1}", OverlayHelper.renriTro_Overlay_Config.times / 60f).Replace(",", " ") + " h";
                     }
                     else
                     {
-                        date = OverlayHelper.renriTro_Overlay_Config.times.ToString() + " min";
+                        valueText = OverlayHelper.renriTro_Overlay_Config.times.ToString() + " min";
                     }
                     Brush brush = Brushes.White;
                     PointF pointF = new PointF(posX + pngWidth + 5, posY + (pngHeight - font.Height) / 2f);
 
-                    g.DrawString(date, font, brush, pointF);
+                    g.DrawString(valueText, font, brush, pointF);
                 }
                 // Leaves the Graphics untransformed for anything painted after this handler.
                 g.ResetTransform();

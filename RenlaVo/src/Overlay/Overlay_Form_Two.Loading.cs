@@ -210,16 +210,16 @@ namespace RenlaVo.Overlay
             totalKcal = Convert.ToInt32(totalKcal + Kcal_Correct);
             labKcal.Text = totalKcal.ToString("N0").Replace(",", " ") + " Kcal";
 
-            // Each step counts as 0.7 m, so km here actually holds metres. For example, 2000 steps
+            // Each step counts as 0.7 m. For example, 2000 steps
             // is 1400 m and shows as "1.400 km", while 1000 steps shows as "700 m".
-            float km = totalStepCount * 0.7f;
-            if (km >= 1000)
+            float metres = totalStepCount * 0.7f;
+            if (metres >= 1000)
             {
-                labkm.Text = string.Format("{0:N3}", (km / 1000f)).Replace(",", " ") + " km";
+                labkm.Text = string.Format("{0:N3}", (metres / 1000f)).Replace(",", " ") + " km";
             }
             else
             {
-                labkm.Text = ((int)km) + " m";
+                labkm.Text = ((int)metres) + " m";
             }
 
             // Durations are in milliseconds and are converted to minutes. Convert.ToInt64 rounds,
