@@ -49,32 +49,32 @@ namespace RenlaVo
             {
                 if (bFlag)
                 {
-                    Tips_Form_SingleButton tips_form_doubleButton_Tips = new Tips_Form_SingleButton(
+                    Tips_Form_SingleButton tips_form_singleButton_Tips = new Tips_Form_SingleButton(
                         IxviLio.TranslateHelper.Hint,
                         IxviLio.TranslateHelper.SettingConfigurationSharedSuccessfully,
                         "OK",
                         System.Windows.Forms.FormStartPosition.CenterParent);
-                    tips_form_doubleButton_Tips.ShowDialog();
+                    tips_form_singleButton_Tips.ShowDialog();
                     Close();
                 }
                 else
                 {
-                    Tips_Form_SingleButton tips_form_doubleButton_Tips = new Tips_Form_SingleButton(
+                    Tips_Form_SingleButton tips_form_singleButton_Tips = new Tips_Form_SingleButton(
                         IxviLio.TranslateHelper.Hint,
                         "Sharing failure. please try again!",
                         "OK",
                         System.Windows.Forms.FormStartPosition.CenterParent);
-                    tips_form_doubleButton_Tips.ShowDialog();
+                    tips_form_singleButton_Tips.ShowDialog();
                 }
             }
             else
             {
-                Tips_Form_SingleButton tips_form_doubleButton_Tips = new Tips_Form_SingleButton(
+                Tips_Form_SingleButton tips_form_singleButton_Tips = new Tips_Form_SingleButton(
                     IxviLio.TranslateHelper.Hint,
                     SystemInfo.ConnectionFailure,
                     "OK",
                     System.Windows.Forms.FormStartPosition.CenterParent);
-                tips_form_doubleButton_Tips.ShowDialog();
+                tips_form_singleButton_Tips.ShowDialog();
             }
         }
         /// <summary>
