@@ -122,18 +122,18 @@ namespace IxviLio
                             Thread.Sleep(10);
                         }
                         // A full pass succeeded, so the next check is a day later.
-                        Thread.Sleep((int)(ComUtility.Day));
+                        Thread.Sleep(ComUtility.Day);
                     }
                     else
                     {
-                        Thread.Sleep((int)(ComUtility.Minitue * 20));
+                        Thread.Sleep(ComUtility.Minitue * 20);
                     }
                 }
                 catch (Exception)
                 {
                     // Any failure, such as a missing key in the JSON, ends the pass and retries
                     // after a minute.
-                    Thread.Sleep((int)(ComUtility.Minitue));
+                    Thread.Sleep(ComUtility.Minitue);
                 }
             }
         }
@@ -218,7 +218,7 @@ namespace IxviLio
                     }
                 }
                 catch (Exception) { }
-                Thread.Sleep((int)(ComUtility.Minitue / 2));
+                Thread.Sleep(ComUtility.Minitue / 2);
             }
         }
         /// <summary>
@@ -275,7 +275,7 @@ namespace IxviLio
                         }
                     }
                 }
-                Thread.Sleep((int)(ComUtility.Minitue));
+                Thread.Sleep(ComUtility.Minitue);
             };
         }
 

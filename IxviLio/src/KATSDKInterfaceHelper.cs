@@ -3361,7 +3361,7 @@ namespace IxviLio
 					ObjKATGameConfig_Model.DeadZone = InSteamDriver.Global_Config.Dead_Zone;
 					ObjKATGameConfig_Model.ActiveZone = InSteamDriver.Global_Config.Active_Zone;
 					ObjKATGameConfig_Model.Curve = InSteamDriver.Global_Config.Curve;
-					ObjKATGameConfig_Model.MaxSpeedInGame = (float)InSteamDriver.Global_Config.Max_Speed_in_Game;
+					ObjKATGameConfig_Model.MaxSpeedInGame = InSteamDriver.Global_Config.Max_Speed_in_Game;
 					ObjKATGameConfig_Model.LeftHandedMode = MotionDriver.ObjControllerOptionsModel.LeftHandedMode;
 					ObjKATGameConfig_Model.OrlginalTrackpad = (int)MotionDriver.ObjControllerOptionsModel.OrlginalTrackpad;
 					ObjKATGameConfig_Model.SprintMode = MotionDriver.ObjControllerOptionsModel.SprintMode;
