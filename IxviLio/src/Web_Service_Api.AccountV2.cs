@@ -124,10 +124,10 @@ namespace IxviLio
 				flag = 0;
 				return false;
 			}
-			catch (Exception ex2)
+			catch (Exception ex)
 			{
-				 Console.WriteLine("Interface_Gateway_V2_Login_Post err" + ex2.Message);
-				ComUtility.Gateway_Log?.WriteLog(LogFile.WebApi_Log, "Interface_Gateway_V2_Login_Post Error:\r\n" + ex2.ToString());
+				 Console.WriteLine("Interface_Gateway_V2_Login_Post err" + ex.Message);
+				ComUtility.Gateway_Log?.WriteLog(LogFile.WebApi_Log, "Interface_Gateway_V2_Login_Post Error:\r\n" + ex.ToString());
 				flag = 0;
 				return false;
 			}
@@ -231,10 +231,10 @@ namespace IxviLio
 				}
 				return false;
 			}
-			catch (Exception ex2)
+			catch (Exception ex)
 			{
-				 Console.WriteLine("Interface_Gateway_V2_Logout_Post err" + ex2.Message);
-				ComUtility.Gateway_Log?.WriteLog(LogFile.WebApi_Log, "Interface_Gateway_V2_Logout_Post Error:\r\n" + ex2.ToString());
+				 Console.WriteLine("Interface_Gateway_V2_Logout_Post err" + ex.Message);
+				ComUtility.Gateway_Log?.WriteLog(LogFile.WebApi_Log, "Interface_Gateway_V2_Logout_Post Error:\r\n" + ex.ToString());
 				return false;
 			}
 		}
@@ -284,10 +284,10 @@ namespace IxviLio
 				}
 				return false;
 			}
-			catch (Exception ex2)
+			catch (Exception ex)
 			{
-				 Console.WriteLine("Interface_Gateway_V2_ChangePwd_Post err" + ex2.Message);
-				ComUtility.Gateway_Log?.WriteLog(LogFile.WebApi_Log, "Interface_Gateway_V2_ChangePwd_Post Error:\r\n" + ex2.ToString());
+				 Console.WriteLine("Interface_Gateway_V2_ChangePwd_Post err" + ex.Message);
+				ComUtility.Gateway_Log?.WriteLog(LogFile.WebApi_Log, "Interface_Gateway_V2_ChangePwd_Post Error:\r\n" + ex.ToString());
 				return false;
 			}
 		}
@@ -338,10 +338,10 @@ namespace IxviLio
 				}
 				return false;
 			}
-			catch (Exception ex2)
+			catch (Exception ex)
 			{
-				 Console.WriteLine("Interface_Gateway_V2_VerificationCode_Post err" + ex2.Message);
-				ComUtility.Gateway_Log?.WriteLog(LogFile.WebApi_Log, "Interface_Gateway_V2_VerificationCode_Post Error:\r\n" + ex2.ToString());
+				 Console.WriteLine("Interface_Gateway_V2_VerificationCode_Post err" + ex.Message);
+				ComUtility.Gateway_Log?.WriteLog(LogFile.WebApi_Log, "Interface_Gateway_V2_VerificationCode_Post Error:\r\n" + ex.ToString());
 				return false;
 			}
 		}
@@ -416,10 +416,10 @@ namespace IxviLio
 				}
 				return false;
 			}
-			catch (Exception ex2)
+			catch (Exception ex)
 			{
-				 Console.WriteLine("Interface_Gateway_V2_ChangeInfo_Post err" + ex2.Message);
-				ComUtility.Gateway_Log?.WriteLog(LogFile.WebApi_Log, "Interface_Gateway_V2_ChangeInfo_Post Error:\r\n" + ex2.ToString());
+				 Console.WriteLine("Interface_Gateway_V2_ChangeInfo_Post err" + ex.Message);
+				ComUtility.Gateway_Log?.WriteLog(LogFile.WebApi_Log, "Interface_Gateway_V2_ChangeInfo_Post Error:\r\n" + ex.ToString());
 				return false;
 			}
 		}
@@ -500,10 +500,10 @@ namespace IxviLio
 				}
 				return false;
 			}
-			catch (Exception ex2)
+			catch (Exception ex)
 			{
-				 Console.WriteLine("Interface_Gateway_V2_DeviceActivation_Post err" + ex2.Message);
-				ComUtility.Gateway_Log?.WriteLog(LogFile.WebApi_Log, "Interface_Gateway_V2_DeviceActivation_Post Error:\r\n" + ex2.ToString());
+				 Console.WriteLine("Interface_Gateway_V2_DeviceActivation_Post err" + ex.Message);
+				ComUtility.Gateway_Log?.WriteLog(LogFile.WebApi_Log, "Interface_Gateway_V2_DeviceActivation_Post Error:\r\n" + ex.ToString());
 				return false;
 			}
 		}

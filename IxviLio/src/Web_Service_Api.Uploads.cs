@@ -242,7 +242,7 @@ namespace IxviLio
                             return true;
                         }
                     }
-                    catch (Exception ex2)
+                    catch (Exception ex)
                     {
                         return false;
                     }
@@ -306,7 +306,7 @@ namespace IxviLio
                             return true;
                         }
                     }
-                    catch (Exception ex2)
+                    catch (Exception ex)
                     {
                         return false;
                     }
@@ -364,7 +364,7 @@ namespace IxviLio
                             return true;
                         }
                     }
-                    catch (Exception ex2)
+                    catch (Exception ex)
                     {
                         return false;
                     }
@@ -427,7 +427,7 @@ namespace IxviLio
                             return true;
                         }
                     }
-                    catch (Exception ex2)
+                    catch (Exception ex)
                     {
                         return false;
                     }
@@ -487,7 +487,7 @@ namespace IxviLio
                                 return true;
                             }
                         }
-                        catch (Exception ex2)
+                        catch (Exception ex)
                         {
                             return false;
                         }
@@ -570,7 +570,7 @@ namespace IxviLio
                                 return true;
                             }
                         }
-                        catch (Exception ex2)
+                        catch (Exception ex)
                         {
                             return false;
                         }
@@ -658,7 +658,7 @@ namespace IxviLio
                             return true;
                         }
                     }
-                    catch (Exception ex2)
+                    catch (Exception ex)
                     {
                         return false;
                     }
@@ -711,7 +711,7 @@ namespace IxviLio
                             return true;
                         }
                     }
-                    catch (Exception ex2)
+                    catch (Exception ex)
                     {
                         return false;
                     }
@@ -771,7 +771,7 @@ namespace IxviLio
                             return true;
                         }
                     }
-                    catch (Exception ex2)
+                    catch (Exception ex)
                     {
                         return false;
                     }

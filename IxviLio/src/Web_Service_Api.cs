@@ -241,18 +241,18 @@ public partial class Web_Service_Api
                         Result = jObject.ToString();
                     }
                 }
-                catch (Exception ex2)
+                catch (Exception ex)
                 {
-                    Result = ex2.ToString();
+                    Result = ex.ToString();
                     return false;
                 }
             }
 
             return false;
         }
-        catch (Exception ex3)
+        catch (Exception ex)
         {
-            ComUtility.Gateway_Log?.WriteLog(LogFile.Serial_Port_Log, "Web Record Upload Failed:\r\n" + ex3.ToString());
+            ComUtility.Gateway_Log?.WriteLog(LogFile.Serial_Port_Log, "Web Record Upload Failed:\r\n" + ex.ToString());
             return false;
         }
     }
@@ -375,10 +375,10 @@ public partial class Web_Service_Api
 
         ProcessStartInfo processStartInfo = new ProcessStartInfo();
         processStartInfo.FileName = AppDomain.CurrentDomain.BaseDirectory + "\\aria2c.exe";
-        string text = ("--out=" + FileName + ".zip").Replace("\"", "");
-        string text2 = Url.Replace("\"", "%22");
-        string text3 = "--dir=" + ComUtility.Game_Tips_Path.TrimEnd();
-        processStartInfo.Arguments = " \"" + text.TrimEnd() + "\" \"" + text2.TrimEnd() + "\" \"" + text3 + "\"";
+        string outOption = ("--out=" + FileName + ".zip").Replace("\"", "");
+        string escapedUrl = Url.Replace("\"", "%22");
+        string dirOption = "--dir=" + ComUtility.Game_Tips_Path.TrimEnd();
+        processStartInfo.Arguments = " \"" + outOption.TrimEnd() + "\" \"" + escapedUrl.TrimEnd() + "\" \"" + dirOption + "\"";
         processStartInfo.CreateNoWindow = true;
         processStartInfo.UseShellExecute = false;
         Process process = new Process { StartInfo = processStartInfo };
@@ -396,10 +396,10 @@ public partial class Web_Service_Api
 
         ProcessStartInfo processStartInfo = new ProcessStartInfo();
         processStartInfo.FileName = AppDomain.CurrentDomain.BaseDirectory + "\\aria2c.exe";
-        string text = ("--out=" + FileName + ".zip").Replace("\"", "");
-        string text2 = Url.Replace("\"", "%22");
-        string text3 = "--dir=" + ComUtility.Message_ZIP_Path.TrimEnd();
-        processStartInfo.Arguments = " \"" + text.TrimEnd() + "\" \"" + text2.TrimEnd() + "\" \"" + text3 + "\"";
+        string outOption = ("--out=" + FileName + ".zip").Replace("\"", "");
+        string escapedUrl = Url.Replace("\"", "%22");
+        string dirOption = "--dir=" + ComUtility.Message_ZIP_Path.TrimEnd();
+        processStartInfo.Arguments = " \"" + outOption.TrimEnd() + "\" \"" + escapedUrl.TrimEnd() + "\" \"" + dirOption + "\"";
         processStartInfo.CreateNoWindow = true;
         processStartInfo.UseShellExecute = false;
         Process process = new Process { StartInfo = processStartInfo };
@@ -417,10 +417,10 @@ public partial class Web_Service_Api
 
         ProcessStartInfo processStartInfo = new ProcessStartInfo();
         processStartInfo.FileName = AppDomain.CurrentDomain.BaseDirectory + "\\aria2c.exe";
-        string text = ("--out=" + FileName + ".png").Replace("\"", "");
-        string text2 = Url.Replace("\"", "%22");
-        string text3 = "--dir=" + ComUtility.Message_ZIP_Path.TrimEnd();
-        processStartInfo.Arguments = " \"" + text.TrimEnd() + "\" \"" + text2.TrimEnd() + "\" \"" + text3 + "\"";
+        string outOption = ("--out=" + FileName + ".png").Replace("\"", "");
+        string escapedUrl = Url.Replace("\"", "%22");
+        string dirOption = "--dir=" + ComUtility.Message_ZIP_Path.TrimEnd();
+        processStartInfo.Arguments = " \"" + outOption.TrimEnd() + "\" \"" + escapedUrl.TrimEnd() + "\" \"" + dirOption + "\"";
         processStartInfo.CreateNoWindow = true;
         processStartInfo.UseShellExecute = false;
         Process process = new Process { StartInfo = processStartInfo };
@@ -533,18 +533,18 @@ public partial class Web_Service_Api
                         return true;
                     }
                 }
-                catch (Exception ex2)
+                catch (Exception ex)
                 {
                     ComUtility.Gateway_Log?.WriteLog(LogFile.Serial_Port_Log,
-                        "Interface_IpdateDevice_Post 1 err:\r\n" + ex2.ToString());
+                        "Interface_IpdateDevice_Post 1 err:\r\n" + ex.ToString());
                     return false;
                 }
             }
         }
-        catch (Exception ex3)
+        catch (Exception ex)
         {
             ComUtility.Gateway_Log?.WriteLog(LogFile.Serial_Port_Log,
-                "Interface_IpdateDevice_Post err:\r\n" + ex3.ToString());
+                "Interface_IpdateDevice_Post err:\r\n" + ex.ToString());
             return false;
         }
 
@@ -651,20 +651,20 @@ public partial class Web_Service_Api
                             return true;
                         }
                     }
-                    catch (Exception ex2)
+                    catch (Exception ex)
                     {
                         ComUtility.Gateway_Log?.WriteLog(LogFile.Serial_Port_Log,
-                            "Interface_BuriedPoint__Post:\r\n" + ex2.ToString());
+                            "Interface_BuriedPoint__Post:\r\n" + ex.ToString());
                         return false;
                     }
                 }
 
                 return false;
             }
-            catch (Exception ex3)
+            catch (Exception ex)
             {
                 ComUtility.Gateway_Log?.WriteLog(LogFile.Serial_Port_Log,
-                    "Interface_BuriedPoint__Post:\r\n" + ex3.ToString());
+                    "Interface_BuriedPoint__Post:\r\n" + ex.ToString());
                 return false;
             }
         }
@@ -674,7 +674,7 @@ public partial class Web_Service_Api
     {
         Param param = new Param();
         string grayVersions = AutoUpdateHelper.GrayVersions;
-        string text = "0.0.0.0";
+        string serverVersion = "0.0.0.0";
         try
         {
             Console.WriteLine(" Interface_Gateway_Grayscale_Permissions_Get 开始时间" +
@@ -693,10 +693,10 @@ public partial class Web_Service_Api
             if (int.Parse(jObject["code"].ToString()) == 20000 && jObject["data"] != null &&
                 jObject["data"].ToString() != "{}" && jObject["data"].ToString() != "")
             {
-                text = jObject["data"]["gatewayVersion"].ToString();
+                serverVersion = jObject["data"]["gatewayVersion"].ToString();
                 param.VersionNormalMD5 = jObject["data"]["incrementalMd5"].ToString();
                 param.Url = jObject["data"]["downloadIncrementalUrl"].ToString();
-                param.ServerVersion = text;
+                param.ServerVersion = serverVersion;
                 param.PackName = Path.GetFileNameWithoutExtension(param.Url);
                 param.UpdateContent = jObject["data"]["updateContent"]?.ToString();
                 if (jObject["data"]["updateContent"] != null)
@@ -705,29 +705,29 @@ public partial class Web_Service_Api
                         Image.FromStream(WebRequest.Create(jObject["data"]["updateContent"].ToString())
                             .GetResponse()!.GetResponseStream());
                     WebClient webClient = new WebClient();
-                    string text2 = ComUtility.Backup_Config_Diretory;
-                    if (!Directory.Exists(text2))
+                    string imagePath = ComUtility.Backup_Config_Diretory;
+                    if (!Directory.Exists(imagePath))
                     {
-                        Directory.CreateDirectory(text2);
+                        Directory.CreateDirectory(imagePath);
                     }
 
-                    text2 = text2 + "\\" + text.Replace(".", "") + ".png";
-                    if (!File.Exists(text2))
+                    imagePath = imagePath + "\\" + serverVersion.Replace(".", "") + ".png";
+                    if (!File.Exists(imagePath))
                     {
-                        webClient.DownloadFile(jObject["data"]["updateContent"].ToString(), text2);
+                        webClient.DownloadFile(jObject["data"]["updateContent"].ToString(), imagePath);
                     }
                 }
 
                 if (int.Parse(jObject["data"]["isPush"].ToString()) == 1)
                 {
-                    int num = Convert.ToInt32(System_Info.Version_Major.ToString() + System_Info.Version_Minor.ToString() +
+                    int localVersionNumber = Convert.ToInt32(System_Info.Version_Major.ToString() + System_Info.Version_Minor.ToString() +
                                               System_Info.Version_Revision.ToString());
-                    int num2 = Convert.ToInt32(text.Replace(".", ""));
-                    int num3 = Convert.ToInt32(grayVersions.Replace(".", ""));
-                    string[] array = text.Split('.');
-                    if (array != null && array.Length > 3)
+                    int serverVersionNumber = Convert.ToInt32(serverVersion.Replace(".", ""));
+                    int grayVersionNumber = Convert.ToInt32(grayVersions.Replace(".", ""));
+                    string[] serverVersionParts = serverVersion.Split('.');
+                    if (serverVersionParts != null && serverVersionParts.Length > 3)
                     {
-                        if (num2 - num3 > 11 || num2 - Convert.ToInt32(System_Info.Version_Major.ToString() +
+                        if (serverVersionNumber - grayVersionNumber > 11 || serverVersionNumber - Convert.ToInt32(System_Info.Version_Major.ToString() +
                                                                        System_Info.Version_Minor.ToString() +
                                                                        System_Info.Version_Revision.ToString() + "0") >
                             11)
@@ -736,13 +736,13 @@ public partial class Web_Service_Api
                             param.Url = jObject["data"]["downloadIntactUrl"].ToString();
                         }
 
-                        if (num >= Convert.ToInt32(array[0] + array[1] + array[2]))
+                        if (localVersionNumber >= Convert.ToInt32(serverVersionParts[0] + serverVersionParts[1] + serverVersionParts[2]))
                         {
                             param.Result = false;
                         }
                         else
                         {
-                            param.Result = num2 > num3;
+                            param.Result = serverVersionNumber > grayVersionNumber;
                         }
                     }
                 }
