@@ -41,14 +41,14 @@ namespace IxviLio
 				using (HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse())
 				{
 					StreamReader streamReader = new StreamReader(httpWebResponse.GetResponseStream(), Encoding.UTF8);
-					JObject val = JObject.Parse(streamReader.ReadToEnd());
+					JObject jObject = JObject.Parse(streamReader.ReadToEnd());
 					streamReader.Close();
 					try
 					{
-						if (int.Parse(((JToken)val["code"]).ToString()) == 20000)
+						if (int.Parse(((JToken)jObject["code"]).ToString()) == 20000)
 						{
-							flag = Convert.ToInt32(val["data"]["flag"]);
-							msg = ((JToken)val["msg"]).ToString();
+							flag = Convert.ToInt32(jObject["data"]["flag"]);
+							msg = ((JToken)jObject["msg"]).ToString();
 							if (flag == 1)
 							{
 								float lastTotalPoints = 0f;
@@ -59,29 +59,29 @@ namespace IxviLio
 								string userId = UserManager.userInfo?.userId;
 								UserManager.userInfo = new UserInfoModel2();
 								UserManager.userInfo.lastTotalPoints = lastTotalPoints;
-								UserManager.userInfo.userName = ((JToken)val["data"]["userName"]).ToString();
-								UserManager.userInfo.email = ((JToken)val["data"]["email"]).ToString();
-								UserManager.userInfo.userId = ((JToken)val["data"]["userId"]).ToString();
+								UserManager.userInfo.userName = ((JToken)jObject["data"]["userName"]).ToString();
+								UserManager.userInfo.email = ((JToken)jObject["data"]["email"]).ToString();
+								UserManager.userInfo.userId = ((JToken)jObject["data"]["userId"]).ToString();
 								UserManager.userInfo.IsLogin = true;
 								UserManager.userInfo.password = password;
-								UserManager.userInfo.gender = ((val["data"]["sex"] == null || ((JToken)val["data"]["sex"]).ToString().Length <= 0 || ((JToken)val["data"]["sex"]).ToString() == "{}") ? (-1) : Convert.ToInt32(val["data"]["sex"]));
-								UserManager.userInfo.avatar = ((val["data"]["avatar"] == null || ((JToken)val["data"]["avatar"]).ToString().Length <= 0) ? 0 : Convert.ToInt32(val["data"]["avatar"]));
-								UserManager.userInfo.country = ((val["data"]["country"] == null) ? string.Empty : ((JToken)val["data"]["country"]).ToString());
-								UserManager.userInfo.birthday = ((val["data"]["birthday"] == null) ? string.Empty : ((JToken)val["data"]["birthday"]).ToString());
-								UserManager.userInfo.height = ((val["data"]["height"] == null) ? string.Empty : ((JToken)val["data"]["height"]).ToString());
-								UserManager.userInfo.weight = ((val["data"]["weight"] == null) ? string.Empty : ((JToken)val["data"]["weight"]).ToString());
-								UserManager.userInfo.shoeSize = ((val["data"]["shoeSize"] == null) ? string.Empty : ((JToken)val["data"]["shoeSize"]).ToString());
-								UserManager.userInfo.waistline = ((val["data"]["waist"] == null) ? string.Empty : ((JToken)val["data"]["waist"]).ToString());
-								UserManager.userInfo.deviceId = ((val["data"]["deviceId"] == null) ? string.Empty : ((JToken)val["data"]["deviceId"]).ToString());
-								UserManager.userInfo.totalPoints = ((val["data"]["totalPoints"] == null) ? 0f : Convert.ToSingle(((JToken)val["data"]["totalPoints"]).ToString()));
+								UserManager.userInfo.gender = ((jObject["data"]["sex"] == null || ((JToken)jObject["data"]["sex"]).ToString().Length <= 0 || ((JToken)jObject["data"]["sex"]).ToString() == "{}") ? (-1) : Convert.ToInt32(jObject["data"]["sex"]));
+								UserManager.userInfo.avatar = ((jObject["data"]["avatar"] == null || ((JToken)jObject["data"]["avatar"]).ToString().Length <= 0) ? 0 : Convert.ToInt32(jObject["data"]["avatar"]));
+								UserManager.userInfo.country = ((jObject["data"]["country"] == null) ? string.Empty : ((JToken)jObject["data"]["country"]).ToString());
+								UserManager.userInfo.birthday = ((jObject["data"]["birthday"] == null) ? string.Empty : ((JToken)jObject["data"]["birthday"]).ToString());
+								UserManager.userInfo.height = ((jObject["data"]["height"] == null) ? string.Empty : ((JToken)jObject["data"]["height"]).ToString());
+								UserManager.userInfo.weight = ((jObject["data"]["weight"] == null) ? string.Empty : ((JToken)jObject["data"]["weight"]).ToString());
+								UserManager.userInfo.shoeSize = ((jObject["data"]["shoeSize"] == null) ? string.Empty : ((JToken)jObject["data"]["shoeSize"]).ToString());
+								UserManager.userInfo.waistline = ((jObject["data"]["waist"] == null) ? string.Empty : ((JToken)jObject["data"]["waist"]).ToString());
+								UserManager.userInfo.deviceId = ((jObject["data"]["deviceId"] == null) ? string.Empty : ((JToken)jObject["data"]["deviceId"]).ToString());
+								UserManager.userInfo.totalPoints = ((jObject["data"]["totalPoints"] == null) ? 0f : Convert.ToSingle(((JToken)jObject["data"]["totalPoints"]).ToString()));
 								try
 								{
-									UserManager.userInfo.unitType = ((val["data"]["unitType"] == null || ((JToken)val["data"]["unitType"]).ToString() == "{}") ? 0 : Convert.ToInt32(((JToken)val["data"]["unitType"]).ToString()));
+									UserManager.userInfo.unitType = ((jObject["data"]["unitType"] == null || ((JToken)jObject["data"]["unitType"]).ToString() == "{}") ? 0 : Convert.ToInt32(((JToken)jObject["data"]["unitType"]).ToString()));
 								}
 								catch (Exception)
 								{
 								}
-								UserManager.userInfo.registerTime = ((val["data"]["registerTime"] == null) ? null : ((JToken)val["data"]["registerTime"]).ToString());
+								UserManager.userInfo.registerTime = ((jObject["data"]["registerTime"] == null) ? null : ((JToken)jObject["data"]["registerTime"]).ToString());
 								object objDataMigration = SystemInfo.objDataMigration;
 								lock (objDataMigration)
 								{
@@ -156,13 +156,13 @@ namespace IxviLio
 				using (HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse())
 				{
 					StreamReader streamReader = new StreamReader(httpWebResponse.GetResponseStream(), Encoding.UTF8);
-					JObject val = JObject.Parse(streamReader.ReadToEnd());
+					JObject jObject = JObject.Parse(streamReader.ReadToEnd());
 					streamReader.Close();
 					try
 					{
-						if (int.Parse(((JToken)val["code"]).ToString()) == 20000 && Convert.ToBoolean(val["data"]))
+						if (int.Parse(((JToken)jObject["code"]).ToString()) == 20000 && Convert.ToBoolean(jObject["data"]))
 						{
-							msg = ((JToken)val["msg"]).ToString();
+							msg = ((JToken)jObject["msg"]).ToString();
 							string userid = UserManager.userInfo.userId;
 							UserManager.userInfo = new UserInfoModel2();
 							WalkManager.UploadedGameRecordList = new List<GameRecordModel>();
@@ -217,9 +217,9 @@ namespace IxviLio
 								return true;
 							}
 						}
-						if (val["msg"] != null)
+						if (jObject["msg"] != null)
 						{
-							msg = ((JToken)val["msg"]).ToString();
+							msg = ((JToken)jObject["msg"]).ToString();
 						}
 					}
 					catch (Exception ex)
@@ -263,14 +263,14 @@ namespace IxviLio
 				using (HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse())
 				{
 					StreamReader streamReader = new StreamReader(httpWebResponse.GetResponseStream(), Encoding.UTF8);
-					JObject val = JObject.Parse(streamReader.ReadToEnd());
+					JObject jObject = JObject.Parse(streamReader.ReadToEnd());
 					streamReader.Close();
 					try
 					{
-						if (int.Parse(((JToken)val["code"]).ToString()) == 20000)
+						if (int.Parse(((JToken)jObject["code"]).ToString()) == 20000)
 						{
-							data = int.Parse(((JToken)val["data"]["code"]).ToString());
-							msg = ((JToken)val["data"]["msg"]).ToString();
+							data = int.Parse(((JToken)jObject["data"]["code"]).ToString());
+							msg = ((JToken)jObject["data"]["msg"]).ToString();
 							 Console.WriteLine(" Interface_Gateway_V2_ChangePwd_Post 结束时间" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
 							return true;
 						}
@@ -317,14 +317,14 @@ namespace IxviLio
 				using (HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse())
 				{
 					StreamReader streamReader = new StreamReader(httpWebResponse.GetResponseStream(), Encoding.UTF8);
-					JObject val = JObject.Parse(streamReader.ReadToEnd());
+					JObject jObject = JObject.Parse(streamReader.ReadToEnd());
 					streamReader.Close();
 					try
 					{
-						if (int.Parse(((JToken)val["code"]).ToString()) == 20000)
+						if (int.Parse(((JToken)jObject["code"]).ToString()) == 20000)
 						{
-							success = Convert.ToBoolean(((JToken)val["data"]["success"]).ToString());
-							msg = ((JToken)val["data"]["err_msg"]).ToString();
+							success = Convert.ToBoolean(((JToken)jObject["data"]["success"]).ToString());
+							msg = ((JToken)jObject["data"]["err_msg"]).ToString();
 							 Console.WriteLine(" Interface_Gateway_V2_VerificationCode_Post 结束时间" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
 							return true;
 						}
@@ -379,11 +379,11 @@ namespace IxviLio
 				using (HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse())
 				{
 					StreamReader streamReader = new StreamReader(httpWebResponse.GetResponseStream(), Encoding.UTF8);
-					JObject val = JObject.Parse(streamReader.ReadToEnd());
+					JObject jObject = JObject.Parse(streamReader.ReadToEnd());
 					streamReader.Close();
 					try
 					{
-						if (int.Parse(((JToken)val["code"]).ToString()) == 20000 && Convert.ToBoolean(((JToken)val["data"]).ToString()))
+						if (int.Parse(((JToken)jObject["code"]).ToString()) == 20000 && Convert.ToBoolean(((JToken)jObject["data"]).ToString()))
 						{
 							if (UserManager.userInfo == null)
 							{
@@ -435,12 +435,12 @@ namespace IxviLio
 				httpWebRequest.UseDefaultCredentials = true;
 				HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
 				StreamReader streamReader = new StreamReader(httpWebResponse.GetResponseStream());
-				JObject val = JObject.Parse(streamReader.ReadToEnd());
+				JObject jObject = JObject.Parse(streamReader.ReadToEnd());
 				httpWebResponse.Close();
 				streamReader.Close();
-				if (int.Parse(((JToken)val["code"]).ToString()) == 20000 && val["data"] != null && ((JToken)val["data"]).ToString() != "{}" && ((JToken)val["data"]).ToString() != "")
+				if (int.Parse(((JToken)jObject["code"]).ToString()) == 20000 && jObject["data"] != null && ((JToken)jObject["data"]).ToString() != "{}" && ((JToken)jObject["data"]).ToString() != "")
 				{
-					UserManager.ServerTime = Convert.ToDateTime(((JToken)val["data"]).ToString());
+					UserManager.ServerTime = Convert.ToDateTime(((JToken)jObject["data"]).ToString());
 				}
 				 Console.WriteLine(" Interface_Gateway_V2_ServerTime_Get 结束时间" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
 			}
@@ -481,11 +481,11 @@ namespace IxviLio
 				using (HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse())
 				{
 					StreamReader streamReader = new StreamReader(httpWebResponse.GetResponseStream(), Encoding.UTF8);
-					JObject val = JObject.Parse(streamReader.ReadToEnd());
+					JObject jObject = JObject.Parse(streamReader.ReadToEnd());
 					streamReader.Close();
 					try
 					{
-						if (int.Parse(((JToken)val["code"]).ToString()) == 20000 && Convert.ToBoolean(((JToken)val["data"]).ToString()))
+						if (int.Parse(((JToken)jObject["code"]).ToString()) == 20000 && Convert.ToBoolean(((JToken)jObject["data"]).ToString()))
 						{
 							return true;
 						}

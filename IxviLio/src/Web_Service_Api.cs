@@ -37,12 +37,12 @@ public partial class Web_Service_Api
         {
             Console.WriteLine(" Interface_Configuration_Update 开始时间" +
                               DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
-            HttpWebRequest obj = (HttpWebRequest)WebRequest.Create(requestUriString);
-            obj.ContentType = "application/json";
-            obj.Method = "GET";
-            obj.Timeout = 60000;
-            obj.UseDefaultCredentials = true;
-            HttpWebResponse httpWebResponse = (HttpWebResponse)obj.GetResponse();
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(requestUriString);
+            request.ContentType = "application/json";
+            request.Method = "GET";
+            request.Timeout = 60000;
+            request.UseDefaultCredentials = true;
+            HttpWebResponse httpWebResponse = (HttpWebResponse)request.GetResponse();
             System.IO.StreamReader streamReader = new System.IO.StreamReader(httpWebResponse.GetResponseStream());
             JObject jObject = JObject.Parse(streamReader.ReadToEnd());
             httpWebResponse.Close();
@@ -77,12 +77,12 @@ public partial class Web_Service_Api
         {
             Console.WriteLine(" Interface_Xinput_Info_Update 开始时间" +
                               DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
-            HttpWebRequest obj = (HttpWebRequest)WebRequest.Create(requestUriString);
-            obj.ContentType = "application/json";
-            obj.Method = "GET";
-            obj.Timeout = 60000;
-            obj.UseDefaultCredentials = true;
-            HttpWebResponse httpWebResponse = (HttpWebResponse)obj.GetResponse();
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(requestUriString);
+            request.ContentType = "application/json";
+            request.Method = "GET";
+            request.Timeout = 60000;
+            request.UseDefaultCredentials = true;
+            HttpWebResponse httpWebResponse = (HttpWebResponse)request.GetResponse();
             System.IO.StreamReader streamReader = new System.IO.StreamReader(httpWebResponse.GetResponseStream());
             JObject jObject = JObject.Parse(streamReader.ReadToEnd());
             httpWebResponse.Close();
@@ -117,13 +117,13 @@ public partial class Web_Service_Api
         {
             Console.WriteLine(" Interface_Gateway_Last_Version_Get 开始时间" +
                               DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
-            HttpWebRequest obj =
+            HttpWebRequest request =
                 (HttpWebRequest)WebRequest.Create(Web_Interface_url + "version");
-            obj.ContentType = "application/json";
-            obj.Method = "GET";
-            obj.Timeout = 60000;
-            obj.UseDefaultCredentials = true;
-            HttpWebResponse httpWebResponse = (HttpWebResponse)obj.GetResponse();
+            request.ContentType = "application/json";
+            request.Method = "GET";
+            request.Timeout = 60000;
+            request.UseDefaultCredentials = true;
+            HttpWebResponse httpWebResponse = (HttpWebResponse)request.GetResponse();
             System.IO.StreamReader streamReader = new System.IO.StreamReader(httpWebResponse.GetResponseStream());
             JObject jObject = JObject.Parse(streamReader.ReadToEnd());
             httpWebResponse.Close();
@@ -159,13 +159,13 @@ public partial class Web_Service_Api
         {
             Console.WriteLine(" Interface_inSteam_Last_Version_Get 开始时间" +
                               DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
-            HttpWebRequest obj =
+            HttpWebRequest request =
                 (HttpWebRequest)WebRequest.Create(Web_Interface_url + "insteamversion");
-            obj.ContentType = "application/json";
-            obj.Method = "GET";
-            obj.Timeout = 60000;
-            obj.UseDefaultCredentials = true;
-            HttpWebResponse httpWebResponse = (HttpWebResponse)obj.GetResponse();
+            request.ContentType = "application/json";
+            request.Method = "GET";
+            request.Timeout = 60000;
+            request.UseDefaultCredentials = true;
+            HttpWebResponse httpWebResponse = (HttpWebResponse)request.GetResponse();
             System.IO.StreamReader streamReader = new System.IO.StreamReader(httpWebResponse.GetResponseStream());
             JObject jObject = JObject.Parse(streamReader.ReadToEnd());
             httpWebResponse.Close();
@@ -214,13 +214,13 @@ public partial class Web_Service_Api
             }
 
             Console.WriteLine(" Interface_Record_write 开始时间" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
-            HttpWebRequest obj =
+            HttpWebRequest request =
                 (HttpWebRequest)WebRequest.Create(Web_Interface_url + "writerecord");
-            obj.ContentType = "application/json";
-            obj.Method = "POST";
-            obj.Timeout = 60000;
+            request.ContentType = "application/json";
+            request.Method = "POST";
+            request.Timeout = 60000;
             
-            using (System.IO.StreamWriter streamWriter = new System.IO.StreamWriter(obj.GetRequestStream()))
+            using (System.IO.StreamWriter streamWriter = new System.IO.StreamWriter(request.GetRequestStream()))
             {
                 streamWriter.Write(jObject_Record.ToString());
                 streamWriter.Flush();
@@ -228,7 +228,7 @@ public partial class Web_Service_Api
                 try
                 {
                     using (System.IO.StreamReader streamReader =
-                           new System.IO.StreamReader(((HttpWebResponse)obj.GetResponse()).GetResponseStream()))
+                           new System.IO.StreamReader(((HttpWebResponse)request.GetResponse()).GetResponseStream()))
                     {
                         JObject jObject = JObject.Parse(streamReader.ReadToEnd());
                         if (int.Parse(jObject["code"].ToString()) == 20000)
@@ -265,12 +265,12 @@ public partial class Web_Service_Api
         {
             Console.WriteLine(" Interface_White_List_Check 开始时间" +
                               DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
-            HttpWebRequest obj = (HttpWebRequest)WebRequest.Create(requestUriString);
-            obj.ContentType = "application/json";
-            obj.Method = "GET";
-            obj.Timeout = 60000;
-            obj.UseDefaultCredentials = true;
-            HttpWebResponse httpWebResponse = (HttpWebResponse)obj.GetResponse();
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(requestUriString);
+            request.ContentType = "application/json";
+            request.Method = "GET";
+            request.Timeout = 60000;
+            request.UseDefaultCredentials = true;
+            HttpWebResponse httpWebResponse = (HttpWebResponse)request.GetResponse();
             System.IO.StreamReader streamReader = new System.IO.StreamReader(httpWebResponse.GetResponseStream());
             JObject jObject = JObject.Parse(streamReader.ReadToEnd());
             httpWebResponse.Close();
@@ -300,12 +300,12 @@ public partial class Web_Service_Api
         {
             Console.WriteLine(" Interface_SN_Disable_Check 开始时间" +
                               DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
-            HttpWebRequest obj = (HttpWebRequest)WebRequest.Create(requestUriString);
-            obj.ContentType = "application/json";
-            obj.Method = "GET";
-            obj.Timeout = 60000;
-            obj.UseDefaultCredentials = true;
-            HttpWebResponse httpWebResponse = (HttpWebResponse)obj.GetResponse();
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(requestUriString);
+            request.ContentType = "application/json";
+            request.Method = "GET";
+            request.Timeout = 60000;
+            request.UseDefaultCredentials = true;
+            HttpWebResponse httpWebResponse = (HttpWebResponse)request.GetResponse();
             System.IO.StreamReader streamReader = new System.IO.StreamReader(httpWebResponse.GetResponseStream());
             JObject jObject = JObject.Parse(streamReader.ReadToEnd());
             httpWebResponse.Close();
@@ -334,12 +334,12 @@ public partial class Web_Service_Api
         {
             Console.WriteLine(" Interface_Message_Info_Update 开始时间" +
                               DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
-            HttpWebRequest obj = (HttpWebRequest)WebRequest.Create(requestUriString);
-            obj.ContentType = "application/json";
-            obj.Method = "GET";
-            obj.Timeout = 60000;
-            obj.UseDefaultCredentials = true;
-            HttpWebResponse httpWebResponse = (HttpWebResponse)obj.GetResponse();
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(requestUriString);
+            request.ContentType = "application/json";
+            request.Method = "GET";
+            request.Timeout = 60000;
+            request.UseDefaultCredentials = true;
+            HttpWebResponse httpWebResponse = (HttpWebResponse)request.GetResponse();
             System.IO.StreamReader streamReader = new System.IO.StreamReader(httpWebResponse.GetResponseStream());
             JObject jObject = JObject.Parse(streamReader.ReadToEnd());
             httpWebResponse.Close();
@@ -452,12 +452,12 @@ public partial class Web_Service_Api
         {
             Console.WriteLine(" Interface_UserGameRecord_Get 开始时间" +
                               DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
-            HttpWebRequest obj = (HttpWebRequest)WebRequest.Create(requestUriString);
-            obj.ContentType = "application/json";
-            obj.Method = "GET";
-            obj.Timeout = 60000;
-            obj.UseDefaultCredentials = true;
-            HttpWebResponse httpWebResponse = (HttpWebResponse)obj.GetResponse();
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(requestUriString);
+            request.ContentType = "application/json";
+            request.Method = "GET";
+            request.Timeout = 60000;
+            request.UseDefaultCredentials = true;
+            HttpWebResponse httpWebResponse = (HttpWebResponse)request.GetResponse();
             System.IO.StreamReader streamReader = new System.IO.StreamReader(httpWebResponse.GetResponseStream());
             JObject jObject = JObject.Parse(streamReader.ReadToEnd());
             httpWebResponse.Close();
@@ -498,11 +498,11 @@ public partial class Web_Service_Api
         {
             Console.WriteLine(" Interface_IpdateDevice_Post 开始时间" +
                               DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
-            HttpWebRequest obj =
+            HttpWebRequest request =
                 (HttpWebRequest)WebRequest.Create(Web_Interface_url + "updateDevice");
-            obj.ContentType = "application/json";
-            obj.Method = "POST";
-            obj.Timeout = 60000;
+            request.ContentType = "application/json";
+            request.Method = "POST";
+            request.Timeout = 60000;
             
             string s = JsonConvert.SerializeObject(new
             {
@@ -512,13 +512,13 @@ public partial class Web_Service_Api
                 waistSn = objUpdateDeviceModel.waistSn
             });
             byte[] bytes = Encoding.UTF8.GetBytes(s);
-            using (Stream stream = obj.GetRequestStream())
+            using (Stream stream = request.GetRequestStream())
             {
                 stream.Write(bytes, 0, bytes.Length);
                 stream.Close();
             }
 
-            using (HttpWebResponse httpWebResponse = (HttpWebResponse)obj.GetResponse())
+            using (HttpWebResponse httpWebResponse = (HttpWebResponse)request.GetResponse())
             {
                 System.IO.StreamReader streamReader =
                     new System.IO.StreamReader(httpWebResponse.GetResponseStream(), Encoding.UTF8);
@@ -569,24 +569,24 @@ public partial class Web_Service_Api
                         item.deviceMac = SystemInfo.sysProp.MacAddress;
                     }
 
-                    HttpWebRequest obj =
+                    HttpWebRequest request =
                         (HttpWebRequest)WebRequest.Create(Web_Interface_url + "buriedEvent");
-                    obj.ContentType = "application/json";
-                    obj.Method = "POST";
-                    obj.Timeout = 60000;
+                    request.ContentType = "application/json";
+                    request.Method = "POST";
+                    request.Timeout = 60000;
                   
                     string s = JsonConvert.SerializeObject(new
                     {
                         data = objBuriedPointModel
                     });
                     byte[] bytes = Encoding.UTF8.GetBytes(s);
-                    using (Stream stream = obj.GetRequestStream())
+                    using (Stream stream = request.GetRequestStream())
                     {
                         stream.Write(bytes, 0, bytes.Length);
                         stream.Close();
                     }
 
-                    using (HttpWebResponse httpWebResponse = (HttpWebResponse)obj.GetResponse())
+                    using (HttpWebResponse httpWebResponse = (HttpWebResponse)request.GetResponse())
                     {
                         System.IO.StreamReader streamReader =
                             new System.IO.StreamReader(httpWebResponse.GetResponseStream(), Encoding.UTF8);
@@ -623,22 +623,22 @@ public partial class Web_Service_Api
         {
             try
             {
-                HttpWebRequest obj = (HttpWebRequest)WebRequest.Create(Web_Interface_url + "destroy");
-                obj.ContentType = "application/json";
-                obj.Method = "POST";
-                obj.Timeout = 60000;
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(Web_Interface_url + "destroy");
+                request.ContentType = "application/json";
+                request.Method = "POST";
+                request.Timeout = 60000;
                 string s = JsonConvert.SerializeObject(new
                 {
                     receiverSn = sn
                 });
                 byte[] bytes = Encoding.UTF8.GetBytes(s);
-                using (Stream stream = obj.GetRequestStream())
+                using (Stream stream = request.GetRequestStream())
                 {
                     stream.Write(bytes, 0, bytes.Length);
                     stream.Close();
                 }
 
-                using (HttpWebResponse httpWebResponse = (HttpWebResponse)obj.GetResponse())
+                using (HttpWebResponse httpWebResponse = (HttpWebResponse)request.GetResponse())
                 {
                     System.IO.StreamReader streamReader =
                         new System.IO.StreamReader(httpWebResponse.GetResponseStream(), Encoding.UTF8);
@@ -679,13 +679,13 @@ public partial class Web_Service_Api
         {
             Console.WriteLine(" Interface_Gateway_Grayscale_Permissions_Get 开始时间" +
                               DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
-            HttpWebRequest obj =
+            HttpWebRequest request =
                 (HttpWebRequest)WebRequest.Create(Web_Interface_url + "grayscalePermissions?receiverSn=" + sn);
-            obj.ContentType = "application/json";
-            obj.Method = "GET";
-            obj.Timeout = 60000;
-            obj.UseDefaultCredentials = true;
-            HttpWebResponse httpWebResponse = (HttpWebResponse)obj.GetResponse();
+            request.ContentType = "application/json";
+            request.Method = "GET";
+            request.Timeout = 60000;
+            request.UseDefaultCredentials = true;
+            HttpWebResponse httpWebResponse = (HttpWebResponse)request.GetResponse();
             System.IO.StreamReader streamReader = new System.IO.StreamReader(httpWebResponse.GetResponseStream());
             JObject jObject = JObject.Parse(streamReader.ReadToEnd());
             httpWebResponse.Close();
