@@ -45,10 +45,10 @@ namespace IxviLio
 					streamReader.Close();
 					try
 					{
-						if (int.Parse(((JToken)jObject["code"]).ToString()) == 20000)
+						if (int.Parse(jObject["code"].ToString()) == 20000)
 						{
 							flag = Convert.ToInt32(jObject["data"]["flag"]);
-							msg = ((JToken)jObject["msg"]).ToString();
+							msg = jObject["msg"].ToString();
 							if (flag == 1)
 							{
 								float lastTotalPoints = 0f;
@@ -59,29 +59,29 @@ namespace IxviLio
 								string userId = UserManager.userInfo?.userId;
 								UserManager.userInfo = new UserInfoModel2();
 								UserManager.userInfo.lastTotalPoints = lastTotalPoints;
-								UserManager.userInfo.userName = ((JToken)jObject["data"]["userName"]).ToString();
-								UserManager.userInfo.email = ((JToken)jObject["data"]["email"]).ToString();
-								UserManager.userInfo.userId = ((JToken)jObject["data"]["userId"]).ToString();
+								UserManager.userInfo.userName = jObject["data"]["userName"].ToString();
+								UserManager.userInfo.email = jObject["data"]["email"].ToString();
+								UserManager.userInfo.userId = jObject["data"]["userId"].ToString();
 								UserManager.userInfo.IsLogin = true;
 								UserManager.userInfo.password = password;
-								UserManager.userInfo.gender = ((jObject["data"]["sex"] == null || ((JToken)jObject["data"]["sex"]).ToString().Length <= 0 || ((JToken)jObject["data"]["sex"]).ToString() == "{}") ? (-1) : Convert.ToInt32(jObject["data"]["sex"]));
-								UserManager.userInfo.avatar = ((jObject["data"]["avatar"] == null || ((JToken)jObject["data"]["avatar"]).ToString().Length <= 0) ? 0 : Convert.ToInt32(jObject["data"]["avatar"]));
-								UserManager.userInfo.country = ((jObject["data"]["country"] == null) ? string.Empty : ((JToken)jObject["data"]["country"]).ToString());
-								UserManager.userInfo.birthday = ((jObject["data"]["birthday"] == null) ? string.Empty : ((JToken)jObject["data"]["birthday"]).ToString());
-								UserManager.userInfo.height = ((jObject["data"]["height"] == null) ? string.Empty : ((JToken)jObject["data"]["height"]).ToString());
-								UserManager.userInfo.weight = ((jObject["data"]["weight"] == null) ? string.Empty : ((JToken)jObject["data"]["weight"]).ToString());
-								UserManager.userInfo.shoeSize = ((jObject["data"]["shoeSize"] == null) ? string.Empty : ((JToken)jObject["data"]["shoeSize"]).ToString());
-								UserManager.userInfo.waistline = ((jObject["data"]["waist"] == null) ? string.Empty : ((JToken)jObject["data"]["waist"]).ToString());
-								UserManager.userInfo.deviceId = ((jObject["data"]["deviceId"] == null) ? string.Empty : ((JToken)jObject["data"]["deviceId"]).ToString());
-								UserManager.userInfo.totalPoints = ((jObject["data"]["totalPoints"] == null) ? 0f : Convert.ToSingle(((JToken)jObject["data"]["totalPoints"]).ToString()));
+								UserManager.userInfo.gender = ((jObject["data"]["sex"] == null || jObject["data"]["sex"].ToString().Length <= 0 || jObject["data"]["sex"].ToString() == "{}") ? (-1) : Convert.ToInt32(jObject["data"]["sex"]));
+								UserManager.userInfo.avatar = ((jObject["data"]["avatar"] == null || jObject["data"]["avatar"].ToString().Length <= 0) ? 0 : Convert.ToInt32(jObject["data"]["avatar"]));
+								UserManager.userInfo.country = ((jObject["data"]["country"] == null) ? string.Empty : jObject["data"]["country"].ToString());
+								UserManager.userInfo.birthday = ((jObject["data"]["birthday"] == null) ? string.Empty : jObject["data"]["birthday"].ToString());
+								UserManager.userInfo.height = ((jObject["data"]["height"] == null) ? string.Empty : jObject["data"]["height"].ToString());
+								UserManager.userInfo.weight = ((jObject["data"]["weight"] == null) ? string.Empty : jObject["data"]["weight"].ToString());
+								UserManager.userInfo.shoeSize = ((jObject["data"]["shoeSize"] == null) ? string.Empty : jObject["data"]["shoeSize"].ToString());
+								UserManager.userInfo.waistline = ((jObject["data"]["waist"] == null) ? string.Empty : jObject["data"]["waist"].ToString());
+								UserManager.userInfo.deviceId = ((jObject["data"]["deviceId"] == null) ? string.Empty : jObject["data"]["deviceId"].ToString());
+								UserManager.userInfo.totalPoints = ((jObject["data"]["totalPoints"] == null) ? 0f : Convert.ToSingle(jObject["data"]["totalPoints"].ToString()));
 								try
 								{
-									UserManager.userInfo.unitType = ((jObject["data"]["unitType"] == null || ((JToken)jObject["data"]["unitType"]).ToString() == "{}") ? 0 : Convert.ToInt32(((JToken)jObject["data"]["unitType"]).ToString()));
+									UserManager.userInfo.unitType = ((jObject["data"]["unitType"] == null || jObject["data"]["unitType"].ToString() == "{}") ? 0 : Convert.ToInt32(jObject["data"]["unitType"].ToString()));
 								}
 								catch (Exception)
 								{
 								}
-								UserManager.userInfo.registerTime = ((jObject["data"]["registerTime"] == null) ? null : ((JToken)jObject["data"]["registerTime"]).ToString());
+								UserManager.userInfo.registerTime = ((jObject["data"]["registerTime"] == null) ? null : jObject["data"]["registerTime"].ToString());
 								object objDataMigration = SystemInfo.objDataMigration;
 								lock (objDataMigration)
 								{
@@ -160,9 +160,9 @@ namespace IxviLio
 					streamReader.Close();
 					try
 					{
-						if (int.Parse(((JToken)jObject["code"]).ToString()) == 20000 && Convert.ToBoolean(jObject["data"]))
+						if (int.Parse(jObject["code"].ToString()) == 20000 && Convert.ToBoolean(jObject["data"]))
 						{
-							msg = ((JToken)jObject["msg"]).ToString();
+							msg = jObject["msg"].ToString();
 							string userid = UserManager.userInfo.userId;
 							UserManager.userInfo = new UserInfoModel2();
 							WalkManager.UploadedGameRecordList = new List<GameRecordModel>();
@@ -219,7 +219,7 @@ namespace IxviLio
 						}
 						if (jObject["msg"] != null)
 						{
-							msg = ((JToken)jObject["msg"]).ToString();
+							msg = jObject["msg"].ToString();
 						}
 					}
 					catch (Exception ex)
@@ -267,10 +267,10 @@ namespace IxviLio
 					streamReader.Close();
 					try
 					{
-						if (int.Parse(((JToken)jObject["code"]).ToString()) == 20000)
+						if (int.Parse(jObject["code"].ToString()) == 20000)
 						{
-							data = int.Parse(((JToken)jObject["data"]["code"]).ToString());
-							msg = ((JToken)jObject["data"]["msg"]).ToString();
+							data = int.Parse(jObject["data"]["code"].ToString());
+							msg = jObject["data"]["msg"].ToString();
 							 Console.WriteLine(" Interface_Gateway_V2_ChangePwd_Post 结束时间" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
 							return true;
 						}
@@ -321,10 +321,10 @@ namespace IxviLio
 					streamReader.Close();
 					try
 					{
-						if (int.Parse(((JToken)jObject["code"]).ToString()) == 20000)
+						if (int.Parse(jObject["code"].ToString()) == 20000)
 						{
-							success = Convert.ToBoolean(((JToken)jObject["data"]["success"]).ToString());
-							msg = ((JToken)jObject["data"]["err_msg"]).ToString();
+							success = Convert.ToBoolean(jObject["data"]["success"].ToString());
+							msg = jObject["data"]["err_msg"].ToString();
 							 Console.WriteLine(" Interface_Gateway_V2_VerificationCode_Post 结束时间" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
 							return true;
 						}
@@ -383,7 +383,7 @@ namespace IxviLio
 					streamReader.Close();
 					try
 					{
-						if (int.Parse(((JToken)jObject["code"]).ToString()) == 20000 && Convert.ToBoolean(((JToken)jObject["data"]).ToString()))
+						if (int.Parse(jObject["code"].ToString()) == 20000 && Convert.ToBoolean(jObject["data"].ToString()))
 						{
 							if (UserManager.userInfo == null)
 							{
@@ -438,9 +438,9 @@ namespace IxviLio
 				JObject jObject = JObject.Parse(streamReader.ReadToEnd());
 				httpWebResponse.Close();
 				streamReader.Close();
-				if (int.Parse(((JToken)jObject["code"]).ToString()) == 20000 && jObject["data"] != null && ((JToken)jObject["data"]).ToString() != "{}" && ((JToken)jObject["data"]).ToString() != "")
+				if (int.Parse(jObject["code"].ToString()) == 20000 && jObject["data"] != null && jObject["data"].ToString() != "{}" && jObject["data"].ToString() != "")
 				{
-					UserManager.ServerTime = Convert.ToDateTime(((JToken)jObject["data"]).ToString());
+					UserManager.ServerTime = Convert.ToDateTime(jObject["data"].ToString());
 				}
 				 Console.WriteLine(" Interface_Gateway_V2_ServerTime_Get 结束时间" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
 			}
@@ -485,7 +485,7 @@ namespace IxviLio
 					streamReader.Close();
 					try
 					{
-						if (int.Parse(((JToken)jObject["code"]).ToString()) == 20000 && Convert.ToBoolean(((JToken)jObject["data"]).ToString()))
+						if (int.Parse(jObject["code"].ToString()) == 20000 && Convert.ToBoolean(jObject["data"].ToString()))
 						{
 							return true;
 						}
