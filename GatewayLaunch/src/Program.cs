@@ -759,8 +759,7 @@ namespace Gateway_Launch
                 {
                     FileStream stream = new FileStream(path, FileMode.Open);
                     StreamReader reader = new StreamReader(stream);
-                    string meo2 = reader.ReadToEnd();
-                    SteamVRPath = JsonConvert.DeserializeObject<SteamVRPathModel>(meo2);
+                    SteamVRPath = JsonConvert.DeserializeObject<SteamVRPathModel>(reader.ReadToEnd());
                     reader.Close();
                     stream.Close();
                 }
