@@ -36,13 +36,13 @@ namespace RENRITRO_Helper
                     string srcFileName = srcFilePath.Substring(srcFilePath.LastIndexOf(@"\") + 1);
                     // desPath already ends with a separator, so this yields a doubled separator,
                     // which Windows path handling accepts.
-                    srcFileName = desPath + @"\" + srcFileName;
+                    string desFileName = desPath + @"\" + srcFileName;
                     if (!Directory.Exists(desPath))
                     {
                         Directory.CreateDirectory(desPath);
                     }
                     // The final true overwrites an existing target file instead of throwing.
-                    File.Copy(srcFilePath, srcFileName, true);
+                    File.Copy(srcFilePath, desFileName, true);
                 }
             }
         }

@@ -595,12 +595,12 @@ namespace IxviLio
                     return false;
                 }
 
-                RegistryKey registrykey1 = key_localmachine.OpenSubKey("SOFTWARE\\" + Regedit_keyName, false);
-                string[] anotherItemNames1 = registrykey1.GetValueNames();
+                RegistryKey registryKey = key_localmachine.OpenSubKey("SOFTWARE\\" + Regedit_keyName, false);
+                string[] valueNames = registryKey.GetValueNames();
 
-                if (anotherItemNames1.Contains("config"))
+                if (valueNames.Contains("config"))
                 {
-                    var path = registrykey1.GetValue("config").ToString();
+                    var path = registryKey.GetValue("config").ToString();
                     var xmlDoc = new XmlDocument();
                     try
                     {
@@ -694,15 +694,15 @@ namespace IxviLio
                     return false;
                 }
 
-                RegistryKey registrykey1 = key_localmachine.OpenSubKey("SOFTWARE\\" + Regedit_keyName, false);
-                string[] anotherItemNames1 = registrykey1.GetValueNames();
+                RegistryKey registryKey = key_localmachine.OpenSubKey("SOFTWARE\\" + Regedit_keyName, false);
+                string[] valueNames = registryKey.GetValueNames();
 
-                if (anotherItemNames1.Contains("F_Major") && anotherItemNames1.Contains("F_Minor") && anotherItemNames1.Contains("F_Revision") && anotherItemNames1.Contains("F_Md5"))
+                if (valueNames.Contains("F_Major") && valueNames.Contains("F_Minor") && valueNames.Contains("F_Revision") && valueNames.Contains("F_Md5"))
                 {
-                    Major = int.Parse(registrykey1.GetValue("F_Major").ToString());
-                    Minor = int.Parse(registrykey1.GetValue("F_Minor").ToString());
-                    Revision = int.Parse(registrykey1.GetValue("F_Revision").ToString());
-                    MD5 = registrykey1.GetValue("F_Md5").ToString();
+                    Major = int.Parse(registryKey.GetValue("F_Major").ToString());
+                    Minor = int.Parse(registryKey.GetValue("F_Minor").ToString());
+                    Revision = int.Parse(registryKey.GetValue("F_Revision").ToString());
+                    MD5 = registryKey.GetValue("F_Md5").ToString();
                     return true;
                 }
                 return false;
@@ -732,12 +732,12 @@ namespace IxviLio
                     return true;
                 }
 
-                RegistryKey registrykey1 = key_localmachine.OpenSubKey("SOFTWARE\\" + Regedit_keyName, false);
-                string[] anotherItemNames1 = registrykey1.GetValueNames();
+                RegistryKey registryKey = key_localmachine.OpenSubKey("SOFTWARE\\" + Regedit_keyName, false);
+                string[] valueNames = registryKey.GetValueNames();
 
-                if (anotherItemNames1.Contains("config"))
+                if (valueNames.Contains("config"))
                 {
-                    var path = registrykey1.GetValue("config").ToString();
+                    var path = registryKey.GetValue("config").ToString();
                     var xmlDoc = new XmlDocument();
                     try
                     {
@@ -796,12 +796,12 @@ namespace IxviLio
 
                 string path = string.Empty;
 
-                RegistryKey registrykey1 = key_localmachine.OpenSubKey("SOFTWARE\\" + Regedit_keyName, false);
-                string[] anotherItemNames1 = registrykey1.GetValueNames();
+                RegistryKey registryKey = key_localmachine.OpenSubKey("SOFTWARE\\" + Regedit_keyName, false);
+                string[] valueNames = registryKey.GetValueNames();
 
-                if (anotherItemNames1.Contains("config"))
+                if (valueNames.Contains("config"))
                 {
-                    path = registrykey1.GetValue("config").ToString();
+                    path = registryKey.GetValue("config").ToString();
                     var xmlDoc = new XmlDocument();
                     try
                     {
@@ -840,12 +840,12 @@ namespace IxviLio
 
                 string path = string.Empty;
 
-                RegistryKey registrykey1 = key_localmachine.OpenSubKey("SOFTWARE\\" + Regedit_keyName, false);
-                string[] anotherItemNames1 = registrykey1.GetValueNames();
+                RegistryKey registryKey = key_localmachine.OpenSubKey("SOFTWARE\\" + Regedit_keyName, false);
+                string[] valueNames = registryKey.GetValueNames();
 
-                if (anotherItemNames1.Contains("config"))
+                if (valueNames.Contains("config"))
                 {
-                    path = registrykey1.GetValue("config").ToString();
+                    path = registryKey.GetValue("config").ToString();
                     var xmlDoc = new XmlDocument();
                     try
                     {
@@ -912,12 +912,12 @@ namespace IxviLio
 
                 string path = string.Empty;
 
-                RegistryKey registrykey1 = key_localmachine.OpenSubKey("SOFTWARE\\" + Regedit_keyName, false);
-                string[] anotherItemNames1 = registrykey1.GetValueNames();
+                RegistryKey registryKey = key_localmachine.OpenSubKey("SOFTWARE\\" + Regedit_keyName, false);
+                string[] valueNames = registryKey.GetValueNames();
 
-                if (anotherItemNames1.Contains("config"))
+                if (valueNames.Contains("config"))
                 {
-                    path = registrykey1.GetValue("config").ToString();
+                    path = registryKey.GetValue("config").ToString();
                     var xmlDoc = new XmlDocument();
                     try
                     {
@@ -966,12 +966,12 @@ namespace IxviLio
 
                 string path = string.Empty;
 
-                RegistryKey registrykey1 = key_localmachine.OpenSubKey("SOFTWARE\\" + Regedit_keyName, false);
-                string[] anotherItemNames1 = registrykey1.GetValueNames();
+                RegistryKey registryKey = key_localmachine.OpenSubKey("SOFTWARE\\" + Regedit_keyName, false);
+                string[] valueNames = registryKey.GetValueNames();
 
-                if (anotherItemNames1.Contains("config"))
+                if (valueNames.Contains("config"))
                 {
-                    path = registrykey1.GetValue("config").ToString();
+                    path = registryKey.GetValue("config").ToString();
                     var xmlDoc = new XmlDocument();
                     try
                     {
@@ -1039,12 +1039,12 @@ namespace IxviLio
 
                 string path = string.Empty;
 
-                RegistryKey registrykey1 = key_localmachine.OpenSubKey("SOFTWARE\\" + Regedit_keyName, false);
-                string[] anotherItemNames1 = registrykey1.GetValueNames();
+                RegistryKey registryKey = key_localmachine.OpenSubKey("SOFTWARE\\" + Regedit_keyName, false);
+                string[] valueNames = registryKey.GetValueNames();
 
-                if (anotherItemNames1.Contains("config"))
+                if (valueNames.Contains("config"))
                 {
-                    path = registrykey1.GetValue("config").ToString();
+                    path = registryKey.GetValue("config").ToString();
                     var xmlDoc = new XmlDocument();
                     try
                     {

@@ -130,9 +130,9 @@ namespace IxviLio
                 // Exactly one file is sent, always under the form name "file". The server has to
                 // expect that name.
                 postStream.Write(beginBoundary, 0, beginBoundary.Length);
-                string formitem1 = string.Format(fileFormdataTemplate, "file", Path.GetFileName(fileNamePath));
-                byte[] formitembytes1 = Encoding.UTF8.GetBytes(formitem1);
-                postStream.Write(formitembytes1, 0, formitembytes1.Length);
+                string fileItem = string.Format(fileFormdataTemplate, "file", Path.GetFileName(fileNamePath));
+                byte[] fileItemBytes = Encoding.UTF8.GetBytes(fileItem);
+                postStream.Write(fileItemBytes, 0, fileItemBytes.Length);
 
                 //写入文件
                 using (FileStream fileStream = new FileStream(fileNamePath, FileMode.Open, FileAccess.Read))

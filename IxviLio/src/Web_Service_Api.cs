@@ -51,8 +51,8 @@ public partial class Web_Service_Api
             {
                 FileStream stream = new FileStream(ComUtility.RENRITRO_Game_File_Path, FileMode.Create, FileAccess.Write);
                 System.IO.StreamWriter streamWriter = new System.IO.StreamWriter(stream, Encoding.UTF8);
-                JObject jObject2 = new JObject(new JProperty("KAT", (JArray)jObject["data"]));
-                streamWriter.Write(jObject2.ToString());
+                JObject fileJson = new JObject(new JProperty("KAT", (JArray)jObject["data"]));
+                streamWriter.Write(fileJson.ToString());
                 streamWriter.Close();
                 stream.Close();
                 Games.Load_KAT_Game_From_Json();
@@ -92,9 +92,9 @@ public partial class Web_Service_Api
                 FileStream stream = new FileStream(ComUtility.RENRITRO_Xinput_Game_File_Path, FileMode.Create,
                     FileAccess.Write);
                 System.IO.StreamWriter streamWriter = new System.IO.StreamWriter(stream, Encoding.UTF8);
-                JObject jObject2 = new JObject(new JProperty("Mode1", jObject["Mode1"]),
+                JObject fileJson = new JObject(new JProperty("Mode1", jObject["Mode1"]),
                     new JProperty("Mode2", jObject["Mode2"]));
-                streamWriter.Write(jObject2.ToString());
+                streamWriter.Write(fileJson.ToString());
                 streamWriter.Close();
                 stream.Close();
                 Console.WriteLine(" Interface_Xinput_Info_Update 结束时间" +
