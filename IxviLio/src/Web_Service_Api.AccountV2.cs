@@ -82,14 +82,12 @@ namespace IxviLio
 								{
 								}
 								UserManager.userInfo.registerTime = ((jObject["data"]["registerTime"] == null) ? null : jObject["data"]["registerTime"].ToString());
-								object objDataMigration = SystemInfo.objDataMigration;
-								lock (objDataMigration)
+								lock (SystemInfo.objDataMigration)
 								{
 									SystemInfo.DataMigrationUserId.Add(UserManager.userInfo.userId);
 									Configs.DataMigrationWrite();
 								}
-								DateTime dateTime = DateTime.Now;
-								GetApiInfoManager.get_RankingBoard_Time_1 = dateTime.AddDays(-1.0);
+								GetApiInfoManager.get_RankingBoard_Time_1 = DateTime.Now.AddDays(-1.0);
 								if (userId != UserManager.userInfo.userId && UserManager.AvatarList != null && Enumerable.Count(UserManager.AvatarList) > 0)
 								{
 									for (int num = 0; num < Enumerable.Count(UserManager.AvatarList); num++)
@@ -106,8 +104,7 @@ namespace IxviLio
 								WalkManager.userStatistics_MONTH = GetApiInfoManager.Get_SerStatistics_MONTH();
 								WalkManager.userStatistics_YEAR = GetApiInfoManager.Get_SerStatistics_YEAR();
 								WalkManager.userStatistics_TOTAL = GetApiInfoManager.Get_SerStatistics_TOTAL();
-								dateTime = DateTime.Now;
-								GetApiInfoManager.get_Syn_Data_Time = dateTime.AddDays(1.0);
+								GetApiInfoManager.get_Syn_Data_Time = DateTime.Now.AddDays(1.0);
 							}
 							 Console.WriteLine(" Interface_Gateway_V2_Login_Post 结束时间" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
 							return true;
