@@ -399,80 +399,80 @@ namespace Gateway_Launch
                             }
                             if (exists)
                             {
-                                string destDir = path + "\\drivers\\renritro_insteam_executor\\";
-                                string destDir2 = path + "\\drivers\\renritro_insteam_executor\\bin";
-                                string destDir3 = path + "\\drivers\\renritro_insteam_executor\\bin\\win64\\";
-                                if (!Directory.Exists(destDir))
+                                string driverDir = path + "\\drivers\\renritro_insteam_executor\\";
+                                string binDir = path + "\\drivers\\renritro_insteam_executor\\bin";
+                                string win64Dir = path + "\\drivers\\renritro_insteam_executor\\bin\\win64\\";
+                                if (!Directory.Exists(driverDir))
                                 {
 
-                                    Directory.CreateDirectory(destDir);
+                                    Directory.CreateDirectory(driverDir);
                                 }
-                                if (!Directory.Exists(destDir2))
+                                if (!Directory.Exists(binDir))
                                 {
 
-                                    Directory.CreateDirectory(destDir2);
+                                    Directory.CreateDirectory(binDir);
                                 }
-                                if (!Directory.Exists(destDir3))
+                                if (!Directory.Exists(win64Dir))
                                 {
 
-                                    Directory.CreateDirectory(destDir3);
+                                    Directory.CreateDirectory(win64Dir);
                                 }
 
-                                string data = path + "\\drivers\\renritro_insteam_executor\\bin\\win64" + "\\" + "driver_renritro_insteam_executor.dll";
-                                string current = Environment.CurrentDirectory + "\\driver_renritro_insteam_executor.dll";
-                                if (File.Exists(data))
+                                string driverDll = path + "\\drivers\\renritro_insteam_executor\\bin\\win64" + "\\" + "driver_renritro_insteam_executor.dll";
+                                string driverDllSource = Environment.CurrentDirectory + "\\driver_renritro_insteam_executor.dll";
+                                if (File.Exists(driverDll))
                                 {
-                                    File.Delete(data);
+                                    File.Delete(driverDll);
                                 }
-                                if (File.Exists(current))
+                                if (File.Exists(driverDllSource))
                                 {
-                                    File.Copy(current, data);
+                                    File.Copy(driverDllSource, driverDll);
                                 }
 
                                 string data_folder = path + "\\drivers\\renritro_insteam_executor";
-                                string data_2 = data_folder + @"\driver.vrdrivermanifest";
-                                string current_2 = Environment.CurrentDirectory + "\\driver.vrdrivermanifest";
-                                if (File.Exists(data_2))
+                                string manifestFile = data_folder + @"\driver.vrdrivermanifest";
+                                string manifestSource = Environment.CurrentDirectory + "\\driver.vrdrivermanifest";
+                                if (File.Exists(manifestFile))
                                 {
-                                    File.Delete(data_2);
+                                    File.Delete(manifestFile);
                                 }
-                                if (File.Exists(current_2))
+                                if (File.Exists(manifestSource))
                                 {
-                                    File.Copy(current_2, data_2);
-                                }
-
-
-
-                                string data3 = path + "\\drivers\\renritro_insteam_executor\\bin\\win64" + @"\KATInput.dll";
-                                string current3 = Environment.CurrentDirectory + "\\RENRITROInput.dll";
-                                if (File.Exists(data3))
-                                {
-                                    File.Delete(data3);
-                                }
-                                if (File.Exists(current3))
-                                {
-                                    File.Copy(current3, data3);
-                                }
-
-                                string data4 = path + "\\drivers\\renritro_insteam_executor\\bin\\win64" + @"\KATSDKWarpper.dll";
-                                string current4 = Environment.CurrentDirectory + "\\KATSDKWarpper.dll";
-                                if (File.Exists(data4))
-                                {
-                                    File.Delete(data4);
-                                }
-                                if (File.Exists(current4))
-                                {
-                                    File.Copy(current4, data4);
+                                    File.Copy(manifestSource, manifestFile);
                                 }
 
 
-                                new FileHelper().CopyDirectory(Environment.CurrentDirectory + "\\resources", destDir + "resources");
+
+                                string inputDll = path + "\\drivers\\renritro_insteam_executor\\bin\\win64" + @"\KATInput.dll";
+                                string inputDllSource = Environment.CurrentDirectory + "\\RENRITROInput.dll";
+                                if (File.Exists(inputDll))
+                                {
+                                    File.Delete(inputDll);
+                                }
+                                if (File.Exists(inputDllSource))
+                                {
+                                    File.Copy(inputDllSource, inputDll);
+                                }
+
+                                string sdkWrapperDll = path + "\\drivers\\renritro_insteam_executor\\bin\\win64" + @"\KATSDKWarpper.dll";
+                                string sdkWrapperDllSource = Environment.CurrentDirectory + "\\KATSDKWarpper.dll";
+                                if (File.Exists(sdkWrapperDll))
+                                {
+                                    File.Delete(sdkWrapperDll);
+                                }
+                                if (File.Exists(sdkWrapperDllSource))
+                                {
+                                    File.Copy(sdkWrapperDllSource, sdkWrapperDll);
+                                }
+
+
+                                new FileHelper().CopyDirectory(Environment.CurrentDirectory + "\\resources", driverDir + "resources");
 
                                 try
                                 {
-                                    if (File.Exists(destDir3 + "RENRITRONativeSDK.dll"))
+                                    if (File.Exists(win64Dir + "RENRITRONativeSDK.dll"))
                                     {
-                                        File.Delete(destDir3 + "RENRITRONativeSDK.dll");
+                                        File.Delete(win64Dir + "RENRITRONativeSDK.dll");
                                     }
                                 }
                                 catch (Exception)
@@ -492,15 +492,15 @@ namespace Gateway_Launch
 
 
                             Thread.Sleep(1000);
-                            string pathFolder = path + "\\drivers\\renritro_tracker";
-                            if (Directory.Exists(pathFolder))
+                            string trackerDriverDir = path + "\\drivers\\renritro_tracker";
+                            if (Directory.Exists(trackerDriverDir))
                             {
-                                Directory.Delete(pathFolder, true);
+                                Directory.Delete(trackerDriverDir, true);
                             }
-                            string pathFolder2 = path + "\\drivers\\00kat_insteam";
-                            if (Directory.Exists(pathFolder2))
+                            string katInSteamDriverDir = path + "\\drivers\\00kat_insteam";
+                            if (Directory.Exists(katInSteamDriverDir))
                             {
-                                Directory.Delete(pathFolder2, true);
+                                Directory.Delete(katInSteamDriverDir, true);
                             }
                         }
                     }

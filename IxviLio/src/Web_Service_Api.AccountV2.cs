@@ -90,11 +90,11 @@ namespace IxviLio
 								GetApiInfoManager.get_RankingBoard_Time_1 = DateTime.Now.AddDays(-1.0);
 								if (userId != UserManager.userInfo.userId && UserManager.AvatarList != null && Enumerable.Count(UserManager.AvatarList) > 0)
 								{
-									for (int num = 0; num < Enumerable.Count(UserManager.AvatarList); num++)
+									for (int i = 0; i < Enumerable.Count(UserManager.AvatarList); i++)
 									{
-										if (!UserManager.AvatarList[num].isDefault)
+										if (!UserManager.AvatarList[i].isDefault)
 										{
-											UserManager.AvatarList[num].unlocked = false;
+											UserManager.AvatarList[i].unlocked = false;
 										}
 									}
 									UserManager.get_Avatar_List = false;
