@@ -12,7 +12,7 @@ namespace IxviLio
     /// <summary>
     /// Usage-statistics events: new events are posted at once, and anything that fails is queued in
     /// objBuriedPointModelList for the background retry loop. Every access to both lists is meant
-    /// to hold obj.
+    /// to hold listLock.
     /// </summary>
     public class BuriedPointManager
     {
@@ -24,7 +24,7 @@ namespace IxviLio
 
         public static BuriedPointModel deviceUpdateBuriedPointModel = new BuriedPointModel();
 
-        public static object obj = new object();
+        public static object listLock = new object();
 
         public static void ReadBuriedPoint()
         {
@@ -40,7 +40,7 @@ namespace IxviLio
         {
             try
             {
-                lock (obj)
+                lock (listLock)
                 {
                     if (!System_Info.User_Experience)
                     {
@@ -76,7 +76,7 @@ namespace IxviLio
         {
             while (SystemInfo.AllThread)
             {
-                lock (obj)
+                lock (listLock)
                 {
                     try
                     {
@@ -145,7 +145,7 @@ namespace IxviLio
         {
             Task.Run(() =>
             {
-                lock (BuriedPointManager.obj)
+                lock (listLock)
                 {
                     try
                     {

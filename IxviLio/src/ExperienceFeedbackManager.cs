@@ -10,7 +10,7 @@ namespace IxviLio
 {
     /// <summary>
     /// Keeps feedback that has not been sent yet, and reads, writes and uploads it in the
-    /// background. Access to the shared list and the file is guarded by locking on obj.
+    /// background. Access to the shared list and the file is guarded by locking on listLock.
     /// </summary>
     public class ExperienceFeedbackManager
     {
@@ -19,7 +19,7 @@ namespace IxviLio
 
         public static string FilePath = ComUtility.Backup_Config_Diretory + "\\ExperienceFeedback.obj";
 
-        public static object obj = new object();
+        public static object listLock = new object();
 
         private static int uploadingStarted = 0;
 
@@ -82,7 +82,7 @@ namespace IxviLio
         {
             try
             {
-                lock (obj)
+                lock (listLock)
                 {
                     if (System.IO.File.Exists(FilePath))
                     {
@@ -135,7 +135,7 @@ namespace IxviLio
         {
             try
             {
-                lock (obj)
+                lock (listLock)
                 {
                     // FileMode.Create truncates an existing file, so older contents are lost.
                     System.IO.FileStream stream = new System.IO.FileStream(FilePath, System.IO.FileMode.Create);
@@ -179,7 +179,7 @@ namespace IxviLio
             {
 
 
-                lock (obj)
+                lock (listLock)
                 {
              
                     try
@@ -224,9 +224,7 @@ namespace IxviLio
             {
                 Task.Run((Action)delegate
                 {
-                    // Inside this delegate, obj refers to the feedback parameter, which hides the
-                    // static obj field, so the lock names the field through the class.
-                    lock (ExperienceFeedbackManager.obj)
+                    lock (listLock)
                     {
 
                         try

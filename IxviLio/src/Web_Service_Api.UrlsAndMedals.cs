@@ -48,7 +48,7 @@ namespace IxviLio
         public static string ReceiverSnkey = "RECEIVER_SN_KEY";
 
         public static object objBulkUserInfo = new object();
-        private static object obj = new object();
+        private static object postLock = new object();
 
         private static CookieContainer cookieContainer = new CookieContainer();
 

@@ -553,7 +553,7 @@ public partial class Web_Service_Api
 
     public static bool Interface_BuriedPoint__Post(List<BuriedPointModel> objBuriedPointModel)
     {
-        lock (obj)
+        lock (postLock)
         {
             try
             {
@@ -619,7 +619,7 @@ public partial class Web_Service_Api
 
     public static bool Interface_Destroy__Post(string sn)
     {
-        lock (obj)
+        lock (postLock)
         {
             try
             {
