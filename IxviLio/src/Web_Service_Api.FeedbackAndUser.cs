@@ -382,12 +382,11 @@ namespace IxviLio
                     email = email,
                     password = ComUtility.MD5Encrypt(password),
                 });
-                // This is named data1 because the out parameter already uses the name data.
-                byte[] data1 = Encoding.UTF8.GetBytes(postData);
+                byte[] postBytes = Encoding.UTF8.GetBytes(postData);
 
                 using (Stream myStream = request.GetRequestStream())
                 {
-                    myStream.Write(data1, 0, data1.Length);
+                    myStream.Write(postBytes, 0, postBytes.Length);
                     myStream.Close();
                 }
 
