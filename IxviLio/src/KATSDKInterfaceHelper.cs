@@ -3751,25 +3751,25 @@ namespace IxviLio
         {
             // 32-byte HID report; bytes 7 and 9 set the switch to off and the LED to 0. The report
             // is sent only when a device is selected.
-            byte[] obj = new byte[32];
-            obj[0] = 0x20;
-            obj[1] = 0x1F;
-            obj[2] = 85;
-            obj[3] = 170;
+            byte[] report = new byte[32];
+            report[0] = 0x20;
+            report[1] = 0x1F;
+            report[2] = 85;
+            report[3] = 170;
 
-            obj[4] = 0;//低位
-            obj[5] = 0;//高位
+            report[4] = 0;//低位
+            report[5] = 0;//高位
 
-            obj[6] = 160;
-            obj[7] = 0; //打开  关闭0
-            obj[8] = 2; //强度
+            report[6] = 160;
+            report[7] = 0; //打开  关闭0
+            report[8] = 2; //强度
 
-            obj[9] = 0;//LED亮度
+            report[9] = 0;//LED亮度
             if (objPrisaVik.serialNumber?.Length > 0)
             {
                 byte[] outBuffer = new byte[32];
 
-                SendHIDCommand(objPrisaVik.serialNumber, obj, obj.Count(), outBuffer, outBuffer.Count());
+                SendHIDCommand(objPrisaVik.serialNumber, report, report.Count(), outBuffer, outBuffer.Count());
             }
         }
         #endregion
@@ -3814,11 +3814,11 @@ namespace IxviLio
             {
                 StopLastListenDevice();
                 TestConsoleLine(objPrisaVik.serialNumber + " StartListen");
-                MasterProcesses obj = new MasterProcesses();
-                obj.processes1 = 0;
+                MasterProcesses masterProcesses = new MasterProcesses();
+                masterProcesses.processes1 = 0;
                 // processes1 = 0 clears the listening process ID in the master-process region
                 // before the device is stopped.
-                RENRITRO_DRIVER_MASTER_PROCESS.Unmanaged_Write<MasterProcesses>(obj);
+                RENRITRO_DRIVER_MASTER_PROCESS.Unmanaged_Write<MasterProcesses>(masterProcesses);
                 TestConsoleLine(objPrisaVik.serialNumber + " StopListen 2222");
                 StopListen(objPrisaVik.serialNumber);
             }
@@ -3867,14 +3867,14 @@ namespace IxviLio
                 RENRITROGameGlobalConfig_ToVR();
                 SetAsPrimeTreadMill(objPrisaVik.serialNumber);
                 TestConsoleLine(objPrisaVik.serialNumber + " StartListen 1111");
-                MasterProcesses obj = new MasterProcesses();
+                MasterProcesses masterProcesses = new MasterProcesses();
                 // Records this process as the master, so the driver can tell which process owns
                 // the listen.
-                obj.processes1 = (uint)Process.GetCurrentProcess().Id;
+                masterProcesses.processes1 = (uint)Process.GetCurrentProcess().Id;
 
 
                 //写入监听的进程id
-                RENRITRO_DRIVER_MASTER_PROCESS.Unmanaged_Write<MasterProcesses>(obj);
+                RENRITRO_DRIVER_MASTER_PROCESS.Unmanaged_Write<MasterProcesses>(masterProcesses);
 
 
                 //清理之前设备的通讯状态内容
