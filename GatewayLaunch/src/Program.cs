@@ -320,13 +320,11 @@ namespace Gateway_Launch
             {
                 if (args[1].Equals("B"))
                 {
-                    int _value = int.Parse(args[2]);
-                    Edit_Regedit_Machine_RENRITRO_Gateway("Boot", _value);
+                    Edit_Regedit_Machine_RENRITRO_Gateway("Boot", int.Parse(args[2]));
                 }
                 else if (args[1].Equals("R"))
                 {
-                    int _value = int.Parse(args[2]);
-                    Edit_Regedit_Machine_RENRITRO_Gateway("Receiver_Connect", _value);
+                    Edit_Regedit_Machine_RENRITRO_Gateway("Receiver_Connect", int.Parse(args[2]));
                 }
                 return;
             }
@@ -665,14 +663,13 @@ namespace Gateway_Launch
         {
             try
             {
-                string appwithArgs = appPath;
                 IntPtr hToken = IntPtr.Zero;
                 ApiDefinitions.WTSQueryUserToken(ApiDefinitions.WTSGetActiveConsoleSessionId(), ref hToken);
                 ApiDefinitions.PROCESS_INFORMATION procInfo = new ApiDefinitions.PROCESS_INFORMATION();
                 ApiDefinitions.STARTUPINFO startInfo = new ApiDefinitions.STARTUPINFO();
                 startInfo.cb = (UInt32)Marshal.SizeOf(startInfo);
                 ApiDefinitions.CreateProcessAsUser(hToken,
-                        appwithArgs,
+                        appPath,
                         Argu,           // Command line arguments
                         IntPtr.Zero,    // Process handle not inheritable
                         IntPtr.Zero,    // Thread handle not inheritable
