@@ -1239,22 +1239,21 @@ namespace IxviLio
                              {
                                  return (s.userId == User.UserManager.userInfo.userId);
                              }).OrderByDescending(s => s.gameStartTime).ToList() : null;
-                    var sorRecordListyType_2 = uploaded_game_record_list;
-                    if (sorRecordListyType_2?.Count() > 0)
+                    if (uploaded_game_record_list?.Count() > 0)
                     {
-                        for (int i = 0; i < sorRecordListyType_2.Count(); i++)
+                        for (int i = 0; i < uploaded_game_record_list.Count(); i++)
                         {
-                            if (System_Info.GameList.CustomGame?.Find(a => a.Name == sorRecordListyType_2[i].gameName) == null)
+                            if (System_Info.GameList.CustomGame?.Find(a => a.Name == uploaded_game_record_list[i].gameName) == null)
                             {
-                                if (System_Info.GameList.SteamGame?.Find(a => a.ID.ToString() == sorRecordListyType_2[i].gameId) == null)
+                                if (System_Info.GameList.SteamGame?.Find(a => a.ID.ToString() == uploaded_game_record_list[i].gameId) == null)
                                 {
                                     // Here the break happens only inside the newer-than check. An
                                     // older unlisted record does not stop the scan, but the newest
                                     // unlisted record that beats minTime does.
-                                    if (minTime < Convert.ToDateTime(sorRecordListyType_2[i].gameStartTime))
+                                    if (minTime < Convert.ToDateTime(uploaded_game_record_list[i].gameStartTime))
                                     {
-                                        return_stepCount = sorRecordListyType_2[i].stepCount;
-                                        minTime = Convert.ToDateTime(sorRecordListyType_2[i].gameStartTime);
+                                        return_stepCount = uploaded_game_record_list[i].stepCount;
+                                        minTime = Convert.ToDateTime(uploaded_game_record_list[i].gameStartTime);
                                         break;
                                     }
 
@@ -1270,19 +1269,18 @@ namespace IxviLio
                          {
                              return (s.userId == User.UserManager.userInfo.userId);
                          }).OrderByDescending(s => s.gameStartTime).ToList() : null;
-                    var sorRecordListyType_3 = game_record_list;
-                    if (sorRecordListyType_3?.Count() > 0)
+                    if (game_record_list?.Count() > 0)
                     {
-                        for (int i = 0; i < sorRecordListyType_3.Count(); i++)
+                        for (int i = 0; i < game_record_list.Count(); i++)
                         {
-                            if (System_Info.GameList.CustomGame?.Find(a => a.Name == sorRecordListyType_3[i].gameName) == null)
+                            if (System_Info.GameList.CustomGame?.Find(a => a.Name == game_record_list[i].gameName) == null)
                             {
-                                if (System_Info.GameList.SteamGame?.Find(a => a.ID.ToString() == sorRecordListyType_3[i].gameId) == null)
+                                if (System_Info.GameList.SteamGame?.Find(a => a.ID.ToString() == game_record_list[i].gameId) == null)
                                 {
-                                    if (minTime < Convert.ToDateTime(sorRecordListyType_3[i].gameStartTime))
+                                    if (minTime < Convert.ToDateTime(game_record_list[i].gameStartTime))
                                     {
-                                        return_stepCount = sorRecordListyType_3[i].stepCount;
-                                        minTime = Convert.ToDateTime(sorRecordListyType_3[i].gameStartTime);
+                                        return_stepCount = game_record_list[i].stepCount;
+                                        minTime = Convert.ToDateTime(game_record_list[i].gameStartTime);
                                         break;
                                     }
                                 }
@@ -1393,17 +1391,16 @@ namespace IxviLio
                              {
                                  return (s.userId == User.UserManager.userInfo.userId);
                              }).OrderByDescending(s => s.gameStartTime).ToList() : null;
-                    var sorRecordListyType_2 = uploaded_game_record_list;
-                    if (sorRecordListyType_2?.Count() > 0)
+                    if (uploaded_game_record_list?.Count() > 0)
                     {
 
-                        for (int i = 0; i < sorRecordListyType_2.Count(); i++)
+                        for (int i = 0; i < uploaded_game_record_list.Count(); i++)
                         {
                             // A record's steps are subtracted when its game matches a custom
                             // game's name or a Steam game's ID.
-                            if (System_Info.GameList.CustomGame?.Find(a => a.Name == sorRecordListyType_2[i].gameName) != null || System_Info.GameList.SteamGame?.Find(a => a.ID.ToString() == sorRecordListyType_2[i].gameId) != null)
+                            if (System_Info.GameList.CustomGame?.Find(a => a.Name == uploaded_game_record_list[i].gameName) != null || System_Info.GameList.SteamGame?.Find(a => a.ID.ToString() == uploaded_game_record_list[i].gameId) != null)
                             {
-                                return_stepCount -= sorRecordListyType_2[i].stepCount;
+                                return_stepCount -= uploaded_game_record_list[i].stepCount;
                             }
                         }
                     }
@@ -1413,17 +1410,16 @@ namespace IxviLio
                          {
                              return (s.userId == User.UserManager.userInfo.userId);
                          }).OrderByDescending(s => s.gameStartTime).ToList() : null;
-                    var sorRecordListyType_3 = game_record_list;
-                    if (sorRecordListyType_3?.Count() > 0)
+                    if (game_record_list?.Count() > 0)
                     {
                         JsonSerializerSettings jsonSerializerSettings = new JsonSerializerSettings
                         {
                             NullValueHandling = NullValueHandling.Ignore
                         };
-                        string json_game_record_list = JsonConvert.SerializeObject(sorRecordListyType_3, Newtonsoft.Json.Formatting.Indented, jsonSerializerSettings);
+                        string json_game_record_list = JsonConvert.SerializeObject(game_record_list, Newtonsoft.Json.Formatting.Indented, jsonSerializerSettings);
                         List<GameRecordModel> gameRecordModel = JsonConvert.DeserializeObject<List<GameRecordModel>>(json_game_record_list);
 
-                        // Index 0 is the most recent record, because sorRecordListyType_3 is
+                        // Index 0 is the most recent record, because game_record_list is
                         // sorted by gameStartTime descending. Its steps are subtracted before it
                         // is removed from the copy, so the loop below never sees it.
                         return_stepCount -= gameRecordModel[0].stepCount;
@@ -1600,19 +1596,18 @@ namespace IxviLio
                          {
                              return (s.userId == User.UserManager.userInfo.userId);
                          }).OrderByDescending(s => s.gameStartTime).ToList() : null;
-                var sorRecordListyType_2 = uploaded_game_record_list;
-                if (sorRecordListyType_2?.Count() > 0)
+                if (uploaded_game_record_list?.Count() > 0)
                 {
-                    for (int i = 0; i < sorRecordListyType_2.Count(); i++)
+                    for (int i = 0; i < uploaded_game_record_list.Count(); i++)
                     {
-                        if (System_Info.GameList.CustomGame?.Find(a => a.Name == sorRecordListyType_2[i].gameName) == null)
+                        if (System_Info.GameList.CustomGame?.Find(a => a.Name == uploaded_game_record_list[i].gameName) == null)
                         {
-                            if (System_Info.GameList.SteamGame?.Find(a => a.ID.ToString() == sorRecordListyType_2[i].gameId) == null)
+                            if (System_Info.GameList.SteamGame?.Find(a => a.ID.ToString() == uploaded_game_record_list[i].gameId) == null)
                             {
-                                if (minTime < Convert.ToDateTime(sorRecordListyType_2[i].gameStartTime))
+                                if (minTime < Convert.ToDateTime(uploaded_game_record_list[i].gameStartTime))
                                 {
-                                    return_stepCount = sorRecordListyType_2[i].stepCount;
-                                    minTime = Convert.ToDateTime(sorRecordListyType_2[i].gameStartTime);
+                                    return_stepCount = uploaded_game_record_list[i].stepCount;
+                                    minTime = Convert.ToDateTime(uploaded_game_record_list[i].gameStartTime);
                                     break;
                                 }
 
@@ -1628,19 +1623,18 @@ namespace IxviLio
                      {
                          return (s.userId == User.UserManager.userInfo.userId);
                      }).OrderByDescending(s => s.gameStartTime).ToList() : null;
-                var sorRecordListyType_3 = game_record_list;
-                if (sorRecordListyType_3?.Count() > 0)
+                if (game_record_list?.Count() > 0)
                 {
-                    for (int i = 0; i < sorRecordListyType_3.Count(); i++)
+                    for (int i = 0; i < game_record_list.Count(); i++)
                     {
-                        if (System_Info.GameList.CustomGame?.Find(a => a.Name == sorRecordListyType_3[i].gameName) == null)
+                        if (System_Info.GameList.CustomGame?.Find(a => a.Name == game_record_list[i].gameName) == null)
                         {
-                            if (System_Info.GameList.SteamGame?.Find(a => a.ID.ToString() == sorRecordListyType_3[i].gameId) == null)
+                            if (System_Info.GameList.SteamGame?.Find(a => a.ID.ToString() == game_record_list[i].gameId) == null)
                             {
-                                if (minTime < Convert.ToDateTime(sorRecordListyType_3[i].gameStartTime))
+                                if (minTime < Convert.ToDateTime(game_record_list[i].gameStartTime))
                                 {
-                                    return_stepCount = sorRecordListyType_3[i].stepCount;
-                                    minTime = Convert.ToDateTime(sorRecordListyType_3[i].gameStartTime);
+                                    return_stepCount = game_record_list[i].stepCount;
+                                    minTime = Convert.ToDateTime(game_record_list[i].gameStartTime);
                                     break;
                                 }
                             }
