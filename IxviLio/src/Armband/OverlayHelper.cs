@@ -1506,8 +1506,8 @@ namespace IxviLio.Armband
         {
             float allCorrect = 0;
 
-            List<ArmbandDataModel> modelList_1 = new List<ArmbandDataModel>();
-            modelList_1 = objArmbandDataModelList.FindAll(a => a.userid == UserManager.userInfo.userId && a.Date.Date != DateTime.Now.Date);
+            List<ArmbandDataModel> userModelList = new List<ArmbandDataModel>();
+            userModelList = objArmbandDataModelList.FindAll(a => a.userid == UserManager.userInfo.userId && a.Date.Date != DateTime.Now.Date);
 
             List<ArmbandDataModel> modelList = GetArmbandDataModelListAll();
             if (modelList != null && modelList.Count() > 0)
@@ -1515,20 +1515,20 @@ namespace IxviLio.Armband
                 modelList = modelList.FindAll(a => a.Date.Date != DateTime.Now.Date);
                 if (modelList != null && modelList.Count() > 0)
                 {
-                    if (modelList_1 == null)
+                    if (userModelList == null)
                     {
-                        modelList_1 = new List<ArmbandDataModel>();
+                        userModelList = new List<ArmbandDataModel>();
                     }
-                    modelList_1.AddRange(modelList);
+                    userModelList.AddRange(modelList);
                 }
             }
 
-            if (modelList_1 != null && UserManager.fitnessRankingBord_3 != null)
+            if (userModelList != null && UserManager.fitnessRankingBord_3 != null)
             {
                 // Drops today's samples again after merging, so the daily value computed by
                 // Kcal_Correct_ToDay is never added twice.
-                modelList_1 = modelList_1.FindAll(a => a.Date.Date != DateTime.Now.Date);
-                var calorieDict = modelList_1
+                userModelList = userModelList.FindAll(a => a.Date.Date != DateTime.Now.Date);
+                var calorieDict = userModelList
             .GroupBy(a => a.Date.Date)
             .ToDictionary(g => g.Key, g => g.Sum(x => x.Calorie)).ToList();
                 for (int i = 0; i < calorieDict.Count; i++)
@@ -1572,31 +1572,31 @@ namespace IxviLio.Armband
         {
             float allCorrect = 0;
 
-            List<ArmbandDataModel> modelList_1 = new List<ArmbandDataModel>();
-            modelList_1 = objArmbandDataModelList.FindAll(a => a.userid == UserManager.userInfo.userId && a.Date.Date == dateTime.Date);
+            List<ArmbandDataModel> userModelList = new List<ArmbandDataModel>();
+            userModelList = objArmbandDataModelList.FindAll(a => a.userid == UserManager.userInfo.userId && a.Date.Date == dateTime.Date);
 
             List<ArmbandDataModel> modelList = GetArmbandDataModelList(dateTime);
             if (modelList != null && modelList.Count() > 0)
             {
-                if (modelList_1 == null)
+                if (userModelList == null)
                 {
-                    modelList_1 = new List<ArmbandDataModel>();
+                    userModelList = new List<ArmbandDataModel>();
                 }
-                modelList_1.AddRange(modelList);
+                userModelList.AddRange(modelList);
             }
 
             // Empty input leaves the correction at 0, and the grouping below is skipped.
-            if (modelList_1 == null || modelList_1 != null && modelList_1.Count() == 0)
+            if (userModelList == null || userModelList != null && userModelList.Count() == 0)
                 return allCorrect;
 
-            if (modelList_1 != null)
+            if (userModelList != null)
             {
                 // This guard passes when any one source is non-null. A null fitnessRankingBord_3
                 // then throws inside the per-day try, and that day is skipped without a log entry.
                 if (UserManager.fitnessRankingBord_3 != null || WalkManager.GameRecordList != null || WalkManager.UploadedGameRecordList != null)
                 {
 
-                    var calorieDict = modelList_1
+                    var calorieDict = userModelList
                 .GroupBy(a => a.Date.Date)
                 .ToDictionary(g => g.Key, g => g.Sum(x => x.Calorie)).ToList();
                     for (int i = 0; i < calorieDict.Count; i++)
@@ -1679,8 +1679,8 @@ namespace IxviLio.Armband
         {
             float allCorrect = 0;
 
-            List<ArmbandDataModel> modelList_1 = new List<ArmbandDataModel>();
-            modelList_1 = objArmbandDataModelList.FindAll(a =>
+            List<ArmbandDataModel> userModelList = new List<ArmbandDataModel>();
+            userModelList = objArmbandDataModelList.FindAll(a =>
                 a.userid == UserManager.userInfo.userId &&
                 a.Date.Year == dateTime.Year &&
                 a.Date.Month == dateTime.Month &&
@@ -1692,18 +1692,18 @@ namespace IxviLio.Armband
                 modelList = modelList.FindAll(a => a.Date.Date != DateTime.Now.Date);
                 if (modelList != null && modelList.Count() > 0)
                 {
-                    if (modelList_1 == null)
+                    if (userModelList == null)
                     {
-                        modelList_1 = new List<ArmbandDataModel>();
+                        userModelList = new List<ArmbandDataModel>();
                     }
-                    modelList_1.AddRange(modelList);
+                    userModelList.AddRange(modelList);
                 }
             }
 
-            if (modelList_1 != null && UserManager.fitnessRankingBord_3 != null)
+            if (userModelList != null && UserManager.fitnessRankingBord_3 != null)
             {
-                modelList_1 = modelList_1.FindAll(a => a.Date.Date != DateTime.Now.Date);
-                var calorieDict = modelList_1
+                userModelList = userModelList.FindAll(a => a.Date.Date != DateTime.Now.Date);
+                var calorieDict = userModelList
             .GroupBy(a => a.Date.Date)
             .ToDictionary(g => g.Key, g => g.Sum(x => x.Calorie)).ToList();
                 for (int i = 0; i < calorieDict.Count; i++)
@@ -1745,8 +1745,8 @@ namespace IxviLio.Armband
         {
             float allCorrect = 0;
 
-            List<ArmbandDataModel> modelList_1 = new List<ArmbandDataModel>();
-            modelList_1 = objArmbandDataModelList.FindAll(a =>
+            List<ArmbandDataModel> userModelList = new List<ArmbandDataModel>();
+            userModelList = objArmbandDataModelList.FindAll(a =>
                 a.userid == UserManager.userInfo.userId &&
                 a.Date.Year == dateTime.Year &&
                 a.Date.Date != DateTime.Now.Date // 排除今天
@@ -1757,18 +1757,18 @@ namespace IxviLio.Armband
                 modelList = modelList.FindAll(a => a.Date.Date != DateTime.Now.Date);
                 if (modelList != null && modelList.Count() > 0)
                 {
-                    if (modelList_1 == null)
+                    if (userModelList == null)
                     {
-                        modelList_1 = new List<ArmbandDataModel>();
+                        userModelList = new List<ArmbandDataModel>();
                     }
-                    modelList_1.AddRange(modelList);
+                    userModelList.AddRange(modelList);
                 }
             }
 
-            if (modelList_1 != null && UserManager.fitnessRankingBord_3 != null)
+            if (userModelList != null && UserManager.fitnessRankingBord_3 != null)
             {
-                modelList_1 = modelList_1.FindAll(a => a.Date.Date != DateTime.Now.Date);
-                var calorieDict = modelList_1
+                userModelList = userModelList.FindAll(a => a.Date.Date != DateTime.Now.Date);
+                var calorieDict = userModelList
             .GroupBy(a => a.Date.Date)
             .ToDictionary(g => g.Key, g => g.Sum(x => x.Calorie)).ToList();
                 for (int i = 0; i < calorieDict.Count; i++)
