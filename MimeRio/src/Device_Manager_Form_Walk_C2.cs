@@ -299,46 +299,46 @@ namespace MimeRio
             {
                 if (VehicleUSBHelper.objVehicleRENRITROModel.serialNumber?.Length > 0)
                 {
-                    int tmp = 0;
+                    int batteryPercent = 0;
                     if (VehicleUSBHelper.Vehicle_Battery > 1.8f)
                     {
                         // Any reading of 3.0 or more is shown as 100%.
                         if (VehicleUSBHelper.Vehicle_Battery >= 3f)
                         {
-                            tmp = 100;
+                            batteryPercent = 100;
                         }
                         else
                         {
                             // Vehicle battery voltage maps linearly from 1.8 upward over a 1.5
                             // span. For example, 2.4 gives (0.6 / 1.5) * 100 = 40. Convert.ToInt32
                             // rounds to the nearest value, with ties going to the even number.
-                            tmp = Convert.ToInt32((VehicleUSBHelper.Vehicle_Battery - 1.8f) / 1.5f * 100f);
+                            batteryPercent = Convert.ToInt32((VehicleUSBHelper.Vehicle_Battery - 1.8f) / 1.5f * 100f);
                         }
                     }
                     else
                     {
                         // A reading at or below 1.8 shows 1%, not 0%. At that value the bar width
                         // is 21 * 1 / 100 = 0 pixels.
-                        tmp = 1;
+                        batteryPercent = 1;
                     }
 
                     // Below 20% both the bar and its fore colour turn red; otherwise they use the
                     // accent colour.
-                    if (tmp < 20)
+                    if (batteryPercent < 20)
                     {
                         Vehicle_Battery_Value.ForeColor = Color.Red;
                         Vehicle_Battery_Value.BackColor = Color.Red;
                         // The bar width uses integer division, so it moves in whole pixels. For
                         // example, 50% gives 21 * 50 / 100 = 10 px, and 19% gives 3 px.
-                        Vehicle_Battery_Value.Size = new Size(Battery_Max_Length * tmp / 100, Vehicle_Battery_Value.Size.Height);
-                        label_Vehicle_Value.Text = tmp.ToString() + "%";
+                        Vehicle_Battery_Value.Size = new Size(Battery_Max_Length * batteryPercent / 100, Vehicle_Battery_Value.Size.Height);
+                        label_Vehicle_Value.Text = batteryPercent.ToString() + "%";
                     }
                     else
                     {
                         Vehicle_Battery_Value.ForeColor = Color.FromArgb(5, 195, 222);
                         Vehicle_Battery_Value.BackColor = Color.FromArgb(5, 195, 222);
-                        Vehicle_Battery_Value.Size = new Size(Battery_Max_Length * tmp / 100, Vehicle_Battery_Value.Size.Height);
-                        label_Vehicle_Value.Text = tmp.ToString() + "%";
+                        Vehicle_Battery_Value.Size = new Size(Battery_Max_Length * batteryPercent / 100, Vehicle_Battery_Value.Size.Height);
+                        label_Vehicle_Value.Text = batteryPercent.ToString() + "%";
                     }
                 }
             }

@@ -45,49 +45,49 @@ namespace MimeRio
             // blocks the calling thread for about one second.
             if (lastBrightness > nowBrightness)
             {
-                float temp = nowBrightness;
-                float temptwo = -1;
+                float level = nowBrightness;
+                float sentLevel = -1;
                 for (int index = 0; index <= 50; index++)
                 {
                     // Linear step from the old level to the new one. For 800 to 300 it moves 10
                     // units per pass: index 25 gives 800 - 250 = 550, sent as 0.55.
-                    temp = lastBrightness - (((float)lastBrightness - (float)nowBrightness) / 50 * index);
+                    level = lastBrightness - (((float)lastBrightness - (float)nowBrightness) / 50 * index);
                     // A value is written only when its integer part changes, so passes that round
-                    // to the same level send nothing to the device; temptwo starts at -1 so the
+                    // to the same level send nothing to the device; sentLevel starts at -1 so the
                     // first pass always writes.
-                    if ((int)temptwo != (int)temp)
+                    if ((int)sentLevel != (int)level)
                     {
                         // Every LED write takes objectLEDConst, the same lock used by the
                         // equal-level path, so writes from separate fades never run at the same
                         // moment.
                         lock (objectLEDConst)
                         {
-                            KATSDKInterfaceHelper.Set_LEDConst(Convert.ToSingle((int)temp) / 1000);
-                            temptwo = temp;
+                            KATSDKInterfaceHelper.Set_LEDConst(Convert.ToSingle((int)level) / 1000);
+                            sentLevel = level;
                         }
                     }
                     Thread.Sleep(20);
-                    temp = lastBrightness - (((float)lastBrightness - (float)nowBrightness) / 50 * index);
+                    level = lastBrightness - (((float)lastBrightness - (float)nowBrightness) / 50 * index);
                 }
                 return;
             }
             else
             {
-                float temp = lastBrightness;
-                float temptwo = -1;
+                float level = lastBrightness;
+                float sentLevel = -1;
                 for (int index = 0; index <= 50; index++)
                 {
                     // Rising fade, the mirror of the falling one. For 200 to 700, index 10 gives
                     // 200 + 100 = 300, sent as 0.3; index 50 reaches exactly 700.
-                    temp = lastBrightness + (((float)nowBrightness - (float)lastBrightness) / 50 * index);
-                    if ((int)temptwo != (int)temp)
+                    level = lastBrightness + (((float)nowBrightness - (float)lastBrightness) / 50 * index);
+                    if ((int)sentLevel != (int)level)
                     {
                         lock (objectLEDConst)
                         {
-                            var tempInt = (int)temp;
-                            byte[] newBytes = BitConverter.GetBytes(tempInt);
-                            KATSDKInterfaceHelper.Set_LEDConst(Convert.ToSingle(tempInt) / 1000);
-                            temptwo = temp;
+                            var levelInt = (int)level;
+                            byte[] newBytes = BitConverter.GetBytes(levelInt);
+                            KATSDKInterfaceHelper.Set_LEDConst(Convert.ToSingle(levelInt) / 1000);
+                            sentLevel = level;
                         }
 
                     }
@@ -239,12 +239,12 @@ namespace MimeRio
         /// <summary>
         /// 根据脚踏面板当前速度 取初期速度进行稳定判断
         /// </summary>
-        /// <param name="item1"></param>
+        /// <param name="samples"></param>
         /// <param name="isleft"></param>
         /// <returns></returns>
-        private static bool IsWalkTwo(List<KATSDKInterfaceHelper.TreadMillData> item1, bool isleft)
+        private static bool IsWalkTwo(List<KATSDKInterfaceHelper.TreadMillData> samples, bool isleft)
         {
-            var item = item1.FindAll(a => Math.Sqrt(Math.Pow(a.moveSpeed.x, 2) + Math.Pow(a.moveSpeed.z, 2)) > minSpeed);
+            var item = samples.FindAll(a => Math.Sqrt(Math.Pow(a.moveSpeed.x, 2) + Math.Pow(a.moveSpeed.z, 2)) > minSpeed);
             if (item is List<KATSDKInterfaceHelper.TreadMillData> lstleft && lstleft.Count() > 0)
             {
                 return true;
@@ -284,10 +284,10 @@ namespace MimeRio
                 res.ApplyResources(control, control.Name);
                 if (control.HasChildren)
                 {
-                    foreach (Control control1 in control.Controls)
+                    foreach (Control childControl in control.Controls)
                     {
                         //添加了多语言后的代码
-                        res.ApplyResources(control1, control1.Name);
+                        res.ApplyResources(childControl, childControl.Name);
                     }
                 }
             }

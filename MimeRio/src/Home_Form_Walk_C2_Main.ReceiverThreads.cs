@@ -284,7 +284,7 @@ namespace MimeRio
 												// The Euler y component comes back in radians and is
 												// turned into degrees here. For example, π/2 gives
 												// 90.
-												double num = KATSDKInterfaceHelper.EulerAngles(new Quat
+												double bodyYaw = KATSDKInterfaceHelper.EulerAngles(new Quat
 												{
 													w = objTreadMillData.bodyRotationRaw.w,
 													x = objTreadMillData.bodyRotationRaw.x,
@@ -292,20 +292,20 @@ namespace MimeRio
 													z = objTreadMillData.bodyRotationRaw.z
 												}).y / Math.PI * 180.0;
 												KATSDKInterfaceHelper.objTrackedDeviceData = KATSDKInterfaceHelper.Get_PRILELIOStatus();
-												double num2 = InSteamDriver.HMD;
-												if (num >= 360.0)
+												double headYaw = InSteamDriver.HMD;
+												if (bodyYaw >= 360.0)
 												{
 													// Folds the yaw back into [0, 360). Only one wrap is
 													// applied, so the result lands in range only when
 													// the raw angle is within one turn, and the (int)
 													// cast drops the fraction: 370.7 becomes 10.
-													num = (int)(num - 360.0);
+													bodyYaw = (int)(bodyYaw - 360.0);
 												}
-												else if (num < 0.0)
+												else if (bodyYaw < 0.0)
 												{
-													num = (int)(num + 360.0);
+													bodyYaw = (int)(bodyYaw + 360.0);
 												}
-												KATSDKInterfaceHelper.CheckCalibration(Convert.ToSingle(num2), Convert.ToSingle(num));
+												KATSDKInterfaceHelper.CheckCalibration(Convert.ToSingle(headYaw), Convert.ToSingle(bodyYaw));
 												if (objTreadMillData.deviceDatas != null && objTreadMillData.deviceDatas.Count() > 0 && objTreadMillData.deviceDatas[0].btnPressed)
 												{
 													DateTime now = DateTime.Now;
@@ -327,7 +327,7 @@ namespace MimeRio
 												// yawCorrection is added before AngleConfine so the
 												// reported waist yaw includes the calibration
 												// offset.
-												MotionDriver.Waist_Sensor_Yaw_Angle = MotionDriver.AngleConfine(KATSDKInterfaceHelper.yawCorrection + Convert.ToSingle(num));
+												MotionDriver.Waist_Sensor_Yaw_Angle = MotionDriver.AngleConfine(KATSDKInterfaceHelper.yawCorrection + Convert.ToSingle(bodyYaw));
 												// Time is only counted while the receiver and all
 												// three sensors report ready and neither foot sensor
 												// is charging.
@@ -338,15 +338,15 @@ namespace MimeRio
 													// which counts as running because it is above 3.
 													speed = Math.Sqrt(Math.Pow(objTreadMillData.moveSpeed.x, 2.0) + Math.Pow(objTreadMillData.moveSpeed.z, 2.0));
 													TimeSpan timeSpan = DateTime.Now - lastWalkTime;
-													double num3 = timeSpan.TotalMilliseconds;
+													double elapsedMs = timeSpan.TotalMilliseconds;
 													lastWalkTime = DateTime.Now;
 													// A gap over one second or a negative gap is treated
 													// as one 15 ms tick. This keeps a pause, the first
 													// sample or a clock change from adding a large chunk
 													// of usage time.
-													if (num3 > 1000.0 || num3 < 0.0)
+													if (elapsedMs > 1000.0 || elapsedMs < 0.0)
 													{
-														num3 = 15.0;
+														elapsedMs = 15.0;
 													}
 													// Every usage counter below grows by the same tick
 													// length, so walking and running split
@@ -354,51 +354,51 @@ namespace MimeRio
 													// micro-operation time overlap with that total.
 													if (speed > (double)speedMin)
 													{
-														WalkManager.TotalMilliseconds += Convert.ToInt64(num3);
+														WalkManager.TotalMilliseconds += Convert.ToInt64(elapsedMs);
 														if (speed > 3.0)
 														{
-															WalkManager.runningTime += Convert.ToInt64(num3);
+															WalkManager.runningTime += Convert.ToInt64(elapsedMs);
 														}
 														else
 														{
-															WalkManager.walkingTime += Convert.ToInt64(num3);
+															WalkManager.walkingTime += Convert.ToInt64(elapsedMs);
 														}
 														if (objextraInfo.motionType == 2 && MotionDriver.ObjControllerOptionsModel.CCS_Fun)
 														{
-															WalkManager.totalCruiseTime += Convert.ToInt64(num3);
+															WalkManager.totalCruiseTime += Convert.ToInt64(elapsedMs);
 														}
 														if (objextraInfo.motionType == 3)
 														{
-															WalkManager.microOperationTime += Convert.ToInt64(num3);
+															WalkManager.microOperationTime += Convert.ToInt64(elapsedMs);
 														}
 													}
 													else if (speed > 12.0)
 													{
 														ComUtility.Gateway_Log?.WriteLog(LogFile.WriteLogFile, "speed err speed=" + speed);
 													}
-													if (num3 > 0.0 && num3 < 1000.0 && speed > (double)speedMin && VehicleUSBHelper.comStaus && VehicleUSBHelper.isDown)
+													if (elapsedMs > 0.0 && elapsedMs < 1000.0 && speed > (double)speedMin && VehicleUSBHelper.comStaus && VehicleUSBHelper.isDown)
 													{
-														WalkManager.sittingTime += Convert.ToInt64(num3);
+														WalkManager.sittingTime += Convert.ToInt64(elapsedMs);
 														if (SystemInfo.sittingModel.VRCharSitting == PrisaVik.Sitting.AUTO)
 														{
-															WalkManager.compactCarUseTime += Convert.ToInt64(num3);
+															WalkManager.compactCarUseTime += Convert.ToInt64(elapsedMs);
 														}
 														if (SystemInfo.sittingModel.VRCharSitting == PrisaVik.Sitting.HEAVYVEHICLES)
 														{
-															WalkManager.heavyVehicleUseTime += Convert.ToInt64(num3);
+															WalkManager.heavyVehicleUseTime += Convert.ToInt64(elapsedMs);
 														}
 														if (SystemInfo.sittingModel.VRCharSitting == PrisaVik.Sitting.AIRCRAFT)
 														{
-															WalkManager.aircraftTime += Convert.ToInt64(num3);
+															WalkManager.aircraftTime += Convert.ToInt64(elapsedMs);
 														}
 														else if (SystemInfo.sittingModel.VRCharSitting == PrisaVik.Sitting.MOUNTS)
 														{
-															WalkManager.mountTime += Convert.ToInt64(num3);
+															WalkManager.mountTime += Convert.ToInt64(elapsedMs);
 														}
 													}
 													if (!SystemInfo.sittingModel.VRCharSwitch && VehicleUSBHelper.comStaus && VehicleUSBHelper.isDown)
 													{
-														WalkManager.pureChairTime += Convert.ToInt64(num3);
+														WalkManager.pureChairTime += Convert.ToInt64(elapsedMs);
 													}
 													// Keeps the history near 1000 samples by dropping
 													// the oldest entry before each add.
@@ -563,23 +563,23 @@ namespace MimeRio
 					KATSDKInterfaceHelper.ObjLEDModeSet.Mode = LEDMode.Constant;
 					if (KATSDKInterfaceHelper.ObjLEDModeSet.Switch)
 					{
-						int num = 0;
+						int brightness = 0;
 						switch (KATSDKInterfaceHelper.ObjLEDModeSet.Brightness)
 						{
 						case 1:
-							num = 1;
+							brightness = 1;
 							break;
 						case 2:
-							num = 10;
+							brightness = 10;
 							break;
 						case 3:
-							num = 20;
+							brightness = 20;
 							break;
 						case 4:
-							num = 50;
+							brightness = 50;
 							break;
 						case 5:
-							num = 90;
+							brightness = 90;
 							break;
 						}
 						if (!KATSDKInterfaceHelper.IsPairing)
@@ -589,10 +589,10 @@ namespace MimeRio
 								// Sends a fade from the previous level to the new one under the
 								// Sending lock. Pairing skips the send but still records the
 								// level.
-								PostHIDCommandSlowLEDTwo(lastBrightness, num);
+								PostHIDCommandSlowLEDTwo(lastBrightness, brightness);
 							}
 						}
-						lastBrightness = num;
+						lastBrightness = brightness;
 						isConstant = false;
 						Thread.Sleep(500);
 						continue;

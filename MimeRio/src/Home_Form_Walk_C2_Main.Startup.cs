@@ -145,9 +145,9 @@ namespace MimeRio
                 Config_Load();
                 Gateway_Log.WriteLog(LogFile.Gateway, "Config load sucess");
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
-                Gateway_Log.WriteLog(LogFile.Exception, "Config load Erro,will reset all configs :\r\n" + e1.ToString());
+                Gateway_Log.WriteLog(LogFile.Exception, "Config load Erro,will reset all configs :\r\n" + ex.ToString());
                 Config.DeviceConfig_Walk_C_Create(Device_Config_File_Walk_C2_Path);
                 Config.LanguageConfigCreate(Language_Config_File_Path);
                 DeviceConfig_File.Load(Device_Config_File_Walk_C2_Path);
@@ -289,9 +289,9 @@ namespace MimeRio
                 VehicleUSBHelper.Vehicle_Shake_thread = new System.Threading.Thread(Vehicle_Shake_thread_event);
                 VehicleUSBHelper.Vehicle_Shake_thread.Start();
             }
-            catch (Exception ex1)
+            catch (Exception ex)
             {
-                Gateway_Log.WriteLog(LogFile.Exception, "Vehicle Init Error:\r\n" + ex1.ToString());
+                Gateway_Log.WriteLog(LogFile.Exception, "Vehicle Init Error:\r\n" + ex.ToString());
             }
             // Car is the default sitting mode until something changes it.
             SystemInfo.sittingModel.VRCharSitting = Sitting.AUTO;
@@ -471,8 +471,8 @@ namespace MimeRio
 
                                     // Rough bursts run on this same thread, after the base
                                     // vibration for the mode. Each repeat sleeps time3 + time4, so
-                                    // a burst of num repeats holds up the whole loop for
-                                    // num*(time3+time4) ms.
+                                    // a burst of repeats holds up the whole loop for
+                                    // repeats*(time3+time4) ms.
                                     if (SystemInfo.sittingModel.VRCharSitting == Sitting.HEAVYVEHICLES)
                                     {
                                         int rough = GetRoughTime();
@@ -483,9 +483,9 @@ namespace MimeRio
                                         TimeSpan ts = t11.Subtract(t21).Duration();
                                         if (ts.TotalMilliseconds >= rough && IxviLio.VehicleUSBHelper.ruggedSwitch)
                                         {
-                                            int num = randomNumber();
-                                            Console.WriteLine("num=" + num);
-                                            for (int i = 0; i < num; i++)
+                                            int repeats = randomNumber();
+                                            Console.WriteLine("num=" + repeats);
+                                            for (int i = 0; i < repeats; i++)
                                             {
                                                 IxviLio.KATSDKInterfaceHelper.VibrateInSeconds(GetRoughLevel(Sitting.HEAVYVEHICLES) / 1000f, IxviLio.VehicleUSBHelper.time3 / 1000f);
                                                 Thread.Sleep(IxviLio.VehicleUSBHelper.time3 + IxviLio.VehicleUSBHelper.time4);
@@ -526,9 +526,9 @@ namespace MimeRio
                                         TimeSpan ts = t11.Subtract(t21).Duration();
                                         if (ts.TotalMilliseconds >= rough && IxviLio.VehicleUSBHelper.ruggedSwitch_1)
                                         {
-                                            int num = randomNumber();
-                                            Console.WriteLine("num=" + num);
-                                            for (int i = 0; i < num; i++)
+                                            int repeats = randomNumber();
+                                            Console.WriteLine("num=" + repeats);
+                                            for (int i = 0; i < repeats; i++)
                                             {
                                                 IxviLio.KATSDKInterfaceHelper.VibrateInSeconds(GetRoughLevel(Sitting.AUTO) / 1000f, IxviLio.VehicleUSBHelper.time3 / 1000f);
                                                 Thread.Sleep(IxviLio.VehicleUSBHelper.time3 + IxviLio.VehicleUSBHelper.time4);
@@ -550,9 +550,9 @@ namespace MimeRio
                                         TimeSpan ts = t11.Subtract(t21).Duration();
                                         if (ts.TotalMilliseconds >= rough && IxviLio.VehicleUSBHelper.ruggedSwitch_2)
                                         {
-                                            int num = randomNumber();
-                                            Console.WriteLine("num=" + num);
-                                            for (int i = 0; i < num; i++)
+                                            int repeats = randomNumber();
+                                            Console.WriteLine("num=" + repeats);
+                                            for (int i = 0; i < repeats; i++)
                                             {
                                                 IxviLio.KATSDKInterfaceHelper.VibrateInSeconds(GetRoughLevel(Sitting.MOUNTS) / 1000f, IxviLio.VehicleUSBHelper.time3 / 1000f);
                                                 Thread.Sleep(IxviLio.VehicleUSBHelper.time3 + IxviLio.VehicleUSBHelper.time4);
@@ -575,9 +575,9 @@ namespace MimeRio
                                         TimeSpan ts = t11.Subtract(t21).Duration();
                                         if (ts.TotalMilliseconds >= rough && IxviLio.VehicleUSBHelper.ruggedSwitch_3)
                                         {
-                                            int num = randomNumber();
-                                            Console.WriteLine("num=" + num);
-                                            for (int i = 0; i < num; i++)
+                                            int repeats = randomNumber();
+                                            Console.WriteLine("num=" + repeats);
+                                            for (int i = 0; i < repeats; i++)
                                             {
                                                 IxviLio.KATSDKInterfaceHelper.VibrateInSeconds(GetRoughLevel(Sitting.AIRCRAFT) / 1000f, IxviLio.VehicleUSBHelper.time3 / 1000f);
                                                 Thread.Sleep(IxviLio.VehicleUSBHelper.time3 + IxviLio.VehicleUSBHelper.time4);

@@ -22,8 +22,8 @@ namespace MimeRio
 			levle = VehicleUSBHelper.vibrateLevelStandard4;
 			// Per-step increment for the ramp-up. Example: level 1.0 over 10 steps rises by 0.1
 			// per step, sending 0 through 0.9 before the final full level is sent.
-			float num = levle / (float)VehicleUSBHelper.FStartIntervalNum;
-			float num2 = 0f;
+			float step = levle / (float)VehicleUSBHelper.FStartIntervalNum;
+			float rampLevel = 0f;
 			isAIRCRAFTStart = true;
 			// A ramp only runs when switching into vehicle sitting. If already in it, one pulse is
 			// sent instead.
@@ -32,9 +32,9 @@ namespace MimeRio
 				VehicleUSBHelper.sittingType = (int)SystemInfo.sittingModel.VRCharSitting;
 				for (int i = 0; i < VehicleUSBHelper.FStartIntervalNum; i++)
 				{
-					KATSDKInterfaceHelper.VibrateConst(num2);
+					KATSDKInterfaceHelper.VibrateConst(rampLevel);
 					timeVehicle = System.DateTime.Now;
-					num2 += num;
+					rampLevel += step;
 					Thread.Sleep(VehicleUSBHelper.FStartIntervalTime / VehicleUSBHelper.FStartIntervalNum);
 					// Another thread changing sittingType during the sleep abandons the ramp at
 					// once, leaving whatever level was last sent.
@@ -63,8 +63,8 @@ namespace MimeRio
 
 		private static void AIRCRAFTChangeClose()
 		{
-			float num = VehicleUSBHelper.vibrateLevelStandard4 / (float)VehicleUSBHelper.FCloseIntervalNum;
-			float num2 = VehicleUSBHelper.vibrateLevelStandard4;
+			float step = VehicleUSBHelper.vibrateLevelStandard4 / (float)VehicleUSBHelper.FCloseIntervalNum;
+			float rampLevel = VehicleUSBHelper.vibrateLevelStandard4;
 			// The ramp-down runs only after a start has set isAIRCRAFTStart. Otherwise vibration
 			// is simply stopped.
 			if (isAIRCRAFTStart)
@@ -75,16 +75,16 @@ namespace MimeRio
 				{
 					// Repeated subtraction can drift below zero through float rounding, so
 					// negative levels are sent as 0.
-					if (num2 <= 0f)
+					if (rampLevel <= 0f)
 					{
 						KATSDKInterfaceHelper.VibrateConst( 0f);
 					}
 					else
 					{
-						KATSDKInterfaceHelper.VibrateConst(num2);
+						KATSDKInterfaceHelper.VibrateConst(rampLevel);
 					}
 					timeVehicle = System.DateTime.Now;
-					num2 -= num;
+					rampLevel -= step;
 					Thread.Sleep(VehicleUSBHelper.FCloseIntervalTime / VehicleUSBHelper.FCloseIntervalNum);
 					if (VehicleUSBHelper.sittingType != (int)SystemInfo.sittingModel.VRCharSitting)
 					{
@@ -157,20 +157,20 @@ namespace MimeRio
 							// pairing time while the link is down.
 							if (timeSpan.TotalMilliseconds >= 10000.0)
 							{
-								byte[] array = new byte[32];
-								byte[] array2 = new byte[32];
-								array[0] = 32;
-								array[1] = 31;
-								array[2] = 85;
-								array[3] = 170;
-								array[4] = 0;
-								array[5] = 0;
-								array[6] = 1;
-								if (KATSDKInterfaceHelper.SendHIDCommand(VehicleUSBHelper.objVehicleRENRITROModel.serialNumber, array, array.Count(), array2, array2.Count()) && array2[0] == 31)
+								byte[] command = new byte[32];
+								byte[] reply = new byte[32];
+								command[0] = 32;
+								command[1] = 31;
+								command[2] = 85;
+								command[3] = 170;
+								command[4] = 0;
+								command[5] = 0;
+								command[6] = 1;
+								if (KATSDKInterfaceHelper.SendHIDCommand(VehicleUSBHelper.objVehicleRENRITROModel.serialNumber, command, command.Count(), reply, reply.Count()) && reply[0] == 31)
 								{
 									// The link counts as up on a status of 2 with the flag at
 									// index 8 set to 1, or on a status of 64 alone.
-									if (array2[5] == 2 && array2[8] == 1 || array2[5] == 64)
+									if (reply[5] == 2 && reply[8] == 1 || reply[5] == 64)
 									{
 										VehicleUSBHelper.comStaus = true;
 									}
@@ -205,9 +205,9 @@ namespace MimeRio
 						}
 					}
 				}
-				catch (Exception ex3)
+				catch (Exception ex)
 				{
-					ComUtility.Gateway_Log?.WriteLog(LogFile.Log_Bug, "Vehicle_thread_event err " + ex3.Message);
+					ComUtility.Gateway_Log?.WriteLog(LogFile.Log_Bug, "Vehicle_thread_event err " + ex.Message);
 				}
 				finally
 				{

@@ -172,35 +172,35 @@ namespace MimeRio
         /// </summary>
         public static bool MacVerify(byte[] mac)
         {
-            bool flag = false;
+            bool isValid = false;
             if (mac != null && mac.Length == 6)
             {
                 if (mac[0] != 0)
                 {
-                    flag = true;
+                    isValid = true;
                 }
                 else if (mac[1] != 0)
                 {
-                    flag = true;
+                    isValid = true;
                 }
                 else if (mac[2] != 0)
                 {
-                    flag = true;
+                    isValid = true;
                 }
                 else if (mac[3] != 0)
                 {
-                    flag = true;
+                    isValid = true;
                 }
                 else if (mac[4] != 0)
                 {
-                    flag = true;
+                    isValid = true;
                 }
                 else if (mac[5] != 0)
                 {
-                    flag = true;
+                    isValid = true;
                 }
             }
-            return flag;
+            return isValid;
         }
         protected override CreateParams CreateParams
         {

@@ -164,34 +164,34 @@ namespace MimeRio
 					}
 					update = false;
 					updateState = false;
-					byte b = 1;
-					byte b2 = 0;
+					byte flashDeviceType = 1;
+					byte deviceState = 0;
 					// A device state of 0 is used when no current version could be read (-1),
 					// otherwise 1. The branches below may override it; Saddle devices always use
 					// 0.
 					if (IxviLio.C2FirmwareUpdaeManager.nowVersion == -1)
 					{
-						b2 = 0;
+						deviceState = 0;
 					}
 					else
 					{
-						b2 = 1;
+						deviceState = 1;
 					}
-					string text = null;
+					string hexFile = null;
 					if (deviceType == IxviLio.C2FirmwareUpdaeManager.C2DeviceType.Receiver)
 					{
-						text = "prilelio_receiver.hex";
+						hexFile = "prilelio_receiver.hex";
 						if (IxviLio.ComUtility.RENRITRODevice == IxviLio.ComUtility.RENRITRODeviceType.walk_c2)
 						{
 							pid = 12087u;
-							b = 1;
+							flashDeviceType = 1;
 							isNewDevice = true;
 						}
 						else if (IxviLio.ComUtility.RENRITRODevice == IxviLio.ComUtility.RENRITRODeviceType.walk_c2_core)
 						{
 							pid = 16183u;
-							b = 4;
-							b2 = 0;
+							flashDeviceType = 4;
+							deviceState = 0;
 							isNewDevice = true;
 						}
 					}
@@ -201,29 +201,29 @@ namespace MimeRio
 						Thread.Sleep(1000);
 						IxviLio.KATSDKInterfaceHelper.GetDeviceConnectionStatus();
 						time1 = DateTime.Now;
-						text = "prilelio_direction.hex";
+						hexFile = "prilelio_direction.hex";
 						if (IxviLio.ComUtility.RENRITRODevice == IxviLio.ComUtility.RENRITRODeviceType.walk_c2)
 						{
 							pid = 32567u;
-							b = 2;
+							flashDeviceType = 2;
 							if (IxviLio.KATSDKInterfaceHelper.walkC2WaistList?.Count() > 0 && IxviLio.KATSDKInterfaceHelper.walkC2WaistList[0].device == IxviLio.C2FirmwareUpdaeManager.C2SinglechipWaistDevice)
 							{
-								b2 = 0;
+								deviceState = 0;
 								isNewDevice = true;
 							}
 							else if (IxviLio.C2FirmwareUpdaeManager.nowVersion == -1)
 							{
-								b2 = 0;
+								deviceState = 0;
 							}
 							else
 							{
-								b2 = 1;
+								deviceState = 1;
 							}
 						}
 						else if (IxviLio.ComUtility.RENRITRODevice == IxviLio.ComUtility.RENRITRODeviceType.walk_c2_core)
 						{
-							b = 5;
-							b2 = 0;
+							flashDeviceType = 5;
+							deviceState = 0;
 							pid = 20279u;
 						}
 					}
@@ -233,42 +233,42 @@ namespace MimeRio
 						Thread.Sleep(1000);
 						IxviLio.KATSDKInterfaceHelper.GetDeviceConnectionStatus();
 						time1 = DateTime.Now;
-						text = "prilelio_foot.hex";
+						hexFile = "prilelio_foot.hex";
 						if (IxviLio.ComUtility.RENRITRODevice == IxviLio.ComUtility.RENRITRODeviceType.walk_c2)
 						{
 							pid = 28471u;
-							b = 3;
+							flashDeviceType = 3;
 							if (IxviLio.KATSDKInterfaceHelper.walkC2FootList?.Count() > 0 && IxviLio.KATSDKInterfaceHelper.walkC2FootList[0].device == IxviLio.C2FirmwareUpdaeManager.C2SinglechipFootDevice)
 							{
-								b2 = 0;
+								deviceState = 0;
 								isNewDevice = true;
 							}
 							else if (IxviLio.C2FirmwareUpdaeManager.nowVersion == -1)
 							{
-								b2 = 0;
+								deviceState = 0;
 							}
 							else
 							{
-								b2 = 1;
+								deviceState = 1;
 							}
 						}
 						else if (IxviLio.ComUtility.RENRITRODevice == IxviLio.ComUtility.RENRITRODeviceType.walk_c2_core)
 						{
 							pid = 24375u;
-							b = 6;
-							b2 = 0;
+							flashDeviceType = 6;
+							deviceState = 0;
 						}
 					}
 					// Any failing driver step breaks out with updateState still false. update is
 					// then set after the loop, so the dialog shows the failure.
-					int num = PrilelioFirmwareHelper.ch9326_find();
-					if (num == 0)
+					int deviceCount = PrilelioFirmwareHelper.ch9326_find();
+					if (deviceCount == 0)
 					{
 						Console.WriteLine("ERROR HID CH9326 DRIVER INIT FAILED");
 						break;
 					}
-					Console.WriteLine("found device: %d\n", num);
-					byte num2 = 0;
+					Console.WriteLine("found device: %d\n", deviceCount);
+					byte deviceIndex = 0;
 					int devnum = PrilelioFirmwareHelper.ch9326_open(vid, pid);
 					time1 = DateTime.Now;
 					if (devnum == 0)
@@ -276,13 +276,13 @@ namespace MimeRio
 						Console.WriteLine("ERROR_HID_CH9326_DEVICE_OPEN_FAILED\n");
 						break;
 					}
-					devnum = PrilelioFirmwareHelper.ch9326_set_gpio(num2, 15, 15);
+					devnum = PrilelioFirmwareHelper.ch9326_set_gpio(deviceIndex, 15, 15);
 					if (devnum == 0)
 					{
 						Console.WriteLine("ERROR_HID_CH9326_SET_GPIO_FAILED.\n");
 						break;
 					}
-					devnum = PrilelioFirmwareHelper.ch9326_connected(num2);
+					devnum = PrilelioFirmwareHelper.ch9326_connected(deviceIndex);
 					Console.WriteLine("connected : %d\n", devnum);
 					if (devnum == 0)
 					{
@@ -290,14 +290,14 @@ namespace MimeRio
 						break;
 					}
 					time1 = DateTime.Now;
-					if (text != null)
+					if (hexFile != null)
 					{
-						Console.WriteLine("device_state=" + b2);
+						Console.WriteLine("device_state=" + deviceState);
 						time1 = DateTime.Now;
 						Thread.Sleep(100);
 						// Only a return of 1 counts as success and sets updateState. The driver is
 						// cleared and closed whatever the result.
-						devnum = PrilelioFirmwareHelper.flash(text, b, b2);
+						devnum = PrilelioFirmwareHelper.flash(hexFile, flashDeviceType, deviceState);
 						Console.WriteLine("flash 结束" + devnum);
 						PrilelioFirmwareHelper.ch9326_ClearThreadData();
 						PrilelioFirmwareHelper.close_ch9326();
@@ -385,7 +385,7 @@ namespace MimeRio
 					IxviLio.KATSDKInterfaceHelper.IsPairing = false;
 					panel_loading_Left_animation.Visible = false;
 					IxviLio.KATSDKInterfaceHelper.GetDeviceConnectionStatus();
-					int num = 0;
+					int version = 0;
 					switch (deviceType)
 					{
 					case IxviLio.C2FirmwareUpdaeManager.C2DeviceType.Receiver:
@@ -394,15 +394,15 @@ namespace MimeRio
 						sn = ((sn?.Length > 0) ? sn : IxviLio.KATSDKInterfaceHelper.objPrisaVik.serialNumber);
 						Thread.Sleep(500);
 						// If the version reads as -1, it is read once more after 1 s.
-						num = IxviLio.C2FirmwareUpdaeManager.Get_Version(sn);
-						if (num == -1)
+						version = IxviLio.C2FirmwareUpdaeManager.Get_Version(sn);
+						if (version == -1)
 						{
 							Thread.Sleep(1000);
-							num = IxviLio.C2FirmwareUpdaeManager.Get_Version(sn);
+							version = IxviLio.C2FirmwareUpdaeManager.Get_Version(sn);
 						}
 						// Success needs the read version to equal MinReceiverVersion exactly and
 						// the flash to have reported success. Any other version counts as failure.
-						if (num == IxviLio.C2FirmwareUpdaeManager.MinReceiverVersion && updateState)
+						if (version == IxviLio.C2FirmwareUpdaeManager.MinReceiverVersion && updateState)
 						{
 							Flash_timer.Enabled = false;
 							isFlash_timer_Enabled = false;
@@ -412,7 +412,7 @@ namespace MimeRio
 							Flash_timer.Enabled = false;
 							IxviLio.C2FirmwareUpdaeManager.Set_WRITE_DEVICE_ID(deviceType, sn);
 							C2FirmwareUpdaeManager.c2FirmwareUpdaeModel.ReceiverNum++;
-							IxviLio.KATSDKInterfaceHelper.ReceiverVersion = num;
+							IxviLio.KATSDKInterfaceHelper.ReceiverVersion = version;
 							if (IxviLio.KATSDKInterfaceHelper.receiverPairingInfoSave.ReceiverPairingByte?.Length >= 19)
 							{
 								// The pairing write is retried up to 5 times, 10 ms apart, and
@@ -439,13 +439,13 @@ namespace MimeRio
 						break;
 					case IxviLio.C2FirmwareUpdaeManager.C2DeviceType.Waist:
 						Thread.Sleep(500);
-						num = IxviLio.C2FirmwareUpdaeManager.Get_Version(sn);
-						if (num == -1)
+						version = IxviLio.C2FirmwareUpdaeManager.Get_Version(sn);
+						if (version == -1)
 						{
 							Thread.Sleep(1000);
-							num = IxviLio.C2FirmwareUpdaeManager.Get_Version(sn);
+							version = IxviLio.C2FirmwareUpdaeManager.Get_Version(sn);
 						}
-						if (num == IxviLio.C2FirmwareUpdaeManager.MinDirectionVersion && updateState)
+						if (version == IxviLio.C2FirmwareUpdaeManager.MinDirectionVersion && updateState)
 						{
 							isFlash_timer_Enabled = false;
 							Flash_timer.Enabled = false;
@@ -459,7 +459,7 @@ namespace MimeRio
 							// right foot at 2. More than two entries are required before indexing.
 							if (sn == IxviLio.System_Info.Serial_Number_Waist && Home_Form_Walk_C2_Main.objTreadMillData.deviceDatas?.Count() > 2)
 							{
-								Home_Form_Walk_C2_Main.objTreadMillData.deviceDatas[0].firmwareVersion = Convert.ToByte(num);
+								Home_Form_Walk_C2_Main.objTreadMillData.deviceDatas[0].firmwareVersion = Convert.ToByte(version);
 							}
 						}
 						else
@@ -476,13 +476,13 @@ namespace MimeRio
 					case IxviLio.C2FirmwareUpdaeManager.C2DeviceType.Right:
 					case IxviLio.C2FirmwareUpdaeManager.C2DeviceType.Ankle:
 						Thread.Sleep(500);
-						num = IxviLio.C2FirmwareUpdaeManager.Get_Version(sn);
-						if (num == -1)
+						version = IxviLio.C2FirmwareUpdaeManager.Get_Version(sn);
+						if (version == -1)
 						{
 							Thread.Sleep(1000);
-							num = IxviLio.C2FirmwareUpdaeManager.Get_Version(sn);
+							version = IxviLio.C2FirmwareUpdaeManager.Get_Version(sn);
 						}
-						if (num == IxviLio.C2FirmwareUpdaeManager.MinFootVersion && updateState)
+						if (version == IxviLio.C2FirmwareUpdaeManager.MinFootVersion && updateState)
 						{
 							isFlash_timer_Enabled = false;
 							Flash_timer.Enabled = false;
@@ -493,11 +493,11 @@ namespace MimeRio
 							C2FirmwareUpdaeManager.c2FirmwareUpdaeModel.FootNum++;
 							if (sn == IxviLio.System_Info.Serial_Number_Left && Home_Form_Walk_C2_Main.objTreadMillData.deviceDatas?.Count() > 2)
 							{
-								Home_Form_Walk_C2_Main.objTreadMillData.deviceDatas[1].firmwareVersion = Convert.ToByte(num);
+								Home_Form_Walk_C2_Main.objTreadMillData.deviceDatas[1].firmwareVersion = Convert.ToByte(version);
 							}
 							else if (sn == IxviLio.System_Info.Serial_Number_Right && Home_Form_Walk_C2_Main.objTreadMillData.deviceDatas?.Count() > 2)
 							{
-								Home_Form_Walk_C2_Main.objTreadMillData.deviceDatas[2].firmwareVersion = Convert.ToByte(num);
+								Home_Form_Walk_C2_Main.objTreadMillData.deviceDatas[2].firmwareVersion = Convert.ToByte(version);
 							}
 						}
 						else
