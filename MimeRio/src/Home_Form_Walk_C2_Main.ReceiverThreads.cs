@@ -470,10 +470,8 @@ namespace MimeRio
 								// (40, 40).
 								if (objextraInfo.isLeftGround && (objextraInfo.lFootSpeed.x != 0f || objextraInfo.lFootSpeed.z != 0f))
 								{
-									float num4 = objextraInfo.lFootSpeed.x * 3f;
-									float num5 = objextraInfo.lFootSpeed.z * 3f;
-									LF_Foot.X += num4;
-									LF_Foot.Y -= num5;
+									LF_Foot.X += objextraInfo.lFootSpeed.x * 3f;
+									LF_Foot.Y -= objextraInfo.lFootSpeed.z * 3f;
 								}
 								else if (!objextraInfo.isLeftGround || (objextraInfo.lFootSpeed.x == 0f && objextraInfo.lFootSpeed.z == 0f && objextraInfo.lFootSpeed.y == 0f))
 								{
@@ -482,10 +480,8 @@ namespace MimeRio
 								}
 								if (objextraInfo.isRightGround && (objextraInfo.rFootSpeed.x != 0f || objextraInfo.rFootSpeed.z != 0f))
 								{
-									float num6 = objextraInfo.rFootSpeed.x * 3f;
-									float num7 = objextraInfo.rFootSpeed.z * 3f;
-									RF_Foot.X += num6;
-									RF_Foot.Y -= num7;
+									RF_Foot.X += objextraInfo.rFootSpeed.x * 3f;
+									RF_Foot.Y -= objextraInfo.rFootSpeed.z * 3f;
 								}
 								else if (!objextraInfo.isRightGround || objextraInfo.rFootSpeed.x == 0f || objextraInfo.rFootSpeed.z == 0f || objextraInfo.rFootSpeed.y == 0f)
 								{

@@ -476,13 +476,11 @@ namespace NorveRio
             // at 20 does nothing, rather than relying on the control to clamp the value.
             if (Speed_K_Scroll.Value + 1 <= 20)
             {
-                // Both locals refer to the same slider. The value is changed once, and the same
+                // The value is changed once, and the same
                 // number is passed to SetValue, so Value and the drawn position stay equal.
-                RENRITRO_HScroll speed_K_Scroll = Speed_K_Scroll;
-                RENRITRO_HScroll speed_K_Scroll2 = Speed_K_Scroll;
-                int num = speed_K_Scroll2.Value + 1;
-                speed_K_Scroll2.Value = num;
-                speed_K_Scroll.SetValue(num);
+                int num = Speed_K_Scroll.Value + 1;
+                Speed_K_Scroll.Value = num;
+                Speed_K_Scroll.SetValue(num);
             }
         }
 
@@ -493,11 +491,9 @@ namespace NorveRio
             // used elsewhere.
             if (Speed_K_Scroll.Value - 1 >= 0)
             {
-                RENRITRO_HScroll speed_K_Scroll = Speed_K_Scroll;
-                RENRITRO_HScroll speed_K_Scroll2 = Speed_K_Scroll;
-                int num = speed_K_Scroll2.Value - 1;
-                speed_K_Scroll2.Value = num;
-                speed_K_Scroll.SetValue(num);
+                int num = Speed_K_Scroll.Value - 1;
+                Speed_K_Scroll.Value = num;
+                Speed_K_Scroll.SetValue(num);
             }
         }
 
@@ -670,11 +666,9 @@ namespace NorveRio
                 Button_Lateral_Add.BackgroundImage = Add_Press;
                 if (Lateral_Scroll.Value + 1 <= 20)
                 {
-                    RENRITRO_HScroll lateral_Scroll = Lateral_Scroll;
-                    RENRITRO_HScroll lateral_Scroll2 = Lateral_Scroll;
-                    int num = lateral_Scroll2.Value + 1;
-                    lateral_Scroll2.Value = num;
-                    lateral_Scroll.SetValue(num);
+                    int num = Lateral_Scroll.Value + 1;
+                    Lateral_Scroll.Value = num;
+                    Lateral_Scroll.SetValue(num);
                 }
             }
         }
@@ -711,11 +705,9 @@ namespace NorveRio
                 Button_Lateral_Reduce.BackgroundImage = Reduce_Press;
                 if (Lateral_Scroll.Value - 1 >= 0)
                 {
-                    RENRITRO_HScroll lateral_Scroll = Lateral_Scroll;
-                    RENRITRO_HScroll lateral_Scroll2 = Lateral_Scroll;
-                    int num = lateral_Scroll2.Value - 1;
-                    lateral_Scroll2.Value = num;
-                    lateral_Scroll.SetValue(num);
+                    int num = Lateral_Scroll.Value - 1;
+                    Lateral_Scroll.Value = num;
+                    Lateral_Scroll.SetValue(num);
                 }
             }
         }
@@ -833,11 +825,9 @@ namespace NorveRio
                 Button_Back_Reduce.BackgroundImage = Reduce_Press;
                 if (Back_Scroll.Value - 1 >= 0)
                 {
-                    RENRITRO_HScroll back_Scroll = Back_Scroll;
-                    RENRITRO_HScroll back_Scroll2 = Back_Scroll;
-                    int num = back_Scroll2.Value - 1;
-                    back_Scroll2.Value = num;
-                    back_Scroll.SetValue(num);
+                    int num = Back_Scroll.Value - 1;
+                    Back_Scroll.Value = num;
+                    Back_Scroll.SetValue(num);
                 }
             }
         }
@@ -870,11 +860,9 @@ namespace NorveRio
                 Button_Back_Add.BackgroundImage = Add_Press;
                 if (Back_Scroll.Value + 1 <= 20)
                 {
-                    RENRITRO_HScroll back_Scroll = Back_Scroll;
-                    RENRITRO_HScroll back_Scroll2 = Back_Scroll;
-                    int num = back_Scroll2.Value + 1;
-                    back_Scroll2.Value = num;
-                    back_Scroll.SetValue(num);
+                    int num = Back_Scroll.Value + 1;
+                    Back_Scroll.Value = num;
+                    Back_Scroll.SetValue(num);
                 }
             }
         }
@@ -989,11 +977,9 @@ namespace NorveRio
                 Button_CCS_Reduce.BackgroundImage = Reduce_Press;
                 if (CCS_Scroll.Value - 1 >= 0)
                 {
-                    RENRITRO_HScroll cCS_Scroll = CCS_Scroll;
-                    RENRITRO_HScroll cCS_Scroll2 = CCS_Scroll;
-                    int num = cCS_Scroll2.Value - 1;
-                    cCS_Scroll2.Value = num;
-                    cCS_Scroll.SetValue(num);
+                    int num = CCS_Scroll.Value - 1;
+                    CCS_Scroll.Value = num;
+                    CCS_Scroll.SetValue(num);
                 }
             }
         }
@@ -1026,11 +1012,9 @@ namespace NorveRio
                 Button_CCS_Add.BackgroundImage = Add_Press;
                 if (CCS_Scroll.Value + 1 <= 20)
                 {
-                    RENRITRO_HScroll cCS_Scroll = CCS_Scroll;
-                    RENRITRO_HScroll cCS_Scroll2 = CCS_Scroll;
-                    int num = cCS_Scroll2.Value + 1;
-                    cCS_Scroll2.Value = num;
-                    cCS_Scroll.SetValue(num);
+                    int num = CCS_Scroll.Value + 1;
+                    CCS_Scroll.Value = num;
+                    CCS_Scroll.SetValue(num);
                 }
             }
         }
@@ -1089,11 +1073,9 @@ namespace NorveRio
             Button_Mapping_Speed_Add.BackgroundImage = Add_Press;
             if (Mapping_Speed_Scroll.Value + 1 <= 20)
             {
-                RENRITRO_HScroll_Speed mapping_Speed_Scroll = Mapping_Speed_Scroll;
-                RENRITRO_HScroll_Speed mapping_Speed_Scroll2 = Mapping_Speed_Scroll;
-                int num = mapping_Speed_Scroll2.Value + 1;
-                mapping_Speed_Scroll2.Value = num;
-                mapping_Speed_Scroll.SetValue(num);
+                int num = Mapping_Speed_Scroll.Value + 1;
+                Mapping_Speed_Scroll.Value = num;
+                Mapping_Speed_Scroll.SetValue(num);
             }
         }
 
@@ -1119,11 +1101,9 @@ namespace NorveRio
             // go down to 0.
             if (Mapping_Speed_Scroll.Value - 1 >= 5)
             {
-                RENRITRO_HScroll_Speed mapping_Speed_Scroll = Mapping_Speed_Scroll;
-                RENRITRO_HScroll_Speed mapping_Speed_Scroll2 = Mapping_Speed_Scroll;
-                int num = mapping_Speed_Scroll2.Value - 1;
-                mapping_Speed_Scroll2.Value = num;
-                mapping_Speed_Scroll.SetValue(num);
+                int num = Mapping_Speed_Scroll.Value - 1;
+                Mapping_Speed_Scroll.Value = num;
+                Mapping_Speed_Scroll.SetValue(num);
             }
         }
 
