@@ -87,7 +87,7 @@ namespace MimeRio
                             // A version of -1 is treated as unknown. It neither counts toward a
                             // forced receiver update nor resets the counter, so the count holds
                             // while the receiver reports no version.
-                            if (KATSDKInterfaceHelper.ReceiverVersion != -1 && KATSDKInterfaceHelper.ReceiverVersion < (Int32)C2FirmwareUpdaeManager.MinReceiverVersion)
+                            if (KATSDKInterfaceHelper.ReceiverVersion != -1 && KATSDKInterfaceHelper.ReceiverVersion < C2FirmwareUpdaeManager.MinReceiverVersion)
                             {
                                 getGetReceiverPairingInfoNum++;
                                 // This counter is capped at 10000, lower than the other two, which
@@ -95,7 +95,7 @@ namespace MimeRio
                                 if (getGetReceiverPairingInfoNum > 10000)
                                     getGetReceiverPairingInfoNum = 10000;
                             }
-                            else if (KATSDKInterfaceHelper.ReceiverVersion >= (Int32)C2FirmwareUpdaeManager.MinReceiverVersion)
+                            else if (KATSDKInterfaceHelper.ReceiverVersion >= C2FirmwareUpdaeManager.MinReceiverVersion)
                             {
                                 getGetReceiverPairingInfoNum = 0;
                             }
@@ -154,9 +154,9 @@ namespace MimeRio
                         // triggers an update.
                         if (objTreadMillData.deviceDatas != null && objTreadMillData.deviceDatas.Count() > 2)
                         {
-                            if (((objTreadMillData.deviceDatas[0].firmwareVersion != 0 && objTreadMillData.deviceDatas[0].firmwareVersion < (Int32)C2FirmwareUpdaeManager.MinDirectionVersion)
-                                || (objTreadMillData.deviceDatas[1].firmwareVersion != 0 && objTreadMillData.deviceDatas[1].firmwareVersion < (Int32)C2FirmwareUpdaeManager.MinFootVersion)
-                                || (objTreadMillData.deviceDatas[2].firmwareVersion != 0 && objTreadMillData.deviceDatas[2].firmwareVersion < (Int32)C2FirmwareUpdaeManager.MinFootVersion))
+                            if (((objTreadMillData.deviceDatas[0].firmwareVersion != 0 && objTreadMillData.deviceDatas[0].firmwareVersion < C2FirmwareUpdaeManager.MinDirectionVersion)
+                                || (objTreadMillData.deviceDatas[1].firmwareVersion != 0 && objTreadMillData.deviceDatas[1].firmwareVersion < C2FirmwareUpdaeManager.MinFootVersion)
+                                || (objTreadMillData.deviceDatas[2].firmwareVersion != 0 && objTreadMillData.deviceDatas[2].firmwareVersion < C2FirmwareUpdaeManager.MinFootVersion))
                                     && !is_prilelio_firmware_time && (KATSDKInterfaceHelper.walk_c2_connect || KATSDKInterfaceHelper.walk_c2_core_connect))
                             {
                                 if ((C2FirmwareUpdaeManager.IsDirectionForcedUpdating || C2FirmwareUpdaeManager.IsLeftFootForcedUpdating || C2FirmwareUpdaeManager.IsRightFootForcedUpdating) )

@@ -1945,12 +1945,12 @@ namespace NorveRio
                         lock (lock_)
                         {
                             AutoUpdateHelper.ServerParam = Web_Service_Api.Interface_Gateway_Grayscale_Permissions_Get(System_Info.Serial_Number_Receiver);
-                            Thread.Sleep((int)ComUtility.Minitue * 30);
+                            Thread.Sleep(ComUtility.Minitue * 30);
                         }
                     }
                     catch (Exception)
                     {
-                        Thread.Sleep((int)ComUtility.Minitue * 30);
+                        Thread.Sleep(ComUtility.Minitue * 30);
                     }
                 }
             });
