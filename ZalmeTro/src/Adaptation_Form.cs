@@ -388,7 +388,7 @@ namespace ZalmeTro
         {
             while (Adapt_Sucess_thread)
             {
-                Thread.Sleep((int)(ComUtility.Sensor_Pair_Sleep_Time));
+                Thread.Sleep(ComUtility.Sensor_Pair_Sleep_Time);
                 StringBuilder tmp = new StringBuilder();
                 // The serial number is read only when a receiver sensor is present and the read
                 // returns 0; any other result keeps polling.
