@@ -478,9 +478,9 @@ namespace NorveRio
             {
                 // The value is changed once, and the same
                 // number is passed to SetValue, so Value and the drawn position stay equal.
-                int num = Speed_K_Scroll.Value + 1;
-                Speed_K_Scroll.Value = num;
-                Speed_K_Scroll.SetValue(num);
+                int newValue = Speed_K_Scroll.Value + 1;
+                Speed_K_Scroll.Value = newValue;
+                Speed_K_Scroll.SetValue(newValue);
             }
         }
 
@@ -491,9 +491,9 @@ namespace NorveRio
             // used elsewhere.
             if (Speed_K_Scroll.Value - 1 >= 0)
             {
-                int num = Speed_K_Scroll.Value - 1;
-                Speed_K_Scroll.Value = num;
-                Speed_K_Scroll.SetValue(num);
+                int newValue = Speed_K_Scroll.Value - 1;
+                Speed_K_Scroll.Value = newValue;
+                Speed_K_Scroll.SetValue(newValue);
             }
         }
 
@@ -666,9 +666,9 @@ namespace NorveRio
                 Button_Lateral_Add.BackgroundImage = Add_Press;
                 if (Lateral_Scroll.Value + 1 <= 20)
                 {
-                    int num = Lateral_Scroll.Value + 1;
-                    Lateral_Scroll.Value = num;
-                    Lateral_Scroll.SetValue(num);
+                    int newValue = Lateral_Scroll.Value + 1;
+                    Lateral_Scroll.Value = newValue;
+                    Lateral_Scroll.SetValue(newValue);
                 }
             }
         }
@@ -705,9 +705,9 @@ namespace NorveRio
                 Button_Lateral_Reduce.BackgroundImage = Reduce_Press;
                 if (Lateral_Scroll.Value - 1 >= 0)
                 {
-                    int num = Lateral_Scroll.Value - 1;
-                    Lateral_Scroll.Value = num;
-                    Lateral_Scroll.SetValue(num);
+                    int newValue = Lateral_Scroll.Value - 1;
+                    Lateral_Scroll.Value = newValue;
+                    Lateral_Scroll.SetValue(newValue);
                 }
             }
         }
@@ -825,9 +825,9 @@ namespace NorveRio
                 Button_Back_Reduce.BackgroundImage = Reduce_Press;
                 if (Back_Scroll.Value - 1 >= 0)
                 {
-                    int num = Back_Scroll.Value - 1;
-                    Back_Scroll.Value = num;
-                    Back_Scroll.SetValue(num);
+                    int newValue = Back_Scroll.Value - 1;
+                    Back_Scroll.Value = newValue;
+                    Back_Scroll.SetValue(newValue);
                 }
             }
         }
@@ -860,9 +860,9 @@ namespace NorveRio
                 Button_Back_Add.BackgroundImage = Add_Press;
                 if (Back_Scroll.Value + 1 <= 20)
                 {
-                    int num = Back_Scroll.Value + 1;
-                    Back_Scroll.Value = num;
-                    Back_Scroll.SetValue(num);
+                    int newValue = Back_Scroll.Value + 1;
+                    Back_Scroll.Value = newValue;
+                    Back_Scroll.SetValue(newValue);
                 }
             }
         }
@@ -977,9 +977,9 @@ namespace NorveRio
                 Button_CCS_Reduce.BackgroundImage = Reduce_Press;
                 if (CCS_Scroll.Value - 1 >= 0)
                 {
-                    int num = CCS_Scroll.Value - 1;
-                    CCS_Scroll.Value = num;
-                    CCS_Scroll.SetValue(num);
+                    int newValue = CCS_Scroll.Value - 1;
+                    CCS_Scroll.Value = newValue;
+                    CCS_Scroll.SetValue(newValue);
                 }
             }
         }
@@ -1012,9 +1012,9 @@ namespace NorveRio
                 Button_CCS_Add.BackgroundImage = Add_Press;
                 if (CCS_Scroll.Value + 1 <= 20)
                 {
-                    int num = CCS_Scroll.Value + 1;
-                    CCS_Scroll.Value = num;
-                    CCS_Scroll.SetValue(num);
+                    int newValue = CCS_Scroll.Value + 1;
+                    CCS_Scroll.Value = newValue;
+                    CCS_Scroll.SetValue(newValue);
                 }
             }
         }
@@ -1073,9 +1073,9 @@ namespace NorveRio
             Button_Mapping_Speed_Add.BackgroundImage = Add_Press;
             if (Mapping_Speed_Scroll.Value + 1 <= 20)
             {
-                int num = Mapping_Speed_Scroll.Value + 1;
-                Mapping_Speed_Scroll.Value = num;
-                Mapping_Speed_Scroll.SetValue(num);
+                int newValue = Mapping_Speed_Scroll.Value + 1;
+                Mapping_Speed_Scroll.Value = newValue;
+                Mapping_Speed_Scroll.SetValue(newValue);
             }
         }
 
@@ -1101,9 +1101,9 @@ namespace NorveRio
             // go down to 0.
             if (Mapping_Speed_Scroll.Value - 1 >= 5)
             {
-                int num = Mapping_Speed_Scroll.Value - 1;
-                Mapping_Speed_Scroll.Value = num;
-                Mapping_Speed_Scroll.SetValue(num);
+                int newValue = Mapping_Speed_Scroll.Value - 1;
+                Mapping_Speed_Scroll.Value = newValue;
+                Mapping_Speed_Scroll.SetValue(newValue);
             }
         }
 

@@ -1439,9 +1439,9 @@ namespace ObraRo
                 resources.ApplyResources(c, c.Name);
                 if (c.HasChildren)
                 {
-                    foreach (Control c1 in c.Controls)
+                    foreach (Control child in c.Controls)
                     {
-                        resources.ApplyResources(c1, c1.Name);
+                        resources.ApplyResources(child, child.Name);
                     }
                 }
             }

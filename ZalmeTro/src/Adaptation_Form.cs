@@ -389,14 +389,14 @@ namespace ZalmeTro
             while (Adapt_Sucess_thread)
             {
                 Thread.Sleep(ComUtility.Sensor_Pair_Sleep_Time);
-                StringBuilder tmp = new StringBuilder();
+                StringBuilder serialNumber = new StringBuilder();
                 // The serial number is read only when a receiver sensor is present and the read
                 // returns 0; any other result keeps polling.
-                if (MotionDriver.Interface_Hid_Check_Receive_Sensor() && MotionDriver.Interface_Get_Receiver_Sensor_Serial_Number(tmp) == 0)
+                if (MotionDriver.Interface_Hid_Check_Receive_Sensor() && MotionDriver.Interface_Get_Receiver_Sensor_Serial_Number(serialNumber) == 0)
                 {
                     // Trailing whitespace is trimmed before the number is stored as both the saved
                     // and the real-time receiver serial.
-                    System_Info.Serial_Number_Receiver = tmp.ToString().TrimEnd();
+                    System_Info.Serial_Number_Receiver = serialNumber.ToString().TrimEnd();
                     System_Info.Serial_Number_Receiver_RealTime = System_Info.Serial_Number_Receiver;
                     Adapt_Sucess = true;
                     Adapt_Sucess_thread = false;

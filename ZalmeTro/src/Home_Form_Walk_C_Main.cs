@@ -1548,9 +1548,9 @@ namespace ZalmeTro
                 resources.ApplyResources(c, c.Name);
                 if (c.HasChildren)
                 {
-                    foreach (Control c1 in c.Controls)
+                    foreach (Control child in c.Controls)
                     {
-                        resources.ApplyResources(c1, c1.Name);
+                        resources.ApplyResources(child, child.Name);
                     }
                 }
             }
@@ -1566,8 +1566,8 @@ namespace ZalmeTro
             g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
             g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
             g.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
-            Brush myBrush1 = new SolidBrush(Color.White);
-            g.FillEllipse(myBrush1, L_Foot.X - 6, L_Foot.Y - 6, 12, 12);
+            Brush whiteBrush = new SolidBrush(Color.White);
+            g.FillEllipse(whiteBrush, L_Foot.X - 6, L_Foot.Y - 6, 12, 12);
         }
 
         private void panel_Right_Foot_Paint(object sender, PaintEventArgs e)
@@ -1576,8 +1576,8 @@ namespace ZalmeTro
             g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
             g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
             g.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
-            Brush myBrush1 = new SolidBrush(Color.White);
-            g.FillEllipse(myBrush1, R_Foot.X - 6, R_Foot.Y - 6, 12, 12);
+            Brush whiteBrush = new SolidBrush(Color.White);
+            g.FillEllipse(whiteBrush, R_Foot.X - 6, R_Foot.Y - 6, 12, 12);
         }
 
         /// <summary>
