@@ -102,8 +102,8 @@ namespace MimeRio
 							timeOut = 0;
 						}
 						now = DateTime.Now;
-						TimeSpan timeSpan2 = now.Subtract(getDeviceConnectedTime).Duration();
-						if (timeSpan2.TotalMilliseconds >= 1000.0)
+						TimeSpan sinceConnected = now.Subtract(getDeviceConnectedTime).Duration();
+						if (sinceConnected.TotalMilliseconds >= 1000.0)
 						{
 							getDeviceConnectedTime = DateTime.Now;
 							isDeviceConnected = KATSDKInterfaceHelper.IsDeviceConnected(KATSDKInterfaceHelper.objPrisaVik.serialNumber);
@@ -424,10 +424,10 @@ namespace MimeRio
 												lock (KATSDKInterfaceHelper.objConfigToVR)
 												{
 													DateTime now = DateTime.Now;
-													TimeSpan timeSpan3 = now.Subtract(updateVehicleTime).Duration();
+													TimeSpan sinceVehicleUpdate = now.Subtract(updateVehicleTime).Duration();
 													// The vehicle model is refreshed at most every 100
 													// ms, under the objConfigToVR lock.
-													if (timeSpan3.TotalMilliseconds >= 100.0)
+													if (sinceVehicleUpdate.TotalMilliseconds >= 100.0)
 													{
 														updateVehicleTime = DateTime.Now;
 														UpdateVehicleModel();

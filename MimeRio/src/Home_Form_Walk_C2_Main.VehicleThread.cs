@@ -181,11 +181,11 @@ namespace MimeRio
 						}
 					}
 					DateTime now2 = DateTime.Now;
-					TimeSpan timeSpan2 = now2.Subtract(VehicleUSBHelper.timeVehiclePair);
-					timeSpan2 = timeSpan2.Duration();
+					TimeSpan sincePairing = now2.Subtract(VehicleUSBHelper.timeVehiclePair);
+					sincePairing = sincePairing.Duration();
 					// The hub is read only when more than 60 s have passed since pairing.
 					// Duration() makes a clock set back count as positive elapsed time.
-					if (timeSpan2.TotalMilliseconds > 60000.0)
+					if (sincePairing.TotalMilliseconds > 60000.0)
 					{
 						if (usb.MyDeviceManagement.DeviceCount > 0 && usb.MyDeviceManagement._deviceList[0].DeviceIsDetected != false)
 						{
@@ -199,8 +199,8 @@ namespace MimeRio
 							Thread.Sleep(30);
 							if (usb.MyDeviceManagement.DeviceCount > 0 && usb.MyDeviceManagement._deviceList[0].DeviceIsDetected != false)
 							{
-								byte[] message2 = usb.Receive(VehicleUSBHelper.objVehicleRENRITROModel.serialNumber);
-								usb.ParsingMessage(message2);
+								byte[] message = usb.Receive(VehicleUSBHelper.objVehicleRENRITROModel.serialNumber);
+								usb.ParsingMessage(message);
 							}
 						}
 					}
@@ -216,10 +216,10 @@ namespace MimeRio
 					lock (KATSDKInterfaceHelper.objConfigToVR)
 					{
 						DateTime now3 = DateTime.Now;
-						TimeSpan timeSpan3 = now3.Subtract(updateVehicleTime);
-						timeSpan3 = timeSpan3.Duration();
+						TimeSpan sinceVehicleUpdate = now3.Subtract(updateVehicleTime);
+						sinceVehicleUpdate = sinceVehicleUpdate.Duration();
 						// Limits vehicle settings sync to at most once per 100 ms.
-						if (timeSpan3.TotalMilliseconds >= 100.0)
+						if (sinceVehicleUpdate.TotalMilliseconds >= 100.0)
 						{
 							updateVehicleTime = System.DateTime.Now;
 							UpdateVehicleModel();

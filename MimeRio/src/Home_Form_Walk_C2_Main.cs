@@ -346,19 +346,19 @@ namespace MimeRio
                     {
                         if (System_Info.GameList.CustomGame != null)
                         {
-                            var steam2 = System_Info.GameList.CustomGame.Find(a =>
+                            var customGame = System_Info.GameList.CustomGame.Find(a =>
                             {
                                 // Custom games match the exe file name, lower-cased with every
                                 // ".exe" removed, against gameName exactly as stored.
                                 return Path.GetFileName(a.Path).Replace(".exe", "").ToLower() == WalkManager.GameRecord.gameName;
                             });
 
-                            if (steam2 != null)
+                            if (customGame != null)
                             {
-                                ObjControllerOptionsModel = steam2.ControllerOptions;
-                                Global_Config = steam2.GlobalConfig;
-                                ObjHapticC2Model = steam2.HapticC2;
-                                sittingModel = steam2.Sitting;
+                                ObjControllerOptionsModel = customGame.ControllerOptions;
+                                Global_Config = customGame.GlobalConfig;
+                                ObjHapticC2Model = customGame.HapticC2;
+                                sittingModel = customGame.Sitting;
                             }
                             else
                             {
