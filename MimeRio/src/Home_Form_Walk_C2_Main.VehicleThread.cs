@@ -180,8 +180,7 @@ namespace MimeRio
 							}
 						}
 					}
-					DateTime now2 = DateTime.Now;
-					TimeSpan sincePairing = now2.Subtract(VehicleUSBHelper.timeVehiclePair);
+					TimeSpan sincePairing = DateTime.Now.Subtract(VehicleUSBHelper.timeVehiclePair);
 					sincePairing = sincePairing.Duration();
 					// The hub is read only when more than 60 s have passed since pairing.
 					// Duration() makes a clock set back count as positive elapsed time.
@@ -215,8 +214,7 @@ namespace MimeRio
 					// reentrant on the same thread, so the nested lock does not deadlock.
 					lock (KATSDKInterfaceHelper.objConfigToVR)
 					{
-						DateTime now3 = DateTime.Now;
-						TimeSpan sinceVehicleUpdate = now3.Subtract(updateVehicleTime);
+						TimeSpan sinceVehicleUpdate = DateTime.Now.Subtract(updateVehicleTime);
 						sinceVehicleUpdate = sinceVehicleUpdate.Duration();
 						// Limits vehicle settings sync to at most once per 100 ms.
 						if (sinceVehicleUpdate.TotalMilliseconds >= 100.0)
