@@ -269,22 +269,22 @@ namespace MimeRio
 					}
 					Console.WriteLine("found device: %d\n", deviceCount);
 					byte deviceIndex = 0;
-					int devnum = PrilelioFirmwareHelper.ch9326_open(vid, pid);
+					int state = PrilelioFirmwareHelper.ch9326_open(vid, pid);
 					time1 = DateTime.Now;
-					if (devnum == 0)
+					if (state == 0)
 					{
 						Console.WriteLine("ERROR_HID_CH9326_DEVICE_OPEN_FAILED\n");
 						break;
 					}
-					devnum = PrilelioFirmwareHelper.ch9326_set_gpio(deviceIndex, 15, 15);
-					if (devnum == 0)
+					state = PrilelioFirmwareHelper.ch9326_set_gpio(deviceIndex, 15, 15);
+					if (state == 0)
 					{
 						Console.WriteLine("ERROR_HID_CH9326_SET_GPIO_FAILED.\n");
 						break;
 					}
-					devnum = PrilelioFirmwareHelper.ch9326_connected(deviceIndex);
-					Console.WriteLine("connected : %d\n", devnum);
-					if (devnum == 0)
+					state = PrilelioFirmwareHelper.ch9326_connected(deviceIndex);
+					Console.WriteLine("connected : %d\n", state);
+					if (state == 0)
 					{
 						Console.WriteLine("ERROR_HID_CH9326_CONNECT_FAILED\n");
 						break;
@@ -297,11 +297,11 @@ namespace MimeRio
 						Thread.Sleep(100);
 						// Only a return of 1 counts as success and sets updateState. The driver is
 						// cleared and closed whatever the result.
-						devnum = PrilelioFirmwareHelper.flash(hexFile, flashDeviceType, deviceState);
-						Console.WriteLine("flash 结束" + devnum);
+						state = PrilelioFirmwareHelper.flash(hexFile, flashDeviceType, deviceState);
+						Console.WriteLine("flash 结束" + state);
 						PrilelioFirmwareHelper.ch9326_ClearThreadData();
 						PrilelioFirmwareHelper.close_ch9326();
-						if (1 == devnum)
+						if (1 == state)
 						{
 							updateState = true;
 							Console.WriteLine("Firmware upgraded!\n");
