@@ -58,9 +58,9 @@ namespace MimeRio
         static int timeOut = 0;
         static int timeOutMax = 30;
 
-        static int h = 0;
-        static int l = 0;
-        static int r = 0;
+        static int headReading = 0;
+        static int leftReading = 0;
+        static int rightReading = 0;
 
         static KATSDKInterfaceHelper.extraInfo objextraInfo = new KATSDKInterfaceHelper.extraInfo();
         static System.Collections.Generic.List<KATSDKInterfaceHelper.TreadMillData> objextraInfoList = new System.Collections.Generic.List<KATSDKInterfaceHelper.TreadMillData>();

@@ -49,9 +49,9 @@ namespace MimeRio
 							KAT_DEVICE_CONNECTION_Model v = KATSDKInterfaceHelper.KAT_DEVICE_CONNECTION_Read();
 							// sensorStatus holds head, left, right and bad-packet counts in that
 							// order.
-							h = Convert.ToInt32(v.sensorStatus[0]);
-							l = Convert.ToInt32(v.sensorStatus[1]);
-							r = Convert.ToInt32(v.sensorStatus[2]);
+							headReading = Convert.ToInt32(v.sensorStatus[0]);
+							leftReading = Convert.ToInt32(v.sensorStatus[1]);
+							rightReading = Convert.ToInt32(v.sensorStatus[2]);
 							badPacketCount = Convert.ToInt32(v.sensorStatus[3]);
 							if (objTreadMillData.connected || KATSDKInterfaceHelper.objPrisaVik.deviceSource == 1)
 							{
@@ -88,11 +88,11 @@ namespace MimeRio
 							// The timeout grows only while connected and one sensor is weak. It
 							// resets only when the sum exceeds 200, so a middling reading leaves
 							// it unchanged.
-							if ((h < 40 || l < 40 || r < 40) && objTreadMillData.connected)
+							if ((headReading < 40 || leftReading < 40 || rightReading < 40) && objTreadMillData.connected)
 							{
 								timeOut++;
 							}
-							else if (h + l + r > 200)
+							else if (headReading + leftReading + rightReading > 200)
 							{
 								timeOut = 0;
 							}
@@ -218,7 +218,7 @@ namespace MimeRio
 								MotionDriver.Receiver_Hid_Result = KATSDKInterfaceHelper.walk_c2_connect;
 								// A strong combined sensor reading above 240 clears the timeout
 								// here as well as in the HID thread.
-								if (h + l + r > 240)
+								if (headReading + leftReading + rightReading > 240)
 								{
 									timeOut = 0;
 								}

@@ -230,10 +230,10 @@ namespace MimeRio
 
                 }
             }
-            catch (Exception x1)
+            catch (Exception ex)
             {
 
-                Gateway_Log.WriteLog(LogFile.Exception, "Game info restor Erro,will reset all Game info :\r\n" + x1.ToString());
+                Gateway_Log.WriteLog(LogFile.Exception, "Game info restor Erro,will reset all Game info :\r\n" + ex.ToString());
                 // As a last resort, all game info is cleared, rebuilt from the Steam list, and
                 // then synchronised again.
                 Clear_All_Game_Info();
@@ -380,15 +380,15 @@ namespace MimeRio
                             if (SystemInfo.sittingModel.VRCharSwitch && VehicleUSBHelper.comStaus && !VehicleUSBHelper.isPairing && VehicleUSBHelper.isDown)
                             {
                                 vehicleVibratorState = true;
-                                bool w = IsWalk();
+                                bool isWalking = IsWalk();
                                 // Any change between walking and standing clears sittingType, so
                                 // the next branch that runs sets it again for the current mode.
-                                if (w != VehicleUSBHelper.oldWalkState)
+                                if (isWalking != VehicleUSBHelper.oldWalkState)
                                 {
                                     VehicleUSBHelper.sittingType = -1;
                                 }
-                                VehicleUSBHelper.oldWalkState = w;
-                                if (w)
+                                VehicleUSBHelper.oldWalkState = isWalking;
+                                if (isWalking)
                                 {
 
                                     // Mounts gives one tap on the first walking pass and then

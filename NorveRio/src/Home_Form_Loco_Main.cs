@@ -1685,18 +1685,18 @@ namespace NorveRio
                             // The yaw correction is added and the result wrapped into 0..360. For
                             // example, 350 + 20 = 370 becomes 10, and 5 - 20 = -15 becomes 345. A
                             // single wrap is enough only while the sum stays within -360..720.
-                            float ff = KATSDKInterfaceHelper.yawCorrection + objextraInfoLoco.Waist_Sensor_Yaw_Angle;
-                            if (ff >= 360)
+                            float correctedYaw = KATSDKInterfaceHelper.yawCorrection + objextraInfoLoco.Waist_Sensor_Yaw_Angle;
+                            if (correctedYaw >= 360)
                             {
-                                Waist_Sensor_Yaw_Angle = ff - 360;
+                                Waist_Sensor_Yaw_Angle = correctedYaw - 360;
                             }
-                            else if (ff < 0)
+                            else if (correctedYaw < 0)
                             {
-                                Waist_Sensor_Yaw_Angle = ff + 360;
+                                Waist_Sensor_Yaw_Angle = correctedYaw + 360;
                             }
                             else
                             {
-                                Waist_Sensor_Yaw_Angle = ff;
+                                Waist_Sensor_Yaw_Angle = correctedYaw;
                             }
                         }
                         else
