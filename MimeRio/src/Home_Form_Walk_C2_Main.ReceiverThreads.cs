@@ -275,11 +275,11 @@ namespace MimeRio
 											{
 												KATSDKInterfaceHelper.GetWalkStatus(out objTreadMillData, KATSDKInterfaceHelper.objPrisaVik.serialNumber);
 												objextraInfo = KATSDKInterfaceHelper.GetExtraInfoC2(objTreadMillData);
-												KATSDKInterfaceHelper.Waist_Battery = Convert.ToInt32(Convert.ToSingle(objTreadMillData.deviceDatas[0].batteryLevel * 100f));
+												KATSDKInterfaceHelper.Waist_Battery = Convert.ToInt32(objTreadMillData.deviceDatas[0].batteryLevel * 100f);
 												KATSDKInterfaceHelper.Waist_Battery_Charge = objTreadMillData.deviceDatas[0].isBatteryCharging;
-												KATSDKInterfaceHelper.Left_Battery = Convert.ToInt32(Convert.ToSingle(objTreadMillData.deviceDatas[1].batteryLevel * 100f));
+												KATSDKInterfaceHelper.Left_Battery = Convert.ToInt32(objTreadMillData.deviceDatas[1].batteryLevel * 100f);
 												KATSDKInterfaceHelper.Left_Battery_Charge = objTreadMillData.deviceDatas[1].isBatteryCharging;
-												KATSDKInterfaceHelper.Right_Battery = Convert.ToInt32(Convert.ToSingle(objTreadMillData.deviceDatas[2].batteryLevel * 100f));
+												KATSDKInterfaceHelper.Right_Battery = Convert.ToInt32(objTreadMillData.deviceDatas[2].batteryLevel * 100f);
 												KATSDKInterfaceHelper.Right_Battery_Charge = objTreadMillData.deviceDatas[2].isBatteryCharging;
 												// The Euler y component comes back in radians and is
 												// turned into degrees here. For example, π/2 gives
