@@ -156,17 +156,17 @@ namespace Gateway
 				this.panel_Recommend_Games_List.Location = new Point(0, 0);
 			}
 			this.panel_Recommend_Games_List.AutoSize = true;
-			bool flag1 = true;
+			bool commentsLoaded = true;
 			if (page <= 1)
 			{
 				// The full list, up to 2000 rows, is fetched only for page 1. Later pages slice
 				// the cached model, so page 2 shows rows 50 to 99.
-				flag1 = Web_Service_Api.Interface_Gateway_CommentLists_Get(gameList.gameId, out this.gameCommentListsModel, 1, 2000);
+				commentsLoaded = Web_Service_Api.Interface_Gateway_CommentLists_Get(gameList.gameId, out this.gameCommentListsModel, 1, 2000);
 			}
-			if (flag1 && gameComment != null && gameCommentListsModel != null && gameCommentListsModel.rows != null && gameCommentListsModel.rows.Count() > 0)
+			if (commentsLoaded && gameComment != null && gameCommentListsModel != null && gameCommentListsModel.rows != null && gameCommentListsModel.rows.Count() > 0)
 			{
 				// Shifts every row left by 9 px from its base x.
-				int num = 9;
+				int rowShift = 9;
 				// Rows past the end of the cached list are skipped. Paging past the last comment
 				// adds nothing but still advances page.
 				for (int index = size * (page - 1); index < size * page; ++index)
@@ -177,47 +177,47 @@ namespace Gateway
 						pictureBox.BackColor = Color.Transparent;
 						pictureBox.BackgroundImage = (Image)global::Gateway.Properties.Resources.user_logo_comment_other;
 						pictureBox.BackgroundImageLayout = ImageLayout.Stretch;
-						pictureBox.Location = new Point(28 - num, y - 4);
+						pictureBox.Location = new Point(28 - rowShift, y - 4);
 						// Only the name of the designer's pictureBox3 is set here. The new row
 						// icon gets no name.
 						this.pictureBox3.Name = "pictureBox3";
 						pictureBox.Size = new Size(20, 20);
 						pictureBox.TabStop = false;
 						this.panel_Recommend_Games_List.Controls.Add((Control)pictureBox);
-						Label label1 = new Label();
-						this.panel_Recommend_Games_List.Controls.Add((Control)label1);
-						label1.AutoSize = true;
-						label1.BackColor = Color.Transparent;
-						label1.Font = new Font("Segoe UI", 12f);
-						label1.ForeColor = Color.FromArgb(5, 195, 222);
-						label1.ImeMode = ImeMode.NoControl;
-						label1.Location = new Point(56 - num, y - 5);
-						label1.Name = "label_Name_" + index.ToString();
-						label1.Size = new Size(119, 15);
-						label1.Text = gameCommentListsModel.rows[index].userName;
-						label1.TextAlign = ContentAlignment.MiddleLeft;
-						Label label2 = new Label();
-						label2.BackColor = Color.Transparent;
-						label2.Font = new Font("Segoe UI", 9f);
-						label2.ForeColor = Color.White;
-						label2.Location = new Point(0, 0);
-						label2.Name = "label_" + index.ToString();
-						label2.Size = new Size(510, 10);
-						label2.Text = gameCommentListsModel.rows[index].comments;
-						label2.AutoSize = true;
+						Label nameLabel = new Label();
+						this.panel_Recommend_Games_List.Controls.Add((Control)nameLabel);
+						nameLabel.AutoSize = true;
+						nameLabel.BackColor = Color.Transparent;
+						nameLabel.Font = new Font("Segoe UI", 12f);
+						nameLabel.ForeColor = Color.FromArgb(5, 195, 222);
+						nameLabel.ImeMode = ImeMode.NoControl;
+						nameLabel.Location = new Point(56 - rowShift, y - 5);
+						nameLabel.Name = "label_Name_" + index.ToString();
+						nameLabel.Size = new Size(119, 15);
+						nameLabel.Text = gameCommentListsModel.rows[index].userName;
+						nameLabel.TextAlign = ContentAlignment.MiddleLeft;
+						Label commentLabel = new Label();
+						commentLabel.BackColor = Color.Transparent;
+						commentLabel.Font = new Font("Segoe UI", 9f);
+						commentLabel.ForeColor = Color.White;
+						commentLabel.Location = new Point(0, 0);
+						commentLabel.Name = "label_" + index.ToString();
+						commentLabel.Size = new Size(510, 10);
+						commentLabel.Text = gameCommentListsModel.rows[index].comments;
+						commentLabel.AutoSize = true;
 						FlowLayoutPanel flowLayoutPanel = new FlowLayoutPanel();
 						flowLayoutPanel.BackColor = Color.Transparent;
-						flowLayoutPanel.Controls.Add((Control)label2);
-						flowLayoutPanel.Location = new Point(54 - num, y + 20);
+						flowLayoutPanel.Controls.Add((Control)commentLabel);
+						flowLayoutPanel.Location = new Point(54 - rowShift, y + 20);
 						flowLayoutPanel.Name = "flowLayoutPanel1";
 						flowLayoutPanel.Size = new Size(510, 100);
 						// The label has already autosized once added to the panel, so the flow
 						// panel takes its exact height and not the 100 set above.
-						flowLayoutPanel.Size = new Size(510, label2.Height);
+						flowLayoutPanel.Size = new Size(510, commentLabel.Height);
 						this.panel_Recommend_Games_List.Controls.Add((Control)flowLayoutPanel);
 						// y keeps growing across pages, so each new page stacks below the last. It
 						// goes back to 8 only where page is reset to 1.
-						y = y + label2.Height + 30;
+						y = y + commentLabel.Height + 30;
 					}
 				}
 			}
@@ -248,13 +248,13 @@ namespace Gateway
 			{
 				// Tag holds "1" to "5", set on each star in the designer. All five stars share
 				// this handler.
-				int num = int.Parse(((Control)sender).Tag.ToString());
-				recommendedValue = num;
-				pictureBox_Pentagram1.BackgroundImage = (Image)(num > 0 ? global::Gateway.Properties.Resources.pentagram_light : global::Gateway.Properties.Resources.pentagram_dark);
-				pictureBox_Pentagram2.BackgroundImage = (Image)(num > 1 ? global::Gateway.Properties.Resources.pentagram_light : global::Gateway.Properties.Resources.pentagram_dark);
-				pictureBox_Pentagram3.BackgroundImage = (Image)(num > 2 ? global::Gateway.Properties.Resources.pentagram_light : global::Gateway.Properties.Resources.pentagram_dark);
-				pictureBox_Pentagram4.BackgroundImage = (Image)(num > 3 ? global::Gateway.Properties.Resources.pentagram_light : global::Gateway.Properties.Resources.pentagram_dark);
-				pictureBox_Pentagram5.BackgroundImage = (Image)(num > 4 ? global::Gateway.Properties.Resources.pentagram_light : global::Gateway.Properties.Resources.pentagram_dark);
+				int stars = int.Parse(((Control)sender).Tag.ToString());
+				recommendedValue = stars;
+				pictureBox_Pentagram1.BackgroundImage = (Image)(stars > 0 ? global::Gateway.Properties.Resources.pentagram_light : global::Gateway.Properties.Resources.pentagram_dark);
+				pictureBox_Pentagram2.BackgroundImage = (Image)(stars > 1 ? global::Gateway.Properties.Resources.pentagram_light : global::Gateway.Properties.Resources.pentagram_dark);
+				pictureBox_Pentagram3.BackgroundImage = (Image)(stars > 2 ? global::Gateway.Properties.Resources.pentagram_light : global::Gateway.Properties.Resources.pentagram_dark);
+				pictureBox_Pentagram4.BackgroundImage = (Image)(stars > 3 ? global::Gateway.Properties.Resources.pentagram_light : global::Gateway.Properties.Resources.pentagram_dark);
+				pictureBox_Pentagram5.BackgroundImage = (Image)(stars > 4 ? global::Gateway.Properties.Resources.pentagram_light : global::Gateway.Properties.Resources.pentagram_dark);
 				isPentagram = true;
 			}
 		}

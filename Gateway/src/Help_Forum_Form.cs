@@ -70,14 +70,14 @@ namespace Gateway
                 installationInstructionsModels = installationInstructionsModels.Where((InstallationInstructionsModel c) => c.installationTitle.ToLower().Contains(this.queryStr.ToLower())).ToList<InstallationInstructionsModel>();
                 int labelHeight = 19;
                 int labelLine = 3;
-                int valueRow = 10;
-                int num = 0;
-                // Rows are stacked from y = 0. num holds the top of the next row.
+                int rowGap = 10;
+                int rowY = 0;
+                // Rows are stacked from y = 0. rowY holds the top of the next row.
                 for (int j = 0; j < installationInstructionsModels.Count<InstallationInstructionsModel>(); j++)
                 {
-                    Panel panel2 = new Panel();
-                    panel2.BackgroundImage = Properties.Resources.Help_Forum_Content_Bg;
-                    panel2.BackgroundImageLayout = ImageLayout.Stretch;
+                    Panel row = new Panel();
+                    row.BackgroundImage = Properties.Resources.Help_Forum_Content_Bg;
+                    row.BackgroundImageLayout = ImageLayout.Stretch;
                     string text = installationInstructionsModels[j].installationTitle;
                     Label label = new Label();
                     int labelWidth = 520;
@@ -92,7 +92,7 @@ namespace Gateway
                     label.AutoSize = false;
                     label.Text = text;
                     label.Tag = installationInstructionsModels[j].Id;
-                    panel2.Tag = installationInstructionsModels[j].Id;
+                    row.Tag = installationInstructionsModels[j].Id;
                     TextFormatFlags flags = TextFormatFlags.NoPrefix | TextFormatFlags.TextBoxControl | TextFormatFlags.WordBreak;
                     Size proposedSize = new Size(labelWidth, int.MaxValue);
                     // Measuring with unlimited height gives the full wrapped height of the title
@@ -103,11 +103,11 @@ namespace Gateway
                     int line = (int)Math.Ceiling((double)size.Height / labelHeight);
                     label.Height = Math.Min(size.Height, labelHeight * labelLine);
                     // The 20 px leaves 10 px above and below the label, which sits at y = 10.
-                    panel2.Height = label.Height + 20;
+                    row.Height = label.Height + 20;
 
-                    panel2.Width = 550;
+                    row.Width = 550;
                     
-                    panel2.Location = new Point(21, num);
+                    row.Location = new Point(21, rowY);
                     // Only titles longer than three lines are cut. The label and panel heights are
                     // measured again from the shortened text.
                     if (line > labelLine)
@@ -116,32 +116,32 @@ namespace Gateway
                         label.Text = this.GetTruncatedTextWithEllipsis(text, label.Font, labelWidth, labelHeight * labelLine, flags);
                         size = TextRenderer.MeasureText(label.Text, label.Font, proposedSize, flags);
                         label.Height = Math.Min(size.Height, labelHeight * labelLine);
-                        panel2.Height = label.Height + 20;
+                        row.Height = label.Height + 20;
                     }
 
                     label.Click += new EventHandler(this.renriTro_Gateway_Button_Click);
                     label.MouseEnter += new EventHandler(this.Button_MouseEnter);
                     label.MouseLeave += new EventHandler(this.Button_MouseLeave);
 
-                    panel2.Click += new EventHandler(this.renriTro_Gateway_Button_Click);
-                    panel2.MouseEnter += new EventHandler(this.Button_MouseEnter);
-                    panel2.MouseLeave += new EventHandler(this.Button_MouseLeave);
-                    PictureBox pictureBox2 = new PictureBox();
-                    pictureBox2.Size = new Size(20, 20);
-                    pictureBox2.Tag = installationInstructionsModels[j].Id;
+                    row.Click += new EventHandler(this.renriTro_Gateway_Button_Click);
+                    row.MouseEnter += new EventHandler(this.Button_MouseEnter);
+                    row.MouseLeave += new EventHandler(this.Button_MouseLeave);
+                    PictureBox detailsIcon = new PictureBox();
+                    detailsIcon.Size = new Size(20, 20);
+                    detailsIcon.Tag = installationInstructionsModels[j].Id;
                     // The details icon sits at half the label height, so it moves down for taller
                     // titles.
-                    pictureBox2.Location = new Point(525, label.Size.Height / 2);
-                    pictureBox2.Image = Properties.Resources.Details;
-                    pictureBox2.Click += new EventHandler(this.renriTro_Gateway_Button_Click);
-                    pictureBox2.MouseEnter += new EventHandler(this.Button_MouseEnter);
-                    pictureBox2.MouseLeave += new EventHandler(this.Button_MouseLeave);
-                    panel2.Controls.Add(label);
-                    panel2.Controls.Add(pictureBox2);
-                    this.panel_Recommend_Games_List.Controls.Add(panel2);
+                    detailsIcon.Location = new Point(525, label.Size.Height / 2);
+                    detailsIcon.Image = Properties.Resources.Details;
+                    detailsIcon.Click += new EventHandler(this.renriTro_Gateway_Button_Click);
+                    detailsIcon.MouseEnter += new EventHandler(this.Button_MouseEnter);
+                    detailsIcon.MouseLeave += new EventHandler(this.Button_MouseLeave);
+                    row.Controls.Add(label);
+                    row.Controls.Add(detailsIcon);
+                    this.panel_Recommend_Games_List.Controls.Add(row);
                     // Each row is followed by a 10 px gap. For example, rows 77 and 39 px high put
                     // the third row at 77 + 10 + 39 + 10 = 136.
-                    num += panel2.Height + valueRow;
+                    rowY += row.Height + rowGap;
                 }
             }
         
@@ -264,15 +264,15 @@ namespace Gateway
                 // with size 50, page 3 needs more than 100 items.
                 if (configurationLists != null && configurationLists.Count() > 0 && configurationLists.Count() > this.size * (this.page - 1))
                 {
-                    List<ConfigurationList> configurationLists2 = JsonConvert.DeserializeObject<List<ConfigurationList>>(JsonConvert.SerializeObject(configurationLists));
+                    List<ConfigurationList> matchingLists = JsonConvert.DeserializeObject<List<ConfigurationList>>(JsonConvert.SerializeObject(configurationLists));
                     // The filter is applied before paging, so page indexes count only matching
                     // items.
-                    configurationLists2 = configurationLists2.Where((ConfigurationList c) => c.gameName.ToLower().Contains(this.queryStr.ToLower())).ToList<ConfigurationList>();
+                    matchingLists = matchingLists.Where((ConfigurationList c) => c.gameName.ToLower().Contains(this.queryStr.ToLower())).ToList<ConfigurationList>();
                     // Walks the index window of this page. For example, page 2 covers items 50 to
                     // 99, and the check below stops at the end of the filtered list.
                     for (int i = this.size * (this.page - 1); i < this.size * this.page; i++)
                     {
-                        if (i < configurationLists2.Count<ConfigurationList>())
+                        if (i < matchingLists.Count<ConfigurationList>())
                         {
                             RENRITRO_Gateway_Button RENRITRO_Gateway_Button = new RENRITRO_Gateway_Button();
                             RENRITRO_Gateway_Button.BackColor = Color.FromArgb(51, 5, 195, 222);
@@ -285,7 +285,7 @@ namespace Gateway
                             RENRITRO_Gateway_Button.Margin = new Padding(3, 4, 3, 4);
                             RENRITRO_Gateway_Button.Name = "Panel_Controller_Options_" + i.ToString();
                             RENRITRO_Gateway_Button.Size = new Size(545, 112);
-                            RENRITRO_Gateway_Button.Tag = configurationLists2[i].Id;
+                            RENRITRO_Gateway_Button.Tag = matchingLists[i].Id;
                             this.panel_Recommend_Games_List.Controls.Add(RENRITRO_Gateway_Button);
                             PictureBox pictureBox = new PictureBox();
                             pictureBox.BackColor = Color.Transparent;
@@ -307,79 +307,79 @@ namespace Gateway
                             label.Size = new Size(89, 19);
                             // The game name is cut to fit 300 px, so the user-name tag placed
                             // after it cannot run too far right.
-                            label.Text = Label_overflow(label, 300, configurationLists2[i].gameName);
+                            label.Text = Label_overflow(label, 300, matchingLists[i].gameName);
                             label.TextAlign = ContentAlignment.MiddleLeft;
                             RENRITRO_Gateway_Button.Controls.Add(label);
                             Size textsize = TextRenderer.MeasureText(label.Text, label.Font);
-                            Label label2 = new Label();
-                            label2.AutoSize = true;
-                            label2.BackColor = Color.FromArgb(5, 195, 222);
-                            label2.Font = new Font("Segoe UI", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
-                            label2.ForeColor = Color.White;
-                            label2.ImeMode = ImeMode.NoControl;
+                            Label userNameLabel = new Label();
+                            userNameLabel.AutoSize = true;
+                            userNameLabel.BackColor = Color.FromArgb(5, 195, 222);
+                            userNameLabel.Font = new Font("Segoe UI", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
+                            userNameLabel.ForeColor = Color.White;
+                            userNameLabel.ImeMode = ImeMode.NoControl;
                             // The user-name tag starts 6 px after the measured width of the game
                             // name. The device tag follows 10 px after both widths.
-                            label2.Location = new Point(60 + textsize.Width, 18);
-                            label2.Name = "label_userName" + i.ToString();
-                            label2.Size = new Size(80, 15);
-                            label2.Text = configurationLists2[i].userName;
-                            label2.TextAlign = ContentAlignment.MiddleLeft;
-                            RENRITRO_Gateway_Button.Controls.Add(label2);
-                            Size textsize1 = TextRenderer.MeasureText(label2.Text, label2.Font);
-                            Label label3 = new Label();
-                            label3.AutoSize = true;
-                            label3.BackColor = Color.FromArgb(5, 195, 222);
-                            label3.Font = new Font("Segoe UI", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
-                            label3.ForeColor = Color.White;
-                            label3.ImeMode = ImeMode.NoControl;
-                            label3.Location = new Point(70 + textsize.Width + textsize1.Width, 18);
-                            label3.Name = "label_device_type_" + i.ToString();
-                            label3.Size = new Size(80, 15);
-                            label3.Text = configurationLists2[i].deviceName;
-                            label3.TextAlign = ContentAlignment.MiddleLeft;
-                            RENRITRO_Gateway_Button.Controls.Add(label3);
-                            Label label4 = new Label();
-                            label4.BackColor = Color.Transparent;
-                            label4.Font = new Font("Segoe UI", 10.5f);
-                            label4.ForeColor = Color.White;
-                            label4.Location = new Point(3, 0);
-                            label4.Name = "label_feedbackContent_" + i.ToString();
-                            label4.Size = new Size(500, 15);
-                            label4.Text = configurationLists2[i].feedbackContent;
-                            label4.AutoSize = true;
-                            FlowLayoutPanel flowLayoutPanel1 = new FlowLayoutPanel();
-                            flowLayoutPanel1.BackColor = Color.Transparent;
-                            flowLayoutPanel1.Controls.Add(label4);
-                            RENRITRO_Gateway_Button.Controls.Add(flowLayoutPanel1);
-                            flowLayoutPanel1.Location = new Point(17, 42);
-                            flowLayoutPanel1.Name = "flowLayoutPanel1";
-                            flowLayoutPanel1.Size = new Size(500, 100);
+                            userNameLabel.Location = new Point(60 + textsize.Width, 18);
+                            userNameLabel.Name = "label_userName" + i.ToString();
+                            userNameLabel.Size = new Size(80, 15);
+                            userNameLabel.Text = matchingLists[i].userName;
+                            userNameLabel.TextAlign = ContentAlignment.MiddleLeft;
+                            RENRITRO_Gateway_Button.Controls.Add(userNameLabel);
+                            Size userNameSize = TextRenderer.MeasureText(userNameLabel.Text, userNameLabel.Font);
+                            Label deviceLabel = new Label();
+                            deviceLabel.AutoSize = true;
+                            deviceLabel.BackColor = Color.FromArgb(5, 195, 222);
+                            deviceLabel.Font = new Font("Segoe UI", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
+                            deviceLabel.ForeColor = Color.White;
+                            deviceLabel.ImeMode = ImeMode.NoControl;
+                            deviceLabel.Location = new Point(70 + textsize.Width + userNameSize.Width, 18);
+                            deviceLabel.Name = "label_device_type_" + i.ToString();
+                            deviceLabel.Size = new Size(80, 15);
+                            deviceLabel.Text = matchingLists[i].deviceName;
+                            deviceLabel.TextAlign = ContentAlignment.MiddleLeft;
+                            RENRITRO_Gateway_Button.Controls.Add(deviceLabel);
+                            Label contentLabel = new Label();
+                            contentLabel.BackColor = Color.Transparent;
+                            contentLabel.Font = new Font("Segoe UI", 10.5f);
+                            contentLabel.ForeColor = Color.White;
+                            contentLabel.Location = new Point(3, 0);
+                            contentLabel.Name = "label_feedbackContent_" + i.ToString();
+                            contentLabel.Size = new Size(500, 15);
+                            contentLabel.Text = matchingLists[i].feedbackContent;
+                            contentLabel.AutoSize = true;
+                            FlowLayoutPanel contentPanel = new FlowLayoutPanel();
+                            contentPanel.BackColor = Color.Transparent;
+                            contentPanel.Controls.Add(contentLabel);
+                            RENRITRO_Gateway_Button.Controls.Add(contentPanel);
+                            contentPanel.Location = new Point(17, 42);
+                            contentPanel.Name = "flowLayoutPanel1";
+                            contentPanel.Size = new Size(500, 100);
                             // The content panel is shrunk to the auto-sized height of the feedback
                             // label, and the card is grown to 73 px plus that height.
-                            flowLayoutPanel1.Size = new Size(500, label4.Height);
-                            flowLayoutPanel1.Tag = configurationLists2[i].Id;
-                            flowLayoutPanel1.Click += new EventHandler(this.renriTro_Gateway_Button_Click);
-                            RENRITRO_Gateway_Button.Size = new Size(545, 73 + label4.Height);
+                            contentPanel.Size = new Size(500, contentLabel.Height);
+                            contentPanel.Tag = matchingLists[i].Id;
+                            contentPanel.Click += new EventHandler(this.renriTro_Gateway_Button_Click);
+                            RENRITRO_Gateway_Button.Size = new Size(545, 73 + contentLabel.Height);
                             // addHight must be updated for each card, or later cards and later
                             // pages overlap earlier ones.
                             this.addHight += RENRITRO_Gateway_Button.Height;
-                            Label label5 = new Label();
-                            RENRITRO_Gateway_Button.Controls.Add(label5);
-                            label5.BackColor = Color.FromArgb(5, 195, 222);
-                            label5.Font = new Font("Segoe UI", 10.5f);
-                            label5.ForeColor = Color.White;
-                            label5.ImeMode = ImeMode.NoControl;
+                            Label viewLabel = new Label();
+                            RENRITRO_Gateway_Button.Controls.Add(viewLabel);
+                            viewLabel.BackColor = Color.FromArgb(5, 195, 222);
+                            viewLabel.Font = new Font("Segoe UI", 10.5f);
+                            viewLabel.ForeColor = Color.White;
+                            viewLabel.ImeMode = ImeMode.NoControl;
                             // The "View" label sits 45 px below the top of the feedback text
                             // block. It is the control that opens the detail dialog.
-                            label5.Location = new Point(465, 45 + label4.Height);
-                            label5.Name = "label_APPLY_" + i.ToString();
-                            label5.Size = new Size(70, 20);
-                            label5.Text = TranslateHelper.View;
-                            label5.TextAlign = ContentAlignment.MiddleCenter;
-                            label5.Click += new EventHandler(this.label_Setting_Share_Info_Click);
-                            label5.MouseEnter += new EventHandler(this.Button_MouseEnter);
-                            label5.MouseLeave += new EventHandler(this.Button_MouseLeave);
-                            label5.Tag = configurationLists2[i].Id;
+                            viewLabel.Location = new Point(465, 45 + contentLabel.Height);
+                            viewLabel.Name = "label_APPLY_" + i.ToString();
+                            viewLabel.Size = new Size(70, 20);
+                            viewLabel.Text = TranslateHelper.View;
+                            viewLabel.TextAlign = ContentAlignment.MiddleCenter;
+                            viewLabel.Click += new EventHandler(this.label_Setting_Share_Info_Click);
+                            viewLabel.MouseEnter += new EventHandler(this.Button_MouseEnter);
+                            viewLabel.MouseLeave += new EventHandler(this.Button_MouseLeave);
+                            viewLabel.Tag = matchingLists[i].Id;
                         }
                     }
                 }
@@ -469,31 +469,31 @@ namespace Gateway
             this.panel_Recommend_Games_List.AutoSize = true;
             this.panel_Recommend_Games_List.Location = new Point(0, 0);
             this.installationInstructionsModel = item;
-            // num pushes everything below the back button down by 36 px.
-            int num = 36;
+            // topOffset pushes everything below the back button down by 36 px.
+            int topOffset = 36;
             if (item != null)
             {
-                PictureBox pictureBox2 = new PictureBox();
-                pictureBox2.Image = Properties.Resources.supportDetails_back;
-                pictureBox2.ImeMode = ImeMode.NoControl;
-                pictureBox2.Location = new Point(25, 13);
-                pictureBox2.Name = "pictureBox_1";
-                pictureBox2.Size = new Size(26, 26);
-                pictureBox2.SizeMode = PictureBoxSizeMode.Zoom;
-                this.panel_Recommend_Games_List.Controls.Add(pictureBox2);
+                PictureBox backButton = new PictureBox();
+                backButton.Image = Properties.Resources.supportDetails_back;
+                backButton.ImeMode = ImeMode.NoControl;
+                backButton.Location = new Point(25, 13);
+                backButton.Name = "pictureBox_1";
+                backButton.Size = new Size(26, 26);
+                backButton.SizeMode = PictureBoxSizeMode.Zoom;
+                this.panel_Recommend_Games_List.Controls.Add(backButton);
                 // The back button goes back to the guide list through the same path as the
                 // constructor.
-                pictureBox2.Click += new EventHandler(this.label_Support_Click);
-                pictureBox2.MouseEnter += new EventHandler(this.Button_MouseEnter);
-                pictureBox2.MouseLeave += new EventHandler(this.Button_MouseLeave);
-                PictureBox pictureBox3 = new PictureBox();
-                pictureBox3.Image = Properties.Resources.prilelio_logo;
-                pictureBox3.ImeMode = ImeMode.NoControl;
-                pictureBox3.Location = new Point(29, 13+ num);
-                pictureBox3.Name = "pictureBox_1";
-                pictureBox3.Size = new Size(50, 15);
-                pictureBox3.SizeMode = PictureBoxSizeMode.Zoom;
-                this.panel_Recommend_Games_List.Controls.Add(pictureBox3);
+                backButton.Click += new EventHandler(this.label_Support_Click);
+                backButton.MouseEnter += new EventHandler(this.Button_MouseEnter);
+                backButton.MouseLeave += new EventHandler(this.Button_MouseLeave);
+                PictureBox logo = new PictureBox();
+                logo.Image = Properties.Resources.prilelio_logo;
+                logo.ImeMode = ImeMode.NoControl;
+                logo.Location = new Point(29, 13+ topOffset);
+                logo.Name = "pictureBox_1";
+                logo.Size = new Size(50, 15);
+                logo.SizeMode = PictureBoxSizeMode.Zoom;
+                this.panel_Recommend_Games_List.Controls.Add(logo);
                 Label label = new Label();
                 label.BackColor = Color.Transparent;
                 label.AutoSize = true;
@@ -507,40 +507,40 @@ namespace Gateway
                 this.panel_Recommend_Games_List.Controls.Add(flowLayoutPanel);
                 flowLayoutPanel.BackColor = Color.Transparent;
                 flowLayoutPanel.Controls.Add(label);
-                flowLayoutPanel.Location = new Point(25, 42 + num);
+                flowLayoutPanel.Location = new Point(25, 42 + topOffset);
                 flowLayoutPanel.Name = "flowLayoutPanel1";
                 flowLayoutPanel.Size = new Size(530, 100);
                 flowLayoutPanel.Size = new Size(530, label.Height);
                 int x = 25;
-                // num2 is the running y position. It starts 50 px below the title plus the 36 px
+                // blockY is the running y position. It starts 50 px below the title plus the 36 px
                 // offset.
-                int num2 = 50 + label.Height + num;
+                int blockY = 50 + label.Height + topOffset;
                 int z = 0;
                 while (item.installationContent!=null && z < item.installationContent.Count())
                 {
-                    int num3 = 0;
-                    int num4 = 0;
+                    int textHeight = 0;
+                    int imageHeight = 0;
                     // Blocks with no text add no label and 0 px of height.
                     if (item.installationContent[z].content?.Length > 0)
                     {
-                        Label label3 = new Label();
-                        label3.BackColor = Color.Transparent;
-                        label3.AutoSize = true;
-                        label3.ForeColor = Color.White;
-                        label3.Location = new Point(3, 0);
-                        label3.Name = "labe2_" + z.ToString();
-                        label3.Size = new Size(530, 15);
-                        label3.Text = item.installationContent[z].content;
-                        label3.Font = new Font("Segoe UI", 10.5f);
-                        FlowLayoutPanel flowLayoutPanel2 = new FlowLayoutPanel();
-                        this.panel_Recommend_Games_List.Controls.Add(flowLayoutPanel2);
-                        flowLayoutPanel2.BackColor = Color.Transparent;
-                        flowLayoutPanel2.Controls.Add(label3);
-                        flowLayoutPanel2.Location = new Point(25, num2);
-                        flowLayoutPanel2.Name = "flowLayoutPane2";
-                        flowLayoutPanel2.Size = new Size(530, 100);
-                        flowLayoutPanel2.Size = new Size(530, label3.Height);
-                        num3 = label3.Height;
+                        Label contentLabel = new Label();
+                        contentLabel.BackColor = Color.Transparent;
+                        contentLabel.AutoSize = true;
+                        contentLabel.ForeColor = Color.White;
+                        contentLabel.Location = new Point(3, 0);
+                        contentLabel.Name = "labe2_" + z.ToString();
+                        contentLabel.Size = new Size(530, 15);
+                        contentLabel.Text = item.installationContent[z].content;
+                        contentLabel.Font = new Font("Segoe UI", 10.5f);
+                        FlowLayoutPanel contentPanel = new FlowLayoutPanel();
+                        this.panel_Recommend_Games_List.Controls.Add(contentPanel);
+                        contentPanel.BackColor = Color.Transparent;
+                        contentPanel.Controls.Add(contentLabel);
+                        contentPanel.Location = new Point(25, blockY);
+                        contentPanel.Name = "flowLayoutPane2";
+                        contentPanel.Size = new Size(530, 100);
+                        contentPanel.Size = new Size(530, contentLabel.Height);
+                        textHeight = contentLabel.Height;
                     }
                     // The picture is loaded from local storage by the file name of imageUrl only.
                     // Blocks with no local image add no picture.
@@ -550,7 +550,7 @@ namespace Gateway
                         this.panel_Recommend_Games_List.Controls.Add(pictureBox);
                         pictureBox.BackgroundImage = SteamApi.Get_Local_RENRITRO_Support_Image(Path.GetFileName(item.installationContent[z].imageUrl));
                         pictureBox.BackgroundImageLayout = ImageLayout.Stretch;
-                        pictureBox.Location = new Point(x, num2 + num3 + 10);
+                        pictureBox.Location = new Point(x, blockY + textHeight + 10);
                         pictureBox.Name = "pictureBox2";
                         pictureBox.Size = new Size(300, 150);
                         pictureBox.TabStop = false;
@@ -559,11 +559,11 @@ namespace Gateway
                         pictureBox.MouseEnter += new EventHandler(this.Button_MouseEnter);
                         pictureBox.MouseLeave += new EventHandler(this.Button_MouseLeave);
                         pictureBox.Click += new EventHandler(this.pictureBox_Click);
-                        num4 = 150;
+                        imageHeight = 150;
                     }
                     // Moves down by the text height, plus 150 px if an image was shown, plus a 10
                     // px gap. For example, 40 px of text and an image give 200.
-                    num2 += num4 + num3 + 10;
+                    blockY += imageHeight + textHeight + 10;
                     z++;
                 }
             }

@@ -173,8 +173,8 @@ namespace Gateway
 					{
 						continue;
 					}
-					string text = ComUtility.Message_ZIP_Path + "\\" + Messages[i].id + ".png";
-					if (File.Exists(text) && new FileInfo(text).Length > 0)
+					string imagePath = ComUtility.Message_ZIP_Path + "\\" + Messages[i].id + ".png";
+					if (File.Exists(imagePath) && new FileInfo(imagePath).Length > 0)
 					{
 						if (!Messages[i].is_read)
 						{
@@ -238,14 +238,14 @@ namespace Gateway
 
 		private void panel_message_list_Paint(object sender, PaintEventArgs e)
 		{
-			int num = 0;
-			int num2 = 12;
-			int num3 = 20;
-			Font font = new Font("Segoe UI", 10.5f, FontStyle.Bold);
-			Font font2 = new Font("Segoe UI", 9f, FontStyle.Bold);
-			Font font3 = new Font("Segoe UI", 9f, FontStyle.Bold);
-			Brush brush = new SolidBrush(Color.FromArgb(207, 223, 226));
-			Brush brush2 = new SolidBrush(Color.FromArgb(5, 195, 222));
+			int shownCount = 0;
+			int rowX = 12;
+			int rowY = 20;
+			Font titleFont = new Font("Segoe UI", 10.5f, FontStyle.Bold);
+			Font timeFont = new Font("Segoe UI", 9f, FontStyle.Bold);
+			Font subtitleFont = new Font("Segoe UI", 9f, FontStyle.Bold);
+			Brush textBrush = new SolidBrush(Color.FromArgb(207, 223, 226));
+			Brush newTagBrush = new SolidBrush(Color.FromArgb(5, 195, 222));
 			// Index i in this list must match index i in Messages, because the click handler uses
 			// the same index into both lists.
 			message_detail_rectangle.Clear();
@@ -258,24 +258,24 @@ namespace Gateway
 					message_detail_rectangle.Add(new Rectangle(0, 0, 0, 0));
 					continue;
 				}
-				string text = ComUtility.Message_ZIP_Path + "\\" + Messages[i].id + ".png";
-				if (File.Exists(text) && new FileInfo(text).Length > 0)
+				string imagePath = ComUtility.Message_ZIP_Path + "\\" + Messages[i].id + ".png";
+				if (File.Exists(imagePath) && new FileInfo(imagePath).Length > 0)
 				{
-					int num4 = 0;
+					int titleOffset = 0;
 					if (!Messages[i].is_read)
 					{
-						e.Graphics.DrawString("[NEW]", font, brush2, num2 + 4, num3 + 6);
-						num4 = 45;
+						e.Graphics.DrawString("[NEW]", titleFont, newTagBrush, rowX + 4, rowY + 6);
+						titleOffset = 45;
 					}
-					e.Graphics.DrawImage(image_message_detail, num2, num3);
-					e.Graphics.DrawString(Label_overflow(font, 380, Messages[i].title), font, brush, num2 + 4 + num4, num3 + 6);
+					e.Graphics.DrawImage(image_message_detail, rowX, rowY);
+					e.Graphics.DrawString(Label_overflow(titleFont, 380, Messages[i].title), titleFont, textBrush, rowX + 4 + titleOffset, rowY + 6);
 					// Message times are taken as UTC+8 and shown in local time. For example, 12:00
 					// at +8 shows as 06:00 on a UTC+2 machine.
 					DateTime t = ConvertFromUtcPlus8ToLocal(Convert.ToDateTime(Messages[i].time));
-					e.Graphics.DrawString(t.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture), font2, brush, num2 + 426, num3 + 9);
-					e.Graphics.DrawString(Label_overflow(font3, 540, Messages[i].subtitle), font3, brush, num2 + 5, num3 + 43);
-					message_detail_rectangle.Add(new Rectangle(num2, num3, image_message_detail.Width, image_message_detail.Height));
-					num++;
+					e.Graphics.DrawString(t.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture), timeFont, textBrush, rowX + 426, rowY + 9);
+					e.Graphics.DrawString(Label_overflow(subtitleFont, 540, Messages[i].subtitle), subtitleFont, textBrush, rowX + 5, rowY + 43);
+					message_detail_rectangle.Add(new Rectangle(rowX, rowY, image_message_detail.Width, image_message_detail.Height));
+					shownCount++;
 				}
 				else
 				{
@@ -287,9 +287,9 @@ namespace Gateway
 				}
 				// Each shown row moves down 70 px from a 20 px top margin, so three rows end at y
 				// = 230 and the panel is 240 tall.
-				num3 += 70;
+				rowY += 70;
 			}
-			if (num == 0)
+			if (shownCount == 0)
 			{
 				label_none.Visible = true;
 			}
@@ -299,7 +299,7 @@ namespace Gateway
 			}
 			// The panel height follows the drawn rows, and Scroll_Bar_Update then decides from it
 			// whether the scrollbar shows.
-			panel_message_list.Size = new Size(panel_message_List_masking.Size.Width, num3 + 10);
+			panel_message_list.Size = new Size(panel_message_List_masking.Size.Width, rowY + 10);
 			Scroll_Bar_Update();
 		}
 
@@ -472,8 +472,8 @@ namespace Gateway
 			{
 				if (!Messages[i].is_delete)
 				{
-					string text = ComUtility.Message_ZIP_Path + "\\" + Messages[i].id + ".png";
-					if (File.Exists(text) && new FileInfo(text).Length > 0)
+					string imagePath = ComUtility.Message_ZIP_Path + "\\" + Messages[i].id + ".png";
+					if (File.Exists(imagePath) && new FileInfo(imagePath).Length > 0)
 					{
 						return true;
 					}

@@ -54,9 +54,9 @@ namespace Gateway.Gateway_Forms.User
                 // With a 440 panel, a 46 icon and a 149 title: (440 - 46 - 149 - 2) / 2 = 121.
                 // label_Title is AutoSize, so its width must be read after Text is set, as it is
                 // here.
-                int num = (this.renriTro_Round_Panel1.Width - this.pictureBox_Title.Width - this.label_Title.Width - 2) / 2;
-                this.pictureBox_Title.Location = new Point(num, 68);
-                this.label_Title.Location = new Point(num + 2 + this.pictureBox_Title.Width, 74);
+                int iconX = (this.renriTro_Round_Panel1.Width - this.pictureBox_Title.Width - this.label_Title.Width - 2) / 2;
+                this.pictureBox_Title.Location = new Point(iconX, 68);
+                this.label_Title.Location = new Point(iconX + 2 + this.pictureBox_Title.Width, 74);
             }
             else if (authAction == IxviLio.User.AuthAction.Forget_Password)
             {
@@ -64,25 +64,25 @@ namespace Gateway.Gateway_Forms.User
                 this.label_Title.Text = "Change Password";
                 this.pictureBox_Title.Size = new System.Drawing.Size(46, 46);
                 this.pictureBox_Title.BackgroundImage = Properties.Resources.Change_Password;
-                int num = (this.renriTro_Round_Panel1.Width - this.pictureBox_Title.Width - this.label_Title.Width - 2) / 2;
-                this.pictureBox_Title.Location = new Point(num, 68);
-                this.label_Title.Location = new Point(num + 2 + this.pictureBox_Title.Width, 74);
+                int iconX = (this.renriTro_Round_Panel1.Width - this.pictureBox_Title.Width - this.label_Title.Width - 2) / 2;
+                this.pictureBox_Title.Location = new Point(iconX, 68);
+                this.label_Title.Location = new Point(iconX + 2 + this.pictureBox_Title.Width, 74);
             }
             else if (authAction == IxviLio.User.AuthAction.Delete_Account)
             {
                 this.pictureBox_Title.BackgroundImage = Properties.Resources.delete_account_img;
                 this.label_Title.Text = "Delete Account";
                 this.lable_Verify.Text = "Delete Account";
-                int num = (this.renriTro_Round_Panel1.Width - this.pictureBox_Title.Width - this.label_Title.Width - 2) / 2;
-                this.pictureBox_Title.Location = new Point(num, 74);
-                this.label_Title.Location = new Point(num + 2 + this.pictureBox_Title.Width, 74);
+                int iconX = (this.renriTro_Round_Panel1.Width - this.pictureBox_Title.Width - this.label_Title.Width - 2) / 2;
+                this.pictureBox_Title.Location = new Point(iconX, 74);
+                this.label_Title.Location = new Point(iconX + 2 + this.pictureBox_Title.Width, 74);
             }
             else if (authAction == IxviLio.User.AuthAction.Sign_Up || authAction == IxviLio.User.AuthAction.Emial_Change)
             {
                 this.label_Title.Text = "Email Has Been Sent";
-                int num = (this.renriTro_Round_Panel1.Width - this.pictureBox_Title.Width - this.label_Title.Width - 2) / 2;
-                this.pictureBox_Title.Location = new Point(num, 74);
-                this.label_Title.Location = new Point(num + 2 + this.pictureBox_Title.Width, 74);
+                int iconX = (this.renriTro_Round_Panel1.Width - this.pictureBox_Title.Width - this.label_Title.Width - 2) / 2;
+                this.pictureBox_Title.Location = new Point(iconX, 74);
+                this.label_Title.Location = new Point(iconX + 2 + this.pictureBox_Title.Width, 74);
             }
 
             // This overrides the placeholder set above, so "Enter code" is the text that is
