@@ -467,7 +467,6 @@ namespace Gateway
 		/// </summary>
 		private bool IsMessage()
 		{
-			int num = 0;
 			for (int i = 0; i < Messages.Count; i++)
 			{
 				if (!Messages[i].is_delete)
@@ -478,10 +477,6 @@ namespace Gateway
 						return true;
 					}
 				}
-			}
-			if (num > 0)
-			{
-				return true;
 			}
 			return false;
 		}
