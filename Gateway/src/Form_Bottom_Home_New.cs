@@ -870,7 +870,7 @@ namespace Gateway
 
             objForm.TopLevel = false;
             objForm.FormBorderStyle = FormBorderStyle.None;
-            objForm.Parent = (Control)panel;
+            objForm.Parent = panel;
             objForm.Dock = DockStyle.Fill;
             objForm.Show();
         }

@@ -175,7 +175,7 @@ namespace Gateway
 					{
 						PictureBox pictureBox = new PictureBox();
 						pictureBox.BackColor = Color.Transparent;
-						pictureBox.BackgroundImage = (Image)global::Gateway.Properties.Resources.user_logo_comment_other;
+						pictureBox.BackgroundImage = global::Gateway.Properties.Resources.user_logo_comment_other;
 						pictureBox.BackgroundImageLayout = ImageLayout.Stretch;
 						pictureBox.Location = new Point(28 - rowShift, y - 4);
 						// Only the name of the designer's pictureBox3 is set here. The new row
@@ -183,9 +183,9 @@ namespace Gateway
 						this.pictureBox3.Name = "pictureBox3";
 						pictureBox.Size = new Size(20, 20);
 						pictureBox.TabStop = false;
-						this.panel_Recommend_Games_List.Controls.Add((Control)pictureBox);
+						this.panel_Recommend_Games_List.Controls.Add(pictureBox);
 						Label nameLabel = new Label();
-						this.panel_Recommend_Games_List.Controls.Add((Control)nameLabel);
+						this.panel_Recommend_Games_List.Controls.Add(nameLabel);
 						nameLabel.AutoSize = true;
 						nameLabel.BackColor = Color.Transparent;
 						nameLabel.Font = new Font("Segoe UI", 12f);
@@ -207,14 +207,14 @@ namespace Gateway
 						commentLabel.AutoSize = true;
 						FlowLayoutPanel flowLayoutPanel = new FlowLayoutPanel();
 						flowLayoutPanel.BackColor = Color.Transparent;
-						flowLayoutPanel.Controls.Add((Control)commentLabel);
+						flowLayoutPanel.Controls.Add(commentLabel);
 						flowLayoutPanel.Location = new Point(54 - rowShift, y + 20);
 						flowLayoutPanel.Name = "flowLayoutPanel1";
 						flowLayoutPanel.Size = new Size(510, 100);
 						// The label has already autosized once added to the panel, so the flow
 						// panel takes its exact height and not the 100 set above.
 						flowLayoutPanel.Size = new Size(510, commentLabel.Height);
-						this.panel_Recommend_Games_List.Controls.Add((Control)flowLayoutPanel);
+						this.panel_Recommend_Games_List.Controls.Add(flowLayoutPanel);
 						// y keeps growing across pages, so each new page stacks below the last. It
 						// goes back to 8 only where page is reset to 1.
 						y = y + commentLabel.Height + 30;
@@ -250,11 +250,11 @@ namespace Gateway
 				// this handler.
 				int stars = int.Parse(((Control)sender).Tag.ToString());
 				recommendedValue = stars;
-				pictureBox_Pentagram1.BackgroundImage = (Image)(stars > 0 ? global::Gateway.Properties.Resources.pentagram_light : global::Gateway.Properties.Resources.pentagram_dark);
-				pictureBox_Pentagram2.BackgroundImage = (Image)(stars > 1 ? global::Gateway.Properties.Resources.pentagram_light : global::Gateway.Properties.Resources.pentagram_dark);
-				pictureBox_Pentagram3.BackgroundImage = (Image)(stars > 2 ? global::Gateway.Properties.Resources.pentagram_light : global::Gateway.Properties.Resources.pentagram_dark);
-				pictureBox_Pentagram4.BackgroundImage = (Image)(stars > 3 ? global::Gateway.Properties.Resources.pentagram_light : global::Gateway.Properties.Resources.pentagram_dark);
-				pictureBox_Pentagram5.BackgroundImage = (Image)(stars > 4 ? global::Gateway.Properties.Resources.pentagram_light : global::Gateway.Properties.Resources.pentagram_dark);
+				pictureBox_Pentagram1.BackgroundImage = stars > 0 ? global::Gateway.Properties.Resources.pentagram_light : global::Gateway.Properties.Resources.pentagram_dark;
+				pictureBox_Pentagram2.BackgroundImage = stars > 1 ? global::Gateway.Properties.Resources.pentagram_light : global::Gateway.Properties.Resources.pentagram_dark;
+				pictureBox_Pentagram3.BackgroundImage = stars > 2 ? global::Gateway.Properties.Resources.pentagram_light : global::Gateway.Properties.Resources.pentagram_dark;
+				pictureBox_Pentagram4.BackgroundImage = stars > 3 ? global::Gateway.Properties.Resources.pentagram_light : global::Gateway.Properties.Resources.pentagram_dark;
+				pictureBox_Pentagram5.BackgroundImage = stars > 4 ? global::Gateway.Properties.Resources.pentagram_light : global::Gateway.Properties.Resources.pentagram_dark;
 				isPentagram = true;
 			}
 		}
