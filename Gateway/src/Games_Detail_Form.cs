@@ -275,8 +275,7 @@ namespace Gateway
 					// either way.
 					if (isPentagram)
 					{
-						bool flag1 = Web_Service_Api.Interface_Gateway_RecommendedValue_Post(gameList.gameId, recommendedValue);
-						if (!flag1)
+						if (!Web_Service_Api.Interface_Gateway_RecommendedValue_Post(gameList.gameId, recommendedValue))
 						{
 							Focus();
 							Tips_Form_SingleButton tips_Form_SingleButton = new Tips_Form_SingleButton(TranslateHelper.Hint, SystemInfo.ConnectionFailure, "OK", FormStartPosition.CenterParent);
@@ -302,8 +301,7 @@ namespace Gateway
 						}
 					}
 				}
-				bool flag = Web_Service_Api.Interface_Gateway_Game_Comment_Post(gameList.gameId, txtTitle.Text.Trim());
-				if (flag)
+				if (Web_Service_Api.Interface_Gateway_Game_Comment_Post(gameList.gameId, txtTitle.Text.Trim()))
 				{
 					txtTitle.Clear();
 					// Resetting page and y makes Loading clear the panel and fetch the list again,

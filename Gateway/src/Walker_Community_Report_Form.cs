@@ -237,8 +237,7 @@ namespace Gateway
                     string errmsg = string.Empty;
                     // One authorization result supplies the access id, policy and signature for
                     // both uploads. Neither upload starts unless this call returns true.
-                    var b = Web_Service_Api.Interface_Gateway_Authorization_Post(out authorizationResultModel, out errmsg);
-                    if (b)
+                    if (Web_Service_Api.Interface_Gateway_Authorization_Post(out authorizationResultModel, out errmsg))
                     {
                         string image_url = string.Empty;
                         string attach_url = string.Empty;
