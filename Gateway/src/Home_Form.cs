@@ -1328,40 +1328,40 @@ namespace Gateway
             {
                 case IxviLio.ComUtility.RENRITRODeviceType.walk_c:
                     {
-                        Form forms = new RENRITRO_Helper.PluginHelper().LoadPlugInForm(this, "ZalmeTro.Home_Form_Walk_C_Main,ZalmeTro.dll", RENRITRO_Helper.ParameterType.Embedded, null);
-                        OpenForm(forms, panel_Center_Left);
+                        Form homeForm = new RENRITRO_Helper.PluginHelper().LoadPlugInForm(this, "ZalmeTro.Home_Form_Walk_C_Main,ZalmeTro.dll", RENRITRO_Helper.ParameterType.Embedded, null);
+                        OpenForm(homeForm, panel_Center_Left);
 
                         break;
                     }
                 case IxviLio.ComUtility.RENRITRODeviceType.walk_c2:
                     {
-                        Form form3 = new RENRITRO_Helper.PluginHelper().LoadPlugInForm(this, "MimeRio.Home_Form_Walk_C2_Main,MimeRio.dll", RENRITRO_Helper.ParameterType.Embedded, null);
-                        OpenForm(form3, panel_Center_Left);
+                        Form homeForm = new RENRITRO_Helper.PluginHelper().LoadPlugInForm(this, "MimeRio.Home_Form_Walk_C2_Main,MimeRio.dll", RENRITRO_Helper.ParameterType.Embedded, null);
+                        OpenForm(homeForm, panel_Center_Left);
                     }
                     break;
                 case IxviLio.ComUtility.RENRITRODeviceType.walk_c2_core:
                     {
-                        Form form3 = new RENRITRO_Helper.PluginHelper().LoadPlugInForm(this, "MimeRio.Home_Form_Walk_C2_Main,MimeRio.dll", RENRITRO_Helper.ParameterType.Embedded, null);
-                        OpenForm(form3, panel_Center_Left);
+                        Form homeForm = new RENRITRO_Helper.PluginHelper().LoadPlugInForm(this, "MimeRio.Home_Form_Walk_C2_Main,MimeRio.dll", RENRITRO_Helper.ParameterType.Embedded, null);
+                        OpenForm(homeForm, panel_Center_Left);
                     }
                     break;
                 case IxviLio.ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced:
                     {
-                        Form form3 = new RENRITRO_Helper.PluginHelper().LoadPlugInForm(this, "MimeRio.Home_Form_Walk_C2_Main,MimeRio.dll", RENRITRO_Helper.ParameterType.Embedded, null);
-                        OpenForm(form3, panel_Center_Left);
+                        Form homeForm = new RENRITRO_Helper.PluginHelper().LoadPlugInForm(this, "MimeRio.Home_Form_Walk_C2_Main,MimeRio.dll", RENRITRO_Helper.ParameterType.Embedded, null);
+                        OpenForm(homeForm, panel_Center_Left);
                     }
                     break;
                 case IxviLio.ComUtility.RENRITRODeviceType.loco:
                     {
-                        Form forms = new RENRITRO_Helper.PluginHelper().LoadPlugInForm(this, "NorveRio.Home_Form_Loco_Main,NorveRio.dll", RENRITRO_Helper.ParameterType.Embedded, null);
-                        OpenForm(forms, panel_Center_Left);
+                        Form homeForm = new RENRITRO_Helper.PluginHelper().LoadPlugInForm(this, "NorveRio.Home_Form_Loco_Main,NorveRio.dll", RENRITRO_Helper.ParameterType.Embedded, null);
+                        OpenForm(homeForm, panel_Center_Left);
 
                         break;
                     }
                 case IxviLio.ComUtility.RENRITRODeviceType.loco_s:
                     {
-                        Form form2 = new RENRITRO_Helper.PluginHelper().LoadPlugInForm(this, "RENRITRO_LocoS_Dx.Home_Form_Loco_S_Main,RENRITRO_LocoS_Dx.dll", RENRITRO_Helper.ParameterType.Embedded, null);
-                        OpenForm(form2, panel_Center_Left);
+                        Form homeForm = new RENRITRO_Helper.PluginHelper().LoadPlugInForm(this, "RENRITRO_LocoS_Dx.Home_Form_Loco_S_Main,RENRITRO_LocoS_Dx.dll", RENRITRO_Helper.ParameterType.Embedded, null);
+                        OpenForm(homeForm, panel_Center_Left);
                         break;
                     }
                 default:
