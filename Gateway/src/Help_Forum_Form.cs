@@ -414,19 +414,19 @@ namespace Gateway
                 return text;
             }
             Graphics graphics = base.CreateGraphics();
-            SizeF sizeF = graphics.MeasureString("...", label.Font);
-            SizeF sizeF2 = graphics.MeasureString(text, label.Font);
-            bool flag = false;
+            SizeF ellipsisSize = graphics.MeasureString("...", label.Font);
+            SizeF textSize = graphics.MeasureString(text, label.Font);
+            bool truncated = false;
             // For example, with Length 300 and an ellipsis 15 px wide, the text must shrink to 285
             // px or less.
-            while ((double)sizeF2.Width > (double)Length - (double)sizeF.Width)
+            while ((double)textSize.Width > (double)Length - (double)ellipsisSize.Width)
             {
                 text = text.Remove(text.Length - 1, 1);
                 text.TrimEnd(Array.Empty<char>());
-                sizeF2 = graphics.MeasureString(text, label.Font);
-                flag = true;
+                textSize = graphics.MeasureString(text, label.Font);
+                truncated = true;
             }
-            if (flag)
+            if (truncated)
             {
                 text += "...";
             }

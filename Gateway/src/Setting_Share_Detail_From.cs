@@ -312,17 +312,17 @@ namespace Gateway
             // Measuring uses this form's Graphics with the label's font, so the result matches how
             // the label draws.
             Graphics g = this.CreateGraphics();
-            SizeF sizeF = g.MeasureString("...", label.Font);
-            SizeF sizeF2 = g.MeasureString(text, label.Font);
-            bool tansform = false;
-            while (sizeF2.Width > Length - sizeF.Width)
+            SizeF ellipsisSize = g.MeasureString("...", label.Font);
+            SizeF textSize = g.MeasureString(text, label.Font);
+            bool truncated = false;
+            while (textSize.Width > Length - ellipsisSize.Width)
             {
                 text = text.Remove(text.Length - 1, 1);
                 text.TrimEnd(new char[0]);
-                sizeF2 = g.MeasureString(text, label.Font);
-                tansform = true;
+                textSize = g.MeasureString(text, label.Font);
+                truncated = true;
             }
-            if (tansform)
+            if (truncated)
                 text += "...";
             return text;
         }

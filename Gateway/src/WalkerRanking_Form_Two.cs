@@ -441,18 +441,18 @@ namespace Gateway
             // This Graphics object is never disposed, so each call leaves one undisposed until
             // finalisation.
             Graphics graphics = this.CreateGraphics();
-            SizeF point = graphics.MeasureString("...", label.Font);
-            SizeF point2 = graphics.MeasureString(text, label.Font);
-            bool flag = false;
-            while (point2.Width > Length - point.Width)
+            SizeF ellipsisSize = graphics.MeasureString("...", label.Font);
+            SizeF textSize = graphics.MeasureString(text, label.Font);
+            bool truncated = false;
+            while (textSize.Width > Length - ellipsisSize.Width)
             {
                 text = text.Remove(text.Length - 1, 1);
                 // An empty char array trims whitespace, so the ellipsis never follows a space.
                 text = text.TrimEnd(new char[0]);
-                point2 = graphics.MeasureString(text, label.Font);
-                flag = true;
+                textSize = graphics.MeasureString(text, label.Font);
+                truncated = true;
             }
-            if (flag)
+            if (truncated)
             {
                 text += "...";
             }

@@ -310,14 +310,14 @@ namespace Gateway
             }
             Graphics g;
             g = this.CreateGraphics();
-            SizeF s = g.MeasureString("...", label.Font);
+            SizeF ellipsisSize = g.MeasureString("...", label.Font);
             SizeF realSize = g.MeasureString(text, label.Font);
 
             bool isAddDotDot = false;
             // Characters are dropped from the end until the text plus room for "..." fits in
             // Length pixels. Trailing spaces are trimmed each round so "..." never follows a
             // space. The ellipsis is added only if something was cut.
-            while (realSize.Width > Length - s.Width)
+            while (realSize.Width > Length - ellipsisSize.Width)
             {
                 text = text.Remove(text.Length - 1, 1);//去掉一个文字  
                 text = text.TrimEnd();

@@ -311,19 +311,19 @@ namespace Gateway
 				return text;
 			}
 			Graphics graphics = CreateGraphics();
-			SizeF sizeF = graphics.MeasureString("...", font);
-			SizeF sizeF2 = graphics.MeasureString(text, font);
-			bool flag = false;
+			SizeF ellipsisSize = graphics.MeasureString("...", font);
+			SizeF textSize = graphics.MeasureString(text, font);
+			bool truncated = false;
 			// The text is cut one character at a time until it fits the width minus the ellipsis
 			// width, so the "..." added afterwards still fits.
-			while (sizeF2.Width > (float)Length - sizeF.Width)
+			while (textSize.Width > (float)Length - ellipsisSize.Width)
 			{
 				text = text.Remove(text.Length - 1, 1);
 				text.TrimEnd(Array.Empty<char>());
-				sizeF2 = graphics.MeasureString(text, font);
-				flag = true;
+				textSize = graphics.MeasureString(text, font);
+				truncated = true;
 			}
-			if (flag)
+			if (truncated)
 			{
 				text += "...";
 			}

@@ -110,19 +110,19 @@ namespace Gateway
                 return text;
             }
             Graphics g = CreateGraphics();
-            SizeF sizeF_ = g.MeasureString("...", font);
-            SizeF sizeF = g.MeasureString(text, font);
-            bool isva = false;
+            SizeF ellipsisSize = g.MeasureString("...", font);
+            SizeF textSize = g.MeasureString(text, font);
+            bool truncated = false;
             // The width of "..." is reserved up front, so the final string with the ellipsis stays
             // within Length.
-            while (sizeF.Width > Length - sizeF_.Width)
+            while (textSize.Width > Length - ellipsisSize.Width)
             {
                 text = text.Remove(text.Length - 1, 1);
                 text.TrimEnd();
-                sizeF = g.MeasureString(text, font);
-                isva = true;
+                textSize = g.MeasureString(text, font);
+                truncated = true;
             }
-            if (isva)
+            if (truncated)
             {
                 text = text + "...";
             }
