@@ -38,7 +38,7 @@ namespace Gateway
         /// </summary>
         protected override void WndProc(ref Message m)
         {
-            if ((m.Msg == WM_FORMWINDOWS) && ((int)((IntPtr)m.WParam) == CLOSEWINDOWS))
+            if ((m.Msg == WM_FORMWINDOWS) && ((int)m.WParam == CLOSEWINDOWS))
             {
                 m.WParam = IntPtr.Zero;   //禁止关闭窗体
             }
