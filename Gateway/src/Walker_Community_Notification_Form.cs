@@ -197,9 +197,9 @@ namespace Gateway
 						// message.
 						if (new Shadow_Form(Shadow_Form.PopupWindow.Notification_Detail_Form, Messages[i]).ShowDialog() == DialogResult.Ignore)
 						{
-							Message_Notification value2 = Messages[i];
-							value2.is_delete = true;
-							Messages[i] = value2;
+							Message_Notification value = Messages[i];
+							value.is_delete = true;
+							Messages[i] = value;
 						}
 						panel_message_list.Invalidate();
 						Flash_Timer.Enabled = true;
@@ -366,9 +366,9 @@ namespace Gateway
 					base.Focus();
 					if (new Shadow_Form(Shadow_Form.PopupWindow.Notification_Detail_Form, Messages[i]).ShowDialog() == DialogResult.Ignore)
 					{
-						Message_Notification value2 = Messages[i];
-						value2.is_delete = true;
-						Messages[i] = value2;
+						Message_Notification value = Messages[i];
+						value.is_delete = true;
+						Messages[i] = value;
 					}
 					Flash_Timer.Enabled = true;
 					// The read or delete change is saved right after the dialog closes.
