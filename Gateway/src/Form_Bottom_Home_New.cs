@@ -884,32 +884,32 @@ namespace Gateway
         /// </summary>
         private void StatisticsCalculateText()
         {
-            int s = Games.StatisticsCalculateText(Games.StatisticsType.Global, "Default_-1_DEFAULT");
-            if (s >= 1000)
+            int steps = Games.StatisticsCalculateText(Games.StatisticsType.Global, "Default_-1_DEFAULT");
+            if (steps >= 1000)
             {
-                if (s >= 999000)
+                if (steps >= 999000)
                 {
                     label_Statistics_Steps.Text = "999.9 k steps";
                 }
                 else
                 {
-                    label_Statistics_Steps.Text = "" + (s / 1000.0f).ToString("0.0") + " k steps";
+                    label_Statistics_Steps.Text = "" + (steps / 1000.0f).ToString("0.0") + " k steps";
                 }
             }
             else
             {
-                label_Statistics_Steps.Text = "" + s + " steps";
+                label_Statistics_Steps.Text = "" + steps + " steps";
             }
 
-            float s1 = s * 0.7f;
+            float metres = steps * 0.7f;
 
-            if (s1 >= 1000)
+            if (metres >= 1000)
             {
-                label_Statistics_km.Text = "" + (s1 / 1000.0f).ToString("0.0") + " km";
+                label_Statistics_km.Text = "" + (metres / 1000.0f).ToString("0.0") + " km";
             }
             else
             {
-                label_Statistics_km.Text = "" + ((int)s1) + " m";
+                label_Statistics_km.Text = "" + ((int)metres) + " m";
             }
         }
         #endregion

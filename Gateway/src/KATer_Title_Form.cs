@@ -314,22 +314,22 @@ namespace Gateway
                 {
                     if (control.Tag != null)
                     {
-                        RENRITRO_Gateway_Button gateway_Button1 = (RENRITRO_Gateway_Button)control;
+                        RENRITRO_Gateway_Button button = (RENRITRO_Gateway_Button)control;
                         KATerTitleModel model = KATerTitleManager.kATerTitleModel.Find(a => a.levelId == Convert.ToInt32(control.Tag));
                         if (model != null && KATerTitleManager.totalSpeed >= model.startStepsValue)
                         {
                             // An already accented button is left as is rather than reassigned on
                             // every tick.
-                            if (gateway_Button1.BorderColor != Color.FromArgb(5, 195, 222))
+                            if (button.BorderColor != Color.FromArgb(5, 195, 222))
                             {
-                                gateway_Button1.BorderColor = Color.FromArgb(5, 195, 222);
-                                gateway_Button1.BackColor = Color.FromArgb(20, 71, 87);
+                                button.BorderColor = Color.FromArgb(5, 195, 222);
+                                button.BackColor = Color.FromArgb(20, 71, 87);
                             }
                         }
                         else
                         {
-                            gateway_Button1.BorderColor = Color.FromArgb(83, 97, 108);
-                            gateway_Button1.BackColor = Color.FromArgb(83, 97, 108);
+                            button.BorderColor = Color.FromArgb(83, 97, 108);
+                            button.BackColor = Color.FromArgb(83, 97, 108);
                         }
                     }
                 }

@@ -342,8 +342,8 @@ namespace Gateway
             // panel2 is placed 5 px to the right of the user name's rendered width. The name is
             // assigned later in this tick, so the position follows the text from the previous
             // tick.
-            Size realSize1 = System.Windows.Forms.TextRenderer.MeasureText(this.label_User_Name.Text, this.label_User_Name.Font);
-            panel2.Location = new Point(realSize1.Width + 5, panel2.Location.Y);
+            Size nameSize = System.Windows.Forms.TextRenderer.MeasureText(this.label_User_Name.Text, this.label_User_Name.Font);
+            panel2.Location = new Point(nameSize.Width + 5, panel2.Location.Y);
 
             bool message_reminder = false;
             Messages.Message_Notification message_Notification_unRead = new Messages.Message_Notification();

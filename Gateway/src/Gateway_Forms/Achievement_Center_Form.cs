@@ -276,15 +276,15 @@ namespace Gateway.Gateway_Forms
         private void pictureBox_Paint(object sender, PaintEventArgs e)
         {
             // 假设这是您的控件变量名  
-            PictureBox pictureBox1 = (PictureBox)sender;
+            PictureBox pictureBox = (PictureBox)sender;
 
-            if (pictureBox1.BackgroundImage != null)
+            if (pictureBox.BackgroundImage != null)
             {
                 // 开启高质量插值模式  
                 e.Graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
 
                 // 根据PictureBox的大小绘制背景图片  
-                e.Graphics.DrawImage(pictureBox1.BackgroundImage, pictureBox1.ClientRectangle);
+                e.Graphics.DrawImage(pictureBox.BackgroundImage, pictureBox.ClientRectangle);
             }
         }
         private void label_Get_Rewards_Click(object sender, EventArgs e)
