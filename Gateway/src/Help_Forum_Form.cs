@@ -274,19 +274,19 @@ namespace Gateway
                     {
                         if (i < matchingLists.Count<ConfigurationList>())
                         {
-                            RENRITRO_Gateway_Button RENRITRO_Gateway_Button = new RENRITRO_Gateway_Button();
-                            RENRITRO_Gateway_Button.BackColor = Color.FromArgb(51, 5, 195, 222);
-                            RENRITRO_Gateway_Button.BorderColor = Color.FromArgb(5, 195, 222);
-                            RENRITRO_Gateway_Button.BorderSize = 2;
+                            RENRITRO_Gateway_Button card = new RENRITRO_Gateway_Button();
+                            card.BackColor = Color.FromArgb(51, 5, 195, 222);
+                            card.BorderColor = Color.FromArgb(5, 195, 222);
+                            card.BorderSize = 2;
                             // The card's y position is 10, plus 15 px per index, plus the heights
                             // of all cards added since the last reset. For example, card 2 after
                             // cards of 100 and 90 px sits at 10 + 30 + 190 = 230.
-                            RENRITRO_Gateway_Button.Location = new Point(20, 10 + 15 * i + this.addHight);
-                            RENRITRO_Gateway_Button.Margin = new Padding(3, 4, 3, 4);
-                            RENRITRO_Gateway_Button.Name = "Panel_Controller_Options_" + i.ToString();
-                            RENRITRO_Gateway_Button.Size = new Size(545, 112);
-                            RENRITRO_Gateway_Button.Tag = matchingLists[i].Id;
-                            this.panel_Recommend_Games_List.Controls.Add(RENRITRO_Gateway_Button);
+                            card.Location = new Point(20, 10 + 15 * i + this.addHight);
+                            card.Margin = new Padding(3, 4, 3, 4);
+                            card.Name = "Panel_Controller_Options_" + i.ToString();
+                            card.Size = new Size(545, 112);
+                            card.Tag = matchingLists[i].Id;
+                            this.panel_Recommend_Games_List.Controls.Add(card);
                             PictureBox pictureBox = new PictureBox();
                             pictureBox.BackColor = Color.Transparent;
                             pictureBox.BackgroundImage = Properties.Resources.user_logo_comment_other;
@@ -295,7 +295,7 @@ namespace Gateway
                             pictureBox.Name = "pictureBox_" + i.ToString();
                             pictureBox.Size = new Size(24, 24);
                             pictureBox.TabStop = false;
-                            RENRITRO_Gateway_Button.Controls.Add(pictureBox);
+                            card.Controls.Add(pictureBox);
                             Label label = new Label();
                             label.AutoSize = true;
                             label.BackColor = Color.Transparent;
@@ -309,7 +309,7 @@ namespace Gateway
                             // after it cannot run too far right.
                             label.Text = Label_overflow(label, 300, matchingLists[i].gameName);
                             label.TextAlign = ContentAlignment.MiddleLeft;
-                            RENRITRO_Gateway_Button.Controls.Add(label);
+                            card.Controls.Add(label);
                             Size textsize = TextRenderer.MeasureText(label.Text, label.Font);
                             Label userNameLabel = new Label();
                             userNameLabel.AutoSize = true;
@@ -324,7 +324,7 @@ namespace Gateway
                             userNameLabel.Size = new Size(80, 15);
                             userNameLabel.Text = matchingLists[i].userName;
                             userNameLabel.TextAlign = ContentAlignment.MiddleLeft;
-                            RENRITRO_Gateway_Button.Controls.Add(userNameLabel);
+                            card.Controls.Add(userNameLabel);
                             Size userNameSize = TextRenderer.MeasureText(userNameLabel.Text, userNameLabel.Font);
                             Label deviceLabel = new Label();
                             deviceLabel.AutoSize = true;
@@ -337,7 +337,7 @@ namespace Gateway
                             deviceLabel.Size = new Size(80, 15);
                             deviceLabel.Text = matchingLists[i].deviceName;
                             deviceLabel.TextAlign = ContentAlignment.MiddleLeft;
-                            RENRITRO_Gateway_Button.Controls.Add(deviceLabel);
+                            card.Controls.Add(deviceLabel);
                             Label contentLabel = new Label();
                             contentLabel.BackColor = Color.Transparent;
                             contentLabel.Font = new Font("Segoe UI", 10.5f);
@@ -350,7 +350,7 @@ namespace Gateway
                             FlowLayoutPanel contentPanel = new FlowLayoutPanel();
                             contentPanel.BackColor = Color.Transparent;
                             contentPanel.Controls.Add(contentLabel);
-                            RENRITRO_Gateway_Button.Controls.Add(contentPanel);
+                            card.Controls.Add(contentPanel);
                             contentPanel.Location = new Point(17, 42);
                             contentPanel.Name = "flowLayoutPanel1";
                             contentPanel.Size = new Size(500, 100);
@@ -359,12 +359,12 @@ namespace Gateway
                             contentPanel.Size = new Size(500, contentLabel.Height);
                             contentPanel.Tag = matchingLists[i].Id;
                             contentPanel.Click += new EventHandler(this.renriTro_Gateway_Button_Click);
-                            RENRITRO_Gateway_Button.Size = new Size(545, 73 + contentLabel.Height);
+                            card.Size = new Size(545, 73 + contentLabel.Height);
                             // addHight must be updated for each card, or later cards and later
                             // pages overlap earlier ones.
-                            this.addHight += RENRITRO_Gateway_Button.Height;
+                            this.addHight += card.Height;
                             Label viewLabel = new Label();
-                            RENRITRO_Gateway_Button.Controls.Add(viewLabel);
+                            card.Controls.Add(viewLabel);
                             viewLabel.BackColor = Color.FromArgb(5, 195, 222);
                             viewLabel.Font = new Font("Segoe UI", 10.5f);
                             viewLabel.ForeColor = Color.White;
