@@ -354,21 +354,21 @@ namespace Gateway
                 
                 Sensors_Status_Update();
 
-                // o is set to 0 on every path below, so all the positions that follow are the
+                // offset is set to 0 on every path below, so all the positions that follow are the
                 // literal numbers.
-                int o = 38;
+                int offset = 38;
 
                 if (ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_core || ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
                 {
-                    o = 0;
-                    picReceiverStatus.Location = new Point(219 + o, 7);
-                    picReceiverStatus1.Location = new Point(219 + o, 7);
-                    picReceiverStatus2.Location = new Point(219 + o, 7);
-                    label_Status.Location = new Point(242 + o, 8);
+                    offset = 0;
+                    picReceiverStatus.Location = new Point(219 + offset, 7);
+                    picReceiverStatus1.Location = new Point(219 + offset, 7);
+                    picReceiverStatus2.Location = new Point(219 + offset, 7);
+                    label_Status.Location = new Point(242 + offset, 8);
                 }
                 else
                 {
-                    o = 0;
+                    offset = 0;
                     picReceiverStatus.Location = new Point(219, 7);
                     picReceiverStatus1.Location = new Point(219, 7);
                     picReceiverStatus2.Location = new Point(219, 7);
@@ -382,7 +382,7 @@ namespace Gateway
                     ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.loco ||
                     ComUtility.RENRITRODevice == ComUtility.RENRITRODeviceType.walk_c2_plus_enhanced)
                 {
-                    panel_Left.Width = 390 + o;
+                    panel_Left.Width = 390 + offset;
                     // The arrow's x position depends on the width of the status text. It is 340
                     // for Connected, 350 for Disconnected and 337 for Unpaired.
                     // panel_Left_MouseDown repeats these as offsets of 0, +10 and -3, so the two
@@ -394,7 +394,7 @@ namespace Gateway
                             picReceiverStatus.Visible = true;
                             picReceiverStatus1.Visible = false;
                             picReceiverStatus2.Visible = false;
-                            pictureBox_devices_show.Location = new Point(340 + o, 0);
+                            pictureBox_devices_show.Location = new Point(340 + offset, 0);
                             Button_Receiver_Hint.Visible = false;
                             break;
 
@@ -403,7 +403,7 @@ namespace Gateway
                             picReceiverStatus.Visible = false;
                             picReceiverStatus1.Visible = true;
                             picReceiverStatus2.Visible = false;
-                            pictureBox_devices_show.Location = new Point(350 + o, 0);
+                            pictureBox_devices_show.Location = new Point(350 + offset, 0);
                             picReceiverStatus1ShowHint();
                             break;
 
@@ -412,19 +412,19 @@ namespace Gateway
                             picReceiverStatus.Visible = false;
                             picReceiverStatus1.Visible = false;
                             picReceiverStatus2.Visible = true;
-                            pictureBox_devices_show.Location = new Point(337 + o, 0);
+                            pictureBox_devices_show.Location = new Point(337 + offset, 0);
                             picReceiverStatus2ShowHint();
                             break;
 
                         default:
-                            pictureBox_devices_show.Location = new Point(340 + o, 0);
+                            pictureBox_devices_show.Location = new Point(340 + offset, 0);
                             Button_Receiver_Hint.Visible = false;
                             break;
                     }
                 }
                 else
                 {
-                    pictureBox_devices_show.Location = new Point(230 + o, 0);
+                    pictureBox_devices_show.Location = new Point(230 + offset, 0);
                     picReceiverStatus.Visible = false;
                     picReceiverStatus1.Visible = false;
                     picReceiverStatus2.Visible = false;

@@ -78,7 +78,7 @@ namespace Gateway
             SizeF overflowSize = label_graphics.MeasureString("...", label.Font);
             SizeF SourceSize = label_graphics.MeasureString(text, label.Font);
 
-            bool ret = false;
+            bool truncated = false;
 
             // Trims one trailing character at a time until the text plus "..." fits in Length;
             // trailing spaces are dropped so the ellipsis follows a visible character.
@@ -87,9 +87,9 @@ namespace Gateway
                 text = text.Remove(text.Length - 1, 1);
                 text = text.TrimEnd();
                 SourceSize = label_graphics.MeasureString(text, label.Font);
-                ret = true;
+                truncated = true;
             }
-            if (ret)
+            if (truncated)
             {
                 text += "...";
             }

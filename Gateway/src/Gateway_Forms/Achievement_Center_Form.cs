@@ -124,15 +124,15 @@ namespace Gateway.Gateway_Forms
             // Clearing first lets this method rebuild the whole grid after a details dialog
             // reports a change.
             panel_GameConfig.Controls.Clear();
-            // n is the running vertical offset of the current category section inside
+            // sectionY is the running vertical offset of the current category section inside
             // panel_GameConfig.
-            int n = 0;
+            int sectionY = 0;
 
             if (UserManager.medalList != null)
             {
                 for (int i = 0; i < UserManager.medalList.Count(); i++)
                 {
-                    Point point = new Point(10, 10 + n);
+                    Point point = new Point(10, 10 + sectionY);
                     Label label_Label = new Label();
                     label_Label.AutoSize = true;
                     label_Label.BackColor = Color.Transparent;
@@ -170,8 +170,8 @@ namespace Gateway.Gateway_Forms
                             Panel panel = new Panel();
                             // Tiles are laid out 8 per row on an 85 px horizontal step and a 110
                             // px row height, below the 48 px header. For example, j = 9 lands at
-                            // column 1, row 1, which is x = 95 and y = 48 + n + 110.
-                            panel.Location = new Point(10 + j % 8 * 85, 48 + n + j / 8 * 110);
+                            // column 1, row 1, which is x = 95 and y = 48 + sectionY + 110.
+                            panel.Location = new Point(10 + j % 8 * 85, 48 + sectionY + j / 8 * 110);
                             panel.Name = "panel_" + j.ToString();
                             panel.Size = new Size(72, 96);
                             // A worn medal takes the worn background even though it is also
@@ -243,18 +243,18 @@ namespace Gateway.Gateway_Forms
                         if (UserManager.medalList[i].medalTypeList.Count() > 0)
                         {
                             // Each section is a 38 px header plus 110 px per row of tiles. For
-                            // example, 9 medals make 2 rows, so n grows by 38 + 110 + 110 = 258.
-                            n = n + 38 + (UserManager.medalList[i].medalTypeList.Count() - 1) / 8 * 110 + 110;
+                            // example, 9 medals make 2 rows, so sectionY grows by 38 + 110 + 110 = 258.
+                            sectionY = sectionY + 38 + (UserManager.medalList[i].medalTypeList.Count() - 1) / 8 * 110 + 110;
                         }
                         else
                         {
                             // An empty or null medal list still takes up the header height.
-                            n = n + 38;
+                            sectionY = sectionY + 38;
                         }
                     }
                     else
                     {
-                        n = n + 38;
+                        sectionY = sectionY + 38;
                     }
                 }
             }

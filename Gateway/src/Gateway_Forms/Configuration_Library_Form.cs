@@ -693,9 +693,9 @@ namespace Gateway.Gateway_Forms
                     }
                 }
 
-                int c = Games.Game_List_Jobject["Steam"][index]["Custom_Config"].Count();
+                int configCount = Games.Game_List_Jobject["Steam"][index]["Custom_Config"].Count();
 
-                for (int i = 0; i < c; i++)
+                for (int i = 0; i < configCount; i++)
                 {
                     Create_Custom_Config_Panel(0, y, Games.Game_List_Jobject["Steam"][index]["Custom_Config"][i]["Index"].ToString(), Games.Game_List_Jobject["Steam"][index]["Custom_Config"][i]["Name"].ToString());
                     y += 79;
@@ -826,8 +826,8 @@ namespace Gateway.Gateway_Forms
 
                 Button_Game_Delete.Visible = true;
 
-                int c = Games.Game_List_Jobject["LocalFile"][index]["Custom_Config"].Count();
-                for (int i = 0; i < c; i++)
+                int configCount = Games.Game_List_Jobject["LocalFile"][index]["Custom_Config"].Count();
+                for (int i = 0; i < configCount; i++)
                 {
                     Create_Custom_Config_Panel(0, y, Games.Game_List_Jobject["LocalFile"][index]["Custom_Config"][i]["Index"].ToString(), Games.Game_List_Jobject["LocalFile"][index]["Custom_Config"][i]["Name"].ToString());
                     y += 79;
