@@ -108,10 +108,10 @@ namespace Gateway
                         // string, e.g. "data":"{...}" becomes "data":{...}, so it parses as an
                         // object. Line breaks are removed first so the patterns match.
                         returnStr = returnStr.Replace("\r\n", "").Replace(":\"{", ":{").Replace("\"}\"", "\"}");
-                        var obj = DeserializeJsonToObject<HttpSeedModel>(returnStr);
+                        var reply = DeserializeJsonToObject<HttpSeedModel>(returnStr);
                         // Only code 20000 counts as success; any other code takes the same path as
                         // a network failure.
-                        if (obj.code == 20000)
+                        if (reply.code == 20000)
                         {
                             // Clearing the text raises TextChanged, which disables the send
                             // controls and resets the counter to "0/1000"; the next three lines

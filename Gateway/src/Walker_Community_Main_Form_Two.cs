@@ -454,9 +454,9 @@ namespace Gateway
             if (!IxviLio.System_Info.User_Experience)
             {
                 this.Focus();
-                Form obj = new Tips_User_Experience_Plan(User_Experience_Type.Walker_Ranking);
-                obj.ShowDialog();
-                if (obj.DialogResult == DialogResult.OK)
+                Form tipsForm = new Tips_User_Experience_Plan(User_Experience_Type.Walker_Ranking);
+                tipsForm.ShowDialog();
+                if (tipsForm.DialogResult == DialogResult.OK)
                 {
                     TabCss(TabType.WalkerRanking);
                     //主页活动Tab 战绩
