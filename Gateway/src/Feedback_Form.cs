@@ -120,14 +120,12 @@ namespace Gateway
                             label_Num.Text = panel_message_list.Text.Length.ToString() + "/1000";
                             Panel_Send.Enabled = false;
                             label_Button_Send.Enabled = false;
-                            Submit_Form submit_Form = new Submit_Form("Thank you for your feedback！", true, false);
-                            submit_Form.ShowDialog();
+                            new Submit_Form("Thank you for your feedback！", true, false).ShowDialog();
                         }
                         else
                         {
                             SubmitEnds();
-                            Submit_Form submit_Form = new Submit_Form("Connection error, please check your network", false, false);
-                            submit_Form.ShowDialog();
+                            new Submit_Form("Connection error, please check your network", false, false).ShowDialog();
                         }
                     }
                 }
@@ -135,8 +133,7 @@ namespace Gateway
             catch (Exception ex)
             {
                 SubmitEnds();
-                Submit_Form submit_Form = new Submit_Form("Connection error, please check your network", false, false);
-                submit_Form.ShowDialog();
+                new Submit_Form("Connection error, please check your network", false, false).ShowDialog();
                 ComUtility.Gateway_Log.WriteLog(LogFile.Error_log, "Connection error, please check your network:\r\n" + ex.ToString());
             }
         }
@@ -200,9 +197,7 @@ namespace Gateway
         {
             JsonSerializer serializer = new JsonSerializer();
             StringReader sr = new StringReader(json);
-            object o = serializer.Deserialize(new JsonTextReader(sr), typeof(T));
-            T t = o as T;
-            return t;
+            return serializer.Deserialize(new JsonTextReader(sr), typeof(T)) as T;
         }
 
         private void Config_List_VScroll_ScrollValueChanged(object sender, ScrollValueChangedEventArgs e)

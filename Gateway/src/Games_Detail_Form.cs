@@ -278,8 +278,7 @@ namespace Gateway
 						if (!Web_Service_Api.Interface_Gateway_RecommendedValue_Post(gameList.gameId, recommendedValue))
 						{
 							Focus();
-							Tips_Form_SingleButton tips_Form_SingleButton = new Tips_Form_SingleButton(TranslateHelper.Hint, SystemInfo.ConnectionFailure, "OK", FormStartPosition.CenterParent);
-							tips_Form_SingleButton.ShowDialog();
+							new Tips_Form_SingleButton(TranslateHelper.Hint, SystemInfo.ConnectionFailure, "OK", FormStartPosition.CenterParent).ShowDialog();
 							return;
 						}
 						else
@@ -314,15 +313,13 @@ namespace Gateway
 				else
 				{
 					Focus();
-					Tips_Form_SingleButton tips_Form_SingleButton = new Tips_Form_SingleButton(TranslateHelper.Hint, SystemInfo.ConnectionFailure, "OK", FormStartPosition.CenterParent);
-					tips_Form_SingleButton.ShowDialog();
+					new Tips_Form_SingleButton(TranslateHelper.Hint, SystemInfo.ConnectionFailure, "OK", FormStartPosition.CenterParent).ShowDialog();
 				}
 				return;
 			}
 
 			Focus();
-			Tips_Form_SingleButton tips_Form_SingleButton_1 = new Tips_Form_SingleButton(TranslateHelper.Hint, SystemInfo.NotLoginHint, "OK", FormStartPosition.CenterParent);
-			tips_Form_SingleButton_1.ShowDialog();
+			new Tips_Form_SingleButton(TranslateHelper.Hint, SystemInfo.NotLoginHint, "OK", FormStartPosition.CenterParent).ShowDialog();
 		}
 
 		private void txtTitle_TextChanged(object sender, EventArgs e)

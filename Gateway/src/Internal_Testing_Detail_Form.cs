@@ -165,8 +165,7 @@ namespace Gateway
         {
             this.Focus();
             this.Close();
-            Tips_Internal_Testing_Plan tips_form = new Tips_Internal_Testing_Plan();
-            tips_form.ShowDialog();
+            new Tips_Internal_Testing_Plan().ShowDialog();
         }
     }
 }

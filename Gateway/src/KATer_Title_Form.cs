@@ -357,8 +357,7 @@ namespace Gateway
                 if (model != null)
                 {
                     Focus();
-                    KATer_Title_Detail_Form kATer_Title_Detail_Form = new KATer_Title_Detail_Form(model);
-                    kATer_Title_Detail_Form.ShowDialog();
+                    new KATer_Title_Detail_Form(model).ShowDialog();
                 }
             }
         }

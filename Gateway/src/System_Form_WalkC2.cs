@@ -870,8 +870,7 @@ namespace Gateway
         private void label_Feedback_Click(object sender, EventArgs e)
         {
             Focus();
-            Form frm_Popup_Setting = new Walker_Community_Main_Form(this, 6);
-            frm_Popup_Setting.ShowDialog();
+            new Walker_Community_Main_Form(this, 6).ShowDialog();
         }
 
         private void label1_MouseEnter(object sender, EventArgs e)
@@ -943,8 +942,7 @@ namespace Gateway
         private void labInternalTesting_Click(object sender, EventArgs e)
         {
             Focus();
-            Form frm_Popup_Setting = new Internal_Testing_Detail_Form(ServerParam);
-            frm_Popup_Setting.ShowDialog();
+            new Internal_Testing_Detail_Form(ServerParam).ShowDialog();
         }
 
         /// <summary>

@@ -526,8 +526,7 @@ namespace Gateway
             if (KATerTitleManager.kATerTitleModel != null && KATerTitleManager.kATerTitleModel?.Count() > 0)
             {
                 this.Focus();
-                KATer_Title_Form nextform = new KATer_Title_Form();
-                nextform.ShowDialog();
+                new KATer_Title_Form().ShowDialog();
             }
         }
 

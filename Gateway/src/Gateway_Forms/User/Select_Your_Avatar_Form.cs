@@ -226,8 +226,7 @@ namespace Gateway.Gateway_Forms.User
                 Focus();
                 if (avatarModel.special == 1)
                 {
-                    Avatar_Hint_Form avatar_Hint_ = new Avatar_Hint_Form("Obtain the corresponding badge to acquire.");
-                    avatar_Hint_.ShowDialog();
+                    new Avatar_Hint_Form("Obtain the corresponding badge to acquire.").ShowDialog();
                 }
                 else
                 {

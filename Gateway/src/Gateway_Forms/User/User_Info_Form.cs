@@ -1123,8 +1123,7 @@ namespace Gateway.Gateway_Forms.User
         private void label_Change_Password_Click(object sender, EventArgs e)
         {
             this.Focus();
-            Register_Get_Verifyication_Code_Form register_Get_Verifyication_Code_Form = new Register_Get_Verifyication_Code_Form(AuthAction.Change_Password);
-            register_Get_Verifyication_Code_Form.ShowDialog();
+            new Register_Get_Verifyication_Code_Form(AuthAction.Change_Password).ShowDialog();
         }
 
         /// <summary>
