@@ -37,9 +37,9 @@ namespace Gateway.Gateway_Forms.User
         private int type = 0;
 
         //英制cm/in 公制cm/kg
-        private double waistline_1 = -1;
-        private double height_1 = -1;
-        private double weight_1 = -1;
+        private double waistlineExact = -1;
+        private double heightExact = -1;
+        private double weightExact = -1;
 
         private Image panel_User_img = null;
         private string type_0_str = "Switch To Imperial Units";//公制 metric
@@ -211,13 +211,13 @@ namespace Gateway.Gateway_Forms.User
                 }
                 InitDate();
 
-                // The full-precision value is kept in waistline_1 and only the rounded integer is
+                // The full-precision value is kept in waistlineExact and only the rounded integer is
                 // shown. For example, a stored "80.6" shows as 81 and is sent back as 80.6 if the
                 // box is left at 81.
                 if (UserManager.userInfo.waistline?.Length > 0)
                 {
-                    waistline_1 = Convert.ToSingle(UserManager.userInfo.waistline);
-                    renriTro_VerifyTextBox_Waistline.textBox.Text = Convert.ToInt32(waistline_1).ToString();
+                    waistlineExact = Convert.ToSingle(UserManager.userInfo.waistline);
+                    renriTro_VerifyTextBox_Waistline.textBox.Text = Convert.ToInt32(waistlineExact).ToString();
                 }
 
                 foreach (var model in UserManager.ShoeSizeModelList)
@@ -232,13 +232,13 @@ namespace Gateway.Gateway_Forms.User
                 }
                 if (UserManager.userInfo.height?.Length > 0)
                 {
-                    height_1 = Convert.ToSingle(UserManager.userInfo.height);
-                    renriTro_VerifyTextBox_Height.textBox.Text = Convert.ToInt32(height_1).ToString();
+                    heightExact = Convert.ToSingle(UserManager.userInfo.height);
+                    renriTro_VerifyTextBox_Height.textBox.Text = Convert.ToInt32(heightExact).ToString();
                 }
                 if (UserManager.userInfo.weight?.Length > 0)
                 {
-                    weight_1 = Convert.ToSingle(UserManager.userInfo.weight);
-                    renriTro_VerifyTextBox_Weight.textBox.Text = Convert.ToInt32(weight_1).ToString();
+                    weightExact = Convert.ToSingle(UserManager.userInfo.weight);
+                    renriTro_VerifyTextBox_Weight.textBox.Text = Convert.ToInt32(weightExact).ToString();
                 }
 
 
@@ -276,17 +276,17 @@ namespace Gateway.Gateway_Forms.User
 
 
 
-            // The metric boxes were filled above. For imperial, unitType_1_1 converts them into
+            // The metric boxes were filled above. For imperial, Convert_To_Imperial converts them into
             // feet and inches and pounds.
             if (type == 0)
             {
-                unitType_0();
+                Show_Metric_Inputs();
                 label_Switch.Text = type_0_str;
             }
             else
             {
-                unitType_1();
-                unitType_1_1();
+                Show_Imperial_Inputs();
+                Convert_To_Imperial();
                 label_Switch.Text = type_1_str;
             }
 
@@ -446,7 +446,7 @@ namespace Gateway.Gateway_Forms.User
                             // precise value is sent. Otherwise the typed value is sent. Example:
                             // stored 80.6 and typed 81 sends "80.6"; typed 85 sends "85". With no
                             // stored value (-1), any valid entry differs and is sent as typed.
-                            Waistline_Str = waistline_1.ToString();
+                            Waistline_Str = waistlineExact.ToString();
                             if (waistline_value != Convert.ToInt32(Convert.ToSingle(Waistline_Str)))
                             {
                                 Waistline_Str = waistline_value.ToString();
@@ -473,7 +473,7 @@ namespace Gateway.Gateway_Forms.User
                         int height_value;
                         if (int.TryParse(renriTro_VerifyTextBox_Height.textBox.Text.Trim(), out height_value) && height_value <= 300 && height_value > 0)
                         {
-                            Height_Str = height_1.ToString();
+                            Height_Str = heightExact.ToString();
                             if (height_value != Convert.ToInt32(Convert.ToSingle(Height_Str)))
                             {
                                 Height_Str = height_value.ToString();
@@ -500,7 +500,7 @@ namespace Gateway.Gateway_Forms.User
                         int weight_value;
                         if (int.TryParse(renriTro_VerifyTextBox_Weight.textBox.Text.Trim(), out weight_value) && weight_value <= 999 && weight_value > 0)
                         {
-                            Weight_Str = weight_1.ToString();
+                            Weight_Str = weightExact.ToString();
                             if (weight_value != Convert.ToInt32(Convert.ToSingle(Weight_Str)))
                             {
                                 Weight_Str = weight_value.ToString();
@@ -546,10 +546,10 @@ namespace Gateway.Gateway_Forms.User
                         }
                         else
                         {
-                            // The converted cm value also replaces height_1, so a later switch
+                            // The converted cm value also replaces heightExact, so a later switch
                             // back to metric shows this height.
                             double height = UserManager.FeetInchesToCm(feet, inches);
-                            height_1 = height;
+                            heightExact = height;
                             Height_Str = height.ToString();
                             label_Height_Hint.Visible = false;
                         }
@@ -571,8 +571,8 @@ namespace Gateway.Gateway_Forms.User
                         else
                         {
                             double waistline = UserManager.FeetInchesToCm(feet, inches);
-                            waistline_1 = waistline;
-                            Waistline_Str = waistline_1.ToString();
+                            waistlineExact = waistline;
+                            Waistline_Str = waistlineExact.ToString();
                             label_Waistline_Hint.Visible = false;
 
                         }
@@ -587,8 +587,8 @@ namespace Gateway.Gateway_Forms.User
                         {
                             double kg = UserManager.LbToKg(Convert.ToDouble(renriTro_VerifyTextBox_Weight_lb.textBox.Text));
 
-                            Weight_Str = weight_1.ToString();
-                            if ((int)kg  != (int)weight_1)
+                            Weight_Str = weightExact.ToString();
+                            if ((int)kg  != (int)weightExact)
                             {
                                 Weight_Str = kg.ToString();
                             }
@@ -1237,16 +1237,16 @@ namespace Gateway.Gateway_Forms.User
             {
                 if (type == 0)
                 {
-                    unitType_1();
-                    unitType_1_1();
+                    Show_Imperial_Inputs();
+                    Convert_To_Imperial();
 
                     type = 1;
                     label_Switch.Text = type_1_str;
                 }
                 else
                 {
-                    unitType_0();
-                    unitType_0_0();
+                    Show_Metric_Inputs();
+                    Convert_To_Metric();
                     label_Switch.Text = type_0_str;
                     type = 0;
                 }
@@ -1259,9 +1259,9 @@ namespace Gateway.Gateway_Forms.User
 
         /// <summary>
         /// Shows the cm/kg inputs and hides the ft/in and lb inputs. It does not convert values;
-        /// unitType_0_0 does that.
+        /// Convert_To_Metric does that.
         /// </summary>
-        public void unitType_0()
+        public void Show_Metric_Inputs()
         {
 
 
@@ -1298,9 +1298,9 @@ namespace Gateway.Gateway_Forms.User
         /// <summary>
         /// Places the ft and in panels where the cm box was, with the in panel 130 px to the right,
         /// and places the lb box where the kg box was. Values are converted separately in
-        /// unitType_1_1.
+        /// Convert_To_Imperial.
         /// </summary>
-        public void unitType_1()
+        public void Show_Imperial_Inputs()
         {
 
 
@@ -1351,7 +1351,7 @@ namespace Gateway.Gateway_Forms.User
         /// value when ft/in still describe the same length, so repeated switching does not drift.
         /// Empty imperial boxes clear the metric ones.
         /// </summary>
-        public void unitType_0_0()
+        public void Convert_To_Metric()
         {
 
             //在英制里面输入上去 再切换到公制里面会有一点精度丢失
@@ -1360,12 +1360,12 @@ namespace Gateway.Gateway_Forms.User
                 int.TryParse(textBox_Height_ft.Text, out int feet);
                 int.TryParse(textBox_Height_lb.Text, out int inches);
                 double height = UserManager.FeetInchesToCm(feet, inches);
-                if (Math.Abs(height_1 - height) > 0.01)
+                if (Math.Abs(heightExact - height) > 0.01)
                 {
-                    height_1 = height;
+                    heightExact = height;
                 }
 
-                renriTro_VerifyTextBox_Height.textBox.Text = Convert.ToInt32(height_1).ToString();
+                renriTro_VerifyTextBox_Height.textBox.Text = Convert.ToInt32(heightExact).ToString();
                 renriTro_VerifyTextBox_Height.textBox.ForeColor = System.Drawing.Color.White;
 
             }
@@ -1377,8 +1377,8 @@ namespace Gateway.Gateway_Forms.User
             if (renriTro_VerifyTextBox_Weight_lb.textBox.Text.Length > 0 && renriTro_VerifyTextBox_Weight_lb.textBox.Text != "Enter Your Weight")
             {
                 double kgg = UserManager.LbToKg(Convert.ToDouble(renriTro_VerifyTextBox_Weight_lb.textBox.Text));
-                weight_1 = kgg;
-                renriTro_VerifyTextBox_Weight.textBox.Text = Convert.ToInt32(weight_1).ToString();
+                weightExact = kgg;
+                renriTro_VerifyTextBox_Weight.textBox.Text = Convert.ToInt32(weightExact).ToString();
 
 
 
@@ -1399,11 +1399,11 @@ namespace Gateway.Gateway_Forms.User
                 int.TryParse(textBox_Waistline_lb.Text, out int inches);
 
                 double waistline =UserManager.FeetInchesToCm(feet, inches);
-                if (Math.Abs(waistline_1 - waistline) > 0.01)
+                if (Math.Abs(waistlineExact - waistline) > 0.01)
                 {
-                    waistline_1 = waistline;
+                    waistlineExact = waistline;
                 }
-                renriTro_VerifyTextBox_Waistline.textBox.Text = Convert.ToInt32(waistline_1).ToString();
+                renriTro_VerifyTextBox_Waistline.textBox.Text = Convert.ToInt32(waistlineExact).ToString();
                 renriTro_VerifyTextBox_Waistline.textBox.ForeColor = System.Drawing.Color.White;
 
             }
@@ -1426,18 +1426,18 @@ namespace Gateway.Gateway_Forms.User
         /// of the box is kept as the source, so the ft/in shown come from the precise figure. The
         /// pound box shows the whole-pound part.
         /// </summary>
-        public void unitType_1_1()
+        public void Convert_To_Imperial()
         {
             if (renriTro_VerifyTextBox_Waistline.textBox.Text.Length > 0 && renriTro_VerifyTextBox_Waistline.textBox.Text != "Enter Your Waistline")
             {
                 double.TryParse(renriTro_VerifyTextBox_Waistline.textBox.Text, out double cm);
-                if (Math.Abs(waistline_1 - cm) > 0.01)
+                if (Math.Abs(waistlineExact - cm) > 0.01)
                 {
-                    waistline_1 = cm;
+                    waistlineExact = cm;
                 }
 
 
-                var (feet, inches) = UserManager.CmToFeetInches(waistline_1);
+                var (feet, inches) = UserManager.CmToFeetInches(waistlineExact);
 
                 textBox_Waistline_ft.Text = feet.ToString();
                 textBox_Waistline_lb.Text = inches.ToString();
@@ -1454,12 +1454,12 @@ namespace Gateway.Gateway_Forms.User
             {
                 double.TryParse(renriTro_VerifyTextBox_Height.textBox.Text, out double cm);
 
-                if (Math.Abs(height_1 - cm) > 0.01)
+                if (Math.Abs(heightExact - cm) > 0.01)
                 {
-                    height_1 = cm;
+                    heightExact = cm;
                 }
 
-                var (feet, inches) = UserManager.CmToFeetInches(height_1);
+                var (feet, inches) = UserManager.CmToFeetInches(heightExact);
                 // 显示在输入框中
                 textBox_Height_ft.Text = feet.ToString();
                 textBox_Height_lb.Text = inches.ToString();
@@ -1476,9 +1476,9 @@ namespace Gateway.Gateway_Forms.User
 
 
                 // Allows 0.46 lb of difference before the stored weight is replaced.
-                if (Math.Abs(UserManager.KgToLb(weight_1) - lb) > 0.46)
+                if (Math.Abs(UserManager.KgToLb(weightExact) - lb) > 0.46)
                 {
-                    weight_1 = lb;
+                    weightExact = lb;
                 }
 
 
