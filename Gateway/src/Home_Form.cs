@@ -58,7 +58,7 @@ namespace Gateway
 
         private System.Windows.Forms.Timer DeviceCut_Timer = new System.Windows.Forms.Timer();
 
-        private IxviLio.ComUtility.RENRITRODeviceType renriTroDeviceType1;
+        private IxviLio.ComUtility.RENRITRODeviceType startDeviceType;
 
         private int deviceCutNum = 0;
 
@@ -963,7 +963,7 @@ namespace Gateway
         /// </summary>
         public Home_Form(bool show, IxviLio.ComUtility.RENRITRODeviceType renriTroDeviceType)
         {
-            renriTroDeviceType1 = IxviLio.ComUtility.RENRITRODevice;
+            startDeviceType = IxviLio.ComUtility.RENRITRODevice;
             IxviLio.ComUtility.Gateway_Log = new LogManager(IxviLio.ComUtility.Log_File_Path, "RENRITRO_Gateway");
             IxviLio.ComUtility.Gateway_Log.WriteLog(LogFile.File, "RENRITRO Gateway Start");
             #region Process Argments Init
@@ -2191,7 +2191,7 @@ namespace Gateway
 
                     // Pairing prompts appear only while the device type matches the one at
                     // construction.
-                    if (renriTroDeviceType1 == IxviLio.ComUtility.RENRITRODevice)
+                    if (startDeviceType == IxviLio.ComUtility.RENRITRODevice)
                     {
                         if (IxviLio.ComUtility.GetNewWalkC2Series() || IxviLio.ComUtility.GetNewOtherSeries() || IxviLio.ComUtility.GetNewArmband() || IxviLio.ComUtility.GetNewVehicle())
                         {
