@@ -22,12 +22,12 @@ namespace Gateway
         {
             if (textBox_Argument.Text.TrimEnd().Length > 0)
             {
-                int num = 0;
+                int value = 0;
                 // Text that is not an integer is replaced by the last good value, which triggers
                 // this handler again with a parseable string.
-                if (int.TryParse(textBox_Argument.Text, out num))
+                if (int.TryParse(textBox_Argument.Text, out value))
                 {
-                    argment = num;
+                    argment = value;
                     if (LengthValueChanged != null)
                         LengthValueChanged(this, new LengthValueChangedEventArgs(argment));
                 }

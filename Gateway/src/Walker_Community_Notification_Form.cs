@@ -109,21 +109,21 @@ namespace Gateway
 				{
 					continue;
 				}
-				int num = IxviLio.Messages.Messages_Device_Type();
+				int deviceType = IxviLio.Messages.Messages_Device_Type();
 				// A device_type of 0 means the message is shown for every device type.
-				if (IxviLio.Messages.message_notifications[i - 1].device_type == 0 || IxviLio.Messages.message_notifications[i - 1].device_type.Equals(num))
+				if (IxviLio.Messages.message_notifications[i - 1].device_type == 0 || IxviLio.Messages.message_notifications[i - 1].device_type.Equals(deviceType))
 				{
 					string id = IxviLio.Messages.message_notifications[i - 1].id;
-					bool flag = false;
+					bool listed = false;
 					foreach (Message_Notification message in this.Messages)
 					{
 						if (message.id.Equals(id))
 						{
-							flag = true;
+							listed = true;
 							break;
 						}
 					}
-					if (!flag)
+					if (!listed)
 					{
 						Messages.Insert(0, IxviLio.Messages.message_notifications[i - 1]);
 					}
@@ -137,16 +137,16 @@ namespace Gateway
 		{
 			if (panel_message_list.RectangleToScreen(panel_message_list.ClientRectangle).Contains(MousePosition))
 			{
-				bool flag = false;
+				bool overRow = false;
 				foreach (Rectangle item in message_detail_rectangle)
 				{
 					if (panel_message_list.RectangleToScreen(item).Contains(MousePosition))
 					{
-						flag = true;
+						overRow = true;
 						break;
 					}
 				}
-				if (flag)
+				if (overRow)
 				{
 					base.Cursor = Cursors.Hand;
 				}
