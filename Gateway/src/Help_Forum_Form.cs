@@ -78,7 +78,7 @@ namespace Gateway
                     Panel row = new Panel();
                     row.BackgroundImage = Properties.Resources.Help_Forum_Content_Bg;
                     row.BackgroundImageLayout = ImageLayout.Stretch;
-                    string text = installationInstructionsModels[j].installationTitle;
+                    string title = installationInstructionsModels[j].installationTitle;
                     Label label = new Label();
                     int labelWidth = 520;
                     label.Width = labelWidth;
@@ -90,7 +90,7 @@ namespace Gateway
                     // Three lines of 19 px cap the label at 57 px high.
                     label.MaximumSize = new Size(labelWidth, labelHeight * labelLine);
                     label.AutoSize = false;
-                    label.Text = text;
+                    label.Text = title;
                     label.Tag = installationInstructionsModels[j].Id;
                     row.Tag = installationInstructionsModels[j].Id;
                     TextFormatFlags flags = TextFormatFlags.NoPrefix | TextFormatFlags.TextBoxControl | TextFormatFlags.WordBreak;
@@ -113,7 +113,7 @@ namespace Gateway
                     if (line > labelLine)
                     {
                         // Truncate text and append ellipsis if it exceeds the maximum number of lines
-                        label.Text = this.GetTruncatedTextWithEllipsis(text, label.Font, labelWidth, labelHeight * labelLine, flags);
+                        label.Text = this.GetTruncatedTextWithEllipsis(title, label.Font, labelWidth, labelHeight * labelLine, flags);
                         size = TextRenderer.MeasureText(label.Text, label.Font, proposedSize, flags);
                         label.Height = Math.Min(size.Height, labelHeight * labelLine);
                         row.Height = label.Height + 20;

@@ -252,9 +252,9 @@ namespace Gateway.Gateway_Forms.User
             // restarted.
             if (regexHelper.CheckAllMail(this.email))
             {
-                string text = string.Empty;
+                string sentCode = string.Empty;
                 bool accountExist = false;
-                if (IxviLio.Web_Service_Api.Interface_Gateway_V2_SendMail_Post(this.email, out text,out accountExist))
+                if (IxviLio.Web_Service_Api.Interface_Gateway_V2_SendMail_Post(this.email, out sentCode,out accountExist))
                 {
                         // The countdown is restarted only after a successful send, so a failed
                         // request leaves Resend Code enabled. The new code returned by the server
@@ -266,7 +266,7 @@ namespace Gateway.Gateway_Forms.User
                         this.label2.Text = this.emalicountdown.ToString();
                         this.label2.Visible = true;
                         this.label_Resend_Code.Enabled = false;
-                        this.code = text;
+                        this.code = sentCode;
                 }
             }
         }
