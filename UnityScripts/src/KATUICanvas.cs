@@ -618,12 +618,12 @@ public class KATUICanvas : MonoBehaviour
             // example 2500000 becomes 2.5k km.
             if (value >= 10000 && value < 1000000)
             {
-                float tempData = ((float)value)/1000.0f; //把 value 转化为浮点数除以1000.0
+                float tempData = value/1000.0f; //把 value 转化为浮点数除以1000.0
                 strValue = tempData.ToString("N1");//第二位 N1 里程 只有小数，值大约10000+
                 valueUnitText.text = "km";
             }else if (value >= 1000000)
             {
-                float tempData = ((float)value) / 1000000.0f; //把 value 转化为浮点数除以1000000.0
+                float tempData = value / 1000000.0f; //把 value 转化为浮点数除以1000000.0
                 strValue = tempData.ToString("N1") + "k";//后面加单位 k
                 valueUnitText.text = "km";
             }
@@ -643,13 +643,13 @@ public class KATUICanvas : MonoBehaviour
             }
             else if (value < 1000000)
             {
-                float tempData = ((float)value) / 1000.0f; //把 value 转化为浮点数除以1000.0
+                float tempData = value / 1000.0f; //把 value 转化为浮点数除以1000.0
                 strValue = tempData.ToString("N1") + "k";//后面加单位 k
                 valueUnitText.text = "Kcal";
             }
             else
             {
-                float tempData = ((float)value) / 1000000.0f; //把 value 转化为浮点数除以1000000.0
+                float tempData = value / 1000000.0f; //把 value 转化为浮点数除以1000000.0
                 strValue = tempData.ToString("N1") + "M";//后面加单位 M
                 valueUnitText.text = "Kcal";
             }
@@ -660,7 +660,7 @@ public class KATUICanvas : MonoBehaviour
             // minutes shows 2 h.
             if (value >= 60)
             {
-                float tempData = ((float)value) / 60.0f;
+                float tempData = value / 60.0f;
                 
                 if (tempData < 10000)
                 {
@@ -669,7 +669,7 @@ public class KATUICanvas : MonoBehaviour
                 }
                 else
                 {
-                    strValue = (((float)tempData) / 1000.0f).ToString("N1") + "k";
+                    strValue = (tempData / 1000.0f).ToString("N1") + "k";
                     valueUnitText.text = "h";
                 }
             }

@@ -292,7 +292,7 @@ public class RENRITRODeviceUI : MonoBehaviour
 
         if (enableVibration)
         {
-            enableVibration.isOn = (bool)hapticsModel.HapticsMoudleEnable;
+            enableVibration.isOn = hapticsModel.HapticsMoudleEnable;
         }
         if (triggerByController)
             triggerByController.value = config.triggerdVibrateLevel;
