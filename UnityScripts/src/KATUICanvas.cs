@@ -342,7 +342,7 @@ public class KATUICanvas : MonoBehaviour
                 // armviewCurrentTimeDate picks the date layout: 0, 1 and 2 select MM/dd/yyyy,
                 // dd/MM/yyyy and yyyy/MM/dd, and 3 leaves the date out. Any other value also
                 // leaves the date out.
-                bool bUseLocalTimezone = false;
+                bool bNoDate = false;
                 string pattern = "";
                 if (config.armviewCurrentTimeDate == 0)
                 {
@@ -358,14 +358,14 @@ public class KATUICanvas : MonoBehaviour
                 }
                 else if (config.armviewCurrentTimeDate == 3)
                 {
-                    bUseLocalTimezone = true;
+                    bNoDate = true;
                 }
                 // The space goes in only when a date part exists, so a time-only pattern has no
                 // leading blank.
                 if (pattern.Length > 0)
                     pattern += " ";
 
-                bool bDate = false;
+                bool bNoTime = false;
                 // armviewCurrentTimeTime picks the clock: 0 is 12-hour with AM/PM and 1 is
                 // 24-hour. 2 adds no time part.
                 if (config.armviewCurrentTimeTime == 0)
@@ -378,11 +378,11 @@ public class KATUICanvas : MonoBehaviour
                 }
                 else if (config.armviewCurrentTimeTime == 2)
                 {
-                    bDate = true;
+                    bNoTime = true;
                 }
                 // With both the date and the time turned off, the clock text is hidden rather than
                 // formatted from an empty pattern.
-                if (bUseLocalTimezone && bDate)
+                if (bNoDate && bNoTime)
                 {
                     text.gameObject.SetActive(false);
                 }

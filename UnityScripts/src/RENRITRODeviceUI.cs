@@ -74,11 +74,11 @@ public class RENRITRODeviceUI : MonoBehaviour
         // before the yaw math, so it is held only for the single read.
         RENRITROManager.inputCalibration.LockPtr();
         RENRITROGatewayStructures.RENRITROInputCalibration* pInputCalibration = (RENRITROGatewayStructures.RENRITROInputCalibration*)RENRITROManager.inputCalibration.Ptr();
-        double currentTime = NativeTime.CurrentTimeInSeconds() - pInputCalibration->calibrateTime;
+        double sinceCalibration = NativeTime.CurrentTimeInSeconds() - pInputCalibration->calibrateTime;
         RENRITROManager.inputCalibration.UnLockPtr();
         // A calibration counts as fresh only for 0.08 s after calibrateTime. Within that window
         // the correction is re-taken every call, and outside it the last correction stays in use.
-        if (currentTime < 0.08f)
+        if (sinceCalibration < 0.08f)
         {
             // Yaw difference at the moment of calibration. Example: head 30 and body 350 give
             // -320, wrapped to 40, so a body yaw of 350 then shows as 30, matching the head.

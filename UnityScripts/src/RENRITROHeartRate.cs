@@ -308,7 +308,7 @@ public class RENRITROHeartRate : MonoBehaviour
             DateText.color = new Color(dateColor.r, dateColor.g, dateColor.b, config.currentTimeOpacity);
 
             // Determine the format string based on user preferences
-            bool isDate = false;
+            bool noDate = false;
             string format = "";
             // Date choice 3 leaves the date out; time choice 2 leaves the time out.
             if (config.currentTimeDate == 0) // MM/dd/yyyy
@@ -325,7 +325,7 @@ public class RENRITROHeartRate : MonoBehaviour
             }
             else if (config.currentTimeDate == 3)
             {
-                isDate = true;
+                noDate = true;
             }
             
             // The space only goes in when a date part is present, so a time-only format has no
@@ -334,7 +334,7 @@ public class RENRITROHeartRate : MonoBehaviour
             {
                 format += " ";
             }
-            bool isTime = false;
+            bool noTime = false;
             if (config.currentTimeTime == 0) // hh:mm tt
             {
                 format += "hh:mm tt";
@@ -345,11 +345,11 @@ public class RENRITROHeartRate : MonoBehaviour
             }
             else if (config.currentTimeTime == 2)
             {
-                isTime = true;
+                noTime = true;
             }
             // With both parts left out there is nothing to show, so the clock is hidden and the
             // method ends here.
-            if(isTime && isDate)
+            if(noTime && noDate)
             {
                 DateText.gameObject.SetActive(false);
                 return;
