@@ -466,9 +466,9 @@ public class KATUICanvas : MonoBehaviour
     /// them. Angles outside 0 to 360 skip the whole update, opacity included, and leave the last
     /// drawn state.
     /// </summary>
-    void SetDeviceDirectionAngle(float sensorAngle, float heartsetAngle, float opacity)
+    void SetDeviceDirectionAngle(float sensorAngle, float headsetAngle, float opacity)
     {
-        if (sensorAngle < 0 || sensorAngle > 360 || heartsetAngle < 0 || heartsetAngle > 360)
+        if (sensorAngle < 0 || sensorAngle > 360 || headsetAngle < 0 || headsetAngle > 360)
         {
             return;
         }
@@ -479,17 +479,17 @@ public class KATUICanvas : MonoBehaviour
         rotation.z = sensorAngle;
         rawImageTransform.eulerAngles = rotation;
 
-        // 获取heartset的Transform组件
-        Transform heartsetTransform = heartsetAngleRawImage.transform;
-        // 设置heartset绕z轴的旋转角度
-        rotation = heartsetTransform.eulerAngles;
-        rotation.z = heartsetAngle;
-        heartsetTransform.eulerAngles = rotation;
+        // 获取headset的Transform组件
+        Transform headsetTransform = heartsetAngleRawImage.transform;
+        // 设置headset绕z轴的旋转角度
+        rotation = headsetTransform.eulerAngles;
+        rotation.z = headsetAngle;
+        headsetTransform.eulerAngles = rotation;
 
         // The sector starts at the smaller angle and spans the difference. For a sensor at 30 and
         // a headset at 100 it starts at 30 and spans 70.
-        sectorMaterial.SetFloat("_StartAngle", sensorAngle < heartsetAngle ? sensorAngle : heartsetAngle);
-        sectorMaterial.SetFloat("_Angle", Mathf.Abs(heartsetAngle - sensorAngle));
+        sectorMaterial.SetFloat("_StartAngle", sensorAngle < headsetAngle ? sensorAngle : headsetAngle);
+        sectorMaterial.SetFloat("_Angle", Mathf.Abs(headsetAngle - sensorAngle));
 
         {
             Color color = sectorMaterial.GetColor("_FillColor");

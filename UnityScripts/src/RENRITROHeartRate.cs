@@ -432,10 +432,10 @@ public class RENRITROHeartRate : MonoBehaviour
         }
     }
 
-    private void SetAngle(float sensorAngle, float heartsetAngle) {
+    private void SetAngle(float sensorAngle, float headsetAngle) {
         // Either angle outside 0..360 skips the whole update, so the hands and sector keep their
         // last pose.
-        if(sensorAngle < 0 || sensorAngle > 360 || heartsetAngle <0 || heartsetAngle > 360)
+        if(sensorAngle < 0 || sensorAngle > 360 || headsetAngle <0 || headsetAngle > 360)
         {
             return;
         }
@@ -444,15 +444,15 @@ public class RENRITROHeartRate : MonoBehaviour
         euler.z = sensorAngle;
         sensorRotate.eulerAngles = euler;
 
-        Transform headsetHotate = HeadsetAngleHand.transform;
-        euler = headsetHotate.eulerAngles;
-        euler.z = heartsetAngle;
-        headsetHotate.eulerAngles = euler;
+        Transform headsetRotate = HeadsetAngleHand.transform;
+        euler = headsetRotate.eulerAngles;
+        euler.z = headsetAngle;
+        headsetRotate.eulerAngles = euler;
 
         // The sector always starts at the smaller angle and spans their difference, for example
         // sensor 30 and headset 100 give start 30 and span 70.
-        SectorMaterial.SetFloat("_StartAngle", sensorAngle < heartsetAngle ? sensorAngle : heartsetAngle);
-        SectorMaterial.SetFloat("_Angle", Mathf.Abs(heartsetAngle - sensorAngle));
+        SectorMaterial.SetFloat("_StartAngle", sensorAngle < headsetAngle ? sensorAngle : headsetAngle);
+        SectorMaterial.SetFloat("_Angle", Mathf.Abs(headsetAngle - sensorAngle));
         Color _color = SectorMaterial.GetColor("_FillColor");
         // The sector fill is kept at 80% of the chosen opacity.
         SectorMaterial.SetColor("_FillColor", new Color(_color.r, _color.g, _color.b, sectorAngleOpacity * 0.8f));
