@@ -57,10 +57,10 @@ public class PririVexConfigUI : RENRITRODeviceUI {
             RENRITROManager.vehicleModelConfig.UnLockPtr();
 
             //监控switch的toggle变化
-            Toggle temp = vehicleHubList.CurrentOn();
+            Toggle selected = vehicleHubList.CurrentOn();
             // Rebinds the trigger listener for the newly selected item each time the selection
             // changes, so only that item writes vehicleTrigger.
-            KATVHItem vhi = temp.GetComponent<KATVHItem>();
+            KATVHItem vhi = selected.GetComponent<KATVHItem>();
             if (vhi.vehicleTrigger) {
                 vhi.vehicleTrigger.onValueChanged.RemoveAllListeners();
                 vhi.vehicleTrigger.onValueChanged.AddListener((b) => {
@@ -192,18 +192,18 @@ public class PririVexConfigUI : RENRITRODeviceUI {
                     break;
             }
             
-            Toggle temp = vehicleHubList.CurrentOn();
-            if(temp != null) {
+            Toggle selectedToggle = vehicleHubList.CurrentOn();
+            if(selectedToggle != null) {
 
                 //设置当前车形态
-                KATVHItem vhi = temp.GetComponent<KATVHItem>();
+                KATVHItem vhi = selectedToggle.GetComponent<KATVHItem>();
                 //设置当前车形态为开
                 if (vhi.vehicleTrigger) {
                     // Reads vehicleTrigger under the lock here, and the block below sets it again
                     // from the snapshot taken earlier.
                     RENRITROManager.vehicleModelConfig.LockPtr();
-                    RENRITROGatewayStructures.VehicleModel* model0 = (RENRITROGatewayStructures.VehicleModel*)RENRITROManager.vehicleModelConfig.Ptr();
-                    vhi.vehicleTrigger.isOn = model0->vehicleTrigger; 
+                    RENRITROGatewayStructures.VehicleModel* liveModel = (RENRITROGatewayStructures.VehicleModel*)RENRITROManager.vehicleModelConfig.Ptr();
+                    vhi.vehicleTrigger.isOn = liveModel->vehicleTrigger; 
                     RENRITROManager.vehicleModelConfig.UnLockPtr();
                 }
             }
@@ -230,9 +230,9 @@ public class PririVexConfigUI : RENRITRODeviceUI {
             vehicleItemAircraftIcon.gameObject.SetActive(false);
         }
 
-        Toggle temp2 = vehicleHubList.CurrentOn();
-        if(temp2) {
-            KATVHItem vhi = temp2.GetComponent<KATVHItem>();
+        Toggle selected = vehicleHubList.CurrentOn();
+        if(selected) {
+            KATVHItem vhi = selected.GetComponent<KATVHItem>();
             // Outside vehicle mode the trigger toggle is forced off and the static active flag is
             // cleared, so a hidden trigger never stays on.
             if (enableVehicleHub.isOn && isDown) {

@@ -68,8 +68,8 @@ public class RENRITROManager : MonoBehaviour {
         get {
             // Reads the prime device on every access, so each property get costs a shared memory
             // read.
-            RENRITROGatewayStructures.RENRITROPrimeDevice tempDev = vrPrimeDevice.Read();
-            string targetName = "RENRITRO_DRIVER_CONFIG_" + GetString(tempDev.sn);
+            RENRITROGatewayStructures.RENRITROPrimeDevice primeDevice = vrPrimeDevice.Read();
+            string targetName = "RENRITRO_DRIVER_CONFIG_" + GetString(primeDevice.sn);
 
             // A block that is not ready yet is opened here, so the first access happens lazily.
             if (!_driverConfig.Ready()) {
@@ -85,8 +85,8 @@ public class RENRITROManager : MonoBehaviour {
     protected static RENRITROSharedMemory<RENRITROGatewayStructures.RENRITRODeviceEvent> _deviceEvent = new RENRITROSharedMemory<RENRITROGatewayStructures.RENRITRODeviceEvent>();
     public unsafe static RENRITROSharedMemory<RENRITROGatewayStructures.RENRITRODeviceEvent> deviceEvent {
         get {
-            RENRITROGatewayStructures.RENRITROPrimeDevice tempDev = vrPrimeDevice.Read();
-            string targetName = "RENRITRO_DEVICE_EVENT_" + GetString(tempDev.sn);
+            RENRITROGatewayStructures.RENRITROPrimeDevice primeDevice = vrPrimeDevice.Read();
+            string targetName = "RENRITRO_DEVICE_EVENT_" + GetString(primeDevice.sn);
 
             if (!_deviceEvent.Ready()) {
                 _deviceEvent.Open(targetName);
@@ -101,8 +101,8 @@ public class RENRITROManager : MonoBehaviour {
     public static RENRITROSharedMemory<RENRITROGatewayStructures.RENRITROInputCalibration> _inputCalibration = new RENRITROSharedMemory<RENRITROGatewayStructures.RENRITROInputCalibration>();
     public unsafe static RENRITROSharedMemory<RENRITROGatewayStructures.RENRITROInputCalibration> inputCalibration {
         get {
-            RENRITROGatewayStructures.RENRITROPrimeDevice tempDev = vrPrimeDevice.Read();
-            string targetName = "RENRITRO_CALIBRATIONDATA_" + GetString(tempDev.sn);
+            RENRITROGatewayStructures.RENRITROPrimeDevice primeDevice = vrPrimeDevice.Read();
+            string targetName = "RENRITRO_CALIBRATIONDATA_" + GetString(primeDevice.sn);
 
             if (!_inputCalibration.Ready()) {
                 _inputCalibration.Open(targetName);
@@ -117,8 +117,8 @@ public class RENRITROManager : MonoBehaviour {
     public static RENRITROSharedMemory<RENRITROGatewayStructures.RENRITROInputConfig> _inputConfig = new RENRITROSharedMemory<RENRITROGatewayStructures.RENRITROInputConfig>();
     public unsafe static RENRITROSharedMemory<RENRITROGatewayStructures.RENRITROInputConfig> inputConfig {
         get {
-            RENRITROGatewayStructures.RENRITROPrimeDevice tempDev = vrPrimeDevice.Read();
-            string targetName = "RENRITRO_INPUT_CONFIG_" + GetString(tempDev.sn);
+            RENRITROGatewayStructures.RENRITROPrimeDevice primeDevice = vrPrimeDevice.Read();
+            string targetName = "RENRITRO_INPUT_CONFIG_" + GetString(primeDevice.sn);
 
             if (!_inputConfig.Ready()) {
                 _inputConfig.Open(targetName);
@@ -133,8 +133,8 @@ public class RENRITROManager : MonoBehaviour {
     public static RENRITROSharedMemory<RENRITROGatewayStructures.RENRITROInputExtension> inSteamConfig = new RENRITROSharedMemory<RENRITROGatewayStructures.RENRITROInputExtension>();
     public unsafe static RENRITROSharedMemory<RENRITROGatewayStructures.RENRITROInputExtension> extensionConfig {
         get {
-            RENRITROGatewayStructures.RENRITROPrimeDevice tempDev = vrPrimeDevice.Read();
-            string targetName = "RENRITRO_Game_Config_Expansion_" + GetString(tempDev.sn);
+            RENRITROGatewayStructures.RENRITROPrimeDevice primeDevice = vrPrimeDevice.Read();
+            string targetName = "RENRITRO_Game_Config_Expansion_" + GetString(primeDevice.sn);
 
             if (!inSteamConfig.Ready()) {
                 inSteamConfig.Open(targetName);
