@@ -26,8 +26,7 @@ public class NewBehaviourScript : MonoBehaviour
             ResultText.text = "";
         }else
         {
-            string res = "Hello, " + name + "!" + "oh, you are " + age + " years old!";
-            ResultText.text = res;
+            ResultText.text = "Hello, " + name + "!" + "oh, you are " + age + " years old!";
         }
     }
 }

@@ -12,14 +12,13 @@ public class RENRITROCalibrationMask : MonoBehaviour
     public void Show(System.Action callback)
     {
         successLabel.gameObject.SetActive(false);
-        System.Action _cb = callback;
         gameObject.SetActive(true);
 
         // Removing earlier listeners stops a repeated Show from also running older callbacks.
         ConfirmCalibrateBtn.onClick.RemoveAllListeners();
         ConfirmCalibrateBtn.onClick.AddListener(() =>
         {
-            _cb();
+            callback();
             // A second click restarts the close sequence instead of queuing another one.
             StopAllCoroutines();
             StartCoroutine(PostCloseMe());

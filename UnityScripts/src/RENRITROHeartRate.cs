@@ -91,9 +91,7 @@ public class RENRITROHeartRate : MonoBehaviour
         {
             return;
         }
-        float newZ = config.cameraZ;
-        Vector3 currentPosition = overlayCamera.transform.localPosition;
-        overlayCamera.transform.localPosition = new Vector3(0f, 0f, newZ);
+        overlayCamera.transform.localPosition = new Vector3(0f, 0f, config.cameraZ);
         
         Panel.gameObject.SetActive(!config.isHudTransparent);
         overlay.transform.localPosition = new Vector3(0, 0, config.hudDistanceZ);
@@ -105,12 +103,6 @@ public class RENRITROHeartRate : MonoBehaviour
         deviceStatusOpacity = config.deviceStatusOpacity;
         sectorAngleOpacity = config.deviceDirectionOpacity;
 
-        float pixelsPerUnit = UiCanvas.scaleFactor;
-        if (pixelsPerUnit != 0)
-        {
-            float currentPixelsPerUnit = UiCanvas.scaleFactor;
-
-        }
         //heartRate
         HeartRateGO.gameObject.SetActive(config.heartRateVisible);
         // Opacity is applied before the visibility check, so HeartRateOpacity must still find its
@@ -126,7 +118,6 @@ public class RENRITROHeartRate : MonoBehaviour
                 sportIconGO.texture = sportTextures[config.heartRateType];
             }
             float preferredWidth = HeartRateValue.preferredWidth;
-            var heartValueRt = HeartRateValue.rectTransform;
             Transform heartIconTransform = HeartRateGO.transform.Find("HeartIconRawImage");
             // By default the running icon sits just right of the heart-rate text, 5 units past its
             // measured width.
@@ -239,8 +230,7 @@ public class RENRITROHeartRate : MonoBehaviour
             TimeValue.text = "<b>" + config.times.ToString() 
                     + "</b> <size=36><color=#c7c7cc" + hex_alpha + ">min</color></size>";
         }
-         Vector3 angleUIVector3 = GetPositon(config.deviceDirectionX, config.deviceDirectionY);
-        SectorAngleGO.transform.localPosition = angleUIVector3;
+        SectorAngleGO.transform.localPosition = GetPositon(config.deviceDirectionX, config.deviceDirectionY);
         // This widget is scaled four times more than the other groups for the same size value.
         SectorAngleGO.transform.localScale = new Vector3(config.deviceDirectionSize * 4, config.deviceDirectionSize * 4, 1f);
         SectorAngleGO.gameObject.SetActive(config.deviceDirectionVisible);
@@ -405,8 +395,7 @@ public class RENRITROHeartRate : MonoBehaviour
                 chargingImage.gameObject.SetActive(true);
                 connectionImage.gameObject.SetActive(false);
                 valueObject.SetActive(true);
-                RawImage rawImage = valueObject.GetComponent<RawImage>();
-                rawImage.color = new Color(52f / 255f, 199f / 255f, 89f / 255f, deviceStatusOpacity);
+                valueObject.GetComponent<RawImage>().color = new Color(52f / 255f, 199f / 255f, 89f / 255f, deviceStatusOpacity);
             }
             else if (data.battery < 20)
             {
@@ -415,8 +404,7 @@ public class RENRITROHeartRate : MonoBehaviour
                 chargingImage.gameObject.SetActive(false);
                 connectionImage.gameObject.SetActive(false);
                 valueObject.SetActive(true);
-                RawImage rawImage = valueObject.GetComponent<RawImage>();
-                rawImage.color = new Color(1f, 59f / 255f, 48f / 255f, deviceStatusOpacity);
+                valueObject.GetComponent<RawImage>().color = new Color(1f, 59f / 255f, 48f / 255f, deviceStatusOpacity);
             }
             else
             {
@@ -426,8 +414,7 @@ public class RENRITROHeartRate : MonoBehaviour
                 chargingImage.gameObject.SetActive(false);
                 connectionImage.gameObject.SetActive(false);
                 valueObject.SetActive(true);
-                RawImage rawImage = valueObject.GetComponent<RawImage>();
-                rawImage.color = new Color(5f / 255f, 195f / 255f, 222f / 255f, deviceStatusOpacity);
+                valueObject.GetComponent<RawImage>().color = new Color(5f / 255f, 195f / 255f, 222f / 255f, deviceStatusOpacity);
             }
         }
     }
