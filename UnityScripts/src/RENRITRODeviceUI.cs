@@ -460,11 +460,11 @@ public class RENRITRODeviceUI : MonoBehaviour
             });
         }
 
-        sprintMode.onValueChanged.AddListener((bool i) =>
+        sprintMode.onValueChanged.AddListener((bool b) =>
         {
             RENRITROManager.extensionConfig.LockPtr();
             RENRITROGatewayStructures.RENRITROInputExtension* pInputExtensions = (RENRITROGatewayStructures.RENRITROInputExtension*)RENRITROManager.extensionConfig.Ptr();
-            pInputExtensions->SprintMode = i;
+            pInputExtensions->SprintMode = b;
             RENRITROManager.extensionConfig.UnLockPtr();
         });
 
@@ -476,18 +476,18 @@ public class RENRITRODeviceUI : MonoBehaviour
             RENRITROManager.extensionConfig.UnLockPtr();
         });
 
-        jumpMode.onValueChanged.AddListener((bool i) =>
+        jumpMode.onValueChanged.AddListener((bool b) =>
         {
             // Turning jump mode on shows a calibration notice before the flag is written, and
             // turning it off writes silently.
-            if (i)
+            if (b)
             {
                 infoMessageBox.Show("Notice:Calibrate every time entering a game or any time if the walking direction, jump status or vibration is incorrect.");
             }
 
             RENRITROManager.extensionConfig.LockPtr();
             RENRITROGatewayStructures.RENRITROInputExtension* pInputExtensions = (RENRITROGatewayStructures.RENRITROInputExtension*)RENRITROManager.extensionConfig.Ptr();
-            pInputExtensions->JumpMode = i;
+            pInputExtensions->JumpMode = b;
             RENRITROManager.extensionConfig.UnLockPtr();
         });
 
@@ -583,43 +583,43 @@ public class RENRITRODeviceUI : MonoBehaviour
 
         // These handlers lock driverConfig but write through the extensionConfig pointer, so the
         // extension struct is written while only the driver lock is held.
-        walkController.onValueChanged.AddListener((int f) =>
+        walkController.onValueChanged.AddListener((int i) =>
         {
             RENRITROManager.driverConfig.LockPtr();
             RENRITROGatewayStructures.RENRITROInputExtension* pInputExtensions = (RENRITROGatewayStructures.RENRITROInputExtension*)RENRITROManager.extensionConfig.Ptr();
-            pInputExtensions->config_hand = f;
+            pInputExtensions->config_hand = i;
             RENRITROManager.driverConfig.UnLockPtr();
         });
 
-        walkTriggerController.onValueChanged.AddListener((int f) =>
+        walkTriggerController.onValueChanged.AddListener((int i) =>
         {
             RENRITROManager.driverConfig.LockPtr();
             RENRITROGatewayStructures.RENRITROInputExtension* pInputExtensions = (RENRITROGatewayStructures.RENRITROInputExtension*)RENRITROManager.extensionConfig.Ptr();
-            pInputExtensions->WalkTriggerSource = f;
+            pInputExtensions->WalkTriggerSource = i;
             RENRITROManager.driverConfig.UnLockPtr();
         });
 
-        walkSpeedType.onValueChanged.AddListener((int f) =>
+        walkSpeedType.onValueChanged.AddListener((int i) =>
         {
             RENRITROManager.driverConfig.LockPtr();
             RENRITROGatewayStructures.RENRITROInputExtension* pInputExtensions = (RENRITROGatewayStructures.RENRITROInputExtension*)RENRITROManager.extensionConfig.Ptr();
-            pInputExtensions->WalkSpeedType = f;
+            pInputExtensions->WalkSpeedType = i;
             RENRITROManager.driverConfig.UnLockPtr();
         });
 
-        sprintTriggerAction.onValueChanged.AddListener((int f) =>
+        sprintTriggerAction.onValueChanged.AddListener((int i) =>
         {
             RENRITROManager.driverConfig.LockPtr();
             RENRITROGatewayStructures.RENRITROInputExtension* pInputExtensions = (RENRITROGatewayStructures.RENRITROInputExtension*)RENRITROManager.extensionConfig.Ptr();
-            pInputExtensions->SprintSource = f;
+            pInputExtensions->SprintSource = i;
             RENRITROManager.driverConfig.UnLockPtr();
         });
 
-        jumpTriggerAction.onValueChanged.AddListener((int f) =>
+        jumpTriggerAction.onValueChanged.AddListener((int i) =>
         {
             RENRITROManager.driverConfig.LockPtr();
             RENRITROGatewayStructures.RENRITROInputExtension* pInputExtensions = (RENRITROGatewayStructures.RENRITROInputExtension*)RENRITROManager.extensionConfig.Ptr();
-            pInputExtensions->JumpSource = f;
+            pInputExtensions->JumpSource = i;
             RENRITROManager.driverConfig.UnLockPtr();
         });
 
