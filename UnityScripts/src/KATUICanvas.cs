@@ -618,13 +618,13 @@ public class KATUICanvas : MonoBehaviour
             // example 2500000 becomes 2.5k km.
             if (value >= 10000 && value < 1000000)
             {
-                float tempData = value/1000.0f; //把 value 转化为浮点数除以1000.0
-                strValue = tempData.ToString("N1");//第二位 N1 里程 只有小数，值大约10000+
+                float km = value/1000.0f; //把 value 转化为浮点数除以1000.0
+                strValue = km.ToString("N1");//第二位 N1 里程 只有小数，值大约10000+
                 valueUnitText.text = "km";
             }else if (value >= 1000000)
             {
-                float tempData = value / 1000000.0f; //把 value 转化为浮点数除以1000000.0
-                strValue = tempData.ToString("N1") + "k";//后面加单位 k
+                float thousandKm = value / 1000000.0f; //把 value 转化为浮点数除以1000000.0
+                strValue = thousandKm.ToString("N1") + "k";//后面加单位 k
                 valueUnitText.text = "km";
             }
             else
@@ -643,14 +643,14 @@ public class KATUICanvas : MonoBehaviour
             }
             else if (value < 1000000)
             {
-                float tempData = value / 1000.0f; //把 value 转化为浮点数除以1000.0
-                strValue = tempData.ToString("N1") + "k";//后面加单位 k
+                float thousandKcal = value / 1000.0f; //把 value 转化为浮点数除以1000.0
+                strValue = thousandKcal.ToString("N1") + "k";//后面加单位 k
                 valueUnitText.text = "Kcal";
             }
             else
             {
-                float tempData = value / 1000000.0f; //把 value 转化为浮点数除以1000000.0
-                strValue = tempData.ToString("N1") + "M";//后面加单位 M
+                float millionKcal = value / 1000000.0f; //把 value 转化为浮点数除以1000000.0
+                strValue = millionKcal.ToString("N1") + "M";//后面加单位 M
                 valueUnitText.text = "Kcal";
             }
         }
@@ -660,16 +660,16 @@ public class KATUICanvas : MonoBehaviour
             // minutes shows 2 h.
             if (value >= 60)
             {
-                float tempData = value / 60.0f;
+                float hours = value / 60.0f;
                 
-                if (tempData < 10000)
+                if (hours < 10000)
                 {
-                    strValue = (tempData).ToString("N0");
+                    strValue = (hours).ToString("N0");
                     valueUnitText.text = "h";
                 }
                 else
                 {
-                    strValue = (tempData / 1000.0f).ToString("N1") + "k";
+                    strValue = (hours / 1000.0f).ToString("N1") + "k";
                     valueUnitText.text = "h";
                 }
             }
