@@ -215,8 +215,10 @@ namespace Gateway.Tests
         [Fact]
         public void RecommendedGamesThumbFitsTheCards()
         {
-            Newtonsoft.Json.Linq.JObject saved = Games.RENRITRO_List_Jobject;
-            Games.RENRITRO_List_Jobject = Newtonsoft.Json.Linq.JObject.Parse("{\"RENRITRO\":[]}");
+            // Gateway's Newtonsoft.Json is not always the tests' own, so its JObject is reached through the field.
+            FieldInfo list = typeof(Games).GetField(nameof(Games.RENRITRO_List_Jobject));
+            object saved = list.GetValue(null);
+            list.SetValue(null, list.FieldType.GetMethod("Parse", new[] { typeof(string) }).Invoke(null, new object[] { "{\"RENRITRO\":[]}" }));
             try
             {
                 OnSta(() =>
@@ -236,7 +238,7 @@ namespace Gateway.Tests
             }
             finally
             {
-                Games.RENRITRO_List_Jobject = saved;
+                list.SetValue(null, saved);
             }
         }
 
