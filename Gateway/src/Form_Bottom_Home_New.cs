@@ -15,8 +15,8 @@ namespace Gateway
     public partial class Form_Bottom_Home_New : Form
     {
         #region 頂置Form
-        private const int WM_FORMWINDOWS = 0X0112;  //系统命令
-        private const int CLOSEWINDOWS = 0XF060;    //关闭表单
+        private const int WM_SYSCOMMAND = 0X0112;  //系统命令
+        private const int SC_CLOSE = 0XF060;    //关闭表单
 
         protected override CreateParams CreateParams
         {
@@ -38,7 +38,7 @@ namespace Gateway
         /// </summary>
         protected override void WndProc(ref Message m)
         {
-            if ((m.Msg == WM_FORMWINDOWS) && ((int)m.WParam == CLOSEWINDOWS))
+            if ((m.Msg == WM_SYSCOMMAND) && ((int)m.WParam == SC_CLOSE))
             {
                 m.WParam = IntPtr.Zero;   //禁止关闭窗体
             }

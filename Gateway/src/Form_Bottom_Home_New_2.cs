@@ -10,11 +10,11 @@ namespace Gateway
     public partial class Form_Bottom_Home_New_2 : Form
     {
         /// <summary>
-        /// With CLOSEWINDOWS, this is the Win32 system-command message and its close code. WndProc
+        /// With SC_CLOSE, this is the Win32 system-command message and its close code. WndProc
         /// matches this pair to block closing from the system menu or Alt+F4.
         /// </summary>
-        private const int WM_FORMWINDOWS = 0x0112;
-        private const int CLOSEWINDOWS = 0xF060;
+        private const int WM_SYSCOMMAND = 0x0112;
+        private const int SC_CLOSE = 0xF060;
 
         Timer Flash_Timer = new Timer();
 
@@ -540,7 +540,7 @@ namespace Gateway
         }
         protected override void WndProc(ref Message m)
         {
-            if (m.Msg == WM_FORMWINDOWS && (int)m.WParam == CLOSEWINDOWS)
+            if (m.Msg == WM_SYSCOMMAND && (int)m.WParam == SC_CLOSE)
             {
                 // Zeroing wParam before the base handler means the message no longer matches the
                 // close command. The bar therefore stays open when the system tries to close it.

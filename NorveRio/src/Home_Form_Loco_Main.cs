@@ -67,8 +67,8 @@ namespace NorveRio
         /// <summary>
         /// WM_SYSCOMMAND. It is used with SC_CLOSE below to block the close command.
         /// </summary>
-        private const int WM_FORMWINDOWS = 0x0112;
-        private const int CLOSEWINDOWS = 0xF060;
+        private const int WM_SYSCOMMAND = 0x0112;
+        private const int SC_CLOSE = 0xF060;
         System.Windows.Forms.Timer PC_VR_Dashboard_Synchronise_timer = new System.Windows.Forms.Timer();
         string Game_Index_Last = string.Empty;
         IxviLio.InSteamDriver.Global_Data Global_Data_Last = new IxviLio.InSteamDriver.Global_Data();
@@ -1866,7 +1866,7 @@ namespace NorveRio
             // 0x0112 is WM_SYSCOMMAND and 0xF060 is SC_CLOSE. Setting WParam to zero means the
             // system close command does nothing, so the window cannot be closed from the title bar
             // or the system menu.
-            if (m.Msg == WM_FORMWINDOWS && (int)m.WParam == CLOSEWINDOWS) //截获OnClosing的WM_SYSCOMMAND消息并去除关闭按钮功能
+            if (m.Msg == WM_SYSCOMMAND && (int)m.WParam == SC_CLOSE) //截获OnClosing的WM_SYSCOMMAND消息并去除关闭按钮功能
             {
                 m.WParam = IntPtr.Zero;
             }

@@ -12,8 +12,8 @@ namespace RenlaVo
     /// </summary>
     public partial class Controller_Option_Bottom_Form_LocoS : Form
     {
-        private const int WM_FORMWINDOWS = 0x112;
-        private const int CLOSEWINDOWS = 0xF060;
+        private const int WM_SYSCOMMAND = 0x112;
+        private const int SC_CLOSE = 0xF060;
         /// <summary>
         /// A Windows Forms timer raises Tick on the UI thread, so the handler can change controls
         /// directly.
@@ -87,7 +87,7 @@ namespace RenlaVo
             // 0x112 is WM_SYSCOMMAND and 0xF060 is SC_CLOSE. Zeroing WParam turns the close
             // request into a command the base handler ignores, so Alt+F4 and the system menu Close
             // do nothing. Other system commands pass through unchanged.
-            if (m.Msg == WM_FORMWINDOWS && (int)m.WParam == CLOSEWINDOWS)
+            if (m.Msg == WM_SYSCOMMAND && (int)m.WParam == SC_CLOSE)
             {
                 m.WParam = IntPtr.Zero;
             }

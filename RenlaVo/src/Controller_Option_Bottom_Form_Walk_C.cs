@@ -38,8 +38,8 @@ namespace RenlaVo
                 Flash_Timer.Enabled = true;
             }
         }
-        private const int WM_FORMWINDOWS = 0x112;
-        private const int CLOSEWINDOWS = 0xF060;
+        private const int WM_SYSCOMMAND = 0x112;
+        private const int SC_CLOSE = 0xF060;
         protected override CreateParams CreateParams
         {
             get
@@ -56,7 +56,7 @@ namespace RenlaVo
         {
             // 0x112 is WM_SYSCOMMAND and 0xF060 is SC_CLOSE. Zeroing WParam turns a system close
             // (Alt+F4 or the system menu) into a no-op, so the panel can only be closed from code.
-            if (m.Msg == WM_FORMWINDOWS && (int)m.WParam == CLOSEWINDOWS)
+            if (m.Msg == WM_SYSCOMMAND && (int)m.WParam == SC_CLOSE)
             {
                 m.WParam = IntPtr.Zero;
             }

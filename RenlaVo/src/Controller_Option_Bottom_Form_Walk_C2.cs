@@ -11,9 +11,9 @@ namespace RenlaVo
 {
     public partial class Controller_Option_Bottom_Form_Walk_C2 : Form
     {
-        private const int WM_FORMWINDOWS = 274;
+        private const int WM_SYSCOMMAND = 274;
 
-        private const int CLOSEWINDOWS = 61536;
+        private const int SC_CLOSE = 61536;
 
         private Timer Flash_Timer = new Timer();
         /// <summary>

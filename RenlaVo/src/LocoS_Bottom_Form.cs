@@ -11,8 +11,8 @@ namespace RenlaVo
 {
     public partial class LocoS_Bottom_Form : Form
     {
-        private const int WM_FORMWINDOWS = 0x0112;
-        private const int CLOSEWINDOWS = 0xF060;
+        private const int WM_SYSCOMMAND = 0x0112;
+        private const int SC_CLOSE = 0xF060;
         private System.Windows.Forms.Timer Flash_Timer = new System.Windows.Forms.Timer();
         /// <summary>
         /// These hold the charging animation position per sensor, from 0 to 100 in steps of 0.5.
@@ -83,11 +83,11 @@ namespace RenlaVo
         /// </summary>
         protected override void WndProc(ref Message m)
         {
-            if (m.Msg == WM_FORMWINDOWS)
+            if (m.Msg == WM_SYSCOMMAND)
             {
                 // The message is not dropped. WParam is set to zero so SC_CLOSE never reaches the
                 // default handler, and the rest of WM_SYSCOMMAND still goes to base.WndProc.
-                if ((int)m.WParam == CLOSEWINDOWS)
+                if ((int)m.WParam == SC_CLOSE)
                 {
                     m.WParam = IntPtr.Zero;
                 }

@@ -11,8 +11,8 @@ namespace RenlaVo
     /// </summary>
     public class Walk_C2_Bottom_Form : Form
     {
-        private const int WM_FORMWINDOWS = 274;
-        private const int CLOSEWINDOWS = 61536;
+        private const int WM_SYSCOMMAND = 274;
+        private const int SC_CLOSE = 61536;
         /// <summary>
         /// Animated fill level in percent while charging. Zero means idle.
         /// </summary>

@@ -25,12 +25,12 @@ namespace RenlaVo
         /// <summary>
         /// 274 is WM_SYSCOMMAND.
         /// </summary>
-        private const int WM_FORMWINDOWS = 274;
+        private const int WM_SYSCOMMAND = 274;
 
         /// <summary>
         /// 61536 is SC_CLOSE (0xF060).
         /// </summary>
-        private const int CLOSEWINDOWS = 61536;
+        private const int SC_CLOSE = 61536;
         Timer Flash_Timer = new Timer();
 
         private float L_Charge_Value;
@@ -92,9 +92,9 @@ namespace RenlaVo
         /// </summary>
         protected override void WndProc(ref Message m)
         {
-            if (m.Msg == WM_FORMWINDOWS)
+            if (m.Msg == WM_SYSCOMMAND)
             {
-                if ((int)m.WParam == CLOSEWINDOWS)
+                if ((int)m.WParam == SC_CLOSE)
                 {
                     m.WParam = IntPtr.Zero;
                 }
