@@ -720,7 +720,7 @@ namespace Gateway
                                                 }
                                                 if (GameName == "Default_-1_DEFAULT" && IxviLio.KATSDKInterfaceHelper.RunGameName?.Length > 0 && IxviLio.System_Info.GameList?.CustomGame != null)
                                                 {
-                                                    var customGame = IxviLio.System_Info.GameList.CustomGame.Find(a => IxviLio.KATSDKInterfaceHelper.RunGameName != null && Path.GetFileName(a.Path).Replace(".exe", "").ToLower() == IxviLio.KATSDKInterfaceHelper.RunGameName.Replace(".exe", "").ToLower());
+                                                    var customGame = IxviLio.System_Info.GameList.CustomGame.Find(a => Path.GetFileName(a.Path).Replace(".exe", "").ToLower() == IxviLio.KATSDKInterfaceHelper.RunGameName.Replace(".exe", "").ToLower());
                                                     if (customGame != null)
                                                     {
                                                         GameName = "Steam_" + customGame.ID + "_" + customGame.Name;
@@ -853,7 +853,7 @@ namespace Gateway
                                         }
                                         if (GameName == "Default_-1_DEFAULT" && IxviLio.KATSDKInterfaceHelper.RunGameName?.Length > 0 && IxviLio.System_Info.GameList?.CustomGame != null)
                                         {
-                                            var customGame = IxviLio.System_Info.GameList.CustomGame.Find(a => IxviLio.KATSDKInterfaceHelper.RunGameName != null && Path.GetFileName(a.Path).Replace(".exe", "").ToLower() == IxviLio.KATSDKInterfaceHelper.RunGameName.Replace(".exe", "").ToLower());
+                                            var customGame = IxviLio.System_Info.GameList.CustomGame.Find(a => Path.GetFileName(a.Path).Replace(".exe", "").ToLower() == IxviLio.KATSDKInterfaceHelper.RunGameName.Replace(".exe", "").ToLower());
                                             if (customGame != null)
                                             {
                                                 GameName = "Steam_" + customGame.ID + "_" + customGame.Name;
