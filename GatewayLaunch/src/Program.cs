@@ -596,14 +596,14 @@ namespace Gateway_Launch
             InheritanceFlags inherit = InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit;
             FileSystemAccessRule account_everyone = new FileSystemAccessRule(
                             "Everyone",
-                            FileSystemRights.FullControl,
+                            FileSystemRights.ReadAndExecute,
                             inherit,
                             PropagationFlags.None,
                             AccessControlType.Allow);
 
             FileSystemAccessRule account_usrs = new FileSystemAccessRule(
                             "Users",
-                            FileSystemRights.FullControl,
+                            FileSystemRights.ReadAndExecute,
                             inherit,
                             PropagationFlags.None,
                             AccessControlType.Allow);

@@ -720,8 +720,6 @@ public partial class Web_Service_Api
 
                 if (int.Parse(jObject["data"]["isPush"].ToString()) == 1)
                 {
-                    int localVersionNumber = Convert.ToInt32(System_Info.Version_Major.ToString() + System_Info.Version_Minor.ToString() +
-                                              System_Info.Version_Revision.ToString());
                     int serverVersionNumber = Convert.ToInt32(serverVersion.Replace(".", ""));
                     int grayVersionNumber = Convert.ToInt32(grayVersions.Replace(".", ""));
                     string[] serverVersionParts = serverVersion.Split('.');
@@ -736,13 +734,14 @@ public partial class Web_Service_Api
                             param.Url = jObject["data"]["downloadIntactUrl"].ToString();
                         }
 
-                        if (localVersionNumber >= Convert.ToInt32(serverVersionParts[0] + serverVersionParts[1] + serverVersionParts[2]))
+                        if (!System_Info.Version_Compare(int.Parse(serverVersionParts[0]), int.Parse(serverVersionParts[1]), int.Parse(serverVersionParts[2]),
+                                System_Info.Version_Major, System_Info.Version_Minor, System_Info.Version_Revision))
                         {
                             param.Result = false;
                         }
                         else
                         {
-                            param.Result = serverVersionNumber > grayVersionNumber;
+                            param.Result = new Version(serverVersion) > new Version(grayVersions);
                         }
                     }
                 }

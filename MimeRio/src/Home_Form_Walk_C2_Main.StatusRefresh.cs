@@ -528,7 +528,7 @@ namespace MimeRio
                 // shifted label position with the panel hidden, whatever Status is passed in.
                 if (Status == Sensor_Status.Normal && SystemInfo.c2SensorsStatus == SystemInfo.C2SensorsStatus.Connected)
                 {
-                    // Label positions are set only for en_US and zh_TW. With any other language
+                    // Label positions are set only for English and Japanese. With any other language
                     // the label keeps its current location.
                     if (language == Language.English)
                     {
@@ -679,7 +679,7 @@ namespace MimeRio
             if (Config.ReadValue(ComUtility.Language_File, "LanguageConfig/Language", ref iValueLang))
             {
                 // Only 0 and 1 are recognized. For other values the current language is kept, and
-                // resources are reapplied only when switching to zh_TW.
+                // resources are reapplied only when switching to Japanese.
                 if (iValueLang == 0)
                 {
                     language = Language.English;

@@ -510,8 +510,8 @@ namespace RenlaVo
             KATSDKInterfaceHelper.DRIVER_CONFIG_To_VR();//游戏配置数据写入到底层
             KATSDKInterfaceHelper.INPUT_CONFIG_To_VR(); //游戏配置数据写入到底层
             KATSDKInterfaceHelper.RENRITROConfigurationFileInfo_ToVR();//将游戏配置文件信息传递到底层
-            // Closing always sends a recommend state of false to the driver, whatever the model
-            // flags hold.
+            // false updates the driver's recommend state in place; the flags are read from the
+            // models.
             KATSDKInterfaceHelper.RENRITRO_Recommand_State_ToVR(false); //将推荐设置状态写入到底层
             KATSDKInterfaceHelper.RENRITRO_Haptics_CONFIG_ControllerVibration(); //震动驱动写入配置     
             KATSDKInterfaceHelper.DRIVER_CONFIG_Vehicle();

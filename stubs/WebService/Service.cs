@@ -160,7 +160,18 @@ namespace WebService
         {
             // Version checks, device state and reference lists.
             routes["v1/gateway/version"] = r => Reply(new JObject { ["forceVersion"] = data["gateway"]["version"], ["forceUrl"] = r.BaseUrl + "/download/" + data["gateway"]["package"], ["forceMd5"] = string.Concat(MD5.Create().ComputeHash(Package()).Select(b => b.ToString("x2"))) });
-            routes["v1/gateway/grayscalePermissions"] = r => Reply(new JObject());
+            // A grayscale release is offered only to the receivers data.json names for it.
+            routes["v1/gateway/grayscalePermissions"] = r =>
+            {
+                JToken grayscale = data["gateway"]["grayscale"];
+                if (!grayscale["receivers"].Values<string>().Contains(r.Q("receiverSn")))
+                {
+                    return Reply(new JObject());
+                }
+                string url = r.BaseUrl + "/download/" + data["gateway"]["package"];
+                string md5 = string.Concat(MD5.Create().ComputeHash(Package()).Select(b => b.ToString("x2")));
+                return Reply(new JObject { ["gatewayVersion"] = grayscale["version"], ["isPush"] = 1, ["incrementalMd5"] = md5, ["downloadIncrementalUrl"] = url, ["intactMd5"] = md5, ["downloadIntactUrl"] = url });
+            };
             routes["v1/gateway/whitelist"] = r => Reply(false);
             routes["v1/gateway/destroy"] = r =>
             {

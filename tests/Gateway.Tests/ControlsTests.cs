@@ -100,6 +100,23 @@ namespace Gateway.Tests
             }
         }
 
+        // A vertical strip of frames shows its whole first frame while idle, however tall the
+        // control is: the frame height comes from the strip.
+        [Fact]
+        public void VerticalAnimatorShowsTheWholeFirstFrame()
+        {
+            using (var strip = new Bitmap(20, 80))
+            using (var g = Graphics.FromImage(strip))
+            using (var bmp = new Bitmap(20, 20))
+            {
+                g.Clear(Color.Red);
+                g.FillRectangle(Brushes.Blue, 0, 10, 20, 10);
+                var animator = new CCWin.SkinControl.SkinAnimatorImg { Size = new Size(20, 20), YAxis = true, Image = strip };
+                animator.DrawToBitmap(bmp, new Rectangle(0, 0, 20, 20));
+                Assert.Equal(Color.Blue.ToArgb(), bmp.GetPixel(10, 17).ToArgb());
+            }
+        }
+
         // Rounded panels and labels are cut at the corners.
         [Fact]
         public void RoundPanelCutsItsCorners()

@@ -114,6 +114,9 @@ namespace Gateway.Tests
         public void UpdateCheckReadsTheVersionAndItsPackage()
         {
             Assert.Equal("2.4.3 False True", jobs.Update());
+            // The grayscale release 2.5.0.1 is offered to its receiver, to a 2.4.10 as well, and
+            // to no other receiver.
+            Assert.Equal("True True False", jobs.Grayscale());
         }
 
         // The help forum's guides come from the service.
@@ -218,6 +221,13 @@ namespace Gateway.Tests
                 }
                 bool newer = System_Info.Version_Compare(System_Info.Version_Major_Force, System_Info.Version_Minor_Force, System_Info.Version_Revision_Force, System_Info.Version_Major, System_Info.Version_Minor, System_Info.Version_Revision);
                 return System_Info.Version_Major_Force + "." + System_Info.Version_Minor_Force + "." + System_Info.Version_Revision_Force + " " + newer + " " + (ComUtility.GetMD5HashFromFile(package) == System_Info.Version_Force_MD5);
+            }
+
+            public string Grayscale()
+            {
+                bool offered = Web_Service_Api.Interface_Gateway_Grayscale_Permissions_Get("C2RCV0000002").Result;
+                System_Info.Version_Revision = 10;
+                return offered + " " + Web_Service_Api.Interface_Gateway_Grayscale_Permissions_Get("C2RCV0000002").Result + " " + Web_Service_Api.Interface_Gateway_Grayscale_Permissions_Get("C2RCV0000001").Result;
             }
 
             public string Guides()

@@ -305,9 +305,9 @@ namespace CCWin.SkinControl
                 if (_yAxis)//Y轴为切割准则
                 {
 
-                    // This is recomputed on each paint, so resizing (ResizeRedraw) changes the
-                    // cut. For example, Height 200 with 4 frames gives 50 px per frame.
-                    _oneVerticalFrameHeight = this.Height / (_FrameNumber);//一帧的垂直高度 单图高度除以将帧数
+                    // The strip holds _FrameNumber frames one above the other, so an image 200 px
+                    // tall with 4 frames gives 50 px per frame.
+                    _oneVerticalFrameHeight = Image.Height / (_FrameNumber);//一帧的垂直高度 单图高度除以将帧数
 
                     if (this.Width > 0 && this.Height > 0) //画布的宽度和高度都大于0
                     {
