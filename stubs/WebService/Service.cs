@@ -159,7 +159,7 @@ namespace WebService
         private void Routes()
         {
             // Version checks, device state and reference lists.
-            routes["v1/gateway/version"] = r => Reply(new JObject { ["forceVersion"] = data["gateway"]["version"], ["forceUrl"] = r.BaseUrl + "/download/" + data["gateway"]["package"], ["forceMd5"] = string.Concat(MD5.Create().ComputeHash(Package()).Select(b => b.ToString("x2"))) });
+            routes["v1/gateway/version"] = r => Reply(new JObject { ["forceVersion"] = data["gateway"]["version"], ["forceUrl"] = PackageUrl(r), ["forceMd5"] = PackageMd5() });
             // A grayscale release is offered only to the receivers data.json names for it.
             routes["v1/gateway/grayscalePermissions"] = r =>
             {
@@ -168,8 +168,8 @@ namespace WebService
                 {
                     return Reply(new JObject());
                 }
-                string url = r.BaseUrl + "/download/" + data["gateway"]["package"];
-                string md5 = string.Concat(MD5.Create().ComputeHash(Package()).Select(b => b.ToString("x2")));
+                string url = PackageUrl(r);
+                string md5 = PackageMd5();
                 return Reply(new JObject { ["gatewayVersion"] = grayscale["version"], ["isPush"] = 1, ["incrementalMd5"] = md5, ["downloadIncrementalUrl"] = url, ["intactMd5"] = md5, ["downloadIntactUrl"] = url });
             };
             routes["v1/gateway/whitelist"] = r => Reply(false);
@@ -738,6 +738,13 @@ namespace WebService
         {
             return File.ReadAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, (string)data["gateway"]["package"]));
         }
+
+        /// <summary>
+        /// Where the stand-in serves the package, and its MD5, as the version checks name them.
+        /// </summary>
+        private string PackageUrl(Request r) => r.BaseUrl + "/download/" + data["gateway"]["package"];
+
+        private string PackageMd5() => string.Concat(MD5.Create().ComputeHash(Package()).Select(b => b.ToString("x2")));
 
         private byte[] Placeholder()
         {

@@ -17,8 +17,8 @@ namespace CCWin.SkinControl
 {
     /// <summary>
     /// Plays one strip image as an animation. GetTime waits between runs and CountDown steps
-    /// through the frames. Each frame is cut from the strip using the control's own size in pixels,
-    /// so the strip should hold FrameNumber frames that each match the control's size.
+    /// through the frames. A horizontal strip is cut into frames as wide as the control; a vertical
+    /// strip into FrameNumber frames of equal height.
     /// </summary>
     public class SkinAnimatorImg : Panel
 
